@@ -1,0 +1,20 @@
+using System;
+
+namespace Solnolia.Motion.Data
+{
+	/// <summary>
+	/// The values are single bits, so states can be combined and tested as a mask.
+	/// </summary>
+	[Serializable]
+	[Flags]
+	public enum MotionOperatingStates
+	{
+		Inactive = 0x01,
+		Disabled = 0x02,
+		Enabled = 0x04,
+		Running = 0x08,
+		Suspended = 0x10,
+		EnabledError = 0x20,
+		DisabledError = 0x40,
+	}
+}

@@ -1,0 +1,14 @@
+namespace Solnolia.Motion.Programming.Commands.JM.Axis
+{
+    /// <summary>
+    /// All behaviour comes from MotionLoadParameterBase.
+    /// </summary>
+    class MotionLoadParameter : MotionLoadParameterBase
+    {
+        public MotionLoadParameter(Solnolia.Common.Hardware.IHardwareConfiguration hardwareConfig, WizardCommand wizardCommand)
+            : base(hardwareConfig, wizardCommand)
+        {
+        }       
+       
+    }
+}

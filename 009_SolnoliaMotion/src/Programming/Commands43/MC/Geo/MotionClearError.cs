@@ -1,0 +1,15 @@
+using Solnolia.Common.Hardware;
+using Solnolia.Motion.Programming.Commands;
+
+namespace Solnolia.Motion.Programming.Commands43.MC.Geo
+{
+  /// <summary>
+  /// All behaviour is inherited from MotionClearErrorBase.
+  /// </summary>
+  class MotionClearError : MotionClearErrorBase
+  {
+    public MotionClearError(IHardwareConfiguration hardwareConfig, WizardCommand wizardCommand)
+    : base(hardwareConfig, wizardCommand)
+    { }
+  }
+}

@@ -1,0 +1,233 @@
+namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
+{
+    public class AxisSetupTechnoState : Solnolia.Motion.Setup.View.WinForms.SetupPage
+    {
+        public AxisSetupTechnoState()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary> 
+        /// Erforderliche Designervariable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Verwendete Ressourcen bereinigen.
+        /// </summary>
+        /// <param name="disposing">True, wenn verwaltete Ressourcen gelöscht werden sollen; andernfalls False.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Vom Komponenten-Designer generierter Code
+
+        /// <summary> 
+        /// Erforderliche Methode für die Designerunterstützung. 
+        /// Der Inhalt der Methode darf nicht mit dem Code-Editor geändert werden.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.zenriLixGenericControl1 = new ZenriLixGenericControl();
+            this.zenriLixGenericControl11 = new ZenriLixGenericControl();
+            this.zenriLixGenericControl10 = new ZenriLixGenericControl();
+            this.zenriLixGenericControl8 = new ZenriLixGenericControl();
+            this.zenriLixGenericControl4 = new ZenriLixGenericControl();
+            this.zenriLixLabel2 = new ZenriLixLabel();
+            this.zenriLixGenericControl7 = new ZenriLixGenericControl();
+            this.zenriLixGenericControl6 = new ZenriLixGenericControl();
+            this.zenriLixGenericControl5 = new ZenriLixGenericControl();
+            this.zenriLixGenericControl3 = new ZenriLixGenericControl();
+            this.zenriLixGenericControl2 = new ZenriLixGenericControl();
+            this.zenriLixLabel1 = new ZenriLixLabel();
+            this.SuspendLayout();
+            // 
+            // zenriLixGenericControl1
+            // 
+            this.zenriLixGenericControl1.JetID = "MC019218";
+            this.zenriLixGenericControl1.Location = new System.Drawing.Point(12, 36);
+            this.zenriLixGenericControl1.Name = "zenriLixGenericControl1";
+            this.zenriLixGenericControl1.NameWidth = 180;
+            this.zenriLixGenericControl1.Size = new System.Drawing.Size(350, 20);
+            this.zenriLixGenericControl1.TabIndex = 53;
+            this.zenriLixGenericControl1.TabStop = false;
+            this.zenriLixGenericControl1.Tag = "";
+            this.zenriLixGenericControl1.UnitWidth = 50;
+            // 
+            // zenriLixGenericControl11
+            // 
+            this.zenriLixGenericControl11.JetID = "MC019010=4";
+            this.zenriLixGenericControl11.Location = new System.Drawing.Point(377, 114);
+            this.zenriLixGenericControl11.Name = "zenriLixGenericControl11";
+            this.zenriLixGenericControl11.NameWidth = 180;
+            this.zenriLixGenericControl11.Size = new System.Drawing.Size(350, 20);
+            this.zenriLixGenericControl11.TabIndex = 48;
+            this.zenriLixGenericControl11.TabStop = false;
+            this.zenriLixGenericControl11.Tag = "";
+            this.zenriLixGenericControl11.UnitWidth = 50;
+            // 
+            // zenriLixGenericControl10
+            // 
+            this.zenriLixGenericControl10.JetID = "MC019010=1";
+            this.zenriLixGenericControl10.Location = new System.Drawing.Point(377, 62);
+            this.zenriLixGenericControl10.Name = "zenriLixGenericControl10";
+            this.zenriLixGenericControl10.NameWidth = 180;
+            this.zenriLixGenericControl10.Size = new System.Drawing.Size(350, 20);
+            this.zenriLixGenericControl10.TabIndex = 47;
+            this.zenriLixGenericControl10.TabStop = false;
+            this.zenriLixGenericControl10.Tag = "";
+            this.zenriLixGenericControl10.UnitWidth = 50;
+            // 
+            // zenriLixGenericControl8
+            // 
+            this.zenriLixGenericControl8.JetID = "MC019010=3";
+            this.zenriLixGenericControl8.Location = new System.Drawing.Point(377, 88);
+            this.zenriLixGenericControl8.Name = "zenriLixGenericControl8";
+            this.zenriLixGenericControl8.NameWidth = 180;
+            this.zenriLixGenericControl8.Size = new System.Drawing.Size(350, 20);
+            this.zenriLixGenericControl8.TabIndex = 45;
+            this.zenriLixGenericControl8.TabStop = false;
+            this.zenriLixGenericControl8.Tag = "";
+            this.zenriLixGenericControl8.UnitWidth = 50;
+            // 
+            // zenriLixGenericControl4
+            // 
+            this.zenriLixGenericControl4.JetID = "MC019010=0";
+            this.zenriLixGenericControl4.Location = new System.Drawing.Point(377, 35);
+            this.zenriLixGenericControl4.Name = "zenriLixGenericControl4";
+            this.zenriLixGenericControl4.NameWidth = 180;
+            this.zenriLixGenericControl4.Size = new System.Drawing.Size(350, 20);
+            this.zenriLixGenericControl4.TabIndex = 44;
+            this.zenriLixGenericControl4.TabStop = false;
+            this.zenriLixGenericControl4.Tag = "";
+            this.zenriLixGenericControl4.UnitWidth = 50;
+            // 
+            // zenriLixLabel2
+            // 
+            this.zenriLixLabel2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(102)))), ((int)(((byte)(153)))));
+            this.zenriLixLabel2.DefaultText = "Elektrisches Getriebe";
+            this.zenriLixLabel2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zenriLixLabel2.ForeColor = System.Drawing.SystemColors.ControlLight;
+            this.zenriLixLabel2.LabelNo = 80950;
+            this.zenriLixLabel2.Location = new System.Drawing.Point(377, 13);
+            this.zenriLixLabel2.Name = "zenriLixLabel2";
+            this.zenriLixLabel2.Size = new System.Drawing.Size(350, 16);
+            this.zenriLixLabel2.TabIndex = 43;
+            this.zenriLixLabel2.TabStop = false;
+            // 
+            // zenriLixGenericControl7
+            // 
+            this.zenriLixGenericControl7.JetID = "MC019224";
+            this.zenriLixGenericControl7.Location = new System.Drawing.Point(12, 192);
+            this.zenriLixGenericControl7.Name = "zenriLixGenericControl7";
+            this.zenriLixGenericControl7.NameWidth = 180;
+            this.zenriLixGenericControl7.Size = new System.Drawing.Size(350, 20);
+            this.zenriLixGenericControl7.TabIndex = 42;
+            this.zenriLixGenericControl7.TabStop = false;
+            this.zenriLixGenericControl7.Tag = "";
+            this.zenriLixGenericControl7.UnitWidth = 50;
+            // 
+            // zenriLixGenericControl6
+            // 
+            this.zenriLixGenericControl6.JetID = "MC019223";
+            this.zenriLixGenericControl6.Location = new System.Drawing.Point(12, 166);
+            this.zenriLixGenericControl6.Name = "zenriLixGenericControl6";
+            this.zenriLixGenericControl6.NameWidth = 180;
+            this.zenriLixGenericControl6.Size = new System.Drawing.Size(350, 20);
+            this.zenriLixGenericControl6.TabIndex = 41;
+            this.zenriLixGenericControl6.TabStop = false;
+            this.zenriLixGenericControl6.Tag = "";
+            this.zenriLixGenericControl6.UnitWidth = 50;
+            // 
+            // zenriLixGenericControl5
+            // 
+            this.zenriLixGenericControl5.JetID = "MC019222";
+            this.zenriLixGenericControl5.Location = new System.Drawing.Point(12, 140);
+            this.zenriLixGenericControl5.Name = "zenriLixGenericControl5";
+            this.zenriLixGenericControl5.NameWidth = 180;
+            this.zenriLixGenericControl5.Size = new System.Drawing.Size(350, 20);
+            this.zenriLixGenericControl5.TabIndex = 40;
+            this.zenriLixGenericControl5.TabStop = false;
+            this.zenriLixGenericControl5.Tag = "";
+            this.zenriLixGenericControl5.UnitWidth = 50;
+            // 
+            // zenriLixGenericControl3
+            // 
+            this.zenriLixGenericControl3.JetID = "MC019221";
+            this.zenriLixGenericControl3.Location = new System.Drawing.Point(12, 114);
+            this.zenriLixGenericControl3.Name = "zenriLixGenericControl3";
+            this.zenriLixGenericControl3.NameWidth = 180;
+            this.zenriLixGenericControl3.Size = new System.Drawing.Size(350, 20);
+            this.zenriLixGenericControl3.TabIndex = 39;
+            this.zenriLixGenericControl3.TabStop = false;
+            this.zenriLixGenericControl3.Tag = "";
+            this.zenriLixGenericControl3.UnitWidth = 50;
+            // 
+            // zenriLixGenericControl2
+            // 
+            this.zenriLixGenericControl2.JetID = "MC019219";
+            this.zenriLixGenericControl2.Location = new System.Drawing.Point(12, 62);
+            this.zenriLixGenericControl2.Name = "zenriLixGenericControl2";
+            this.zenriLixGenericControl2.NameWidth = 180;
+            this.zenriLixGenericControl2.Size = new System.Drawing.Size(350, 30);
+            this.zenriLixGenericControl2.TabIndex = 38;
+            this.zenriLixGenericControl2.TabStop = false;
+            this.zenriLixGenericControl2.Tag = "";
+            this.zenriLixGenericControl2.UnitWidth = 50;
+            // 
+            // zenriLixLabel1
+            // 
+            this.zenriLixLabel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(102)))), ((int)(((byte)(153)))));
+            this.zenriLixLabel1.DefaultText = "Kurvenscheibe";
+            this.zenriLixLabel1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zenriLixLabel1.ForeColor = System.Drawing.SystemColors.ControlLight;
+            this.zenriLixLabel1.LabelNo = 80954;
+            this.zenriLixLabel1.Location = new System.Drawing.Point(12, 13);
+            this.zenriLixLabel1.Name = "zenriLixLabel1";
+            this.zenriLixLabel1.Size = new System.Drawing.Size(350, 16);
+            this.zenriLixLabel1.TabIndex = 26;
+            this.zenriLixLabel1.TabStop = false;
+            // 
+            // AxisSetupTechnoState
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.zenriLixGenericControl1);
+            this.Controls.Add(this.zenriLixGenericControl11);
+            this.Controls.Add(this.zenriLixGenericControl10);
+            this.Controls.Add(this.zenriLixGenericControl8);
+            this.Controls.Add(this.zenriLixGenericControl4);
+            this.Controls.Add(this.zenriLixLabel2);
+            this.Controls.Add(this.zenriLixGenericControl7);
+            this.Controls.Add(this.zenriLixGenericControl6);
+            this.Controls.Add(this.zenriLixGenericControl5);
+            this.Controls.Add(this.zenriLixGenericControl3);
+            this.Controls.Add(this.zenriLixGenericControl2);
+            this.Controls.Add(this.zenriLixLabel1);
+            this.Name = "AxisSetupTechnoState";
+            this.Size = new System.Drawing.Size(741, 221);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private ZenriLixLabel zenriLixLabel1;
+        private ZenriLixGenericControl zenriLixGenericControl2;
+        private ZenriLixGenericControl zenriLixGenericControl3;
+        private ZenriLixGenericControl zenriLixGenericControl5;
+        private ZenriLixGenericControl zenriLixGenericControl6;
+        private ZenriLixGenericControl zenriLixGenericControl7;
+        private ZenriLixLabel zenriLixLabel2;
+        private ZenriLixGenericControl zenriLixGenericControl4;
+        private ZenriLixGenericControl zenriLixGenericControl8;
+        private ZenriLixGenericControl zenriLixGenericControl10;
+        private ZenriLixGenericControl zenriLixGenericControl11;
+        private ZenriLixGenericControl zenriLixGenericControl1;
+    }
+}

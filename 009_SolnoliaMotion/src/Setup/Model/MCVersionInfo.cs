@@ -1,0 +1,55 @@
+using Solnolia.Common;
+using System;
+
+namespace Solnolia.Motion.Setup.Model {
+    public class MCVersionInfo {
+        private static readonly int VERSION_MC_FUNCTION99_ADDED = 11800181;
+        private static readonly int VERSION_MC_FUNCTION99_REMOVED = 17957462;
+
+
+        public MCVersionInfo(string versionString) {
+            Version = NumberUtilities.ParseVersion(versionString);
+
+            // Packs the four parts into one byte each, Major highest, so IDs compare in version
+            // order only while every part stays within 0..255; a part of -1 from an unset Build or
+            // Revision sets every bit.
+            VersionID = Version.Major << 24 | Version.Minor << 16 | Version.Build << 8 | Version.Revision;
+        }
+
+        public MCVersionInfo(int version0, int version1) {
+            // A second number above 1000 is taken as an already complete ID; otherwise, for
+            // example, 3 and 5 give 300005.
+            VersionID = version1 > 1000 ?
+                version1 :
+                version0 * 100000 + version1;
+
+            Version = NumberUtilities.IntToVersion( VersionID);
+        }
+
+        public Version Version { get; private set; }
+
+        public int VersionID { get; private set; }
+
+        /// <summary>
+        /// Bei alten Versionen des Controllers war das Parameterdatenpaket
+        /// 70 Byte Klein.
+        /// </summary>
+        public int ErrorParameterOffset {
+            get {
+                // Versions before the removal of function 99 use offset 0, later ones 70.
+                if( VersionID < VERSION_MC_FUNCTION99_REMOVED) {
+                    return 0;
+                } else {
+                    return 70;
+                }
+            }
+        }
+
+        public bool IsMCFunction99Available {
+            get {
+                return this.VersionID >= VERSION_MC_FUNCTION99_ADDED
+                    && this.VersionID < VERSION_MC_FUNCTION99_REMOVED;
+            }
+        }
+    }
+}

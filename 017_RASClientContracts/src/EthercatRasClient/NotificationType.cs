@@ -1,0 +1,12 @@
+namespace RASClient.Contracts.EthercatRasClient
+{
+    /// <summary>
+    /// Severity of a notification; the error constructor always sets error.
+    /// </summary>
+    public enum NotificationType
+    {
+        information = 0,
+        warning = 1,
+        error = 2
+    }
+}

@@ -1,0 +1,7 @@
+namespace FenvoDor.Interfaces
+{
+	/// <summary>
+	/// Callback that asks the host to refresh the active MDI child window.
+	/// </summary>
+	public delegate void RefreshActiveMDIDelegate();
+}

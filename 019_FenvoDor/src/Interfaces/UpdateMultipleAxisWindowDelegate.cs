@@ -1,0 +1,9 @@
+using System;
+
+namespace FenvoDor.Interfaces
+{
+	/// <summary>
+	/// The window handle identifies the node whose axis windows are to be updated.
+	/// </summary>
+	public delegate void UpdateMultipleAxisWindowDelegate(IntPtr hwNode);
+}

@@ -1,0 +1,25 @@
+using JSlib;
+using FenvoDor.ViewClasses;
+using FenvoDor.Interfaces;
+using Solnolia.Common.Services;
+using Solnolia.Common.Services.Interfaces;
+using System.Runtime.InteropServices;
+using Solnolia.Common.Workspace;
+using Solnolia.Common.Hardware;
+
+namespace FenvoDor.Interop {
+    [ComVisible(true)]
+    public class ComProject {
+
+        /// <summary>
+        /// The configuration is taken from the client's active one when the project is built and is
+        /// not re-read later.
+        /// </summary>
+        public ComProject(HardwareManagerMDIClient hwmdiClient, string project) {
+            var bbbRev = hwmdiClient.HWMClient.ActiveConfiguration;
+            var terminal = Solnolia.Common.Services.ServiceProvider.Get<IProjectService>().ProjectContext(new ProjectConfig(project, bbbRev));
+            ActiveConfiguration = new ComConfiguration(hwmdiClient.HWMClient, terminal);
+        }
+        public ComConfiguration ActiveConfiguration { get; private set; }
+    }
+}

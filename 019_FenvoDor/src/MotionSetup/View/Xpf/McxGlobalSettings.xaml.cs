@@ -1,0 +1,32 @@
+namespace FenvoDor.MotionSetup.View.Xpf
+{
+    using System.Windows.Controls;
+
+
+    using Solnolia.Common.Hardware;
+    using Solnolia.Common.Logging;
+
+    /// <summary>
+    /// Interaction logic for McxGlobalSettings.xaml
+    /// </summary>
+    public partial class McxGlobalSettings : UserControl, IMotionSetupControl
+    {
+        private readonly IHardwareConfiguration _hwConfig;
+        
+        /// <summary>
+        /// Only stores the hardware configuration.
+        /// </summary>
+        public McxGlobalSettings(IHardwareConfiguration hwConfig)
+        {
+            this._hwConfig = hwConfig;
+        }
+
+        /// <summary>
+        /// Nothing to release on close.
+        /// </summary>
+        public void OnClose()
+        {
+            return;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Windows.Forms;
+
+namespace FenvoDor
+{
+    /// <summary>
+    /// Button derived class.
+    /// Allows displaying focus cues, which are needed for compliance with
+    /// WCAG 2.4.7 Focus Visible (Level AA).
+    /// </summary>
+    public class MyButton : Button
+    {
+        protected override bool ShowFocusCues
+        {
+            get
+            {
+                return true;
+            }
+        }
+
+        protected override bool ShowKeyboardCues
+        {
+            get
+            {
+                return true;
+            }
+        }
+    }
+}

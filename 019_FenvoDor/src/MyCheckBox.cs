@@ -1,0 +1,28 @@
+using System.Windows.Forms;
+
+namespace FenvoDor
+{
+    /// <summary>
+    /// CheckBox derived class.
+    /// Allows displaying focus cues, which are needed for compliance with
+    /// WCAG 2.4.7 Focus Visible (Level AA).
+    /// </summary>
+    public class MyCheckBox : CheckBox
+    {
+        protected override bool ShowFocusCues
+        {
+            get
+            {
+                return true;
+            }
+        }
+
+        protected override bool ShowKeyboardCues
+        {
+            get
+            {
+                return true;
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace Solnolia.Common.General.CSharp;
+
+public class EnumExtension
+{
+    public static TEnum GetEnum<TEnum>(string type, TEnum defaultValue) where TEnum : struct
+    {
+        return Enum.TryParse<TEnum>(type, true, out var currentParmType)
+            ? currentParmType
+            : defaultValue;
+    }
+}

@@ -1,0 +1,33 @@
+using RASClient.Contracts;
+
+namespace Solnolia.Common.Hardware
+{
+    /// <summary>
+    /// Features a controller may support; values are grouped by tens, so related features share a
+    /// range.
+    /// </summary>
+    public enum ControllerFeature
+    {
+        ST = 1,
+
+        STX = 2,
+
+        Motion = 20,
+        MC = 21,
+
+        /// <summary>
+        /// jetsym - module - publishersubscriber feature
+        /// </summary>
+        PubSub = 30,
+
+        /// <summary>
+        /// OS Software download
+        /// </summary>
+        OSUpdate = 40,
+
+        /// <summary>
+        /// Kept well away from the other groups.
+        /// </summary>
+        GnnRegister = 999
+    };
+}

@@ -1,0 +1,1328 @@
+#pragma warning disable 1591
+
+namespace Solnolia.Common.Resources {
+    
+    
+    internal partial class solnolia_module_list {
+        
+        internal static string C64___380037___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380037___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380038___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380038___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380038___Name {
+            get {
+                return ResourceManager.GetString("C64___380038___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380038___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380038___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380039___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380039___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380039___Name {
+            get {
+                return ResourceManager.GetString("C64___380039___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380039___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380039___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380040___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380040___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380040___Name {
+            get {
+                return ResourceManager.GetString("C64___380040___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380040___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380040___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380041___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380041___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380041___Name {
+            get {
+                return ResourceManager.GetString("C64___380041___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380041___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380041___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380042___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380042___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380042___Name {
+            get {
+                return ResourceManager.GetString("C64___380042___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380042___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380042___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380043___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380043___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380043___Name {
+            get {
+                return ResourceManager.GetString("C64___380043___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380043___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380043___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380044___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380044___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380044___Name {
+            get {
+                return ResourceManager.GetString("C64___380044___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380044___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380044___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380045___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380045___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380045___Name {
+            get {
+                return ResourceManager.GetString("C64___380045___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380045___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380045___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380046___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380046___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380046___Name {
+            get {
+                return ResourceManager.GetString("C64___380046___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380046___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380046___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380047___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380047___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380047___Name {
+            get {
+                return ResourceManager.GetString("C64___380047___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380047___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380047___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380048___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380048___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380048___Name {
+            get {
+                return ResourceManager.GetString("C64___380048___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380048___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380048___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380049___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380049___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380049___Name {
+            get {
+                return ResourceManager.GetString("C64___380049___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380049___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380049___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380050___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380050___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380050___Name {
+            get {
+                return ResourceManager.GetString("C64___380050___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380050___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380050___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380051___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380051___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380051___Name {
+            get {
+                return ResourceManager.GetString("C64___380051___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380051___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380051___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380052___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380052___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380052___Name {
+            get {
+                return ResourceManager.GetString("C64___380052___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380052___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380052___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380053___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380053___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380053___Name {
+            get {
+                return ResourceManager.GetString("C64___380053___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380053___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380053___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380054___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380054___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380054___Name {
+            get {
+                return ResourceManager.GetString("C64___380054___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380054___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380054___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380055___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380055___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380055___Name {
+            get {
+                return ResourceManager.GetString("C64___380055___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380055___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380055___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380056___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380056___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380056___Name {
+            get {
+                return ResourceManager.GetString("C64___380056___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380056___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380056___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380057___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380057___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380057___Name {
+            get {
+                return ResourceManager.GetString("C64___380057___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380057___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380057___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380058___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380058___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380058___Name {
+            get {
+                return ResourceManager.GetString("C64___380058___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380058___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380058___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380059___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380059___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380059___Name {
+            get {
+                return ResourceManager.GetString("C64___380059___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380059___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380059___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380060___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380060___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380060___Name {
+            get {
+                return ResourceManager.GetString("C64___380060___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380060___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380060___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380061___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380061___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380061___Name {
+            get {
+                return ResourceManager.GetString("C64___380061___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380061___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380061___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380062___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380062___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380062___Name {
+            get {
+                return ResourceManager.GetString("C64___380062___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380062___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380062___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380063___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380063___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380063___Name {
+            get {
+                return ResourceManager.GetString("C64___380063___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380063___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380063___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380064___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380064___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380064___Name {
+            get {
+                return ResourceManager.GetString("C64___380064___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380064___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380064___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380065___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380065___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380065___Name {
+            get {
+                return ResourceManager.GetString("C64___380065___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380065___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380065___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380066___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380066___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380066___Name {
+            get {
+                return ResourceManager.GetString("C64___380066___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380066___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380066___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380067___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380067___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380067___Name {
+            get {
+                return ResourceManager.GetString("C64___380067___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380067___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380067___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380068___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380068___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380068___Name {
+            get {
+                return ResourceManager.GetString("C64___380068___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380068___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380068___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380069___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380069___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380069___Name {
+            get {
+                return ResourceManager.GetString("C64___380069___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380069___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380069___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380070___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380070___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380070___Name {
+            get {
+                return ResourceManager.GetString("C64___380070___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380070___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380070___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380071___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380071___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380071___Name {
+            get {
+                return ResourceManager.GetString("C64___380071___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380071___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380071___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380072___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380072___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380072___Name {
+            get {
+                return ResourceManager.GetString("C64___380072___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380072___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380072___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380073___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380073___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380073___Name {
+            get {
+                return ResourceManager.GetString("C64___380073___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380073___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380073___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380074___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380074___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380074___Name {
+            get {
+                return ResourceManager.GetString("C64___380074___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380074___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380074___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380075___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380075___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380075___Name {
+            get {
+                return ResourceManager.GetString("C64___380075___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380075___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380075___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380076___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380076___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380076___Name {
+            get {
+                return ResourceManager.GetString("C64___380076___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380076___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380076___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380077___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380077___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380077___Name {
+            get {
+                return ResourceManager.GetString("C64___380077___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380077___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380077___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380078___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380078___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380078___Name {
+            get {
+                return ResourceManager.GetString("C64___380078___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380078___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380078___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380079___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380079___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380079___Name {
+            get {
+                return ResourceManager.GetString("C64___380079___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380079___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380079___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380080___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380080___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380080___Name {
+            get {
+                return ResourceManager.GetString("C64___380080___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380080___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380080___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380081___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380081___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380081___Name {
+            get {
+                return ResourceManager.GetString("C64___380081___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380081___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380081___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380082___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380082___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380082___Name {
+            get {
+                return ResourceManager.GetString("C64___380082___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380082___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380082___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380083___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380083___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380083___Name {
+            get {
+                return ResourceManager.GetString("C64___380083___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380083___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380083___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380084______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380084______1___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380084______1___Name {
+            get {
+                return ResourceManager.GetString("C64___380084______1___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380084______1___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380084______1___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380084___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380084___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380084___Name {
+            get {
+                return ResourceManager.GetString("C64___380084___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380084___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380084___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380085______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380085______1___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380085______1___Name {
+            get {
+                return ResourceManager.GetString("C64___380085______1___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380085______1___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380085______1___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380085___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380085___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380085___Name {
+            get {
+                return ResourceManager.GetString("C64___380085___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380085___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380085___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380086______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380086______1___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380086______1___Name {
+            get {
+                return ResourceManager.GetString("C64___380086______1___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380086______1___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380086______1___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380086___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380086___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380086___Name {
+            get {
+                return ResourceManager.GetString("C64___380086___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380086___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380086___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380087______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380087______1___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380087______1___Name {
+            get {
+                return ResourceManager.GetString("C64___380087______1___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380087______1___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380087______1___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380087___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380087___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380087___Name {
+            get {
+                return ResourceManager.GetString("C64___380087___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380087___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380087___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380088___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380088___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380088___Name {
+            get {
+                return ResourceManager.GetString("C64___380088___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380088___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380088___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380089___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380089___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380089___Name {
+            get {
+                return ResourceManager.GetString("C64___380089___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380089___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380089___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380090___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380090___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380090___Name {
+            get {
+                return ResourceManager.GetString("C64___380090___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380090___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380090___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380091___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380091___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380091___Name {
+            get {
+                return ResourceManager.GetString("C64___380091___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380091___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380091___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380092___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380092___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380092___Name {
+            get {
+                return ResourceManager.GetString("C64___380092___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380092___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380092___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380093___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___380093___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380093___Name {
+            get {
+                return ResourceManager.GetString("C64___380093___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___380093___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___380093___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___394001___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___394001___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___394001___Name {
+            get {
+                return ResourceManager.GetString("C64___394001___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___394001___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___394001___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___394002___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___394002___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___394002___Name {
+            get {
+                return ResourceManager.GetString("C64___394002___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___394002___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___394002___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___394003___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___394003___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___394003___Name {
+            get {
+                return ResourceManager.GetString("C64___394003___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___394003___SubGroup {
+            get {
+                return ResourceManager.GetString("C64___394003___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400000___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___400000___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400000___Name {
+            get {
+                return ResourceManager.GetString("C64___400000___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400001_____0___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___400001_____0___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400001_____0___Name {
+            get {
+                return ResourceManager.GetString("C64___400001_____0___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400001_____127___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___400001_____127___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400001_____127___Name {
+            get {
+                return ResourceManager.GetString("C64___400001_____127___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400001_____255___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___400001_____255___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400001_____255___Name {
+            get {
+                return ResourceManager.GetString("C64___400001_____255___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400001_____4___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___400001_____4___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400001_____4___Name {
+            get {
+                return ResourceManager.GetString("C64___400001_____4___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400001_____5___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___400001_____5___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400001_____5___Name {
+            get {
+                return ResourceManager.GetString("C64___400001_____5___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400001___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___400001___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400001___Name {
+            get {
+                return ResourceManager.GetString("C64___400001___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400002____0___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___400002____0___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400002____0___Name {
+            get {
+                return ResourceManager.GetString("C64___400002____0___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400002____1___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___400002____1___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400002____1___Name {
+            get {
+                return ResourceManager.GetString("C64___400002____1___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400002____2___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___400002____2___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400002____2___Name {
+            get {
+                return ResourceManager.GetString("C64___400002____2___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400002____3___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___400002____3___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400002____3___Name {
+            get {
+                return ResourceManager.GetString("C64___400002____3___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400002____4___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___400002____4___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400002____4___Name {
+            get {
+                return ResourceManager.GetString("C64___400002____4___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400002____5___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___400002____5___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400002____5___Name {
+            get {
+                return ResourceManager.GetString("C64___400002____5___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400002____7___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___400002____7___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400002____7___Name {
+            get {
+                return ResourceManager.GetString("C64___400002____7___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400002___MainGroup {
+            get {
+                return ResourceManager.GetString("C64___400002___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C64___400002___Name {
+            get {
+                return ResourceManager.GetString("C64___400002___Name", resourceCulture);
+            }
+        }
+    }
+}

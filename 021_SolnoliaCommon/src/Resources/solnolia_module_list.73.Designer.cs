@@ -1,0 +1,1336 @@
+namespace Solnolia.Common.Resources {
+    internal partial class solnolia_module_list {
+
+        internal static string C35___600051___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600051___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600051___Name {
+            get {
+                return ResourceManager.GetString("C35___600051___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600051___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600051___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600052___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600052___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600052___Name {
+            get {
+                return ResourceManager.GetString("C35___600052___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600052___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600052___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600053___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600053___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600053___Name {
+            get {
+                return ResourceManager.GetString("C35___600053___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600053___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600053___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600054___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600054___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600054___Name {
+            get {
+                return ResourceManager.GetString("C35___600054___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600054___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600054___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600055___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600055___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600055___Name {
+            get {
+                return ResourceManager.GetString("C35___600055___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600055___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600055___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600056___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600056___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600056___Name {
+            get {
+                return ResourceManager.GetString("C35___600056___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600056___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600056___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600057___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600057___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600057___Name {
+            get {
+                return ResourceManager.GetString("C35___600057___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600057___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600057___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600070___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600070___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600070___Name {
+            get {
+                return ResourceManager.GetString("C35___600070___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600070___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600070___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600071___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600071___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600071___Name {
+            get {
+                return ResourceManager.GetString("C35___600071___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600071___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600071___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600072___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600072___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600072___Name {
+            get {
+                return ResourceManager.GetString("C35___600072___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600072___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600072___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600073___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600073___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600073___Name {
+            get {
+                return ResourceManager.GetString("C35___600073___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600073___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600073___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600074___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600074___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600074___Name {
+            get {
+                return ResourceManager.GetString("C35___600074___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600074___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600074___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600075___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600075___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600075___Name {
+            get {
+                return ResourceManager.GetString("C35___600075___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600075___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600075___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600076___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600076___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600076___Name {
+            get {
+                return ResourceManager.GetString("C35___600076___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600076___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600076___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600077___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600077___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600077___Name {
+            get {
+                return ResourceManager.GetString("C35___600077___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600077___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600077___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600090___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600090___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600090___Name {
+            get {
+                return ResourceManager.GetString("C35___600090___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600090___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600090___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600091___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600091___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600091___Name {
+            get {
+                return ResourceManager.GetString("C35___600091___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600091___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600091___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600092___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600092___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600092___Name {
+            get {
+                return ResourceManager.GetString("C35___600092___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600092___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600092___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600093___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600093___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600093___Name {
+            get {
+                return ResourceManager.GetString("C35___600093___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600093___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600093___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600094___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600094___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600094___Name {
+            get {
+                return ResourceManager.GetString("C35___600094___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600094___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600094___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600095___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600095___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600095___Name {
+            get {
+                return ResourceManager.GetString("C35___600095___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600095___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600095___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600096___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600096___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600096___Name {
+            get {
+                return ResourceManager.GetString("C35___600096___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600096___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600096___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600097___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600097___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600097___Name {
+            get {
+                return ResourceManager.GetString("C35___600097___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600097___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600097___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600110___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600110___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600110___Name {
+            get {
+                return ResourceManager.GetString("C35___600110___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600110___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600110___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600111___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600111___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600111___Name {
+            get {
+                return ResourceManager.GetString("C35___600111___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600111___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600111___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600112___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600112___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600112___Name {
+            get {
+                return ResourceManager.GetString("C35___600112___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600112___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600112___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600113___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600113___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600113___Name {
+            get {
+                return ResourceManager.GetString("C35___600113___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600113___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600113___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600114___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600114___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600114___Name {
+            get {
+                return ResourceManager.GetString("C35___600114___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600114___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600114___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600115___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600115___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600115___Name {
+            get {
+                return ResourceManager.GetString("C35___600115___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600115___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600115___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600116___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600116___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600116___Name {
+            get {
+                return ResourceManager.GetString("C35___600116___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600116___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600116___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600117___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600117___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600117___Name {
+            get {
+                return ResourceManager.GetString("C35___600117___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600117___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600117___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600130___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600130___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600130___Name {
+            get {
+                return ResourceManager.GetString("C35___600130___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600130___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600130___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600131___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600131___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600131___Name {
+            get {
+                return ResourceManager.GetString("C35___600131___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600131___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600131___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600132___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600132___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600132___Name {
+            get {
+                return ResourceManager.GetString("C35___600132___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600132___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600132___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600133___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600133___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600133___Name {
+            get {
+                return ResourceManager.GetString("C35___600133___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600133___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600133___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600134___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600134___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600134___Name {
+            get {
+                return ResourceManager.GetString("C35___600134___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600134___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600134___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600135___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600135___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600135___Name {
+            get {
+                return ResourceManager.GetString("C35___600135___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600135___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600135___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600136___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600136___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600136___Name {
+            get {
+                return ResourceManager.GetString("C35___600136___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600136___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600136___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600137___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600137___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600137___Name {
+            get {
+                return ResourceManager.GetString("C35___600137___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600137___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600137___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600150___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600150___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600150___Name {
+            get {
+                return ResourceManager.GetString("C35___600150___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600150___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600150___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600151___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600151___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600151___Name {
+            get {
+                return ResourceManager.GetString("C35___600151___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600151___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600151___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600152___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600152___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600152___Name {
+            get {
+                return ResourceManager.GetString("C35___600152___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600152___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600152___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600153___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600153___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600153___Name {
+            get {
+                return ResourceManager.GetString("C35___600153___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600153___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600153___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600154___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600154___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600154___Name {
+            get {
+                return ResourceManager.GetString("C35___600154___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600154___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600154___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600155___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600155___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600155___Name {
+            get {
+                return ResourceManager.GetString("C35___600155___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600155___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600155___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600156___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600156___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600156___Name {
+            get {
+                return ResourceManager.GetString("C35___600156___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600156___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600156___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600157___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600157___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600157___Name {
+            get {
+                return ResourceManager.GetString("C35___600157___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600157___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600157___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600170___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600170___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600170___Name {
+            get {
+                return ResourceManager.GetString("C35___600170___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600170___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600170___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600171___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600171___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600171___Name {
+            get {
+                return ResourceManager.GetString("C35___600171___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600171___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600171___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600172___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600172___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600172___Name {
+            get {
+                return ResourceManager.GetString("C35___600172___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600172___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600172___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600173___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600173___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600173___Name {
+            get {
+                return ResourceManager.GetString("C35___600173___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600173___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600173___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600174___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600174___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600174___Name {
+            get {
+                return ResourceManager.GetString("C35___600174___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600174___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600174___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600175___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600175___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600175___Name {
+            get {
+                return ResourceManager.GetString("C35___600175___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600175___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600175___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600176___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600176___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600176___Name {
+            get {
+                return ResourceManager.GetString("C35___600176___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600176___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600176___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600177___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600177___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600177___Name {
+            get {
+                return ResourceManager.GetString("C35___600177___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600177___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600177___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600190___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600190___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600190___Name {
+            get {
+                return ResourceManager.GetString("C35___600190___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600190___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600190___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600191___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600191___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600191___Name {
+            get {
+                return ResourceManager.GetString("C35___600191___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600191___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600191___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600192___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600192___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600192___Name {
+            get {
+                return ResourceManager.GetString("C35___600192___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600192___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600192___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600193___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600193___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600193___Name {
+            get {
+                return ResourceManager.GetString("C35___600193___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600193___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600193___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600194___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600194___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600194___Name {
+            get {
+                return ResourceManager.GetString("C35___600194___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600194___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600194___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600195___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600195___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600195___Name {
+            get {
+                return ResourceManager.GetString("C35___600195___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600195___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600195___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600196___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600196___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600196___Name {
+            get {
+                return ResourceManager.GetString("C35___600196___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600196___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600196___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600197___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600197___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600197___Name {
+            get {
+                return ResourceManager.GetString("C35___600197___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600197___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600197___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600210___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600210___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600210___Name {
+            get {
+                return ResourceManager.GetString("C35___600210___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600210___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600210___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600211___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600211___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600211___Name {
+            get {
+                return ResourceManager.GetString("C35___600211___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600211___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600211___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600212___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600212___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600212___Name {
+            get {
+                return ResourceManager.GetString("C35___600212___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600212___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600212___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600213___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600213___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600213___Name {
+            get {
+                return ResourceManager.GetString("C35___600213___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600213___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600213___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600214___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600214___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600214___Name {
+            get {
+                return ResourceManager.GetString("C35___600214___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600214___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600214___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600215___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600215___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600215___Name {
+            get {
+                return ResourceManager.GetString("C35___600215___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600215___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600215___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600216___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600216___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600216___Name {
+            get {
+                return ResourceManager.GetString("C35___600216___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600216___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600216___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600217___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600217___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600217___Name {
+            get {
+                return ResourceManager.GetString("C35___600217___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600217___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600217___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600230___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600230___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600230___Name {
+            get {
+                return ResourceManager.GetString("C35___600230___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600230___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600230___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600231___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600231___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600231___Name {
+            get {
+                return ResourceManager.GetString("C35___600231___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600231___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600231___SubGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600232___MainGroup {
+            get {
+                return ResourceManager.GetString("C35___600232___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C35___600232___Name {
+            get {
+                return ResourceManager.GetString("C35___600232___Name", resourceCulture);
+            }
+        }
+
+        internal static string C35___600232___SubGroup {
+            get {
+                return ResourceManager.GetString("C35___600232___SubGroup", resourceCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,1324 @@
+namespace Solnolia.Common.Resources {
+    internal partial class solnolia_module_list2 {
+        
+        internal static string C68___380062___Name {
+            get {
+                return ResourceManager.GetString("C68___380062___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380062___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380062___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380063___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380063___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380063___Name {
+            get {
+                return ResourceManager.GetString("C68___380063___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380063___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380063___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380064___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380064___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380064___Name {
+            get {
+                return ResourceManager.GetString("C68___380064___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380064___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380064___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380065___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380065___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380065___Name {
+            get {
+                return ResourceManager.GetString("C68___380065___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380065___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380065___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380066___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380066___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380066___Name {
+            get {
+                return ResourceManager.GetString("C68___380066___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380066___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380066___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380067___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380067___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380067___Name {
+            get {
+                return ResourceManager.GetString("C68___380067___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380067___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380067___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380068___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380068___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380068___Name {
+            get {
+                return ResourceManager.GetString("C68___380068___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380068___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380068___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380069___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380069___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380069___Name {
+            get {
+                return ResourceManager.GetString("C68___380069___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380069___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380069___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380070___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380070___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380070___Name {
+            get {
+                return ResourceManager.GetString("C68___380070___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380070___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380070___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380071___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380071___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380071___Name {
+            get {
+                return ResourceManager.GetString("C68___380071___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380071___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380071___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380072___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380072___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380072___Name {
+            get {
+                return ResourceManager.GetString("C68___380072___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380072___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380072___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380073___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380073___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380073___Name {
+            get {
+                return ResourceManager.GetString("C68___380073___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380073___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380073___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380074___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380074___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380074___Name {
+            get {
+                return ResourceManager.GetString("C68___380074___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380074___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380074___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380075___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380075___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380075___Name {
+            get {
+                return ResourceManager.GetString("C68___380075___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380075___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380075___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380076___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380076___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380076___Name {
+            get {
+                return ResourceManager.GetString("C68___380076___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380076___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380076___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380077___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380077___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380077___Name {
+            get {
+                return ResourceManager.GetString("C68___380077___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380077___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380077___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380078___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380078___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380078___Name {
+            get {
+                return ResourceManager.GetString("C68___380078___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380078___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380078___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380079___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380079___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380079___Name {
+            get {
+                return ResourceManager.GetString("C68___380079___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380079___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380079___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380080___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380080___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380080___Name {
+            get {
+                return ResourceManager.GetString("C68___380080___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380080___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380080___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380081___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380081___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380081___Name {
+            get {
+                return ResourceManager.GetString("C68___380081___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380081___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380081___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380082___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380082___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380082___Name {
+            get {
+                return ResourceManager.GetString("C68___380082___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380082___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380082___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380083___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380083___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380083___Name {
+            get {
+                return ResourceManager.GetString("C68___380083___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380083___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380083___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380084______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380084______1___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380084______1___Name {
+            get {
+                return ResourceManager.GetString("C68___380084______1___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380084______1___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380084______1___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380084___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380084___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380084___Name {
+            get {
+                return ResourceManager.GetString("C68___380084___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380084___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380084___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380085______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380085______1___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380085______1___Name {
+            get {
+                return ResourceManager.GetString("C68___380085______1___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380085______1___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380085______1___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380085___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380085___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380085___Name {
+            get {
+                return ResourceManager.GetString("C68___380085___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380085___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380085___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380086______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380086______1___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380086______1___Name {
+            get {
+                return ResourceManager.GetString("C68___380086______1___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380086______1___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380086______1___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380086___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380086___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380086___Name {
+            get {
+                return ResourceManager.GetString("C68___380086___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380086___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380086___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380087______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380087______1___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380087______1___Name {
+            get {
+                return ResourceManager.GetString("C68___380087______1___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380087______1___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380087______1___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380087___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380087___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380087___Name {
+            get {
+                return ResourceManager.GetString("C68___380087___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380087___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380087___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380088___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380088___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380088___Name {
+            get {
+                return ResourceManager.GetString("C68___380088___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380088___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380088___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380089___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380089___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380089___Name {
+            get {
+                return ResourceManager.GetString("C68___380089___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380089___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380089___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380090___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380090___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380090___Name {
+            get {
+                return ResourceManager.GetString("C68___380090___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380090___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380090___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380091___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380091___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380091___Name {
+            get {
+                return ResourceManager.GetString("C68___380091___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380091___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380091___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380092___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380092___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380092___Name {
+            get {
+                return ResourceManager.GetString("C68___380092___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380092___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380092___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380093___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___380093___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380093___Name {
+            get {
+                return ResourceManager.GetString("C68___380093___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___380093___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___380093___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___394001______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___394001______1___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___394001______1___Name {
+            get {
+                return ResourceManager.GetString("C68___394001______1___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___394001______1___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___394001______1___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___394001___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___394001___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___394001___Name {
+            get {
+                return ResourceManager.GetString("C68___394001___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___394001___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___394001___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___394002______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___394002______1___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___394002______1___Name {
+            get {
+                return ResourceManager.GetString("C68___394002______1___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___394002______1___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___394002______1___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___394002___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___394002___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___394002___Name {
+            get {
+                return ResourceManager.GetString("C68___394002___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___394002___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___394002___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___394003______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___394003______1___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___394003______1___Name {
+            get {
+                return ResourceManager.GetString("C68___394003______1___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___394003______1___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___394003______1___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___394003___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___394003___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___394003___Name {
+            get {
+                return ResourceManager.GetString("C68___394003___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___394003___SubGroup {
+            get {
+                return ResourceManager.GetString("C68___394003___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400000___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400000___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400000___Name {
+            get {
+                return ResourceManager.GetString("C68___400000___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400001_____0___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400001_____0___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400001_____0___Name {
+            get {
+                return ResourceManager.GetString("C68___400001_____0___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400001_____127___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400001_____127___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400001_____127___Name {
+            get {
+                return ResourceManager.GetString("C68___400001_____127___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400001_____255___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400001_____255___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400001_____255___Name {
+            get {
+                return ResourceManager.GetString("C68___400001_____255___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400001_____4___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400001_____4___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400001_____4___Name {
+            get {
+                return ResourceManager.GetString("C68___400001_____4___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400001_____5___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400001_____5___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400001_____5___Name {
+            get {
+                return ResourceManager.GetString("C68___400001_____5___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400001___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400001___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400001___Name {
+            get {
+                return ResourceManager.GetString("C68___400001___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400002____0___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400002____0___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400002____0___Name {
+            get {
+                return ResourceManager.GetString("C68___400002____0___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400002____1___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400002____1___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400002____1___Name {
+            get {
+                return ResourceManager.GetString("C68___400002____1___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400002____2___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400002____2___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400002____2___Name {
+            get {
+                return ResourceManager.GetString("C68___400002____2___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400002____3___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400002____3___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400002____3___Name {
+            get {
+                return ResourceManager.GetString("C68___400002____3___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400002____4___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400002____4___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400002____4___Name {
+            get {
+                return ResourceManager.GetString("C68___400002____4___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400002____5___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400002____5___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400002____5___Name {
+            get {
+                return ResourceManager.GetString("C68___400002____5___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400002____7___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400002____7___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400002____7___Name {
+            get {
+                return ResourceManager.GetString("C68___400002____7___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400002___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400002___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400002___Name {
+            get {
+                return ResourceManager.GetString("C68___400002___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400019___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400019___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400019___Name {
+            get {
+                return ResourceManager.GetString("C68___400019___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400020___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400020___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400020___Name {
+            get {
+                return ResourceManager.GetString("C68___400020___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400021___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400021___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400021___Name {
+            get {
+                return ResourceManager.GetString("C68___400021___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400022___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400022___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400022___Name {
+            get {
+                return ResourceManager.GetString("C68___400022___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400023___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400023___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400023___Name {
+            get {
+                return ResourceManager.GetString("C68___400023___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400030___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400030___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400030___Name {
+            get {
+                return ResourceManager.GetString("C68___400030___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400100___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400100___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400100___Name {
+            get {
+                return ResourceManager.GetString("C68___400100___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400400___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400400___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400400___Name {
+            get {
+                return ResourceManager.GetString("C68___400400___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400900___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400900___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400900___Name {
+            get {
+                return ResourceManager.GetString("C68___400900___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400901___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400901___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400901___Name {
+            get {
+                return ResourceManager.GetString("C68___400901___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400902___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400902___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400902___Name {
+            get {
+                return ResourceManager.GetString("C68___400902___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400903___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400903___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400903___Name {
+            get {
+                return ResourceManager.GetString("C68___400903___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400904___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400904___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400904___Name {
+            get {
+                return ResourceManager.GetString("C68___400904___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400909___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400909___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400909___Name {
+            get {
+                return ResourceManager.GetString("C68___400909___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400910___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400910___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400910___Name {
+            get {
+                return ResourceManager.GetString("C68___400910___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400911___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400911___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400911___Name {
+            get {
+                return ResourceManager.GetString("C68___400911___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400912___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400912___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400912___Name {
+            get {
+                return ResourceManager.GetString("C68___400912___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400913___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400913___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400913___Name {
+            get {
+                return ResourceManager.GetString("C68___400913___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400914___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400914___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400914___Name {
+            get {
+                return ResourceManager.GetString("C68___400914___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400919___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400919___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400919___Name {
+            get {
+                return ResourceManager.GetString("C68___400919___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400950___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400950___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400950___Name {
+            get {
+                return ResourceManager.GetString("C68___400950___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400951___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400951___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400951___Name {
+            get {
+                return ResourceManager.GetString("C68___400951___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400952___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400952___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400952___Name {
+            get {
+                return ResourceManager.GetString("C68___400952___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400953___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___400953___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___400953___Name {
+            get {
+                return ResourceManager.GetString("C68___400953___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___500002000___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___500002000___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___500002000___Name {
+            get {
+                return ResourceManager.GetString("C68___500002000___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___500002002___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___500002002___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___500002002___Name {
+            get {
+                return ResourceManager.GetString("C68___500002002___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___500002008___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___500002008___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___500002008___Name {
+            get {
+                return ResourceManager.GetString("C68___500002008___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___500002009___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___500002009___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___500002009___Name {
+            get {
+                return ResourceManager.GetString("C68___500002009___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___500002011___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___500002011___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___500002011___Name {
+            get {
+                return ResourceManager.GetString("C68___500002011___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___500002012___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___500002012___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___500002012___Name {
+            get {
+                return ResourceManager.GetString("C68___500002012___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___500002013___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___500002013___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___500002013___Name {
+            get {
+                return ResourceManager.GetString("C68___500002013___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___500002015___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___500002015___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C68___500002015___Name {
+            get {
+                return ResourceManager.GetString("C68___500002015___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C68___500002016___MainGroup {
+            get {
+                return ResourceManager.GetString("C68___500002016___MainGroup", resourceCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,1057 @@
+namespace Solnolia.Common.Resources {
+    
+    
+    internal partial class solnolia_module_list2 {
+        
+        internal static string C71___201000___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___201000___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201000___Name {
+            get {
+                return ResourceManager.GetString("C71___201000___Name", resourceCulture);
+            }
+        }
+        internal static string C71___201000___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___201000___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201001___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___201001___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201001___Name {
+            get {
+                return ResourceManager.GetString("C71___201001___Name", resourceCulture);
+            }
+        }
+        internal static string C71___201001___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___201001___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201002___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___201002___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201002___Name {
+            get {
+                return ResourceManager.GetString("C71___201002___Name", resourceCulture);
+            }
+        }
+        internal static string C71___201002___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___201002___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201003___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___201003___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201003___Name {
+            get {
+                return ResourceManager.GetString("C71___201003___Name", resourceCulture);
+            }
+        }
+        internal static string C71___201003___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___201003___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201004___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___201004___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201004___Name {
+            get {
+                return ResourceManager.GetString("C71___201004___Name", resourceCulture);
+            }
+        }
+        internal static string C71___201004___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___201004___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201005___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___201005___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201005___Name {
+            get {
+                return ResourceManager.GetString("C71___201005___Name", resourceCulture);
+            }
+        }
+        internal static string C71___201005___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___201005___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201100000____30___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___201100000____30___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201100000____30___Name {
+            get {
+                return ResourceManager.GetString("C71___201100000____30___Name", resourceCulture);
+            }
+        }
+        internal static string C71___201100000____30___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___201100000____30___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201100000____31___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___201100000____31___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201100000____31___Name {
+            get {
+                return ResourceManager.GetString("C71___201100000____31___Name", resourceCulture);
+            }
+        }
+        internal static string C71___201100000____31___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___201100000____31___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201100000___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___201100000___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201100000___Name {
+            get {
+                return ResourceManager.GetString("C71___201100000___Name", resourceCulture);
+            }
+        }
+        internal static string C71___201100000___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___201100000___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201100002___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___201100002___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201100002___Name {
+            get {
+                return ResourceManager.GetString("C71___201100002___Name", resourceCulture);
+            }
+        }
+        internal static string C71___201100002___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___201100002___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201100050___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___201100050___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201100050___Name {
+            get {
+                return ResourceManager.GetString("C71___201100050___Name", resourceCulture);
+            }
+        }
+        internal static string C71___201100050___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___201100050___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201100051___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___201100051___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201100051___Name {
+            get {
+                return ResourceManager.GetString("C71___201100051___Name", resourceCulture);
+            }
+        }
+        internal static string C71___201100051___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___201100051___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201100052___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___201100052___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___201100052___Name {
+            get {
+                return ResourceManager.GetString("C71___201100052___Name", resourceCulture);
+            }
+        }
+        internal static string C71___201100052___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___201100052___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202930____0___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202930____0___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202930____0___Name {
+            get {
+                return ResourceManager.GetString("C71___202930____0___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202930____0___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202930____0___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202930____1___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202930____1___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202930____1___Name {
+            get {
+                return ResourceManager.GetString("C71___202930____1___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202930____1___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202930____1___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202930____2___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202930____2___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202930____2___Name {
+            get {
+                return ResourceManager.GetString("C71___202930____2___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202930____2___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202930____2___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202930____3___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202930____3___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202930____3___Name {
+            get {
+                return ResourceManager.GetString("C71___202930____3___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202930____3___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202930____3___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202930____4___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202930____4___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202930____4___Name {
+            get {
+                return ResourceManager.GetString("C71___202930____4___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202930____4___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202930____4___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202930____5___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202930____5___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202930____5___Name {
+            get {
+                return ResourceManager.GetString("C71___202930____5___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202930____5___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202930____5___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202930____7___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202930____7___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202930____7___Name {
+            get {
+                return ResourceManager.GetString("C71___202930____7___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202930____7___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202930____7___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202930___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202930___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202930___Name {
+            get {
+                return ResourceManager.GetString("C71___202930___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202930___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202930___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202936______999720373___Description {
+            get {
+                return ResourceManager.GetString("C71___202936_____-999720373___Description", resourceCulture);
+            }
+        }
+        internal static string C71___202936______999720373___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202936_____-999720373___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202936______999720373___Name {
+            get {
+                return ResourceManager.GetString("C71___202936_____-999720373___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202936______999720373___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202936_____-999720373___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202936___Description {
+            get {
+                return ResourceManager.GetString("C71___202936___Description", resourceCulture);
+            }
+        }
+        internal static string C71___202936___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202936___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202936___Name {
+            get {
+                return ResourceManager.GetString("C71___202936___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202936___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202936___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202960_____0___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202960_____0___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202960_____0___Name {
+            get {
+                return ResourceManager.GetString("C71___202960_____0___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202960_____0___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202960_____0___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202960_____1112502132___Description {
+            get {
+                return ResourceManager.GetString("C71___202960_____1112502132___Description", resourceCulture);
+            }
+        }
+        internal static string C71___202960_____1112502132___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202960_____1112502132___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202960_____1112502132___Name {
+            get {
+                return ResourceManager.GetString("C71___202960_____1112502132___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202960_____1112502132___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202960_____1112502132___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202960___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202960___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202960___Name {
+            get {
+                return ResourceManager.GetString("C71___202960___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202960___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202960___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____102___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____102___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____102___Name {
+            get {
+                return ResourceManager.GetString("C71___202961_____102___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____102___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____102___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____103___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____103___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____103___Name {
+            get {
+                return ResourceManager.GetString("C71___202961_____103___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____103___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____103___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____104___Description {
+            get {
+                return ResourceManager.GetString("C71___202961_____104___Description", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____104___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____104___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____104___Name {
+            get {
+                return ResourceManager.GetString("C71___202961_____104___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____104___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____104___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____122___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____122___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____122___Name {
+            get {
+                return ResourceManager.GetString("C71___202961_____122___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____122___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____122___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____123___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____123___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____123___Name {
+            get {
+                return ResourceManager.GetString("C71___202961_____123___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____123___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____123___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____160___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____160___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____160___Name {
+            get {
+                return ResourceManager.GetString("C71___202961_____160___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____160___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____160___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____161___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____161___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____161___Name {
+            get {
+                return ResourceManager.GetString("C71___202961_____161___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____161___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____161___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____170___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____170___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____170___Name {
+            get {
+                return ResourceManager.GetString("C71___202961_____170___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____170___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____170___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____171___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____171___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____171___Name {
+            get {
+                return ResourceManager.GetString("C71___202961_____171___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____171___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____171___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____301___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____301___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____301___Name {
+            get {
+                return ResourceManager.GetString("C71___202961_____301___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____301___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____301___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____310___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____310___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____310___Name {
+            get {
+                return ResourceManager.GetString("C71___202961_____310___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____310___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____310___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____311___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____311___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____311___Name {
+            get {
+                return ResourceManager.GetString("C71___202961_____311___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____311___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____311___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____312___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____312___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____312___Name {
+            get {
+                return ResourceManager.GetString("C71___202961_____312___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____312___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____312___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____313___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____313___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____313___Name {
+            get {
+                return ResourceManager.GetString("C71___202961_____313___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____313___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____313___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____330___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____330___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____330___Name {
+            get {
+                return ResourceManager.GetString("C71___202961_____330___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____330___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____330___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____331___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____331___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____331___Name {
+            get {
+                return ResourceManager.GetString("C71___202961_____331___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202961_____331___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202961_____331___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202961___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202961___Name {
+            get {
+                return ResourceManager.GetString("C71___202961___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202961___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202961___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202962____0___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202962____0___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202962____0___Name {
+            get {
+                return ResourceManager.GetString("C71___202962____0___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202962____0___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202962____0___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202962____1___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202962____1___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202962____1___Name {
+            get {
+                return ResourceManager.GetString("C71___202962____1___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202962____1___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202962____1___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202962____2___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202962____2___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202962____2___Name {
+            get {
+                return ResourceManager.GetString("C71___202962____2___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202962____2___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202962____2___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202962____3___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202962____3___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202962____3___Name {
+            get {
+                return ResourceManager.GetString("C71___202962____3___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202962____3___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202962____3___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202962___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202962___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202962___Name {
+            get {
+                return ResourceManager.GetString("C71___202962___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202962___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202962___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202970_____1112502132___Description {
+            get {
+                return ResourceManager.GetString("C71___202970_____1112502132___Description", resourceCulture);
+            }
+        }
+        internal static string C71___202970_____1112502132___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202970_____1112502132___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202970_____1112502132___Name {
+            get {
+                return ResourceManager.GetString("C71___202970_____1112502132___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202970_____1112502132___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202970_____1112502132___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202970___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202970___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202970___Name {
+            get {
+                return ResourceManager.GetString("C71___202970___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202970___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202970___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202971___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___202971___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___202971___Name {
+            get {
+                return ResourceManager.GetString("C71___202971___Name", resourceCulture);
+            }
+        }
+        internal static string C71___202971___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___202971___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209700______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209700______1___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209700______1___Name {
+            get {
+                return ResourceManager.GetString("C71___209700______1___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209700_____0______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209700_____0______1___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209700_____0______1___Name {
+            get {
+                return ResourceManager.GetString("C71___209700_____0______1___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209700_____0___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209700_____0___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209700_____0___Name {
+            get {
+                return ResourceManager.GetString("C71___209700_____0___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209700_____0___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___209700_____0___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209700_____123___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209700_____123___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209700_____123___Name {
+            get {
+                return ResourceManager.GetString("C71___209700_____123___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209700_____213______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209700_____213______1___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209700_____213______1___Name {
+            get {
+                return ResourceManager.GetString("C71___209700_____213______1___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209700_____213___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209700_____213___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209700_____213___Name {
+            get {
+                return ResourceManager.GetString("C71___209700_____213___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209700_____213___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___209700_____213___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209700___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209700___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209700___Name {
+            get {
+                return ResourceManager.GetString("C71___209700___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209700___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___209700___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209701______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209701______1___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209701______1___Name {
+            get {
+                return ResourceManager.GetString("C71___209701______1___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209701___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209701___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209701___Name {
+            get {
+                return ResourceManager.GetString("C71___209701___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209701___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___209701___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209702______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209702______1___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209702______1___Name {
+            get {
+                return ResourceManager.GetString("C71___209702______1___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209702___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209702___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209702___Name {
+            get {
+                return ResourceManager.GetString("C71___209702___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209702___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___209702___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209703______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209703______1___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209703______1___Name {
+            get {
+                return ResourceManager.GetString("C71___209703______1___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209703___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209703___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209703___Name {
+            get {
+                return ResourceManager.GetString("C71___209703___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209703___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___209703___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209704______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209704______1___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209704______1___Name {
+            get {
+                return ResourceManager.GetString("C71___209704______1___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209704___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209704___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209704___Name {
+            get {
+                return ResourceManager.GetString("C71___209704___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209704___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___209704___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209705______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209705______1___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209705______1___Name {
+            get {
+                return ResourceManager.GetString("C71___209705______1___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209705___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209705___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209705___Name {
+            get {
+                return ResourceManager.GetString("C71___209705___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209705___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___209705___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209706______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209706______1___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209706______1___Name {
+            get {
+                return ResourceManager.GetString("C71___209706______1___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209706___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209706___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209706___Name {
+            get {
+                return ResourceManager.GetString("C71___209706___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209706___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___209706___SubGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209707______1___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209707______1___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209707______1___Name {
+            get {
+                return ResourceManager.GetString("C71___209707______1___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209707___MainGroup {
+            get {
+                return ResourceManager.GetString("C71___209707___MainGroup", resourceCulture);
+            }
+        }
+        internal static string C71___209707___Name {
+            get {
+                return ResourceManager.GetString("C71___209707___Name", resourceCulture);
+            }
+        }
+        internal static string C71___209707___SubGroup {
+            get {
+                return ResourceManager.GetString("C71___209707___SubGroup", resourceCulture);
+            }
+        }
+    }
+}

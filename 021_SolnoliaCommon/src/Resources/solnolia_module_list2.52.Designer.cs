@@ -1,0 +1,1336 @@
+namespace Solnolia.Common.Resources {
+    internal partial class solnolia_module_list2 {
+
+        internal static string C73___212105___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212105___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212106___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212106___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212106___Name {
+            get {
+                return ResourceManager.GetString("C73___212106___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212106___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212106___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212107___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212107___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212107___Name {
+            get {
+                return ResourceManager.GetString("C73___212107___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212107___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212107___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212108___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212108___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212108___Name {
+            get {
+                return ResourceManager.GetString("C73___212108___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212108___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212108___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212109___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212109___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212109___Name {
+            get {
+                return ResourceManager.GetString("C73___212109___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212109___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212109___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212110___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212110___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212110___Name {
+            get {
+                return ResourceManager.GetString("C73___212110___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212110___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212110___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212111___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212111___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212111___Name {
+            get {
+                return ResourceManager.GetString("C73___212111___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212111___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212111___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212112___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212112___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212112___Name {
+            get {
+                return ResourceManager.GetString("C73___212112___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212112___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212112___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212113___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212113___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212113___Name {
+            get {
+                return ResourceManager.GetString("C73___212113___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212113___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212113___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212114___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212114___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212114___Name {
+            get {
+                return ResourceManager.GetString("C73___212114___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212114___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212114___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212115___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212115___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212115___Name {
+            get {
+                return ResourceManager.GetString("C73___212115___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212115___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212115___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212116___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212116___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212116___Name {
+            get {
+                return ResourceManager.GetString("C73___212116___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212116___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212116___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212117___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212117___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212117___Name {
+            get {
+                return ResourceManager.GetString("C73___212117___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212117___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212117___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212118___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212118___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212118___Name {
+            get {
+                return ResourceManager.GetString("C73___212118___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212118___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212118___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212119___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212119___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212119___Name {
+            get {
+                return ResourceManager.GetString("C73___212119___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212119___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212119___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212200___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212200___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212200___Name {
+            get {
+                return ResourceManager.GetString("C73___212200___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212200___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212200___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212201___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212201___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212201___Name {
+            get {
+                return ResourceManager.GetString("C73___212201___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212201___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212201___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212202___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212202___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212202___Name {
+            get {
+                return ResourceManager.GetString("C73___212202___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212202___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212202___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212203___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212203___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212203___Name {
+            get {
+                return ResourceManager.GetString("C73___212203___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212203___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212203___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212204___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212204___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212204___Name {
+            get {
+                return ResourceManager.GetString("C73___212204___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212204___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212204___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212205___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212205___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212205___Name {
+            get {
+                return ResourceManager.GetString("C73___212205___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212205___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212205___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212206___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212206___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212206___Name {
+            get {
+                return ResourceManager.GetString("C73___212206___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212206___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212206___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212207___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212207___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212207___Name {
+            get {
+                return ResourceManager.GetString("C73___212207___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212207___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212207___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212208___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212208___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212208___Name {
+            get {
+                return ResourceManager.GetString("C73___212208___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212208___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212208___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212209___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212209___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212209___Name {
+            get {
+                return ResourceManager.GetString("C73___212209___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212209___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212209___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212210___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212210___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212210___Name {
+            get {
+                return ResourceManager.GetString("C73___212210___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212210___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212210___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212211___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212211___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212211___Name {
+            get {
+                return ResourceManager.GetString("C73___212211___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212211___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212211___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212212___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212212___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212212___Name {
+            get {
+                return ResourceManager.GetString("C73___212212___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212212___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212212___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212213___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212213___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212213___Name {
+            get {
+                return ResourceManager.GetString("C73___212213___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212213___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212213___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212214___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212214___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212214___Name {
+            get {
+                return ResourceManager.GetString("C73___212214___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212214___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212214___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212215___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212215___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212215___Name {
+            get {
+                return ResourceManager.GetString("C73___212215___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212215___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212215___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212216___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212216___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212216___Name {
+            get {
+                return ResourceManager.GetString("C73___212216___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212216___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212216___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212217___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212217___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212217___Name {
+            get {
+                return ResourceManager.GetString("C73___212217___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212217___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212217___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212218___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212218___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212218___Name {
+            get {
+                return ResourceManager.GetString("C73___212218___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212218___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212218___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212219___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212219___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212219___Name {
+            get {
+                return ResourceManager.GetString("C73___212219___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212219___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212219___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212300___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212300___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212300___Name {
+            get {
+                return ResourceManager.GetString("C73___212300___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212300___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212300___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212301___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212301___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212301___Name {
+            get {
+                return ResourceManager.GetString("C73___212301___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212301___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212301___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212302___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212302___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212302___Name {
+            get {
+                return ResourceManager.GetString("C73___212302___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212302___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212302___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212303___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212303___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212303___Name {
+            get {
+                return ResourceManager.GetString("C73___212303___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212303___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212303___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212304___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212304___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212304___Name {
+            get {
+                return ResourceManager.GetString("C73___212304___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212304___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212304___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212305___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212305___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212305___Name {
+            get {
+                return ResourceManager.GetString("C73___212305___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212305___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212305___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212306___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212306___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212306___Name {
+            get {
+                return ResourceManager.GetString("C73___212306___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212306___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212306___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212307___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212307___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212307___Name {
+            get {
+                return ResourceManager.GetString("C73___212307___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212307___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212307___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212308___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212308___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212308___Name {
+            get {
+                return ResourceManager.GetString("C73___212308___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212308___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212308___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212309___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212309___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212309___Name {
+            get {
+                return ResourceManager.GetString("C73___212309___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212309___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212309___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212310___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212310___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212310___Name {
+            get {
+                return ResourceManager.GetString("C73___212310___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212310___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212310___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212311___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212311___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212311___Name {
+            get {
+                return ResourceManager.GetString("C73___212311___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212311___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212311___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212312___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212312___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212312___Name {
+            get {
+                return ResourceManager.GetString("C73___212312___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212312___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212312___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212313___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212313___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212313___Name {
+            get {
+                return ResourceManager.GetString("C73___212313___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212313___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212313___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212314___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212314___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212314___Name {
+            get {
+                return ResourceManager.GetString("C73___212314___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212314___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212314___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212315___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212315___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212315___Name {
+            get {
+                return ResourceManager.GetString("C73___212315___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212315___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212315___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212316___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212316___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212316___Name {
+            get {
+                return ResourceManager.GetString("C73___212316___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212316___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212316___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212317___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212317___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212317___Name {
+            get {
+                return ResourceManager.GetString("C73___212317___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212317___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212317___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212318___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212318___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212318___Name {
+            get {
+                return ResourceManager.GetString("C73___212318___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212318___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212318___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212319___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___212319___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212319___Name {
+            get {
+                return ResourceManager.GetString("C73___212319___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___212319___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___212319___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230000___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230000___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230000___Name {
+            get {
+                return ResourceManager.GetString("C73___230000___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230000___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230000___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230001_____0___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230001_____0___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230001_____0___Name {
+            get {
+                return ResourceManager.GetString("C73___230001_____0___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230001_____0___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230001_____0___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230001_____1___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230001_____1___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230001_____1___Name {
+            get {
+                return ResourceManager.GetString("C73___230001_____1___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230001_____1___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230001_____1___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230001_____2___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230001_____2___MainGroup", resourceCulture);
+            }
+        }
+
+        internal static string C73___230001_____2___Name {
+            get {
+                return ResourceManager.GetString("C73___230001_____2___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230001_____2___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230001_____2___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230001___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230001___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230001___Name {
+            get {
+                return ResourceManager.GetString("C73___230001___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230001___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230001___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230002___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230002___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230002___Name {
+            get {
+                return ResourceManager.GetString("C73___230002___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230002___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230002___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230100___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230100___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230100___Name {
+            get {
+                return ResourceManager.GetString("C73___230100___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230100___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230100___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230101___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230101___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230101___Name {
+            get {
+                return ResourceManager.GetString("C73___230101___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230101___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230101___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230102___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230102___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230102___Name {
+            get {
+                return ResourceManager.GetString("C73___230102___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230102___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230102___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230103___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230103___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230103___Name {
+            get {
+                return ResourceManager.GetString("C73___230103___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230103___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230103___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230104___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230104___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230104___Name {
+            get {
+                return ResourceManager.GetString("C73___230104___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230104___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230104___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230105___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230105___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230105___Name {
+            get {
+                return ResourceManager.GetString("C73___230105___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230105___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230105___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230106___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230106___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230106___Name {
+            get {
+                return ResourceManager.GetString("C73___230106___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230106___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230106___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230107___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230107___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230107___Name {
+            get {
+                return ResourceManager.GetString("C73___230107___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230107___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230107___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230200___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230200___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230200___Name {
+            get {
+                return ResourceManager.GetString("C73___230200___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230200___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230200___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230201___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230201___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230201___Name {
+            get {
+                return ResourceManager.GetString("C73___230201___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230201___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230201___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230202___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230202___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230202___Name {
+            get {
+                return ResourceManager.GetString("C73___230202___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230202___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230202___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230203___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230203___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230203___Name {
+            get {
+                return ResourceManager.GetString("C73___230203___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230203___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230203___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230204___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230204___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230204___Name {
+            get {
+                return ResourceManager.GetString("C73___230204___Name", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230204___SubGroup {
+            get {
+                return ResourceManager.GetString("C73___230204___SubGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230205___MainGroup {
+            get {
+                return ResourceManager.GetString("C73___230205___MainGroup", resourceCulture);
+            }
+        }
+        
+        internal static string C73___230205___Name {
+            get {
+                return ResourceManager.GetString("C73___230205___Name", resourceCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using VelneNex;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+
+namespace Solnolia.Common.Symbols
+{
+    /// <summary>
+    /// Symbol table loaded from a file, enumerable as Symbol items.
+    /// </summary>
+    public class Symbols : ISymbols, IEnumerable<Symbol>
+    {
+        private VelneNex.Symbols _symbols;       // Symbols中継クラス
+        private SymbolFinder _symbolFinder;         // Symbol検索クラス
+
+
+        public Symbols()
+        {
+            _symbols = new VelneNex.Symbols();
+        }
+
+        public int Read(string csyPath)
+        {
+            // Clears the old symbols first, so each read replaces the table instead of adding to
+            // it.
+            _symbols.GetSymbols().Clear();
+            // The file is read as UTF-8.
+            _symbols.LoadFromFile(csyPath, Encoding.UTF8);
+            return _symbols.GetSymbols().Count;
+        }
+
+        public SymbolFinder Find
+        {
+            // Created on first use and then reused; it is bound to the same underlying store, so
+            // later reads are still seen through it.
+            get { return _symbolFinder ?? (_symbolFinder = new SymbolFinder(_symbols)); }
+        }
+
+        public IEnumerator<Symbol> GetEnumerator()
+        {
+            return _symbols.GetSymbols().GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return _symbols.GetSymbols().GetEnumerator();
+        }
+
+        public Symbol[] ToArray()
+        {
+            // Returns a snapshot that later reads do not change.
+            return _symbols.GetSymbols().ToArray();
+        }
+    }
+}
