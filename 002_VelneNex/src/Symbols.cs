@@ -88,7 +88,7 @@ namespace VelneNex
             try
             {
                 // open symbol file
-                FileStream binFile = new FileStream(strSymbolFile, FileMode.Open);
+                FileStream binFile = new FileStream(strSymbolFile, FileMode.Open, FileAccess.Read);
                 // The reader decodes characters as UTF-16 unless another encoding is given.
                 // ReadString relies on this for how many bytes each ReadChar consumes.
                 _binReader = new BinaryReader(binFile, encoding == null ? Encoding.Unicode : encoding);
