@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 using Microsoft.Win32;
 
-using JetCommon;
 using LorlaTra.ViewClasses;
 using LorlaTra.Properties;
 
@@ -1175,14 +1174,14 @@ namespace LorlaTra
 
 			foreach (Item item in itemSet.Items)
 			{
-				// Local names are rebuilt as strLocalPath plus the last server segment, so nested
-				// items map flat into the project folder.
-				astrControlledFiles[nPos] = strLocalPath + "\\" + GetPathNameDir(item.ServerItem);
-				nPos++;
 				if (nPos >= nFiles)
 				{
 					break;
 				}
+				// Local names are rebuilt as strLocalPath plus the last server segment, so nested
+				// items map flat into the project folder.
+				astrControlledFiles[nPos] = strLocalPath + "\\" + GetPathNameDir(item.ServerItem);
+				nPos++;
 			}
 
 			nFiles = nPos;

@@ -130,6 +130,7 @@ namespace NewControls {
 					_internalBitmap = new Bitmap(Width, Height);
 				}
 			}
+			base.OnResize(e);
 		}
 	#endregion
 	}

@@ -5,6 +5,7 @@ using Solnolia.Common.VelneNex;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using HardwareConfigurationUtilities = Solnolia.Common.HardwareConfigurationUtilities;
 
 
 namespace Solnolia.Motion

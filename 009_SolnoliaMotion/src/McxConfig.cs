@@ -12,6 +12,8 @@ using System.Linq;
 using System.Net;
 using System.Xml;
 using static Solnolia.Common.Hardware.MCAxisConfigData;
+using AxisMechanism = Solnolia.Motion.Interfaces.AxisMechanism;
+using TechnoCouplingType = Solnolia.Motion.Interfaces.TechnoCouplingType;
 namespace Solnolia.Motion
 {
     public class McxConfig : IMcxConfig

@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.Reflection;
 using System.Resources;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Resources;
 
@@ -17,11 +17,11 @@ namespace Solnolia.Motion
         /// <summary>
         /// Wraps a ResourceManager so numeric label numbers can be used as resource keys.
         /// </summary>
-        private class JetResourceManager : IJetResourceManager
+        internal class JetResourceManager : IJetResourceManager
         {
             private readonly ResourceManager _resourceMgr;
 
-            protected JetResourceManager(ResourceManager resourceMgr)
+            public JetResourceManager(ResourceManager resourceMgr)
             {
                 _resourceMgr = resourceMgr;
             }

@@ -1,10 +1,9 @@
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Data;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Resources;
-using Solnolia.Motion.Resources.BinaryResources;
 using Solnolia.Motion.Setup.Model.DataItems;
 using System;
 using System.Collections.Generic;
@@ -14,6 +13,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Windows;
+using DriveType = Solnolia.Common.Hardware.DriveType;
+using HardwareConfigurationUtilities = Solnolia.Common.HardwareConfigurationUtilities;
 
 namespace Solnolia.Motion
 {

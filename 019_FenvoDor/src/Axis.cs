@@ -5,6 +5,7 @@ using System.Xml;
 using Solnolia.Common.DataTypes.Serialization;
 using Solnolia.Common.Hardware;
 using FenvoDor.Interfaces;
+using IAxis = FenvoDor.Interfaces.IAxis;
 
 namespace FenvoDor
 {

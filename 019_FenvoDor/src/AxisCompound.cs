@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml;
-using jetCAD.Controls.Common;
 using Solnolia.Common.DataTypes.Serialization;
 using Solnolia.Common.Hardware;
 using FenvoDor.Interfaces;
@@ -13,7 +12,7 @@ namespace FenvoDor
   /// <summary>
   /// Axis group member.
   /// </summary>
-  [Guid("1B1FB6DF-ACFC-4585-8BF5-191883996AE4")]
+  [Guid("9E3F1C27-5B84-4A6D-B0E2-7C4D1A8F3E65")]
   [ClassInterface(ClassInterfaceType.None)]
   [ComVisible(true)]
   [Serializable]

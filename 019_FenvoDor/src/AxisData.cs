@@ -8,6 +8,7 @@ using System.Net;
 using System.Runtime.InteropServices;
 using System.Xml;
 using System.Xml.Serialization;
+using IAxis = Solnolia.Common.Hardware.IAxis;
 
 namespace FenvoDor
 {

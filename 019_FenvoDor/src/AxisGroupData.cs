@@ -5,7 +5,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml;
 using System.Xml.Serialization;
-using jetCAD.Controls.Common;
 using Solnolia.Common.DataTypes.Serialization;
 using Solnolia.Common.Hardware;
 using FenvoDor.Interfaces;

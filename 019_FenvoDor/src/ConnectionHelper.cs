@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using Solnolia.Common;
 using Solnolia.Common.Jet32;
 using Solnolia.Jet64DotNet;
-using Solnolia.Jet64DotNet.Jet32;
+using static Solnolia.Jet64DotNet.Jet32;
 
 namespace FenvoDor
 {

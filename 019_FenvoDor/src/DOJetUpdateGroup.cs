@@ -13,6 +13,11 @@ namespace FenvoDor
       get { return "DOJetUpdateGroup"; }
     }
 
+    public bool Disabled { get; set; }
+    public bool Optimize { get; set; }
+    public int UpdateIntervalMs { get; set; }
+    public uint UpdateDivider { get; set; }
+
     public ICollection<IJetUpdateItem> Items
     {
       // The live list is returned, so callers add and remove items directly.

@@ -17,6 +17,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Xml;
 using System.Xml.Serialization;
+using IAxis = Solnolia.Common.Hardware.IAxis;
 
 namespace FenvoDor
 {

@@ -1,9 +1,6 @@
-using JetCommon;
 using FenvoDor.Interfaces;
-using FenvoDor.ObjectModel.Utilities;
 using FenvoDor.ViewClasses.WPF;
 using FenvoDor.ViewClasses.WPF.PublisherSubscriber;
-using StxVMProcess;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,7 +5,6 @@ using Solnolia.Common.Jet32;
 using FenvoDor.ViewClasses;
 using FenvoDor.ViewClasses.WPF;
 using FenvoDor.ViewClasses.WPF.ModularApplicationKit;
-using Solnolia.STxMotion;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -13,8 +12,6 @@ using System.Windows.Media.Effects;
 using FenvoDor.Interfaces;
 using System.Collections.Immutable;
 using System.Linq;
-using Solnolia.Simplex;
-using Solnolia.Simplate;
 using System.Text;
 using System.Runtime.Remoting.Lifetime;
 using System.ServiceModel;
@@ -22,7 +19,6 @@ using System.IO;
 using Solnolia.Common.DataTypes;
 using System.Xml.Linq;
 using System.Windows;
-using JetLiveView;
 
 namespace FenvoDor
 {

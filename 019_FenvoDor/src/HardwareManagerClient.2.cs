@@ -12,31 +12,19 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using Solnolia.Common;
-using Solnolia.Common.Commanding;
-using Solnolia.Common.Configuration;
 using Solnolia.Common.DataTypes.Serialization;
-using Solnolia.Common.Dependencies;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
-using Solnolia.Common.Utilities.Diagnostics;
 using Solnolia.Common.Workspace;
 using Solnolia.Motion;
 using Solnolia.Motion.Interfaces;
-using Solnolia.Motion.ViewClasses;
 using FenvoDor.Interfaces;
 using FenvoDor.Properties;
 using FenvoDor.ViewClasses;
 using FenvoDor.ViewClasses.WPF;
 using FenvoDor.ViewClasses.WPF.PublisherSubscriber;
-using FenvoDor.ViewClasses.WPF.PublisherSubscriber.Interface;
 using ZenriLix;
-using FenvoDor.ViewClasses.WPF.MulticastMC;
-using FenvoDor.ViewClasses.WPF.MulticastMC.Profile.Configuration;
-using FenvoDor.ViewClasses.WPF.MulticastMC.Profile.Scopes;
-using FenvoDor.ViewClasses.WPF.ViewGridClass;
-using FenvoDor.ViewClasses.WPF.TextClass;
-using FenvoDor.ViewClasses.WPF.ValidateDialog;
 
 namespace FenvoDor
 {

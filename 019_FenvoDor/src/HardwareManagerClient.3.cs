@@ -1,13 +1,10 @@
 using EcWrapperDotNet;
-using EcWrapperDotNet.Manager;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Common.Workspace;
-using Solnolia.Language.JetSym;
 using Solnolia.Motion.Setup.Model;
-using FenvoDor.Dialogs;
 using FenvoDor.Interfaces;
 using FenvoDor.ViewClasses;
 using FenvoDor.ViewClasses.WPF.PublisherSubscriber;

@@ -11,9 +11,7 @@ using System.Reflection;
 using System.Xml;
 using System.Xml.XPath;
 using Solnolia.Common.DataTypes.Serialization;
-using JetPascalCommonDotNet.Enum;
 using System.IO;
-using Solnolia.ZenriLix.Common;
 
 namespace FenvoDor
 {

@@ -7,10 +7,10 @@ using System.Xml;
 using System.IO;
 using System.Linq;
 using Solnolia.Common.Hardware;
-using Solnolia.Controls.controlIDs;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using static FenvoDor.ViewClasses.HardwareManagerView;
+using IAxis = Solnolia.Common.Hardware.IAxis;
 
 namespace FenvoDor
 {

@@ -10,26 +10,18 @@ using System.Globalization;
 using FenvoDor.Properties;
 using FenvoDor.Interfaces;
 using FenvoDor.ViewClasses;
-using Interop.FENVODORLib;
-using Interop.JETHISTORYVIEWLib;
-using Interop.JETSYSTEMLOGGINGLib;
 
 using FenvoDor.ViewClasses.WPF.PublisherSubscriber;
 
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
 
-using Solnolia.Common.Loaders;
 using Solnolia.Common.Workspace;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
+using IAxis = Solnolia.Common.Hardware.IAxis;
 
-using JetMsgBox;
-using JetGeneralLib;
 
-using Solnolia.Common.OsciService;
-using Solnolia.Common.OsciService.FrontendViews;
-using Solnolia.Common.OsciService.Interfaces;
 
 namespace FenvoDor
 {
@@ -290,12 +282,12 @@ namespace FenvoDor
 
         public void SetIntellisense(IntPtr intelliSense)
         {
-            var objIntelliSense = Marshal.GetTypedObjectForIUnknown(intelliSense, typeof(Interop.JETINTELLISENSELib.JetIntelliSense));
+            var objIntelliSense = Marshal.GetTypedObjectForIUnknown(intelliSense, typeof(global::Interop.JETINTELLISENSELib.JetIntelliSense));
 
-            JetIntellisense = (Interop.JETINTELLISENSELib.IJetIntelliSense) objIntelliSense;
+            JetIntellisense = (global::Interop.JETINTELLISENSELib.IJetIntelliSense) objIntelliSense;
         }
 
-        public Interop.JETINTELLISENSELib.IJetIntelliSense JetIntellisense { get; private set; }
+        public global::Interop.JETINTELLISENSELib.IJetIntelliSense JetIntellisense { get; private set; }
         #endregion
 
         public void LoadWorkspaceCompleted()

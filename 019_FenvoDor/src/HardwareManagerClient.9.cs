@@ -10,14 +10,11 @@ using System.Xml;
 using System.Xml.XPath;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
-using Solnolia.Common.Hardware.MBSoft;
-using Solnolia.Common.Hardware.MBSoft.Experimental;
 using FenvoDor.Interfaces;
 using FenvoDor.ViewClasses;
 using FenvoDor.ViewClasses.WPF.PublisherSubscriber;
 using FenvoDor.Properties;
-using Communication = FenvoDor.ViewClasses.WPF.PublisherSubscriber.Communication;
-using PubSubHelper = FenvoDor.Helper.PubSubHelper;
+using PubSubHelper = FenvoDor.PubSubHelper;
 #endregion
 
 namespace FenvoDor

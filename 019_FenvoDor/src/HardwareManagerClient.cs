@@ -18,6 +18,7 @@ using Solnolia.Common.Jet32;
 using Solnolia.Common.Services;
 using Solnolia.Common.Workspace;
 using JSlib;
+using IAxis = Solnolia.Common.Hardware.IAxis;
 
 namespace FenvoDor
 {

@@ -12,8 +12,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
-using Solnolia.Common.Log;
-using Solnolia.Common.Runtime;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Common.VelneNex;
@@ -22,12 +20,9 @@ using FenvoDor.Properties;
 using Solnolia.Motion;
 using Solnolia.Motion.Data;
 using Solnolia.Motion.Data.Kinematic;
-using Solnolia.Motion.MotionResources;
-using Solnolia.STX.Sourcery.Validation.Internal;
 using FenvoDor.Interfaces;
 using FenvoDor.Interop;
 using FenvoDor.ViewClasses;
-using Solnolia.JetLiveView.Interfaces;
 
 namespace FenvoDor
 {

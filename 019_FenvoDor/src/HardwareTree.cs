@@ -9,11 +9,8 @@ using System.Xml;
 using System.Xml.Serialization;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
-using Solnolia.Common.Hardware.Axes;
-using Solnolia.Common.Hardware.Helper;
 using Solnolia.Motion;
 using FenvoDor.ViewClasses.WPF.PublisherSubscriber;
-using FenvoDor.Helper;
 
 namespace FenvoDor
 {

@@ -15,7 +15,7 @@ namespace FenvoDor
     using Solnolia.Common.Jet32;
     using Solnolia.Common.Services;
     using Solnolia.Common.Services.Interfaces;
-    using Solnolia.Common.SpecialOptions;
+    using static Solnolia.Common.SpecialOptions;
 
     using RASClient.Contracts.Model;
 

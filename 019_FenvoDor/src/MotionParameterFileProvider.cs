@@ -1,6 +1,6 @@
 using Solnolia.Common.Hardware;
 using Solnolia.Common.DataTypes;
-using Solnolia.Common.SpecialOptions;
+using static Solnolia.Common.SpecialOptions;
 using Solnolia.Motion.Setup.Model;
 using Solnolia.Controls;
 using System.IO;

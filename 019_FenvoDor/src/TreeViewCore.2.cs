@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
-using FenvoDor.Framework.Extensions;
-using FenvoDor.NewControls;
 using FenvoDor.Properties;
 using FenvoDor.ViewClasses;
 using FenvoDor.ViewClasses.WPF.PublisherSubscriber;

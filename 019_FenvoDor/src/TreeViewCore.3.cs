@@ -5,10 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
-using Solnolia.Common.HardwareScan;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
-using Solnolia.Common.StandardPCDirectories;
 using FenvoDor.Properties;
 using FenvoDor.ViewClasses;
 

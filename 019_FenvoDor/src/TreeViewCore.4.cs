@@ -8,7 +8,6 @@ using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
-using FenvoDor.Dagnostics;
 
 namespace FenvoDor
 {

@@ -5,26 +5,14 @@ using System.Windows.Forms;
 using System.Windows.Media.Imaging;
 using System.IO;
 using System.Drawing;
-using emConnectService;
 using System.Collections.Immutable;
 using System.Security.Cryptography;
-using JetCommon;
-using Solnolia.Ecat.ENIHandling.Classes;
-using Solnolia.MDIWindow.Common;
-using JetHardwareData;
 using FenvoDor.Interfaces;
 using FenvoDor.ViewClasses;
 using FenvoDor.ViewClasses.WPF.PublisherSubscriber;
 using NewControls;
-using FenvoDor.ViewClasses.WPF.MapBuilder;
-using static FenvoDor.ModbusCoupler;
 using Solnolia.Common.Hardware;
-using Solnolia.MDIWindow.Common.Hardware;
-using Solnolia.NG.Compatibility.Infrastructure.ECatTool;
-using Solnolia.NG.Infrastructure.EtherCAT;
-using Solnolia.NG.Infrastructure.EtherCAT.Eni;
 using Solnolia.Motion;
-using Solnolia.SSGenericTools;
 
 namespace FenvoDor
 {

@@ -76,7 +76,7 @@ namespace Solnolia.Common
         ? new FileInfo(File.Exists(deuHelpFile) ? deuHelpFile : enuHelpFile) 
         : new FileInfo(File.Exists(enuHelpFile) ? enuHelpFile : deuHelpFile);
 
-      ApplicationIcon = Resources.WinSymIcon;
+      ApplicationIcon = Properties.Resources.WinSymIcon;
 
       AppDomain.CurrentDomain.ProcessExit += ((obj, args) =>
       {

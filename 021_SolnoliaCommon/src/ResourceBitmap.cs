@@ -11,7 +11,7 @@ namespace Solnolia.Common
         public static Bitmap CreateBitmap(string relativePath)
         {
             // Resource names don't allow some characters, so use manual replacements here.
-            var resourceManager = Resources.ResourceManager;
+            var resourceManager = Properties.Resources.ResourceManager;
 
             // Maps a file name to a resource name. For example, "my-icon (1).ico" becomes
             // "my_icon__1_". ".ico" is removed wherever it occurs.

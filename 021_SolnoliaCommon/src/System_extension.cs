@@ -818,6 +818,21 @@ namespace Solnolia.Common
             RegistryHelper.SetValue("ModularApplicationKit", option, value);
          }
       }
+
+      /// <summary>
+      /// MCX evaluation switches under "Motion\Eval" ("yes" enables); read once at type
+      /// initialization.
+      /// </summary>
+      public class McxEvalSettings
+      {
+         public static readonly bool McxCommunicationCheck = IsOptionEnabled(@"Motion\Eval", "McxCommunicationCheck");
+
+         public static readonly bool McxDeltaKinematics = IsOptionEnabled(@"Motion\Eval", "McxDeltaKinematics");
+
+         public static readonly bool McxMode = IsOptionEnabled(@"Motion\Eval", "McxMode");
+
+         public static readonly bool McxOsci = IsOptionEnabled(@"Motion\Eval", "McxOsci");
+      }
    }
 
    public class CommandLineArguments

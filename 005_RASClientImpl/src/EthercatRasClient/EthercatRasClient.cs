@@ -235,7 +235,7 @@ namespace RASClient.Impl.EthercatRasClient
                         item.ProductCode = _wrapRasClient != null ? _wrapRasClient.GetSlaveProductCode(position) : 0;
                         item.RevisionNo = _wrapRasClient != null ? _wrapRasClient.GetSlaveRevisionNo(position) : 0;
                         item.StationAddress = _wrapRasClient != null ? _wrapRasClient.GetSlaveAddress(position) : 0;
-                        item.State = _wrapRasClient == null ? StateOfEtherCat.ERROR : (StateOfEtherCat)_wrapRasClient.GetSlaveState(slaveId);
+                        item.State = _wrapRasClient == null ? StateOfEtherCat.Unknown : (StateOfEtherCat)_wrapRasClient.GetSlaveState(slaveId);
                         item.WKC = _wrapRasClient != null ? _wrapRasClient.GetSlaveWKC(position) : 0;
                         item.CRC = -1; // RAS supports not CRC flag of ESC(FPRD)
 
@@ -400,7 +400,7 @@ namespace RASClient.Impl.EthercatRasClient
 
             // If the wrapper is null even though IsConnected is true, this call does nothing and
             // resAction is never called. The same holds for the other ?. calls below.
-            _wrapRasClient?.SetMasterStateAsync(_connectParam.Timeout, state, delegate (ECError result)
+            _wrapRasClient?.SetMasterStateAsync(_connectParam.Timeout, (DN_EC_T_STATE)state, delegate (ECError result)
             {
                 if (result != ECError.ATEMRAS_NOERROR)
                 {
@@ -455,13 +455,13 @@ namespace RASClient.Impl.EthercatRasClient
             if (!IsConnected)
             {
                 TraceWarning("GetMainDeviceState() => Not IsConnected");
-                resAction(StateOfEtherCat.ERROR);
+                resAction(StateOfEtherCat.Unknown);
                 return;
             }
 
             _wrapRasClient?.GetMasterStateAsync(delegate (DN_EC_T_STATE state)
             {
-                resAction(state);
+                resAction((StateOfEtherCat)state);
             });
         }
 
@@ -638,7 +638,7 @@ namespace RASClient.Impl.EthercatRasClient
                 return;
             }
 
-            IECatSubDeviceView item = _ecatSubDeviceViewFactory.Create(null, _ecatSubModulViewComparerFactory);
+            IECatSubDeviceView item = _ecatSubDeviceViewFactory.Create((IList<IECatSubModuleView>)null, _ecatSubModulViewComparerFactory);
             item.StationAddress = stationAddress;
 
             _wrapRasClient.GetSlaveIdAsync(stationAddress, delegate (uint slaveId)
@@ -760,7 +760,7 @@ namespace RASClient.Impl.EthercatRasClient
         public void SetSubDeviceState(IECatSubDeviceView item, StateOfEtherCat newState, Action<bool> resAction)
         {
             // Rejects states outside INIT to BOOTSTRAP before any wrapper call is made.
-            if (!IsConnected || _wrapRasClient is null || newState < StateOfEtherCat.INIT || newState > StateOfEtherCat.BOOTSTRAP)
+            if (!IsConnected || _wrapRasClient is null || newState < StateOfEtherCat.Init || newState > StateOfEtherCat.Bootstrap)
             {
                 TraceInfo("SetSubDeviceState() => Not IsConnected");
                 resAction(false);

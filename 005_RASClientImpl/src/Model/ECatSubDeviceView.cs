@@ -40,7 +40,7 @@ namespace RASClient.Impl.Model
             _stationAddress = 0;
             _productCode = 0;
             _revisionNo = 0;
-            _state = StateOfEtherCat.EC_STATE_UNKNOWN;
+            _state = StateOfEtherCat.Unknown;
             _notes = string.Empty;
             _wkc = 0;
             _crc = 0;

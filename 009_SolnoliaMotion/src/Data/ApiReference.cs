@@ -10,7 +10,7 @@ using System.Xml;
 using Solnolia.Common.Workspace;
 using Solnolia.Common.LibraryManager;
 using Solnolia.Common.Hardware;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using System.Collections;
 
 namespace Solnolia.Motion.Data

@@ -7,15 +7,11 @@ namespace Solnolia.Motion.Data
     using System.Text;
     using System.Xml;
     using Solnolia.Common;
-    using Solnolia.Common.Compatibility;
-    using Solnolia.Common.Controller;
     using Solnolia.Common.DataTypes;
     using Solnolia.Common.DataTypes.Serialization;
-    using Solnolia.Common.Drawing;
     using Solnolia.Common.Hardware;
     using Solnolia.Common.Jet32;
     using Solnolia.Common.Setup;
-    using Solnolia.Common.Utils;
 
     public class CANopenDataItemInfos : ZenriLixDataItemInfos
     {

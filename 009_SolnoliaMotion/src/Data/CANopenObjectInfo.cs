@@ -7,8 +7,9 @@ using System.Xml;
 using Solnolia.Common.DataTypes.Serialization;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
-using Solnolia.Motion.DataTypes;
-using Solnolia.Motion.DataTypes.Serialization.JetDataItemInfos;
+using Solnolia.Common.DataTypes;
+using static Solnolia.Common.DataTypes.Serialization.JetDataItemInfos;
+using JetDataItemInfos = Solnolia.Common.DataTypes.Serialization.JetDataItemInfos;
 
 namespace Solnolia.Motion.Data
 {

@@ -6,8 +6,7 @@ using System.Xml;
 using Solnolia.Common.DataTypes.Serialization;
 using Solnolia.Common.Jet32;
 
-using Solnolia.Motion.DataTypes;
-using Solnolia.Motion.DataTypes.Serialization;
+using Solnolia.Common.DataTypes;
 
 // Interesting method(s) in this file:
 //   static ConfigDataItemInfo()

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Xml;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
-using Solnolia.Common.Operation;
 using MotionOptions = Solnolia.Common.SpecialOptions.Motion;
 
 namespace Solnolia.Motion.Data

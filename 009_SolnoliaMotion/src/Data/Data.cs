@@ -9,8 +9,7 @@ using DevExpress.Xpf.Editors;
 using Solnolia.Common;
 using Solnolia.Common.DataTypes.Serialization;
 using Solnolia.Common.Hardware;
-using Solnolia.Motion.DataTypes;
-using Solnolia.Motion.DataTypes.Serialization;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Setup.Model;
 
 namespace Solnolia.Motion.Data

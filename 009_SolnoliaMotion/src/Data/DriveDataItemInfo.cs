@@ -11,6 +11,7 @@ using Solnolia.Common.DataTypes.Serialization;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Setup;
+using DriveType = Solnolia.Common.Hardware.DriveType;
 
 namespace Solnolia.Motion.Data
 {

@@ -12,6 +12,8 @@ using Solnolia.Common.DataTypes.Serialization;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Setup;
+using DriveType = Solnolia.Common.Hardware.DriveType;
+using JetDataItemInfos = Solnolia.Common.DataTypes.Serialization.JetDataItemInfos;
 
 namespace Solnolia.Motion.Data
 {

@@ -11,9 +11,11 @@ using Solnolia.Common;
 using Solnolia.Common.DataTypes.Serialization;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
-using Solnolia.Motion.DataTypes;
-using Solnolia.Motion.DataTypes.Serialization.JetDataItemInfos;
+using Solnolia.Common.DataTypes;
+using static Solnolia.Common.DataTypes.Serialization.JetDataItemInfos;
 using Solnolia.Motion.Setup.Model.DataItems;
+using DriveType = Solnolia.Common.Hardware.DriveType;
+using JetDataItemInfos = Solnolia.Common.DataTypes.Serialization.JetDataItemInfos;
 
 namespace Solnolia.Motion.Data
 {

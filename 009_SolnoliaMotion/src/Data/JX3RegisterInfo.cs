@@ -1,13 +1,14 @@
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
-using Solnolia.Motion.DataTypes;
-using static Solnolia.Motion.DataTypes.Serialization.JetDataItemInfos;
+using Solnolia.Common.DataTypes;
+using static Solnolia.Common.DataTypes.Serialization.JetDataItemInfos;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using Solnolia.Common.DataTypes.Serialization;
 using System.Reflection;
+using JetDataItemInfos = Solnolia.Common.DataTypes.Serialization.JetDataItemInfos;
 
 namespace Solnolia.Motion.Data
 {

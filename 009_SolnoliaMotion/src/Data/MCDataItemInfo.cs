@@ -2,14 +2,14 @@ using Solnolia.Common.DataTypes.Serialization;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Motion;
-using Solnolia.Motion.DataTypes;
-using Solnolia.Motion.DataTypes.Serialization;
+using Solnolia.Common.DataTypes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using static Solnolia.Common.Hardware.ControllerType.MotionInfo;
-using static Solnolia.Motion.DataTypes.Serialization.JetDataItemInfos;
+using static Solnolia.Common.DataTypes.Serialization.JetDataItemInfos;
+using JetDataItemInfos = Solnolia.Common.DataTypes.Serialization.JetDataItemInfos;
 
 namespace Solnolia.Motion.Data
 {

@@ -481,7 +481,7 @@ namespace Solnolia.Motion.Data
             get { return MotionResources.Strings.GetString(7205); }
         }
 
-        public List<IJetEnumOption> Options
+        public IEnumerable<IJetEnumOption> Options
         {
             // A new list each time, so callers cannot change the catalogue. The unknown and
             // external entries are not part of it.

@@ -6,9 +6,9 @@ using System.Linq;
 using System.Xml;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
-using Solnolia.Motion.DataTypes;
-using Solnolia.Motion.DataTypes.Serialization;
+using Solnolia.Common.DataTypes;
 using Solnolia.Common.DataTypes.Serialization;
+using JetDataItemInfos = Solnolia.Common.DataTypes.Serialization.JetDataItemInfos;
 
 #endregion
 

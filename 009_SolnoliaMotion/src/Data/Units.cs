@@ -1,7 +1,7 @@
 #region
 
 using System.Linq;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using System.Collections.Generic;
 using Solnolia.Common.Hardware;
 

@@ -8,11 +8,10 @@ using System.Xml;
 
 using Solnolia.Common;
 using Solnolia.Common.DataTypes.Serialization;
-using Solnolia.Common.Exceptions;
-using Solnolia.Motion.DataTypes.Serialization;
 using System.Linq.Expressions;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using System.Diagnostics;
+using JetDataItemInfos = Solnolia.Common.DataTypes.Serialization.JetDataItemInfos;
 
 namespace Solnolia.Motion.Data
 {
@@ -27,6 +26,43 @@ namespace Solnolia.Motion.Data
         { }
 
         protected static readonly IJetEnums motionEnums = ZenriLixEnums.Get();
+
+        protected static readonly IJetResourceManager motionResources = MotionResources.Strings;
+
+        /// <summary>
+        /// Base of the catalogue entries read from the motion XML resources.
+        /// </summary>
+        protected abstract class ZenriLixDataItemInfo : JetDataItemInfo
+        {
+            protected ZenriLixDataItemInfo(XmlNode xmlNode, IJetResourceManager resourceManager, IJetEnums enums)
+                : base(xmlNode, resourceManager, enums)
+            {
+            }
+        }
+
+        /// <summary>
+        /// A VirtualDataItem element of a motion catalogue.
+        /// </summary>
+        private class ZenriLixVirtualDataItemInfo : ZenriLixDataItemInfo
+        {
+            public ZenriLixVirtualDataItemInfo(XmlNode xmlNode)
+                : base(xmlNode, motionResources, motionEnums)
+            {
+                if (!ID.StartsWith("VIRT."))
+                {
+                    throw new ArgumentException("ID of virtual data item must start with 'VIRT.'");
+                }
+            }
+        }
+
+        /// <summary>
+        /// The VirtualDataItem elements of the document, with the motion texts and enums.
+        /// </summary>
+        protected static List<ZenriLixDataItemInfo> GetVirtualDataItems(XmlDocument xmlDoc)
+        {
+            return xmlDoc.SelectNodes("//VirtualDataItem").Cast<XmlNode>()
+                .Select(n => (ZenriLixDataItemInfo)new ZenriLixVirtualDataItemInfo(n)).ToList();
+        }
 
     }
 

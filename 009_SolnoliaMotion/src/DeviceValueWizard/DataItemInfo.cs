@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 
 namespace Solnolia.Motion.DeviceValueWizard
 {

@@ -8,7 +8,7 @@ using System.Xml;
 using Solnolia.Common;
 using Solnolia.Common.DataTypes.Serialization;
 using Solnolia.Common.Hardware;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Properties;
 
 namespace Solnolia.Motion.DeviceValueWizard

@@ -1,6 +1,6 @@
 using Solnolia.Common.Hardware;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -10,8 +10,9 @@ using Solnolia.Motion.Programming.WizardXXL;
 using Solnolia.Motion.Programming.WizardXXL.ViewClasses;
 using Solnolia.Common;
 using Solnolia.Common.DataTypes;
-using Solnolia.Common.DataTypes.Interfaces;
-using Solnolia.Common.DataTypes.Parameters;
+using Solnolia.Common.Hardware;
+using Solnolia.Interop.Motion;
+using Solnolia.Motion.Setup.Controls;
 
 
 namespace Solnolia.Motion.Interop
@@ -81,6 +82,48 @@ namespace Solnolia.Motion.Interop
         {
             return new MotionCommandConverterAdapter();
         }
+
+        /// <summary>
+        /// The motion text with the label number id ("Motion_&lt;id&gt;") in the language "DEU" (German)
+        /// or any other (English).
+        /// </summary>
+        public string GetLanguageString(int id, string languageAbbrev)
+        {
+            return MotionResources.Strings.GetString(id, GetCulture(languageAbbrev));
+        }
+
+        /// <summary>
+        /// The text of the controller error code id, in the language as for GetLanguageString.
+        /// </summary>
+        public string GetLanguageErrorString(int id, string languageAbbrev)
+        {
+            return MotionResources.GetMCErrorMsg(id, GetCulture(languageAbbrev));
+        }
+
+        public void CheckMcxMode()
+        {
+            McxInfoPanel.CheckMcxMode();
+        }
+
+        public bool TestManagedDebugWindow()
+        {
+            return SpecialOptions.Eval.ManagedDebugWindow;
+        }
+
+        public bool TestMcxOsci()
+        {
+            return SpecialOptions.Motion.Eval.Mcx3SyncOsci;
+        }
+
+        public bool TestMcxSetupExtensions()
+        {
+            return SpecialOptions.Motion.Eval.Mcx3MotionSetupWPF;
+        }
+
+        private static CultureInfo GetCulture(string languageAbbrev)
+        {
+            return "DEU".Equals(languageAbbrev) ? new CultureInfo("de") : new CultureInfo("en");
+        }
     }
 
     internal class MotionAdapterUtilities
@@ -94,7 +137,9 @@ namespace Solnolia.Motion.Interop
             object clientObj = Marshal.GetObjectForIUnknown(hwmClient);
             if (clientObj != null)
             {
-                FenvoDor.HardwareManagerClient hwmClientObj = clientObj as FenvoDor.HardwareManagerClient;
+                // FenvoDor (019) is built on this assembly, so its HardwareManagerClient is reached
+                // through its members rather than its type.
+                dynamic hwmClientObj = clientObj.GetType().FullName == "FenvoDor.HardwareManagerClient" ? clientObj : null;
                 if (hwmClientObj != null)
                 {
                     // A project already in the hardware tree is read from memory; otherwise the

@@ -3,6 +3,8 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using Solnolia.Common;
 using Solnolia.Common.DataTypes;
+using Solnolia.Common.Hardware;
+using Solnolia.Interop.Motion;
 using Solnolia.Motion.Programming.Conversion;
 
 namespace Solnolia.Motion.Interop

@@ -1,7 +1,14 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using System.Xml.Linq;
 using Solnolia.Common;
 using Solnolia.Common.DataTypes;
+using Solnolia.Common.Hardware;
+using Solnolia.Interop.Motion;
+using Solnolia.Motion.Osci;
 using Solnolia.Motion.Programming.WizardXXL;
 using Solnolia.Motion.Programming.WizardXXL.ViewClasses;
 
@@ -9,19 +16,20 @@ using Solnolia.Motion.Programming.WizardXXL.ViewClasses;
 namespace Solnolia.Motion.Interop
 {
     /// <summary>
-    /// Reports Available as false, but DoMotionWizardX still opens the wizard.
+    /// The motion-command wizard and the oscilloscope value wizard for the IDE. Both dialogs are
+    /// modal: the calls return when the dialog is closed, with the new XML in newWizardXML.
     /// </summary>
     [ComVisible(true)]
     [Guid("7105A4DF-2C19-4119-94B6-2B6CA43EE13A")]
     [ClassInterface(ClassInterfaceType.None)]
     public class MotionWizardProxy : IMotionWizard
     {
-        public bool Available
+        public bool MotionCommandWizardAvailable
         {
-            get { return false; }
+            get { return true; }
         }
 
-        public bool DoMotionWizardX(IntPtr jetSymApp, IntPtr hwmClient, IntPtr hwndParent,
+        public bool OpenMotionCommandWizard(IntPtr jetSymApp, IntPtr hwmClient, IntPtr hwndParent,
             string projectName, string configName, string motionPath,
             string xmlFileName, string title, string motionCommand,
             string tooltip, string lastSelectedAxis, string wizardXML,
@@ -33,12 +41,11 @@ namespace Solnolia.Motion.Interop
                 // A new wizard is made per call because each MotionWizardXXL can start its worker
                 // thread only once.
                 MotionWizardXXL wizard = new MotionWizardXXL();
-                wizard.SetAppDir(@"D:\Entwicklung\JetSym");
-                // The call returns before the dialog closes, so newWizardXML is not filled here.
-                wizard.DoMotionWizardX(jetSymApp, hwmClient, hwndParent, projectName, configName, motionPath,
+                // The wizard's configuration and message files are installed beside this assembly.
+                wizard.SetAppDir(Path.GetDirectoryName(typeof(MotionWizardProxy).Assembly.Location));
+                isSuccess = wizard.DoMotionWizardX(jetSymApp, hwmClient, hwndParent, projectName, configName, motionPath,
                                                 xmlFileName, title, motionCommand, tooltip, lastSelectedAxis, wizardXML,
                                                 findReplace, ref newWizardXML);
-                isSuccess = true;
             }
             catch
             {
@@ -46,6 +53,119 @@ namespace Solnolia.Motion.Interop
             }
 
             return isSuccess;
+        }
+
+        public bool MotionOsciWizardAvailable
+        {
+            get { return true; }
+        }
+
+        /// <summary>
+        /// Shows the value wizard (module, value group, value) for the configuration; wizardXML and
+        /// newWizardXML hold the selected variable (see OsciVariableXml). False when cancelled.
+        /// </summary>
+        public bool OpenMotionOsciWizard(IntPtr jetSymApp, IntPtr hwmClient, IntPtr hwndParent,
+            string projectName, string configName, string wizardXML, string fixModule, long context,
+            ref string newWizardXML)
+        {
+            try
+            {
+                var hardwareConfig = MotionAdapterUtilities.GetHardwareConfiguration(hwmClient, projectName, "", configName);
+                if (hardwareConfig == null)
+                {
+                    return false;
+                }
+
+                var wizard = new Osci.Forms.MotionWizard();
+                wizard.SetHardwareConfiguration(hardwareConfig);
+                wizard.SetOsciData(OsciVariableXml.FromXml(wizardXML));
+                IWin32Window owner = hwndParent.Equals(IntPtr.Zero) ? null : new WindowWrapper(hwndParent);
+                if (wizard.ShowDialog(owner) == DialogResult.OK)
+                {
+                    newWizardXML = OsciVariableXml.ToXml(wizard.GetOsciData());
+                    return true;
+                }
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Trace.WriteLine(ex);
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// No scope value is found from a register address in this part.
+        /// </summary>
+        public bool DetermineScopeValue(IntPtr jetSymApp, IntPtr hwmClient, string projectName, string configName,
+            string moduleUserName, string registerIndex, string subIndex, long addressType, ref string persistenceXML)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Resolves a stored oscilloscope variable against the current hardware configuration
+        /// (OsciVariable.UpdateVariable); fails when the variable no longer names a value.
+        /// </summary>
+        public bool UpdateMotionVariable(IntPtr hwmClient, string projectName, string configName, string wizardXML,
+            bool deviceInternal, bool bControllerRegister, ref string newWizardXML, ref string errorMsg)
+        {
+            try
+            {
+                var hardwareConfig = MotionAdapterUtilities.GetHardwareConfiguration(hwmClient, projectName, "", configName);
+                if (hardwareConfig == null)
+                {
+                    errorMsg = string.Format("Hardware configuration {1} for project {0} not found.", projectName, configName);
+                    return false;
+                }
+                var variable = OsciVariable.UpdateVariable(hardwareConfig, OsciVariableXml.FromXml(wizardXML));
+                newWizardXML = OsciVariableXml.ToXml(variable);
+                if (string.IsNullOrEmpty(variable.ItemID))
+                {
+                    errorMsg = "Value not found: " + wizardXML;
+                    return false;
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                errorMsg = ex.Message;
+                return false;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The oscilloscope variable as the IDE stores it: one element with the variable's fields as
+    /// attributes and its access parameters as children.
+    /// </summary>
+    internal static class OsciVariableXml
+    {
+        internal static string ToXml(OsciVariable v)
+        {
+            return new XElement("OsciVariable",
+                new XAttribute("ObjName", v.ObjName), new XAttribute("ObjType", v.ObjType),
+                new XAttribute("GroupID", v.GroupID), new XAttribute("ItemID", v.ItemID),
+                new XAttribute("VisibleString", v.VisibleString ?? ""), new XAttribute("RegisterNo", v.RegisterNo ?? ""),
+                new XAttribute("RegisterType", v.RegisterType ?? ""), new XAttribute("ToolTip", v.ToolTip ?? ""),
+                (v.AccessParameter ?? Enumerable.Empty<System.Collections.Generic.KeyValuePair<string, string>>())
+                    .Select(p => new XElement("Access", new XAttribute("Name", p.Key), new XAttribute("Value", p.Value ?? ""))))
+                .ToString(SaveOptions.DisableFormatting);
+        }
+
+        /// <summary>
+        /// Null for an empty text.
+        /// </summary>
+        internal static OsciVariable FromXml(string xml)
+        {
+            if (string.IsNullOrEmpty(xml))
+            {
+                return null;
+            }
+            var e = XElement.Parse(xml);
+            Func<string, string> a = n => (string)e.Attribute(n) ?? string.Empty;
+            return new OsciVariable(a("ObjName"), a("ObjType"), a("GroupID"), a("ItemID"), a("VisibleString"), a("RegisterNo"),
+                a("RegisterType"), a("ToolTip"),
+                e.Elements("Access").Select(x => new System.Collections.Generic.KeyValuePair<string, string>((string)x.Attribute("Name"), (string)x.Attribute("Value"))).ToList());
         }
     }
 }

@@ -1,4 +1,3 @@
-using RASClient.McxDevice.Shared;
 
 
 namespace Solnolia.Motion.Logger

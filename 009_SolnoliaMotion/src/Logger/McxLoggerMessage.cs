@@ -1,5 +1,4 @@
 using Solnolia.Common.LoggerClient;
-using Solnolia.Motion.Diagnostics;
 using Solnolia.Motion.McxProxy;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -10,7 +10,6 @@ using MainMsgNo = Solnolia.Motion.McxProxy.McxLoggerMessageID;
 using DetailMsgNo = Solnolia.Motion.McxProxy.McxLoggerMessageID;
 using MemberStatusOwner = Solnolia.Motion.McxProxy.MCObjectClass;
 using Solnolia.Common.LoggerClient;
-using Solnolia.Motion.Diagnostics;
 
 namespace Solnolia.Motion.Logger
 {

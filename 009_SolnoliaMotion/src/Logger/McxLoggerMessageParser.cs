@@ -1,9 +1,8 @@
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.LoggerClient;
-using Solnolia.Common.Utilities;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Properties;
 using System;

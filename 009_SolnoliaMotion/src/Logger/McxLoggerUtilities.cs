@@ -1,9 +1,7 @@
 using Solnolia.Common.DataTypes.Serialization;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
-using Solnolia.Common.Jet32.FileSystem;
 using Solnolia.Common.LoggerClient;
-using Solnolia.Motion.Diagnostics;
 using Solnolia.Motion.McxProxy;
 using System;
 using System.Collections.Generic;

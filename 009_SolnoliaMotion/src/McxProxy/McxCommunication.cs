@@ -4,10 +4,7 @@ using System.Windows;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
-using Solnolia.Common.Jet32.Register;
 using Solnolia.Common.Jet32.Rpc;
-using Solnolia.Common.Resources.UI.Controls;
-using Solnolia.Controls.Jet32.Misc;
 
 namespace Solnolia.Motion.McxProxy;
 

@@ -1,5 +1,4 @@
 using System;
-using Solnolia.Motion.CsApiWrapper;
 
 namespace Solnolia.Motion.McxProxy
 {

@@ -1,4 +1,3 @@
-using Solnolia.Motion.Mcx;
 using Solnolia.Motion.Properties;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using Solnolia.Common.DataTypes;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Jet32.Rpc;
-using Solnolia.Motion.DataTypes;
+using IJetDataItemInfo = Solnolia.Common.DataTypes.IJetDataItemInfo;
 
 // ReSharper disable InconsistentNaming
 // ReSharper disable CompareOfFloatsByEqualityOperator

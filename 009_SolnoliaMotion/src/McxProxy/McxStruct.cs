@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Solnolia.Motion.CsApiWrapper;
-using Solnolia.Motion.Support;
 
 namespace Solnolia.Motion.McxProxy
 {

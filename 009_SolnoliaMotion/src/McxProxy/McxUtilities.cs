@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 using Solnolia.Common.Hardware;
-using Solnolia.Common.SpecialOptions;
+using static Solnolia.Common.SpecialOptions;
 using Solnolia.Motion.Properties;
 
 namespace Solnolia.Motion.McxProxy

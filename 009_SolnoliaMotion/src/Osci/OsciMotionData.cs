@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using Solnolia.Common;
 using Solnolia.Common.DataTypes;
-using Solnolia.Common.DataTypes.Unit;
 using Solnolia.Common.Hardware;
 using Solnolia.Motion.Data;
 

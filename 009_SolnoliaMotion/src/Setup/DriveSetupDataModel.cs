@@ -4,7 +4,6 @@ using System.Linq;
 using System.IO;
 using System.Diagnostics;
 using DriveType = Solnolia.Common.Hardware.DriveType;
-using IAxis = Solnolia.Common.Hardware.IAxis;
 
 using Solnolia.Motion.Data;
 

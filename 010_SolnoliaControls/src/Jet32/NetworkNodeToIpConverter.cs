@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Data;
 using Solnolia.Common.Hardware;
-using Solnolia.Common.Jet32.JetConnectionParam;
+using static Solnolia.Common.Jet32.JetConnectionParam;
 
 namespace Solnolia.Controls.Jet32;
 

@@ -10,29 +10,45 @@ namespace RASClient.Contracts.Enums
     {
         [Description("Not Started")]
         [Browsable(true)]
-        notStarted = 0,
+        None = 0,
 
         [Description("Init")]
         [Browsable(true)]
-        init = 1,
+        Init = 1,
 
         [Description("Pre-operational")]
         [Browsable(true)]
-        preOperational = 2,
+        PreOperational = 2,
 
         [Description("Safe-operational")]
         [Browsable(true)]
-        safeOperational = 4,
+        SafeOperational = 4,
 
         [Description("Operational")]
         [Browsable(true)]
-        operational = 8,
+        Operational = 8,
+
+        [Description("Bootstrap")]
+        [Browsable(true)]
+        Bootstrap = 0x10,
 
         /// <summary>
         /// Placeholder for an unknown state, hidden from browsable lists.
         /// </summary>
         [Description("Not available")]
         [Browsable(false)]
-        notAvailable = 0xFF
+        Unknown = 0xFF,
+
+        [Description("Device not found")]
+        [Browsable(false)]
+        RasDeviceNotFound = 0x100,
+
+        [Description("No sub device")]
+        [Browsable(false)]
+        NoSubdevice = 0x101,
+
+        [Description("No EtherCAT device")]
+        [Browsable(false)]
+        NonEtherCatDevice = 0x102
     }
 }

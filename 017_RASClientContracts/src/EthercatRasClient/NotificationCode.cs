@@ -8,6 +8,14 @@ namespace RASClient.Contracts.EthercatRasClient
         none = 0,
         connected = 1,
         disconnected = 2,
-        timeout = 3
+        timeout = 3,
+
+        // Names the wrapper raises and the client tests for (part 005).
+        Info_Connected = connected,
+        Info_Disconnected = disconnected,
+        Error_Timeout = timeout,
+        RasClientConnected = connected,
+        RasClientDisconnected = disconnected,
+        ConnectionTimeout = timeout
     }
 }

@@ -7,6 +7,9 @@ namespace RASClient.Contracts.EthercatRasClient
     {
         information = 0,
         warning = 1,
-        error = 2
+        error = 2,
+
+        /// <summary>Connection and bus events of the EtherCAT master (part 005's wrapper).</summary>
+        EthercatError = 3
     }
 }

@@ -5,7 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using SecureCode;
-using SecureCode.Sources;
+using Solnolia.Common.Signature.CodeFile;
 using Themes;
 using Terminal;
 
@@ -71,7 +71,7 @@ namespace SecureCode
 
     private void SerNumChanged(object sender, EventArgs e)
     {
-      SignButton.Enabled = (SerNumTextBox.Text.Length == 14);
+      SignButton.Enabled = (SerNumTextBox.Text.Length == 14) && (PasswordTextBox.Text.Length > 0);
     }
 
     private void PasswordKeyPress(object sender, KeyPressEventArgs e)
@@ -84,7 +84,7 @@ namespace SecureCode
 
     private void PasswordChanged(object sender, EventArgs e)
     {
-      SignButton.Enabled = (PasswordTextBox.Text.Length > 0);
+      SignButton.Enabled = (SerNumTextBox.Text.Length == 14) && (PasswordTextBox.Text.Length > 0);
     }
 
     #endregion

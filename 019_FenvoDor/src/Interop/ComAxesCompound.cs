@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using JSlib;
-using STX;
 
 namespace FenvoDor.Interop;
 

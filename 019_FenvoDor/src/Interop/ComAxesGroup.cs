@@ -16,7 +16,7 @@ public class ComAxesGroup : IComNamedItem, IJSAxesGroup
 		_axisGroupData = axisGroupData;
 
 		// A group that is not MC-Geo is treated as MC-Tec, and every member gets the same type.
-		JsAxisObjectTypes type = _axisGroupData.IsMCGeo() ? JsAxisObjectTypes.jsAxisObjectTypeGeo : JsAxisObjectTypes.jsAxisObjectTypeTec;
+		JsAxisObjectTypes type = _axisGroupData.IsMCGeo() ? JsAxisObjectTypes.jsAxisObjectTypeGeo : JsAxisObjectTypes.jsAxisObjectTypeTech;
 		// Each member is resolved to its axis by name. Whatever GetAxisByName returns for an
 		// unknown name is passed on to ComAxis unchanged.
 		List<Solnolia.Common.Hardware.IAxis> axes = _axisGroupData.Members.Select(axis => hwConfig.GetAxisByName(axis.Name)).ToList();

@@ -30,10 +30,10 @@ public class ComAxis : IComNamedItem, IJSAxis
 	public string MotionType { get => _axis.IsLinear ? MotionTypeLinear : MotionTypeRotatory; set => throw new System.NotSupportedException(); }
 	public string Modulo { get => System.Convert.ToString(_axis.Modulo); set => throw new System.NotSupportedException(); }
 	public string Direction { get => System.Convert.ToString(_axis.Direction); set => throw new System.NotSupportedException(); }
-	public JsAxisInterfaceTypes InterfaceType
+	public JSXlib.JsAxisInterfaceTypes InterfaceType
 	{
 		// Any axis that is not Ethernet is reported as a system bus axis.
-		get => _axis.Ethernet ? JsAxisInterfaceTypes.jsAxisInterfaceEthernet : JsAxisInterfaceTypes.jsAxisInterfaceSystembus;
+		get => _axis.Ethernet ? JSXlib.JsAxisInterfaceTypes.jsAxisInterfaceEthernet : JSXlib.JsAxisInterfaceTypes.jsAxisInterfaceSystembus;
 		set => throw new System.NotSupportedException();
 	}
 

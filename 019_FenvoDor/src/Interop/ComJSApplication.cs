@@ -3,7 +3,6 @@ using System;
 using Solnolia.Common;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
-using Solnolia.Common.Application;
 
 using Solnolia.Controls;
 using FenvoDor.Interfaces;

@@ -2,6 +2,7 @@ using Solnolia.Controls.WPF;
 using Solnolia.Common.Workspace;
 using FenvoDor.MotionSetup.View.Xpf;
 using FenvoDor.MotionSetup.ViewModel;
+using FenvoDor.ViewClasses;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using HardwareManager.HMClientServiceReference;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
-using Solnolia.Common.ServiceModel;
 using Solnolia.Controls.Setup;
 using FenvoDor.Interfaces;
 

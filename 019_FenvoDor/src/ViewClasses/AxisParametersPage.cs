@@ -15,7 +15,7 @@ using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
-using Solnolia.Common.SpecialOptions;
+using static Solnolia.Common.SpecialOptions;
 using Solnolia.Common.Workspace;
 using Solnolia.Controls.Colors;
 using Solnolia.Motion;

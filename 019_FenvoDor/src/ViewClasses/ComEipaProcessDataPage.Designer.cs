@@ -1,5 +1,4 @@
 using Solnolia.Common.Hardware;
-using Solnolia.NMF.Communication;
 using Solnolia.Controls.Annotations;
 
 namespace FenvoDor.ViewClasses

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Solnolia.Common.Hardware;
-using Solnolia.NMF.Communication;
 using FenvoDor.Properties;
 using Solnolia.Controls.Annotations;
 

@@ -10,7 +10,6 @@ using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
 
 using Solnolia.Common;
-using Solnolia.Common.Exceptions;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Services;

@@ -19,12 +19,11 @@ using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Controls;
 using Solnolia.Controls.Colors;
-using Solnolia.Controls.Services;
 using static Solnolia.Jet64DotNet.Jet32;
 using FenvoDor.Interfaces;
 using FenvoDor.Properties;
-using FenvoDor.Services;
 using Timer = System.Windows.Forms.Timer;
+using IAxis = Solnolia.Common.Hardware.IAxis;
 
 namespace FenvoDor.ViewClasses
 {

@@ -5,16 +5,11 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Windows.Forms;
 using Solnolia.Common;
-using Solnolia.Common.FeatureControlTools;
 using Solnolia.Common.Hardware;
-using Solnolia.Common.Hardware.ControllerType;
-using Solnolia.Common.Hardware.ControllerType.MotionInfo.MCInfo;
-using Solnolia.Common.Hardware.DeviceType;
+using static Solnolia.Common.Hardware.ControllerType;
+using static Solnolia.Common.Hardware.ControllerType.MotionInfo.MCInfo;
 using Solnolia.Common.Workspace;
-using Jet64DotNet;
-using Solnolia.Motion.HardwareConfigurationTools.Backend;
 using Solnolia.Motion.Setup.View.WinForms;
-using Solnolia.Motion.Setup.CommonView;
 using Solnolia.Motion.Setup.ViewModel;
 
 namespace FenvoDor.ViewClasses

@@ -5,7 +5,6 @@ using System.Resources;
 using System.Windows.Forms;
 using FenvoDor.EtherCat.Diagnosis.Model.Factories;
 using FenvoDor.EtherCat.Diagnosis.Services.Factories;
-using FenvoDor.EtherCat.Diagnosis.View;
 using FenvoDor.EtherCat.Diagnosis.ViewModel.Factories;
 using Solnolia.Common.Hardware.EtherCAT.Diagnosis.Model;
 using Solnolia.Common.Hardware.EtherCAT.Diagnosis.Services;

@@ -5,8 +5,6 @@ using System.Globalization;
 using System.Linq;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
-using Solnolia.Common.HardwareClient;
-using Solnolia.Common.HardwareClient.MAK;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Common.Workspace;

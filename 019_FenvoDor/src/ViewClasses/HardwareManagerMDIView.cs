@@ -7,14 +7,11 @@ using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Common.Workspace;
 using Solnolia.Controls.WPF;
-using Solnolia.Motion.Setup.Controls.BnecSetup;
 using Solnolia.Motion.Setup.View.WinForms;
 using FenvoDor.EtherCatJX4;
-using FenvoDor.GenericEtherCAT;
 using FenvoDor.Interfaces;
 using FenvoDor.MotionSetup;
 using FenvoDor.Properties;
-using FenvoDor.Utilities;
 using FenvoDor.ViewClasses.IO;
 using FenvoDor.ViewClasses.Utilities;
 using FenvoDor.ViewClasses.WPF.GenericEtherCAT;
@@ -28,6 +25,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using IAxis = Solnolia.Common.Hardware.IAxis;
 
 #endregion
 

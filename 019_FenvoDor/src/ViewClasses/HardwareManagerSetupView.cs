@@ -10,10 +10,8 @@ namespace FenvoDor.ViewClasses
     using Solnolia.Common;
     using Solnolia.Common.Hardware;
     using Solnolia.Common.Services;
-    using Solnolia.Common.Services.Implementation;
     using Solnolia.Common.Services.Interfaces;
     using Solnolia.Common.Workspace;
-    using Solnolia.JetSym.ModuleAccess;
     using Properties;
 
     /// <exclude />

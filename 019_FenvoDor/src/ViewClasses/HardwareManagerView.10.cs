@@ -10,33 +10,10 @@ using System.IO.Pipes;
 using System.Linq;
 using System.Globalization;
 using IPAddressControlLib;
-using JetControls;
 using FenvoDor.Properties;
-using FenvoDor.ViewClasses.Dialogs;
-using FenvoDor.ViewClasses.WPF.Assistants;
-using FenvoDor.ViewClasses.WPF.Dialogs;
-using FenvoDor.ViewClasses.WPF.Dialogs.ModConfigDialog;
-using FenvoDor.ViewClasses.WPF.Dialogs.ModConfigDialog.CANOpenSlaveConfig.DIOModules;
-using FenvoDor.ViewClasses.WPF.Dialogs.ModConfigDialog.CANOpenSlaveConfig.DriveModules;
-using FenvoDor.ViewClasses.WPF.Dialogs.ModConfigDialog.EthernetIPAdapterConfig;
-using FenvoDor.ViewClasses.WPF.Dialogs.ProgressDialog;
 using FenvoDor.ViewClasses.WPF.PublisherSubscriber;
-using Solnolia.Common.Controller;
 using Solnolia.Common.Hardware;
-using Solnolia.Common.Json;
-using Solnolia.Common.LicenseHandler;
-using Solnolia.Common.Logger;
-using Solnolia.Common.Messages;
-using Solnolia.Common.Services.Connections;
-using Solnolia.Common.Services.DAReader;
-using Solnolia.Common.Services.Device;
-using Solnolia.Common.Services.Device.StxVM;
-using Solnolia.Common.Services.HardwareConfiguration;
-using Solnolia.Common.Services.JCDM;
-using Solnolia.Common.Services.Variables;
 using Microsoft.Win32;
-using ToolBars;
-using SolnoliaCommonHelpers;
 
 namespace FenvoDor.ViewClasses
 {

@@ -12,20 +12,11 @@ using Solnolia.Common.Hardware;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Motion.Data.Kinematic;
-using JetControls.Common.IoCfg;
-using Solnolia.Common.Logger;
-using CommandService = Solnolia.Common.Commands.CommandService;
 using System.Runtime.Versioning;
-using HardwareManager.Commands.Core;
-using Solnolia.Common.Hardware.PublishSubscribeModel;
 using System.Reflection;
 using FenvoDor.Interfaces;
 using System.Collections.Immutable;
-using Solnolia.Common.DataObjects.Models.LineConfig;
 using IHardwareService = Solnolia.Common.Services.Interfaces.IHardwareService;
-using Solnolia.Common.Hardware.TypeSearch;
-using JetCommon.Commands;
-using HardwareManager.Commands;
 
 namespace FenvoDor.ViewClasses
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Solnolia.AlarmHandling;
 using Solnolia.Common;
 
 namespace FenvoDor.ViewClasses
@@ -11,10 +10,8 @@ namespace FenvoDor.ViewClasses
     using System.IO;
     using System.Linq;
 
-    using JetCommon;
 
     using Solnolia.Common.Hardware;
-    using Solnolia.Common.HardwareCollection;
     using Solnolia.Common.Services;
     using Solnolia.Common.Services.Interfaces;
     using Solnolia.Common.SoftwareLicensing;
@@ -23,12 +20,8 @@ namespace FenvoDor.ViewClasses
     using FenvoDor.Properties;
 
     using ZenriLix;
-    using ZenriLix.Offline;
 
-    using Solnolia.Common.Tasking;
     using ViewClasses.WPF.PublisherSubscriber;
-    using Tasking;
-    using ViewClasses.WPF.Dialog.Project.StartUpParams;
 
     using DialogResult = System.Windows.Forms.DialogResult;
     using MessageBox = System.Windows.Forms.MessageBox;

@@ -10,24 +10,15 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Collections;
 
-using FenvoDor.Commands;
-using FenvoDor.Commands.Interfaces;
 
-using JetCommon;
 
 using Solnolia.Common;
-using Solnolia.Common.Controls;
-using Solnolia.Common.Global;
-using Solnolia.Common.Messages;
 using Solnolia.Common.Hardware;
-using Solnolia.Common.Notifiers;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
-using Solnolia.Common.Trace;
 using Solnolia.Common.Workspace;
 using Solnolia.Common.Resources;
 
-using Solnolia.CodeAnalysis.Interfaces;
 
 using Solnolia.Motion;
 using Solnolia.Motion.Data;
@@ -35,16 +26,8 @@ using Solnolia.Motion.Data.Kinematic;
 using Solnolia.Motion.Interfaces;
 using Solnolia.Motion.Resources;
 
-using Solnolia.TwinCAT.Config;
-using Solnolia.TwinCAT.Config.Helper;
 
-using Solnolia.Mvvm.Interfaces;
 
-using static Solnolia.Common.Msaa.HdmMsaa;
-using static Solnolia.Common.Msaa.Msaa;
-using static Solnolia.Common.Uia.Uia_Win;
-using Solnolia.Common.Uia;
-using Solnolia.Common.Msaa;
 
 namespace FenvoDor.ViewClasses
 {

@@ -1,9 +1,6 @@
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.OS;
-using Solnolia.Common.RAS;
-using Solnolia.Common.RAS.Contracts;
-using Solnolia.Common.RAS.Impl.Model;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Controls.OsUpdate.Model;
@@ -11,7 +8,6 @@ using Solnolia.Controls.OsUpdate.View;
 using Solnolia.Controls.OsUpdate.ViewModel;
 using FenvoDor.Interfaces;
 using FenvoDor.Properties;
-using StxVMProcess;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -19,6 +15,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
+using IAxis = Solnolia.Common.Hardware.IAxis;
 
 namespace FenvoDor.ViewClasses
 {

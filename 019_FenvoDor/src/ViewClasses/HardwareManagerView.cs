@@ -7,20 +7,12 @@ using System.ServiceModel;
 using System.Threading;
 using System.Windows.Forms;
 using Solnolia.Common;
-using Solnolia.Common.Converter;
-using Solnolia.Common.Enums;
-using Solnolia.Common.Extensions;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
-using Solnolia.Common.Logging;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
-using FenvoDor.Controls;
-using FenvoDor.Helper;
 using FenvoDor.Interfaces;
 using FenvoDor.Properties;
-using FenvoDor.ViewClasses.Components;
-using IServiceFactory = Solnolia.Common.Communication.Wcfx.IServiceFactory;
 
 namespace FenvoDor.ViewClasses {
     public partial class HardwareManagerView : Form, IProgressHandler {

@@ -1,7 +1,5 @@
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
-using Solnolia.Common.HardwareClient;
-using Solnolia.Common.Messenger.Views;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Common.Workspace;

@@ -1,6 +1,4 @@
 using Solnolia.Common.Hardware;
-using JetControls;
-using FenvoDor.Base;
 using FenvoDor.Interfaces;
 using System;
 using System.Collections.Generic;

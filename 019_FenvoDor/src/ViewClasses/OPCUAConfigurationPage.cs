@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Media;
 using System.Windows.Forms;
-using Solnolia.NetworkComponents.ModbusClient.ModbusConfiguration;
 using Solnolia.Controls.WPF;
-using Solnolia.NetworkComponents.OPCServer;
 
 namespace FenvoDor.ViewClasses
 {

@@ -2,9 +2,7 @@ using Solnolia.Common;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Solnolia.NetworkComponents.ModbusClient.ModbusConfiguration;
 using Solnolia.Controls.WPF;
-using Solnolia.NetworkComponents.OPCServer;
 
 namespace FenvoDor.ViewClasses
 {

@@ -1,4 +1,3 @@
-using Solnolia.Common.ElementHost;
 using System;
 using System.Windows.Controls;
 using System.Windows.Forms;

@@ -550,17 +550,17 @@ namespace FenvoDor.ViewClasses
 
         #region IJetIntelliSenseTarget Members
 
-        public void GetCurrentText(int lhWnd, ref string strText)
+        public void GetCurrentText(long lhWnd, ref string strText)
         {
             strText = dataGridViewVariables.CurrentCell.EditedFormattedValue.ToString();
         }
 
-        public void GetEditLineHeight(int lhWnd, ref int plEditLineHeight)
+        public void GetEditLineHeight(long lhWnd, ref int plEditLineHeight)
         {
             plEditLineHeight = Convert.ToInt32(dataGridViewVariables.CurrentCell.InheritedStyle.Font.GetHeight());
         }
 
-        public void Notify(int lhWnd, JlNotifications jlNotification)
+        public void Notify(long lhWnd, JlNotifications jlNotification)
         {
             switch (jlNotification)
             {
@@ -577,7 +577,7 @@ namespace FenvoDor.ViewClasses
             }
         }
 
-        public void TextCompleted(int lhWnd, string strOrgText, string strIntelliSenseText)
+        public void TextCompleted(long lhWnd, string strOrgText, string strIntelliSenseText)
         {
             TextCompletedDelegate textCompletedDelegate = TextCompletedInvoke;
             // BeginInvoke returns at once, so the completion component is not blocked while the

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Solnolia.StxVM;
-using JetEnterpriseSetupServiceLib;
 using FenvoDor.Properties;
 using Solnolia.Controls;
 using Solnolia.Controls.Colors;

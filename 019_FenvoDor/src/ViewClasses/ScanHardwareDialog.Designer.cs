@@ -1,4 +1,3 @@
-using JetControls;
 
 namespace FenvoDor.ViewClasses
 {

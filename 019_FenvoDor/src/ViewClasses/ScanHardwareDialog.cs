@@ -15,7 +15,6 @@ using System.Xml;
 using System.Diagnostics;
 
 using IPAddressControlLib;
-using JetControls;
 using NewControls;
 
 using Solnolia.Common;

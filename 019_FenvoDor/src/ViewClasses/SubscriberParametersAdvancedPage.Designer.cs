@@ -1,7 +1,6 @@
 namespace FenvoDor.ViewClasses
 {
     using System.Windows.Forms;
-    using Solnolia.Common.Control;
 
     partial class SubscriberParametersAdvancedPage
     {

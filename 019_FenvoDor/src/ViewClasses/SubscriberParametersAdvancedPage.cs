@@ -2,7 +2,6 @@ namespace FenvoDor.ViewClasses
 {
     using System;
     using System.Windows.Forms;
-    using Solnolia.Common.Control;
     using Solnolia.Common.Hardware;
     using FenvoDor.ViewClasses.WPF.PublisherSubscriber;
 

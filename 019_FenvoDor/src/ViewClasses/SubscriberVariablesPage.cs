@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using FenvoDor.Properties;
 using FenvoDor.ViewClasses.WPF.PublisherSubscriber;
 using Interop.JETINTELLISENSELib;
-using FenvoDor.HMHelperClasses;
 using System.Globalization;
 
 namespace FenvoDor.ViewClasses
@@ -335,7 +334,7 @@ namespace FenvoDor.ViewClasses
 
 		}
 
-		public void GetCurrentText(int lhWnd, ref string strText)
+		public void GetCurrentText(long lhWnd, ref string strText)
 		{
 			// strText must be non-null on entry, even though it is overwritten.
 			if (strText == null)
@@ -343,12 +342,12 @@ namespace FenvoDor.ViewClasses
 			strText = dataGridViewVariables.CurrentCell.EditedFormattedValue.ToString();
 		}
 
-		public void GetEditLineHeight(int lhWnd, ref int plEditLineHeight)
+		public void GetEditLineHeight(long lhWnd, ref int plEditLineHeight)
 		{
 			plEditLineHeight = Convert.ToInt32(dataGridViewVariables.CurrentCell.InheritedStyle.Font.GetHeight());
 		}
 
-		public void Notify(int lhWnd, JlNotifications jlNotification)
+		public void Notify(long lhWnd, JlNotifications jlNotification)
 		{
 			switch (jlNotification)
 			{
@@ -365,7 +364,7 @@ namespace FenvoDor.ViewClasses
 			}
 		}
 
-		public void TextCompleted(int lhWnd, string strOrgText, string strIntelliSenseText)
+		public void TextCompleted(long lhWnd, string strOrgText, string strIntelliSenseText)
 		{
 			var textCompletedDelegate = new TextCompletedDelegate(TextCompletedInvoke);
 			// BeginInvoke queues the update and returns at once, without waiting for the UI

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using Solnolia.Arca.Communication.Common;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.DataTypes;
 using Solnolia.Controls;
@@ -12,7 +11,6 @@ using Solnolia.Controls.Setup;
 using FenvoDor.Interfaces;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Workspace;
-using StxProcessVariables;
 
 namespace FenvoDor.ViewClasses
 {

@@ -12,10 +12,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.XPath;
 using Interop.JETINTELLISENSELib;
-using JetCommon;
-using JetCommon.Services.Impl;
 using Solnolia.Common;
-using Solnolia.Common.Connectivity.Exceptions;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Services;
@@ -26,9 +23,9 @@ using Solnolia.Common.Workspace;
 using Solnolia.Controls;
 using Solnolia.Controls.Colors;
 using static Solnolia.Jet64DotNet.Jet32;
-using FenvoDor.Factories;
 using FenvoDor.Interfaces;
 using FenvoDor.Properties;
+using IAxis = Solnolia.Common.Hardware.IAxis;
 
 namespace FenvoDor.ViewClasses
 {

@@ -13,6 +13,7 @@ using Solnolia.Common.LibraryManager;
 
 namespace Solnolia.Common.CodeGen
 {
+    using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
   /// <summary>
   /// Entry point for the code generation process.
   /// </summary>

@@ -68,6 +68,28 @@ namespace Solnolia.Common.CodeGen
 
 
         /// <summary>
+        /// Process all objects of the version 1.0 document (JetSym/HardwareConfiguration, one
+        /// element per object named by its category, one child element per property).
+        /// </summary>
+        public List<FileInfo> GenerateCode(IDictionary<Version, System.Xml.XmlDocument> hwConfigXml, DirectoryInfo targetDir)
+        {
+            var objList = new List<Dictionary<string, string>>();
+            if (hwConfigXml.TryGetValue(new Version(1, 0), out var doc))
+            {
+                foreach (System.Xml.XmlNode objNode in doc.SelectNodes("/JetSym/HardwareConfiguration/*"))
+                {
+                    var entry = new Dictionary<string, string>();
+                    foreach (System.Xml.XmlNode propertyNode in objNode.ChildNodes)
+                        if (propertyNode.NodeType == System.Xml.XmlNodeType.Element)
+                            entry[propertyNode.Name] = propertyNode.InnerText;
+                    objList.Add(entry);
+                }
+            }
+            return GenerateCode(objList, targetDir);
+        }
+
+
+        /// <summary>
         /// Generates the code.
         /// </summary>
         /// <param name="allObjInfoList">All object infos.</param>

@@ -1,4 +1,4 @@
-using Solnolia.Jet64DotNet.Jet32;
+using static Solnolia.Jet64DotNet.Jet32;
 
 namespace Solnolia.Common.Connectivity
 {

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Xml;
+using Solnolia.Common.DataTypes.Serialization;
 #endregion
 
 namespace Solnolia.Common.DataTypes

@@ -1,9 +1,7 @@
 using Solnolia.Common.DataTypes;
 using Solnolia.Common.DataTypes.Serialization;
-using Solnolia.Common.DataTypes.Xml;
-using Solnolia.Common.DataTypes.Xml.Schema;
 using Solnolia.Common.Jet32;
-using Solnolia.Common.Jet32.JetConnectionParam;
+using static Solnolia.Common.Jet32.JetConnectionParam;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Common.VelneNex;
@@ -1054,7 +1052,7 @@ namespace Solnolia.Common.Hardware
             {
                 // Gathers the devices of all defined bus masters' first-level slaves. Sorting uses
                 // the devices' own IComparable order.
-                var busMasters = hardwareConfig.MainController.BusMasters.Where(bm => bm.Type != BusType.Undefined).ToList();
+                var busMasters = hardwareConfig.MainController.BusMasters.Where(bm => bm.Type != BusType.None).ToList();
                 var devices = new List<IDevice>();
                 foreach (var busMaster in busMasters.Select(busMaster => busMaster.Slaves.ToList()).SelectMany(busSlaves => busSlaves))
                 {
@@ -1936,7 +1934,7 @@ namespace Solnolia.Common.Hardware
             private static XmlDocument CreateConfigXml(IHardwareConfiguration hardwareConfig, DirectoryInfo dirParameterFiles, Version versionSysConfig)
             {
                 var mainController = hardwareConfig.MainController;
-                var busMasters = mainController.BusMasters.Where(bm => bm.Type != BusType.Undefined).ToList();
+                var busMasters = mainController.BusMasters.Where(bm => bm.Type != BusType.None).ToList();
 
                 var xmlDoc = new XmlDocument();
                 xmlDoc.AppendChild(xmlDoc.CreateProcessingInstruction("xml", "version=\"1.0\" encoding=\"utf-8\""));

@@ -56,6 +56,37 @@ namespace Solnolia.Common.Hardware
 		JC_975_EXT = 0x48,
 		JetSTXEXT_VM = 0x4C,
 		/// <summary>
+		/// Controllers that ControllerType names but whose codes are not in this tree: numbered
+		/// from 0x80 on, above every code listed here, so no known controller is taken for them.
+		/// </summary>
+		JM_100_IPC = 0x80,
+		JM_200_IPC = 0x81,
+		JM_280_IPC = 0x82,
+		JM_380_IPC = 0x83,
+		JM_520_IPC = 0x84,
+		JM_340_JC = 0x85,
+		JM_320_SOFT = 0x86,
+		JM_ES = 0x87,
+		PC_200_RT = 0x88,
+		JM_ES_Advanced = 0x89,
+		PC_200_RT_pn = 0x8A,
+		JC_440 = 0x8B,
+		JC_300_PC_PL = 0x8C,
+		JC_410_JM = 0x8D,
+		JC_460 = 0x8E,
+		JC_430_JM = 0x8F,
+		JM211_MC = 0x90,
+		iRTU = 0x91,
+		JC_320_JM = 0x92,
+		JM_100_IPC_Bank_2nd_Gen = 0x93,
+		JM_200_IPC_Bank_2nd_Gen = 0x94,
+		Software = 0x95,
+		Simulator = 0x96,
+		JetStx_Software = 0x97,
+		ERT_PC = 0x98,
+		OEM_B = 0x99,
+		SolnoliaOEM = 0x9A,
+		/// <summary>
 		/// Wildcard that stands for any controller.
 		/// </summary>
 		AnyCPU = 0xFE

@@ -11,6 +11,7 @@ using Solnolia.Common.DataTypes.Serialization;
 
 namespace Solnolia.Common.Hardware
 {
+    using Resources = Solnolia.Common.Properties.Resources;
     public class ControllerType
     {
         #region Variables

@@ -2,8 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System;
-using Solnolia.Common.Helpers;
-using Solnolia.Common.Hardware.BusSlave;
 using Solnolia.Common.DataTypes.Serialization;
 using RASClient.Contracts.Model;
 

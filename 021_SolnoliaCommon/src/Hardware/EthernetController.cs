@@ -1,6 +1,5 @@
 using System.Net;
 using Solnolia.Common.Jet32;
-using Solnolia.Common.Scripting;
 
 namespace Solnolia.Common.Hardware
 {

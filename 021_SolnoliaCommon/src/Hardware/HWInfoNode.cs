@@ -1,5 +1,5 @@
 using System.Xml;
-using Solnolia.Common.Annotations;
+using JetBrains.Annotations;
 using Solnolia.Common.DataTypes.Serialization;
 
 namespace Solnolia.Common.Hardware

@@ -384,9 +384,9 @@ namespace Solnolia.Common.Hardware
                 _hardwareConfig.WriteDeviceModulePDOXml(strXmlFile, nBusType, ref nDevices, ref nModules);
             }
 
-            public string GenerateDefaultUserName(string strUserNamePrefix)
+            public string GenerateDefaultUserName(string strUserNamePrefix, string formatNumber = "0")
             {
-                return _hardwareConfig.GenerateDefaultUserName(strUserNamePrefix);
+                return _hardwareConfig.GenerateDefaultUserName(strUserNamePrefix, formatNumber);
             }
 
             public void CheckUserName(string strUserName)
@@ -397,6 +397,16 @@ namespace Solnolia.Common.Hardware
             public string GenerateDefaultAxisName(string strPrefix, bool bTryAlphaFirst)
             {
                 return _hardwareConfig.GenerateDefaultAxisName(strPrefix, bTryAlphaFirst);
+            }
+
+            public RASClient.Contracts.EthercatRasClient.IEthercatRasClient EtherCATRasClient
+            {
+                get { return _hardwareConfig.EtherCATRasClient; }
+            }
+
+            public void VerifyEtherCATRasClient(int uiThreadId)
+            {
+                _hardwareConfig.VerifyEtherCATRasClient(uiThreadId);
             }
 
             #endregion IHardwareConfiguration members
@@ -940,12 +950,12 @@ namespace Solnolia.Common.Hardware
             {
                 IEtherCATConfiguration config = slave.EtherCATConfig;
                 PrevPortAndAddr definition = null;
-                if (slave.EtherCATConfig.PreviousPortAddr > 1 && !string.IsNullOrEmpty(slave.EtherCATConfig.PreviousPort))
+                if (slave.EtherCATConfig.PreviousPortStationAddr > 1 && !string.IsNullOrEmpty(slave.EtherCATConfig.PreviousPort))
                 {
                     // PreviousPortAddr is shifted by 999 so it lines up with StationAddress
                     // values; previous port address 3 becomes 1002. Only values above 1 with a
                     // named port count as an explicit definition.
-                    definition = new PrevPortAndAddr(slave.EtherCATConfig.PreviousPortAddr + 999,
+                    definition = new PrevPortAndAddr(slave.EtherCATConfig.PreviousPortStationAddr + 999,
                         slave.EtherCATConfig.PreviousPort,
                         isExplicit: true);
                 }

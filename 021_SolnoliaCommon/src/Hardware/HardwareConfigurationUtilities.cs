@@ -9,7 +9,7 @@ namespace Solnolia.Common.Hardware
     /// Stateless helpers over IHardwareConfiguration, its axes, axis groups and bus nodes. Every
     /// member is static, so the type is never instantiated for its state.
     /// </summary>
-    public class HardwareConfigurationUtilities
+    public static class HardwareConfigurationUtilities
     {
         /// <summary>
         /// Liefert, die Anzahl konfigurierter "MC-Ethernet" Achsen
@@ -126,7 +126,7 @@ namespace Solnolia.Common.Hardware
         /// <summary>
         /// Prüft, ob es sich bei einer Achse um eine simulierte MC Achse handelt.
         /// </summary>
-        public static bool IsSimulationAxis(IAxis axis)
+        public static bool IsSimulationAxis(this IAxis axis)
         {
             // Unlike ContainsSimulatedDevice, this also requires an MC axis, so a simulated non-MC
             // axis yields false here.
@@ -174,7 +174,7 @@ namespace Solnolia.Common.Hardware
         /// <summary>
         /// Prueft, ob das uebergebene <paramref name="module"/> ein MultiControl MC Modul ist.
         /// </summary>
-        public static bool IsMC(IJetModule module)
+        public static bool IsMC(this IJetModule module)
         {
             bool isMCModule = false;
 
@@ -196,7 +196,7 @@ namespace Solnolia.Common.Hardware
         /// <summary>
         /// Prueft, ob die Achsengruppe, vom Typ MC-Techno ist
         /// </summary>
-        public static bool IsMCTechno(IAxisGroup? group)
+        public static bool IsMCTechno(this IAxisGroup? group)
         {
             // The exact type string "MC-Tec" is required, and null groups give false.
             return group != null && Object.Equals(group.AxisGroupType, "MC-Tec");
@@ -324,7 +324,7 @@ namespace Solnolia.Common.Hardware
         /// <summary>
         /// Prueft, ob die uebergebene Achsengruppe vom Typen MC-Geo ist
         /// </summary>
-        public static bool IsMCGeo(IAxisGroup? group)
+        public static bool IsMCGeo(this IAxisGroup? group)
         {
             return group != null && Object.Equals(group.AxisGroupType, "MC-Geo");
         }
@@ -374,7 +374,7 @@ namespace Solnolia.Common.Hardware
         /// <summary>
         /// Prueft, ob die Achsengruppe, vom Typ MC-Global ist
         /// </summary>
-        public static bool IsMCGlobal(IAxisGroup? group)
+        public static bool IsMCGlobal(this IAxisGroup? group)
         {
             return group != null && Object.Equals(group.AxisGroupType, "MC-Global");
         }
@@ -407,7 +407,7 @@ namespace Solnolia.Common.Hardware
         /// <summary>
         /// Liefert zu einer Steuerung die verwendete IP-Adresse.
         /// </summary>
-        public static IPAddress GetIP(IController controller)
+        public static IPAddress GetIP(this IController controller)
         {
             Solnolia.Common.Jet32.JetConnectionParam.Ethernet ethParam = controller.ConnectionParam as Solnolia.Common.Jet32.JetConnectionParam.Ethernet;
 
@@ -479,7 +479,7 @@ namespace Solnolia.Common.Hardware
         /// - (2.99.0.0): Unterstützt MCX V3.x quasi als Kompatibilität <br/>
         /// - nullptr : JX3 III 
         /// </returns>
-        public static Version GetMcxVersion(IHardwareConfiguration hwConfig)
+        public static Version GetMcxVersion(this IHardwareConfiguration hwConfig)
         {
             // A null configuration or an unknown OS version returns null, which IsMcxV3 treats as
             // not V3.
@@ -508,7 +508,7 @@ namespace Solnolia.Common.Hardware
         /// <summary>
         /// Prueft, ob das uebergebenen MCX Version >= v3.xx
         /// </summary>
-        public static bool IsMcxV3(IHardwareConfiguration hwConfig)
+        public static bool IsMcxV3(this IHardwareConfiguration hwConfig)
         {
             return IsMcxV3(GetMcxVersion(hwConfig));
         }

@@ -1,4 +1,4 @@
-using Solnolia.Common.Annotations;
+using JetBrains.Annotations;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,6 @@ using Solnolia.Common.Jet32;
 using System;
 using System.Collections.Generic;
 using System.Net;
-using Solnolia.Common.Hardware.BusSlave;
 
 namespace Solnolia.Common.Hardware
 {

@@ -1,4 +1,3 @@
-using Solnolia.Common.Controls.AxesGroup;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -54,5 +53,20 @@ namespace Solnolia.Common.Hardware
 		bool IsTechno { get; }
 
         bool IsMCGlobal { get; }
+
+		/// <summary>
+		/// Cycle and multicast settings; only the MC global group carries them.
+		/// </summary>
+		int CyclicTime { get; }
+
+		int MulticastNumber { get; }
+
+		int MulticastMotion1 { get; }
+
+		int MulticastMotion2 { get; }
+
+		bool IsSyncTimeMaster { get; }
+
+		int MulticastBootDelay { get; }
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Solnolia.Common.Hardware.CANopenDevice;
 
 namespace Solnolia.Common.Hardware
 {

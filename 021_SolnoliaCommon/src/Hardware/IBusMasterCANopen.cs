@@ -1,5 +1,4 @@
 using Solnolia.Common.DataTypes;
-using Solnolia.Common.Hardware.CANopenDevice;
 using Solnolia.Common.DataTypes.Serialization;
 
 namespace Solnolia.Common.Hardware

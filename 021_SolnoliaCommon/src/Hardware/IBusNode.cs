@@ -1,6 +1,7 @@
 using Solnolia.Common.Jet32;
 using Solnolia.Common.DataTypes.Serialization;
 using Solnolia.Common.DataTypes;
+using JetConnectionParam = Solnolia.Common.Jet32.JetConnectionParam;
 
 namespace Solnolia.Common.Hardware
 {

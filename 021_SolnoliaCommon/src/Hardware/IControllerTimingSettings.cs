@@ -1,6 +1,4 @@
-using Solnolia.Common.Controls.JetAccPanel;
 using Solnolia.Common.DataTypes;
-using Solnolia.Common.Hardware.BusSlave;
 
 namespace Solnolia.Common.Hardware
 {

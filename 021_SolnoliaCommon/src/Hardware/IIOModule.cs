@@ -1,4 +1,3 @@
-using Solnolia.Common.Hardware.BusSlave;
 
 namespace Solnolia.Common.Hardware
 {

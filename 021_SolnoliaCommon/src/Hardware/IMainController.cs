@@ -1,8 +1,6 @@
-using Solnolia.Common.Controls.JetAccPanel;
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using Solnolia.Common.Hardware.BusSlave;
 
 namespace Solnolia.Common.Hardware
 {

@@ -1,6 +1,4 @@
-using FenvoDor.ViewClasses.WPF.Main.HardwareVerification;
 using Solnolia.Common.General.Converters;
-using Solnolia.Common.Hardware.BusSlave;
 
 namespace Solnolia.Common.Hardware
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Runtime.Remoting.Messaging;
-using Jet32DotNet;
 using Solnolia.Services;
 using Solnolia.Common.Jet32;
 using System.Net.NetworkInformation;
@@ -171,5 +170,19 @@ namespace Solnolia.Common.Hardware
         public bool CanUseEncoder2AsExternalAxis => _axis.CanUseEncoder2AsExternalAxis;
 
         public IEnumerable<IPAddress> ReceivingControllerIPs => _axis.ReceivingControllerIPs;
+
+        public bool MotionControl => _axis.MotionControl;
+
+        public bool Simulation => _axis.Simulation;
+
+        public bool Ethernet => _axis.Ethernet;
+
+        public bool Systembus => _axis.Systembus;
+
+        public string Module => _axis.Module;
+
+        public bool Modulo => _axis.Modulo;
+
+        public int Uid => _axis.Uid;
     }
 }

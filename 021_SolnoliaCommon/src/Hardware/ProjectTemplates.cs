@@ -11,6 +11,7 @@ using Solnolia.Common.Services.Interfaces;
 
 namespace Solnolia.Common.Hardware
 {
+    using Resources = Solnolia.Common.Properties.Resources;
     /// <summary>
     /// Holds every project type and product from ProjectTemplates.xml in the hardware directory.
     /// </summary>

@@ -1,5 +1,3 @@
-using Solnolia.Common.Controls.AxesGroup;
-using Solnolia.Common.Controls.HardwareConfiguration;
 
 namespace Solnolia.Common.Hardware
 {

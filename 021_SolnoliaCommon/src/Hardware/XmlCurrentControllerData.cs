@@ -1,4 +1,4 @@
-using Solnolia.Common.Annotations;
+using JetBrains.Annotations;
 using Solnolia.Common.DataTypes.Serialization;
 using System.Collections.Generic;
 using System.Xml;

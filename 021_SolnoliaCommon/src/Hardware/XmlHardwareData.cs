@@ -8,9 +8,7 @@ using System.Reflection;
 using System.Windows;
 using System.Xml;
 using Solnolia.Common.DataTypes.Serialization;
-using Solnolia.Common.Event;
 using Solnolia.Common.Hardware;
-using Solnolia.Common.Hardware.Eoe;
 
 namespace Solnolia.Common.Hardware
 {

@@ -9,6 +9,7 @@ using Solnolia.Common.Services.Interfaces;
 
 namespace Solnolia.Common.HardwareLicenses
 {
+    using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
     /// <summary>
     /// Works out which licences the hardware configuration needs and hands checking, installing and
     /// reboot on to the controller.

@@ -2,15 +2,15 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading;
-using JetEthernet.Hardware;
 using Solnolia.Common.DataTypes;
 using Solnolia.Common.Hardware;
-using Solnolia.Common.MessageBoxes;
 using Solnolia.Common.Properties;
 using Solnolia.Common.Services;
+using Solnolia.Common.Services.Interfaces;
 
 namespace Solnolia.Common.Jet32
 {
+    using Resources = Solnolia.Common.Properties.Resources;
 	public abstract class BusNodeCommand
 	{
 		public static readonly string StateOk = Resources.State_OK;

@@ -2,7 +2,7 @@ using Solnolia.Common.Connectivity;
 
 namespace Solnolia.Common.Jet32
 {
-	internal class ConnectionInfo : IConnectionInfo
+	internal class ConnectionInfo : Connectivity.IConnectionInfo
 	{
 		public bool IsValid { get; private set; }
 		public int ControllerId { get; private set; }

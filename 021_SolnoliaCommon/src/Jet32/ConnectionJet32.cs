@@ -7,7 +7,7 @@ namespace Solnolia.Common.Jet32
 	{
 		public INTERFACEPARAMWDotNet Jet32InterfaceParameters {get; private set;}
 		public int Jet32Handle { get; private set; }
-		public IConnectionInfo ConnectionInfo { get; private set; }
+		public Connectivity.IConnectionInfo ConnectionInfo { get; private set; }
 
 		public ConnectionJet32(INTERFACEPARAMWDotNet jet32InterfaceParameters)
 		{
@@ -15,7 +15,7 @@ namespace Solnolia.Common.Jet32
 			ConnectionInfo = new ConnectionInfo();
 		}
 
-		public ConnectionJet32(INTERFACEPARAMWDotNet jet32InterfaceParameters, int jet32Handle, IJet32ConnectionInfo connectionInfo)
+		public ConnectionJet32(INTERFACEPARAMWDotNet jet32InterfaceParameters, int jet32Handle, Connectivity.IConnectionInfo connectionInfo)
 		{
 			this.Jet32InterfaceParameters = jet32InterfaceParameters;
 			Jet32Handle = jet32Handle;
@@ -27,7 +27,7 @@ namespace Solnolia.Common.Jet32
 			Jet32Handle = jet32Handle;
 		}
 
-		public void SetConnectionInfo(IConnectionInfo connectionInfo)
+		public void SetConnectionInfo(Connectivity.IConnectionInfo connectionInfo)
 		{
 			ConnectionInfo = connectionInfo;
 		}

@@ -1,5 +1,4 @@
 using System;
-using Jet32DotNet;
 using Solnolia.Common.Hardware;
 
 namespace Solnolia.Common.Jet32

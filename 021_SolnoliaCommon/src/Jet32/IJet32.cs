@@ -12,6 +12,7 @@ using Solnolia.Common.Jet32.RemoteAccess.SDOAccess;
 using Solnolia.Common.Jet32.RemoteAccess.VariableAccess;
 using Solnolia.Common.Jet32.Rpc;
 using Solnolia.Common.HardwareLicenses;
+using Value = Solnolia.Common.VelneNex.Value;
 
 namespace Solnolia.Common.Jet32
 {
@@ -30,7 +31,7 @@ namespace Solnolia.Common.Jet32
         void Connect();
         void Disconnect();
 
-        IConnectionInfo ConnectInfo { get; }
+        Connectivity.IConnectionInfo ConnectInfo { get; }
     }
 
     public interface IJet32AdapterFactory
@@ -158,7 +159,7 @@ namespace Solnolia.Common.Jet32
     public interface IJet32Rpc
     {
         bool IsMcRpcSupported { get; }
-        int RemoteCall(RpcTarget rpcTarget, RpcData inData, RpcData outData, RpcData paramData);
+        int RemoteCall(RpcTarget rpcTarget, RpcData inData, RpcData outData, RpcData paramData = null);
     }
 
     public interface IJet32Variable
@@ -288,16 +289,6 @@ namespace Solnolia.Common.Jet32
     }
 
     public delegate void StatusChangedEventHandler(object sender, StatusChangedEvent e);
-
-    public class StatusChangedEvent : EventArgs
-    {
-        public string FileName { get; set; }
-        public long TotalBytesToTransfer { get; set; }
-        public long BytesTransferred { get; set; }
-        public int ElapsedMilliseconds { get; set; }
-
-        public FileTransferStatus TransferStatus { get; set; }
-    }
 
     public interface IUserSession
     {

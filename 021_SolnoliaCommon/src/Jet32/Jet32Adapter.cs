@@ -11,10 +11,8 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using Solnolia.Common.Connectivity;
-using Solnolia.Common.Constants;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Hardware.EtherCAT.General.DataType;
-using Solnolia.Common.Hardware.Networking.Services.Ftp;
 using Solnolia.Common.HardwareLicenses;
 using Solnolia.Common.Jet32.RemoteAccess.PDOAccess;
 using Solnolia.Common.Jet32.RemoteAccess.PropertyAccess;
@@ -26,9 +24,11 @@ using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Common.VelneNex;
 using static Solnolia.Jet64DotNet.Jet32;
+using Type = System.Type;
 
 namespace Solnolia.Common.Jet32
 {
+    using Resources = Solnolia.Common.Properties.Resources;
     /// <summary>
     /// Adapter for one controller connection. It is the register, file system, cyclic update, RPC
     /// and program interface at once; each of those properties returns this same instance.
@@ -311,13 +311,13 @@ namespace Solnolia.Common.Jet32
                     ushort port = Convert.ToUInt16(ethernet.Port);
 
                     namedStruct.jet32Interface = ethernet.ForceSTX
-                        ? JET32INTERFACEDotNet.JET32_INTF_IP_STX
-                        : JET32INTERFACEDotNet.JET32_INTF_IP_PCOM;
+                        ? JET32INTERFACEDotNet.eJet32JetSTX
+                        : JET32INTERFACEDotNet.eJet32JetIP;
 
                     // forcePcom overrides ForceSTX and also forces TCP below, whatever TryTCP
                     // says.
                     if (forcePcom)
-                        namedStruct.jet32Interface = JET32INTERFACEDotNet.JET32_INTF_IP_PCOM;
+                        namedStruct.jet32Interface = JET32INTERFACEDotNet.eJet32JetIP;
 
                     namedStruct.ulIPAddress = ulIPAddress;
                     namedStruct.wPortAddress = port;
@@ -331,7 +331,7 @@ namespace Solnolia.Common.Jet32
                 else if (connParam is JetConnectionParam.Serial)
                 {
                     JetConnectionParam.Serial serial = (JetConnectionParam.Serial)connParam;
-                    namedStruct.jet32Interface = JET32INTERFACEDotNet.JET32_INTF_SERIAL;
+                    namedStruct.jet32Interface = JET32INTERFACEDotNet.eJet32Serial;
                     namedStruct.connectParam.dwBaudrate = (uint)serial.Baudrate;
                     namedStruct.nInterfaceNo = serial.COMPort;
                     namedStruct.wPortAddress = Convert.ToUInt16(serial.Port);
@@ -339,7 +339,7 @@ namespace Solnolia.Common.Jet32
                 else if (connParam is JetConnectionParam.JetCAN)
                 {
                     JetConnectionParam.JetCAN jetCan = (JetConnectionParam.JetCAN)connParam;
-                    namedStruct.jet32Interface = jetCan.ForceStx ? JET32INTERFACEDotNet.JET32_INTF_CANOPEN_STX : JET32INTERFACEDotNet.JET32_INTF_CANOPEN_PCOM;
+                    namedStruct.jet32Interface = jetCan.ForceStx ? JET32INTERFACEDotNet.eJet32JetCANSTX : JET32INTERFACEDotNet.eJet32JetCAN;
                     namedStruct.byCanNodeId = (byte)jetCan.NodeId;
                     namedStruct.nCanHw = jetCan.HardwareId;
                     namedStruct.connectParam.dwBaudrate = (uint)jetCan.Baudrate;
@@ -351,7 +351,7 @@ namespace Solnolia.Common.Jet32
                 else if (connParam is JetConnectionParam.Jetway)
                 {
                     JetConnectionParam.Jetway jetway = (JetConnectionParam.Jetway)connParam;
-                    namedStruct.jet32Interface = JET32INTERFACEDotNet.JET32_INTF_TW;
+                    namedStruct.jet32Interface = JET32INTERFACEDotNet.eJet32JetWay;
                     namedStruct.connectParam.dwBaudrate = (uint)jetway.Baudrate;
                     namedStruct.nInterfaceNo = jetway.Number;
                     namedStruct.wPortAddress = Convert.ToUInt16(jetway.Port);
@@ -359,7 +359,7 @@ namespace Solnolia.Common.Jet32
                 else if (connParam is JetConnectionParam.PCPPLC)
                 {
                     JetConnectionParam.PCPPLC ppbus = (JetConnectionParam.PCPPLC)connParam;
-                    namedStruct.jet32Interface = JET32INTERFACEDotNet.JET32_INTF_PPBUS;
+                    namedStruct.jet32Interface = JET32INTERFACEDotNet.eJet32PCPPLC;
                     namedStruct.connectParam.dwBaudrate = (uint)ppbus.Baudrate;
                     namedStruct.nInterfaceNo = ppbus.Number;
                     namedStruct.wPortAddress = Convert.ToUInt16(ppbus.Port);
@@ -601,11 +601,11 @@ namespace Solnolia.Common.Jet32
 
             // CAN and STX interfaces are switched to IP PCOM, so an OS update always goes over the
             // PCOM IP interface.
-            if (netConnectionParamW.jet32Interface == JET32INTERFACEDotNet.JET32_INTF_CANOPEN_PCOM ||
-                netConnectionParamW.jet32Interface == JET32INTERFACEDotNet.JET32_INTF_CANOPEN_STX ||
-                netConnectionParamW.jet32Interface == JET32INTERFACEDotNet.JET32_INTF_IP_STX)
+            if (netConnectionParamW.jet32Interface == JET32INTERFACEDotNet.eJet32JetCAN ||
+                netConnectionParamW.jet32Interface == JET32INTERFACEDotNet.eJet32JetCANSTX ||
+                netConnectionParamW.jet32Interface == JET32INTERFACEDotNet.eJet32JetSTX)
             {
-                netConnectionParamW.jet32Interface = JET32INTERFACEDotNet.JET32_INTF_IP_PCOM;
+                netConnectionParamW.jet32Interface = JET32INTERFACEDotNet.eJet32JetIP;
             }
 
             var connService = ServiceProvider.Get<IConnectionService>();
@@ -687,7 +687,7 @@ namespace Solnolia.Common.Jet32
             // RPC is offered only for controller types whose motion MC support is set. Otherwise
             // RPC stays null and Connect skips RPC setup.
             _rpc = IsRpcSupported(connectionParameter.ControllerType) ? this : null;
-            _licMgr = new LicenseManager(connectionParameter);
+            _licMgr = new HardwareLicenses.LicenseManager(connectionParameter);
 
             Trace.WriteLineIf(TraceUpdate, string.Format("### Creating Jet32Adapter #{0}", (object)this._id));
         }
@@ -2217,7 +2217,7 @@ namespace Solnolia.Common.Jet32
                 }
             }
 
-            public IConnectionInfo ConnectInfo => new ConnectionInfo();
+            public Connectivity.IConnectionInfo ConnectInfo => new ConnectionInfo();
 
             private static readonly IDictionary<JetConnectionParam, Jet32Adapter> map =
                 new Dictionary<JetConnectionParam, Jet32Adapter>();
@@ -2533,9 +2533,9 @@ namespace Solnolia.Common.Jet32
         #endregion
 
         #region IJet32Connect
-        public IConnectionInfo ConnectInfo => _connection != null
+        public Connectivity.IConnectionInfo ConnectInfo => _connection != null
             ? _connection.ConnectionInfo
-            : (IConnectionInfo) new ConnectionInfo();
+            : (Connectivity.IConnectionInfo) new ConnectionInfo();
 
         #endregion
 

@@ -205,9 +205,9 @@ namespace Solnolia.Common.Jet32
                 return (T)Convert.ChangeType(ReadValueX<double>(), typeof(T));
 
             default:
-                if ((typeof(T) == typeof(DeviceManager.DiagnosticsErrorEntry)) && ((_entity == (int)DeviceManager.Entities.ControllerEntity) || (_entity == (int)DeviceManager.Entities.BusSystemManager)))
+                if ((typeof(T) == typeof(DeviceManager.DiagnosticsErrorEntry)) && ((_entity == (int)DeviceManager.Entity.DeviceManager) || (_entity == (int)DeviceManager.Entity.BusSystems)))
                 {
-                    if (_entity == (int)DeviceManager.Entities.ControllerEntity)
+                    if (_entity == (int)DeviceManager.Entity.DeviceManager)
                     {
                         // For diagnostics entries the index field is passed as the entry number.
                         return (T)Convert.ChangeType(_dm.GetDeviceManagerDiagnosticsErrorEntry(_index), typeof(T));

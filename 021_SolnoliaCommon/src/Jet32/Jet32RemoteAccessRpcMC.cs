@@ -20,7 +20,7 @@ namespace Solnolia.Common.Jet32
         /// </summary>
         public Jet32RemoteAccessRpcMC(IJet32Connection jet32, int mcCls, int mcObjNo, int mcFct, int mcPar, bool isDefault)
         {
-            _mc = new MotionControl(jet32.RPC);
+            _mc = new MotionControl(jet32);
             _mcCls = mcCls;
             _mcObjNo = mcObjNo;
             _mcFct = mcFct;

@@ -24,6 +24,19 @@ namespace Solnolia.Common.Jet32
 
         public string ClipboardText { get; private set; }
 
+        /// <summary>
+        /// An STX API entry is text to paste into a program; it has no value to read or write.
+        /// </summary>
+        public T ReadValue<T>()
+        {
+            throw new System.NotSupportedException();
+        }
+
+        public void WriteValue<T>(T value)
+        {
+            throw new System.NotSupportedException();
+        }
+
         public override string ToString()
         {
             return DisplayName;

@@ -8,6 +8,7 @@ using Solnolia.Common.Hardware;
 using Solnolia.Common.Properties;
 
 namespace Solnolia.Common.Jet32 {
+    using Resources = Solnolia.Common.Properties.Resources;
   public class Jet32Utilities {
     private static readonly string Error_PingFailed = Resources.Error_PingFailed;
     private static readonly Version RpcMinOsVersionJC4xx = new Version(1, 11, 0, 14);

@@ -26,6 +26,14 @@ namespace Solnolia.Common.Jet32
             private static readonly System.Net.IPAddress DefaultNetworkMask = System.Net.IPAddress.Parse("255.255.255.0");
             private static readonly System.Net.IPAddress DefaultGateway = System.Net.IPAddress.Parse("0.0.0.0");
 
+            /// <summary>
+            /// Default port (0) and a timeout of 2000 ms.
+            /// </summary>
+            public Ethernet(int controllerType, IPAddress ip)
+                : this(controllerType, ip, 0, 2000)
+            {
+            }
+
             public Ethernet(int controllerType, IPAddress ip, int port, int timeout, bool tryTCP = false, bool oldProtocol = false)
                 : this(controllerType, ip, port, timeout, tryTCP, false, oldProtocol)
             {

@@ -6,6 +6,7 @@ using Solnolia.Common.Properties;
 
 namespace Solnolia.Common.Jet32
 {
+    using Resources = Solnolia.Common.Properties.Resources;
     /// <summary>
     /// Wraps FtpWebRequest for one controller address. Download sends a local file to the
     /// controller and Upload fetches a remote file, as seen from the controller side.

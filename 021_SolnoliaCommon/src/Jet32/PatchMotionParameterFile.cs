@@ -6,6 +6,7 @@ using Solnolia.Common.Properties;
 
 namespace Solnolia.Common.Jet32
 {
+    using Resources = Solnolia.Common.Properties.Resources;
     /// <summary>
     /// Patches a generated Motion.prm file by commenting out unsupported TcDrive assignments
     /// since PL version 1.10.19 generate a unsupported &amp;DRIVE for HC1:CMU by the Production Studio SW.

@@ -12,6 +12,7 @@ using Solnolia.Common.Properties;
 
 namespace Solnolia.Common.Jet32
 {
+    using Resources = Solnolia.Common.Properties.Resources;
     /// <summary>
     /// Progress report for one bus node. Percent is the step's target value, not a fraction of
     /// nodes done.

@@ -4,16 +4,18 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
-using Solnolia.Common.Diagnostics;
 using Solnolia.Common.DataTypes;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.LoggerClient;
 using Solnolia.Common.Properties;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
+using IHardwareConfiguration = Solnolia.Common.Hardware.IHardwareConfiguration;
 
 namespace Solnolia.Common.Jet32
 {
+    using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
+    using Resources = Solnolia.Common.Properties.Resources;
 	/// <summary>
 	/// A class representing a user session. This class is used to centralize
 	/// all subscriptions and state flags relating to a single serial or network
@@ -179,7 +181,7 @@ namespace Solnolia.Common.Jet32
 
 			private readonly object _syncObject = new object();
 			private readonly List<LoggerEventArgs> _loggerEventHistory = new List<LoggerEventArgs>();
-			private readonly ILoggerClient _loggerClient = new LoggerClient();
+			private readonly ILoggerClient _loggerClient = new LoggerClient.LoggerClient();
 			private readonly List<LoggerEventHandler> _loggerEventHandlers = new List<LoggerEventHandler>();
 
 			internal UserSession(IHardwareConfiguration hwConfig)

@@ -7,6 +7,7 @@ using Solnolia.Common.Properties;
 
 namespace Solnolia.Common.LibraryManager
 {
+    using Resources = Solnolia.Common.Properties.Resources;
     // *********************************************************************
 
     /// <summary>

@@ -10,6 +10,7 @@ using Solnolia.Common.Properties;
 
 namespace Solnolia.Common.LibraryManager
 {
+    using Resources = Solnolia.Common.Properties.Resources;
     /// <summary>
     /// Main dialog for LibraryManager
     /// </summary>

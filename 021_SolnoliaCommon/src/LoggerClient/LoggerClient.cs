@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 
 namespace Solnolia.Common.LoggerClient
 {
+    using Resources = Solnolia.Common.Properties.Resources;
     /// <summary>
     /// Streams trace, exception and log output from a controller over two connections and
     /// reconnects in the background while online.

@@ -7,9 +7,12 @@ using System;
 using System.Globalization;
 using System.IO;
 using static Solnolia.Jet64DotNet.Jet32;
+using JetConnectionParam = Solnolia.Common.Jet32.JetConnectionParam;
+using IAxis = Solnolia.Common.Hardware.IAxis;
 
 namespace Solnolia.Common.OS
 {
+    using Resources = Solnolia.Common.Properties.Resources;
    /// <summary>
    /// Property order matches the read order in OsHeaderFromOsFile.
    /// </summary>

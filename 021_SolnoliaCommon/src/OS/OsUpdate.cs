@@ -7,13 +7,14 @@ using System.Diagnostics;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
-using Solnolia.Jet64DotNet.Jet32;
+using static Solnolia.Jet64DotNet.Jet32;
 using System.IO;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Properties;
 
 namespace Solnolia.Common.OS
 {
+    using Resources = Solnolia.Common.Properties.Resources;
     /// <summary>
     /// Works out which modules and controllers of a hardware configuration fit an OS file, and
     /// transfers that file to one connected module.

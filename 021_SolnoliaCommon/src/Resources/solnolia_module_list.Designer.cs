@@ -9,7 +9,7 @@ namespace Solnolia.Common.Resources {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class solnolia_module_list {
+    internal partial class solnolia_module_list {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

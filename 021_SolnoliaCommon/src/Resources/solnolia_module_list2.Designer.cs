@@ -9,7 +9,7 @@ namespace Solnolia.Common.Resources {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class solnolia_module_list2 {
+    internal partial class solnolia_module_list2 {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Hardware;
+using IJetModule = Solnolia.Common.Hardware.IJetModule;
 
 namespace Solnolia.Common.Setup
 {

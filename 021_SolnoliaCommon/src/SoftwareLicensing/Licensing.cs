@@ -10,6 +10,7 @@ using Newtonsoft.Json;
 
 namespace Solnolia.Common.SoftwareLicensing
 {
+    using Resources = Solnolia.Common.Properties.Resources;
     public class Licensing : ILicensing
     {
         private const string TrialLicensePolicyCode = "trlp";

@@ -1,4 +1,4 @@
-using VelneNex;
+using Solnolia.Common.VelneNex;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -45,6 +45,33 @@ namespace Solnolia.Common.Symbols
         IEnumerator IEnumerable.GetEnumerator()
         {
             return _symbols.GetSymbols().GetEnumerator();
+        }
+
+        public uint RegisterFromResident(uint residentAddress)
+        {
+            return _symbols.RegisterFromResident(residentAddress);
+        }
+
+        public string GetFile(int nIndex)
+        {
+            return _symbols.GetFile(nIndex);
+        }
+
+        public int GetFileIndex(string strFile)
+        {
+            return _symbols.GetFileIndex(strFile);
+        }
+
+        public int GetFileCount()
+        {
+            return _symbols.GetFileList().Count;
+        }
+
+        private Variables _variables;
+
+        public Variables Variables
+        {
+            get { return _variables ?? (_variables = new Variables(_symbols)); }
         }
 
         public Symbol[] ToArray()

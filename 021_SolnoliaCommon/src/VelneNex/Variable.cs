@@ -72,6 +72,14 @@ namespace Solnolia.Common.VelneNex
         /// pointer or property address is Null or invalid
         /// </summary>
         public bool _bHasNullPointer;
+        /// <summary>
+        /// Property access: the object (this pointer) the property belongs to (0 = the context's),
+        /// whether the index of an indexed property is consumed, and the offset of a field in the
+        /// property's value.
+        /// </summary>
+        public Int32 _nThisPtr;
+        public bool _bPropIndexConsumed;
+        public Int32 _nPropOffs;
         public Boolean _bHasTaskLocaleVar = false;
         public Boolean _bIsIndexValid = false;
         public bool _bRequestFailed = false;
@@ -263,7 +271,7 @@ namespace Solnolia.Common.VelneNex
                             // is freed right after the single read.
                             IntPtr phReferencedData = Marshal.AllocHGlobal(Marshal.SizeOf(_nAddr));
                             Jet64DotNet.Jet32.Jet32ReadMemoryEx2(pContext.HInterface,
-                                        Jet64DotNet.Jet32.STXCMDOPTDotNet.JET32_RD_MEMORY_INT,
+                                        Jet64DotNet.Jet32.STXCMDOPTDotNet.eSTXtypLONG,
                                         (uint)_nAddr, phReferencedData,
                                         Marshal.SizeOf(_nAddr),
                                         0, 0, 0);
@@ -1364,7 +1372,7 @@ namespace Solnolia.Common.VelneNex
                         _nAddr += pContext.FramePtr;
                         IntPtr phReferencedData = Marshal.AllocHGlobal(Marshal.SizeOf(_nAddr));
                         Jet64DotNet.Jet32.Jet32ReadMemoryEx2(pContext.HInterface,
-                                        Jet64DotNet.Jet32.STXCMDOPTDotNet.JET32_RD_MEMORY_INT,
+                                        Jet64DotNet.Jet32.STXCMDOPTDotNet.eSTXtypLONG,
                                         (uint)_nAddr, phReferencedData,
                             Marshal.SizeOf(_nAddr), /* Count as int!!! */
                                         0, 0, 0);

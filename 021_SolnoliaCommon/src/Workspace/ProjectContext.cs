@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 using Solnolia.Common.DataTypes.Serialization;
-using Solnolia.Common.Diagnostics;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.LibraryManager;
 using Solnolia.Common.Symbols;

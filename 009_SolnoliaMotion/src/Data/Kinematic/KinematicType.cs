@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solnolia.Common;
-using Solnolia.Motion.Data.Geometric;
 using Solnolia.Motion.Interfaces;
 
 namespace Solnolia.Motion.Data.Kinematic

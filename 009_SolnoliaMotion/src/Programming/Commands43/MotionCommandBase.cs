@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using Solnolia.Common.Hardware;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
-using Solnolia.Motion.Hardware;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Programming.Commands;
 
 namespace Solnolia.Motion.Programming.Commands43

@@ -1,7 +1,6 @@
 using System.Reflection;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.Data.Resources;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 
 namespace Solnolia.Motion.Programming.Commands43
 {

@@ -6,47 +6,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using Solnolia.Common;
 using Solnolia.Common.DataTypes;
-using Solnolia.Common.DataTypes.Interfaces;
 using Solnolia.Motion.Interop;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_AbortRampMove;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_AbortSpeedMove;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_DisableAxis;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_EnableAxis;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ExtraCommand;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_MoveAbsolute;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_MoveAddAbsolute;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_MoveAddRelative;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_MoveRelative;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_MoveSpeed;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_MoveSpeedDir;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_Power;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadActualPosition;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadActualPositionLag;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadActualSpeed;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadActualSpeedLag;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadActualTorque;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadAside;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadBusy;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadDTXInfo;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadDriveStatus;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadLoopValue;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadLoopValue2;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadMessage;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadSystemInfo;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadTargetPosition;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadVelocity;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadWarning;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadWhyError;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadWhyNotPowerOn;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadWhySync;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_ReadWhyWarning;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_Reset;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_SpeedMove;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_Stop;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_Stop2;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_StopRampMove;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_StopSpeedMove;
-using Solnolia.Motion.Programming.WizardXXL.Actions.MC.MC_StopTo;
 using Solnolia.Motion.Programming.WizardXXL.ViewClasses;
 using Microsoft.Win32;
 
@@ -56,7 +16,7 @@ namespace Solnolia.Motion.Programming.WizardXXL
     /// <summary>
     /// COM orientierter Wrapper für die Anzeige des MotionWizardXXL-Dialoges
     /// </summary>
-    public class MotionWizardXXL : IMotionWizard
+    public class MotionWizardXXL
     {
         #region Variables
         /// <summary>
@@ -144,8 +104,14 @@ namespace Solnolia.Motion.Programming.WizardXXL
             SetPersistenceXml(wizardXML);
             ConnectToMotionWizardView(IntPtr.Zero, true, hwndParent);
 
-            // Always false: the dialog is modeless and its result is not known when this returns.
-            return false;
+            // The dialog runs modal on the wizard thread; its result is handed back once it is closed.
+            m_MotionWizardThread.Join();
+            if (code == null)
+            {
+                return false;
+            }
+            newWizardXML = code;
+            return true;
         }
 
         #endregion
@@ -244,11 +210,9 @@ namespace Solnolia.Motion.Programming.WizardXXL
 
             // assign variables
             m_bShowOnInit = bShow;
+            m_hwnd = hwnd;
             // Thread.Start throws if called a second time on the same instance.
             m_MotionWizardThread.Start();
-            // m_hwnd is assigned after the thread starts, so the worker may read the previous
-            // value, which is zero on first use.
-            m_hwnd = hwnd;
             // wait for the thread to get the dll-instance
             if (m_DelayTrigger.WaitOne(m_StartupTimeMs, false))
             {
@@ -292,8 +256,13 @@ namespace Solnolia.Motion.Programming.WizardXXL
                     form.SetPersistenceString(m_sPersistenceXml);
                 }
                 form.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-                // Returns as soon as the dialog thread starts; the dialog is not awaited.
-                MotionAdapterUtilities.ShowDialog(form, m_hwnd);
+                // The caller waits in ConnectToMotionWizardView until the dialog is shown.
+                form.Shown += (s, e) => { m_HWnd = form.Handle; m_DelayTrigger?.Set(); };
+                System.Windows.Forms.IWin32Window owner = m_hwnd.Equals(IntPtr.Zero) ? null : new WindowWrapper(m_hwnd);
+                if (form.ShowDialog(owner) == System.Windows.Forms.DialogResult.OK)
+                {
+                    code = form.PersistenceString;
+                }
                 form = null;
                 Trace.WriteLine("Exit MotionWizardCient: " + this.code);
             }

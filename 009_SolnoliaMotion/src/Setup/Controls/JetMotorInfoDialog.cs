@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Setup.View.WinForms;
-using IJetDataItemInfo = Solnolia.Motion.DataTypes.IJetDataItemInfo;
+using IJetDataItemInfo = Solnolia.Common.DataTypes.IJetDataItemInfo;
 
 namespace Solnolia.Motion.Setup.Controls
 {

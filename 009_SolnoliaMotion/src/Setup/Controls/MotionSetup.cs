@@ -10,7 +10,7 @@ using Solnolia.Common.Hardware;
 using Solnolia.Common.Data;
 using Solnolia.Common.Workspace;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Service;
 using Solnolia.Motion.Setup.Model;
 using Solnolia.Motion.Setup.ViewModel;

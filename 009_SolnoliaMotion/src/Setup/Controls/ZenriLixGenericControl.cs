@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Properties;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 using Solnolia.Motion.Setup.Controls.Design;

@@ -6,7 +6,7 @@ using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Motion.Data;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 
 namespace Solnolia.Motion.Setup.Model
 {

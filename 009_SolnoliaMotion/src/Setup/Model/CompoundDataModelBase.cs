@@ -9,7 +9,7 @@ using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Setup.Model.DataItems;
 
 namespace Solnolia.Motion.Setup.Model

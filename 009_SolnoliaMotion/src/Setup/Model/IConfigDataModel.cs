@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Setup.Model.DataItems;
 
 namespace Solnolia.Motion.Setup.Model

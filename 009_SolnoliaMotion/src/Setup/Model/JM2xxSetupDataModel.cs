@@ -4,7 +4,7 @@ using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Monitor.Datamodel;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Setup.Model.DataItems.JetDataItemManager;

@@ -1,7 +1,7 @@
 using System;
 using Solnolia.Common;
 using Solnolia.Common.Jet32;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Setup.Model.DataItems;
 
 namespace Solnolia.Motion.Setup.Model

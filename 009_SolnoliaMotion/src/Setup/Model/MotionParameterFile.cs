@@ -12,7 +12,6 @@ using Solnolia.Common;
 using Solnolia.Common.DataTypes;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.DataTypes.Serialization;
-using Solnolia.Motion.DataTypes;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Data;
 using Solnolia.Motion.McxProxy;

@@ -10,8 +10,8 @@ using Solnolia.Common.Jet32;
 using Solnolia.Common.LibraryManager;
 using Solnolia.Motion.Setup.Model.Annotations;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
-using Solnolia.Motion.DataTypes.Serialization;
+using Solnolia.Common.DataTypes;
+using Solnolia.Common.DataTypes.Serialization;
 using Solnolia.Motion.Setup.Model.DataItems;
 
 namespace Solnolia.Motion.Setup.Model

@@ -13,7 +13,7 @@ using Solnolia.Common.Jet32.Rpc;
 using Solnolia.Common.Workspace;
 using Solnolia.Motion.Commands;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Properties;
 using Solnolia.Motion.Setup.Model;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Workspace;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Json;
 using Solnolia.Motion.Setup.Model;
 using Solnolia.Motion.Setup.Model.DataItems;

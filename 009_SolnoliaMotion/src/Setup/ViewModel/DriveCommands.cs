@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Properties;
 using Solnolia.Motion.Setup.Controls.MC.JM1xxx;
 using Solnolia.Motion.Setup.Model.DataItems;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Hardware;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 
 
 namespace Solnolia.Motion.Setup.ViewModel

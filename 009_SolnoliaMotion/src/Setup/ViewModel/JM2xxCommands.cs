@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using MotionResources;
 using Solnolia.Motion.Data;
 using Solnolia.Motion.Setup.Model;

@@ -2,7 +2,7 @@ using DevExpress.Mvvm;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.Controls.MC.JM1xxx;
 using Solnolia.Motion.Setup.Model.DataItems;

@@ -13,7 +13,7 @@ namespace Solnolia.Motion.Setup.ViewModel
     using Solnolia.Common;
     using Solnolia.Common.Hardware;
     using Solnolia.Common.Jet32;
-    using Solnolia.Motion.DataTypes;
+    using Solnolia.Common.DataTypes;
     using Solnolia.Motion.Interfaces;
     using Solnolia.Motion.McxProxy;
     using Solnolia.Motion.Setup.Model;

@@ -5,7 +5,7 @@ using Solnolia.Common.Jet32;
 using Solnolia.Common.SpecialOptions.Motion;
 using Solnolia.Motion.Common.Utility;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Properties;
 using Solnolia.Motion.Setup.Controls;
 using Solnolia.Motion.Setup.Model;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Setup.Model.DataItems;
 
 namespace Solnolia.Motion.Setup.ViewModel
@@ -61,7 +61,7 @@ namespace Solnolia.Motion.Setup.ViewModel
             {
                 return GetItem(jetID);
             }
-            public Solnolia.Motion.DataTypes.IJetDataItemInfo GetDataItemInfo(string jetID)
+            public Solnolia.Common.DataTypes.IJetDataItemInfo GetDataItemInfo(string jetID)
             {
                 return _cmdContext.GetDataItemInfo(jetID);
             }
@@ -69,7 +69,7 @@ namespace Solnolia.Motion.Setup.ViewModel
             {
                 throw new NotSupportedException();
             }
-            public IEnumerable<Solnolia.Motion.DataTypes.IJetDataItemInfo> GetDataItemInfos()
+            public IEnumerable<Solnolia.Common.DataTypes.IJetDataItemInfo> GetDataItemInfos()
             {
                 throw new NotSupportedException();
             }

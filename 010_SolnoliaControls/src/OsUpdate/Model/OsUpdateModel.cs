@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using Solnolia.Common;
 using Solnolia.Controls.ProgressBar;
 using Solnolia.Common.Hardware;
-using Solnolia.Jet64DotNet.Jet32;
+using static Solnolia.Jet64DotNet.Jet32;
 using Solnolia.Common.OS;
 
 namespace Solnolia.Controls.OsUpdate.Model

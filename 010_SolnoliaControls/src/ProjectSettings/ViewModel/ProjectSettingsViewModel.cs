@@ -266,7 +266,7 @@ namespace Solnolia.Controls.ProjectSettings.ViewModel
                 _currentProject = SelectedProject;
             }
 
-            ProjectSettings projectSettings = ProjectsSettings.GetProjectSettings(SelectedProject);
+            var projectSettings = ProjectsSettings.GetProjectSettings(SelectedProject);
             ProjectVersion = projectSettings.Version;
             ProjectComment = projectSettings.Comment;
             SelectedProjectPath = projectSettings.PrjPath;
@@ -370,7 +370,7 @@ namespace Solnolia.Controls.ProjectSettings.ViewModel
         public void Transmit()
         {
             bool bProjectModified = false;
-            ProjectSettings projectSettings = ProjectsSettings.GetProjectSettings(SelectedProject);
+            var projectSettings = ProjectsSettings.GetProjectSettings(SelectedProject);
             // Version and comment are written only when not null, so clearing them in the editor
             // to null leaves the stored text unchanged.
             if (ProjectVersion != null)

@@ -93,4 +93,11 @@ namespace Interop.JETINTELLISENSELib
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void TextCompleted([global::System.Runtime.InteropServices.InAttribute()] long lhWnd, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrOrgText, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrIntelliSenseText);
     }
+
+    /// <summary>
+    /// The IntelliSense service object as the type library's coclass names it; the host hands it to
+    /// HardwareManagerClient.SetIntellisense.
+    /// </summary>
+    public interface JetIntelliSense : IJetIntelliSense {
+    }
 }

@@ -15,7 +15,7 @@ using Solnolia.Common.Workspace;
 using Solnolia.Controls.WPF;
 using FenvoDor.Properties;
 using FenvoDor.ViewClasses;
-using FenvoDor.ViewClasses.HardwareManagerView;
+using static FenvoDor.ViewClasses.HardwareManagerView;
 using FenvoDor.ViewClasses.WPF.ChangeNameDialog;
 using Solnolia.Motion;
 using Solnolia.Motion.Data.Kinematic;

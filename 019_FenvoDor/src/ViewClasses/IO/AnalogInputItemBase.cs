@@ -6,7 +6,6 @@ using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Controls;
 using Solnolia.Controls.Colors;
-using FenvoDor.ViewModel;
 
 namespace FenvoDor.ViewClasses.IO
 {

@@ -17,7 +17,7 @@ using DMSAnalogInputItem = FenvoDor.ViewClasses.IO.DMSAnalogInputItem;
 using AnalogOutputItem = FenvoDor.ViewClasses.IO.AnalogOutputItem;
 using MixProcessDataInputItem = FenvoDor.ViewClasses.IO.MixProcessDataInputItem;
 using THIAnalogInputItem = FenvoDor.ViewClasses.IO.THIAnalogInputItem;
-using ControllerData = FenvoDor.Interfaces.ControllerData;
+using ControllerData = FenvoDor.ControllerData;
 using Win32Utils = Solnolia.Controls.Win32Utils;
 using FenvoDor.Interfaces;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solnolia.Cimon;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using FenvoDor.ViewClasses.WPF.PublisherSubscriber;

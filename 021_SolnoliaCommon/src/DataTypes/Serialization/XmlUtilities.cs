@@ -303,7 +303,7 @@ namespace Solnolia.Common.DataTypes.Serialization
             return result;
         }
 
-        public static XmlElement AddElement( XmlElement parent, string name, string value )
+        public static XmlElement AddElement( XmlElement parent, string name, string value = null )
         {
             // Both checks throw NullReferenceException, not ArgumentNullException, so callers
             // catching argument errors will not see them.

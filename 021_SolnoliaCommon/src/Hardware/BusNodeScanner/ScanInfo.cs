@@ -1,7 +1,7 @@
 using System;
 using System.Net;
 using System.Net.NetworkInformation;
-using Solnolia.Jet64DotNet.Jet32;
+using static Solnolia.Jet64DotNet.Jet32;
 
 namespace Solnolia.Common.Hardware.BusNodeScanner
 {

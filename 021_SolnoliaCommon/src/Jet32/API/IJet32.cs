@@ -1,6 +1,6 @@
 using System;
 
-using Solnolia.Jet64DotNet.Jet32;
+using static Solnolia.Jet64DotNet.Jet32;
 
 namespace Solnolia.Common.Jet32.API
 {

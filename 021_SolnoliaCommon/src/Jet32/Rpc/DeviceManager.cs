@@ -1,4 +1,3 @@
-using Jetcontrol.PcDataExchange;
 using Solnolia.Common.DataTypes;
 using Newtonsoft.Json;
 using System;

@@ -50,9 +50,9 @@ namespace Solnolia.Common.Jet32.Rpc
             // classes other than Setup and Axis read as default(T).
             switch (mcCls)
             {
-                case (int)SetupClasses.Setup:
-                    return mcCommMcx.ReadValue<T>((int)SetupClasses.Setup, mcFctID, mcParID, mcSubID);
-                case (int)SetupClasses.Axis:
+                case (int)MCCommunication.MCObjectClass.Setup:
+                    return mcCommMcx.ReadValue<T>((int)MCCommunication.MCObjectClass.Setup, mcFctID, mcParID, mcSubID);
+                case (int)MCCommunication.MCObjectClass.Axis:
                     return mcCommAxis.ReadValue<T>(mcObjID, mcFctID, mcParID, mcSubID);
                 default:
                     return default(T);
@@ -69,10 +69,10 @@ namespace Solnolia.Common.Jet32.Rpc
             // Writes to classes other than Setup and Axis are dropped without notice.
             switch (mcCls)
             {
-                case (int)SetupClasses.Setup:
-                    mcCommMcx.WriteValue<T>((int)SetupClasses.Setup, mcFctID, mcParID, mcSubID, value);
+                case (int)MCCommunication.MCObjectClass.Setup:
+                    mcCommMcx.WriteValue<T>((int)MCCommunication.MCObjectClass.Setup, mcFctID, mcParID, mcSubID, value);
                     break;
-                case (int)SetupClasses.Axis:
+                case (int)MCCommunication.MCObjectClass.Axis:
                     mcCommAxis.WriteValue<T>(mcObjID, mcFctID, mcParID, mcSubID, value);
                     break;
             }

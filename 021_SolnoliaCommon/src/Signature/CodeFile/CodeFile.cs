@@ -1,4 +1,3 @@
-using Solnolia.Common.FileEncryption;
 using System;
 using System.IO;
 

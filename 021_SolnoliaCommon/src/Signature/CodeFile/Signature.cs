@@ -3,6 +3,7 @@ using System;
 
 namespace Solnolia.Common.Signature.CodeFile
 {
+    using Resources = Solnolia.Common.Properties.Resources;
    /// <summary>
    /// Builds a 16-byte signature block and turns it into an AES-encrypted string of lowercase hex
    /// digits.

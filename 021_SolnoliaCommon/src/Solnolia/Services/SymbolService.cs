@@ -1,5 +1,5 @@
 using Solnolia.Common.Symbols;
-using VelneNex;
+using Solnolia.Common.VelneNex;
 using System.Windows.Forms;
 
 namespace Solnolia.Services

@@ -179,14 +179,17 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
             public int BoardNumber
             {
                 get { return _axis.BoardNumber; }
+                set { _axis.BoardNumber = value; }
             }
             public int ModuleNumber
             {
                 get { return _axis.ModuleNumber; }
+                set { _axis.ModuleNumber = value; }
             }
             public int SlaveNumber
             {
                 get { return _axis.SlaveNumber; }
+                set { _axis.SlaveNumber = value; }
             }
             public string IPAddress
             {
@@ -278,6 +281,20 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
                 get { return _axis.CanUseEncoder2AsExternalAxis; }
             }
 
+            public string Comment { get { return _axis.Comment; } }
+            public bool IsCpuExtension { get { return _axis.IsCpuExtension; } }
+            public IEnumerable<System.Net.IPAddress> ReceivingControllerIPs { get { return _axis.ReceivingControllerIPs; } }
+            public bool MotionControl { get { return _axis.MotionControl; } }
+            public bool Simulation { get { return _axis.Simulation; } }
+            public bool Ethernet { get { return _axis.Ethernet; } }
+            public bool Systembus { get { return _axis.Systembus; } }
+            public string Module { get { return _axis.Module; } }
+            public bool Modulo { get { return _axis.Modulo; } }
+            public int Uid { get { return _axis.Uid; } }
+            public int ParentGnn { get { return _axis.ParentGnn; } }
+            public int ParentEnn { get { return _axis.ParentEnn; } }
+            public ExtensionInterfaceType Interface { get { return _axis.Interface; } set { _axis.Interface = value; } }
+
             #endregion
         }
 
@@ -292,6 +309,19 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
             {
                 _group = group;
             }
+
+            public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged
+            {
+                add { _group.PropertyChanged += value; }
+                remove { _group.PropertyChanged -= value; }
+            }
+            public string Comment { get { return _group.Comment; } }
+            public int AxesCount { get { return _group.AxesCount; } }
+            public int MulticastMotion1 { get { return _group.MulticastMotion1; } }
+            public int MulticastMotion2 { get { return _group.MulticastMotion2; } }
+            public bool IsSyncTimeMaster { get { return _group.IsSyncTimeMaster; } }
+            public int MulticastBootDelay { get { return _group.MulticastBootDelay; } }
+            public int Uid { get { return _group.Uid; } }
 
             #region Implementation of IAxisGroup
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing.Design;
 using System.Linq;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 using IJetDataItemInfoSource = Solnolia.Motion.Setup.Model.DataItems.IJetDataItemInfoSource;

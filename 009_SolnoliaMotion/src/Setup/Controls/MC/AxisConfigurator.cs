@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Solnolia.Common.Hardware;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 
 namespace Solnolia.Motion.Setup.Controls.MC
 {

@@ -11,7 +11,7 @@ using System.Windows.Forms.Integration;
 using System.Windows.Media;
 using System.Windows.Navigation;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Properties;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;

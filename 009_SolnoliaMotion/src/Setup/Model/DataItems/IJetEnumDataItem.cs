@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 
 namespace Solnolia.Motion.Setup.Model.DataItems
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Solnolia.Common.Jet32;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 
 namespace Solnolia.Motion.Setup.Model.DataItems
 {

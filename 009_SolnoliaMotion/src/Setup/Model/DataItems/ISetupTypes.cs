@@ -1,4 +1,4 @@
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 
 namespace Solnolia.Motion.Setup.Model.DataItems
 {

@@ -7,7 +7,7 @@ using System.Linq;
 using System.Threading;
 using Solnolia.Common;
 using Solnolia.Common.Jet32;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.ViewModel;
 

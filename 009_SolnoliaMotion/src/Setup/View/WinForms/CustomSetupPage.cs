@@ -7,7 +7,7 @@ using System.Xml;
 using resources = Solnolia.Motion.Properties.Resources;
 using System.Drawing;
 using System.Xml.Serialization;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 using Solnolia.Common;
 

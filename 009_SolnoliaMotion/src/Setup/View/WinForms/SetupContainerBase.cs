@@ -10,7 +10,7 @@ using Solnolia.Common.DataTypes.Serialization;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Workspace;
 using Solnolia.Controls;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 using Timer = System.Timers.Timer;

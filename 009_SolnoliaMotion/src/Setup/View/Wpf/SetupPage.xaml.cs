@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Solnolia.Common.Jet32;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Setup.View.Wpf.DataItem;
 using Solnolia.Motion.Setup.ViewModel;

@@ -5,7 +5,7 @@ using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Motion.Data;
 using Solnolia.Motion.Data.Kinematic;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Generic.Common;
 using Solnolia.Motion.Generic.Common.ViewModels;
 using Solnolia.Motion.Generic.Common.ViewModels.DataItems;

@@ -3,7 +3,7 @@ namespace Solnolia.Motion.Setup.ViewModel.McxTechno
     using System;
     using System.Collections.Generic;
     using Solnolia.Common.Jet32;
-    using Solnolia.Motion.DataTypes;
+    using Solnolia.Common.DataTypes;
     using Solnolia.Motion.Interfaces;
     using Solnolia.Motion.McxProxy;
     using Solnolia.Motion.Setup.Model.DataItems;

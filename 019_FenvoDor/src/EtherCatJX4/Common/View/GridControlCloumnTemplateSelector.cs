@@ -1,17 +1,22 @@
 using DevExpress.Mvvm;
 using DevExpress.Xpf.Grid;
-using Solnolia.Common.Hardware.EtherCAT.JX4.Common.View;
+using Solnolia.Common.Hardware.EtherCAT.JX4.Common.ViewModel;
 using System.Windows;
 using System.Windows.Controls;
 
 namespace FenvoDor.EtherCatJX4.Common.View
 {
     /// <summary>
-    /// Column description for the grid; Header and FieldName have no setter here, so they always
-    /// stay null.
+    /// Column description for the grid; Header and FieldName are fixed when the column is created.
     /// </summary>
     public class GridControlColumn : BindableBase, IGridControlColumn
     {
+        public GridControlColumn(string header, string fieldName)
+        {
+            Header = header;
+            FieldName = fieldName;
+        }
+
         public ColumnType Type { get; set; }
         public string Header { get; }
         public string FieldName { get; }

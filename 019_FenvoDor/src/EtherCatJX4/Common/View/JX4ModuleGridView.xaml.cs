@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 using DevExpress.Xpf.Grid;
 using Solnolia.Common.Hardware.EtherCAT.General.DataType;
-using Solnolia.Common.Hardware.EtherCAT.JX4.Common.View;
 using Solnolia.Common.Hardware.EtherCAT.JX4.Common.ViewModel;
 
 namespace FenvoDor.EtherCatJX4.Common.View

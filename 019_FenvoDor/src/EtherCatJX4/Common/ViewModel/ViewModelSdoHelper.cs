@@ -9,8 +9,6 @@ using Solnolia.Common.Hardware.EtherCAT.JX4.Common.Services;
 using Solnolia.Common.Hardware.EtherCAT.JX4.Common.ViewModel;
 using FenvoDor.EtherCatJX4.Common.View;
 using FenvoDor.EtherCatJX4.Common.ViewModel.Factories;
-using FenvoDor.EtherCatJX4.SlaveDetails.Model;
-using FenvoDor.EtherCatJX4.SlaveDetails.View.Nodes;
 using FenvoDor.Properties;
 // ReSharper disable PossibleMultipleEnumeration
 

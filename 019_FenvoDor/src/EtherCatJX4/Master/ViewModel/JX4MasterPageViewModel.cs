@@ -25,6 +25,7 @@ using Solnolia.Controls.EditorToolbar;
 using RASClient.Contracts.Enums;
 using BarTabItem = FenvoDor.EtherCatJX4.Common.View.BarTabItem;
 using BarSearchItem = FenvoDor.EtherCatJX4.Common.View.BarSearchItem;
+using FenvoDor.EtherCatJX4.Master.View;
 
 namespace FenvoDor.EtherCatJX4.Master.ViewModel
 {

@@ -12,7 +12,6 @@ using Solnolia.Common.Hardware.EtherCAT.JX4;
 using Solnolia.Common.Hardware.EtherCAT.JX4.Common.Model;
 using Solnolia.Common.Hardware.EtherCAT.JX4.Common.Model.Loader;
 using Solnolia.Common.Hardware.EtherCAT.JX4.Common.Services;
-using Solnolia.Common.Hardware.EtherCAT.JX4.Common.View;
 using Solnolia.Common.Hardware.EtherCAT.JX4.Common.ViewModel;
 using Solnolia.Common.Hardware.EtherCAT.JX4.Slave.Model;
 using Solnolia.Common.Hardware.EtherCAT.JX4.Slave.ViewModel;

@@ -4,7 +4,6 @@ namespace FenvoDor.MotionSetup.View.Xpf
 
 
     using Solnolia.Common.Hardware;
-    using Solnolia.Common.Logging;
 
     /// <summary>
     /// Interaction logic for McxGlobalSettings.xaml

@@ -4,7 +4,6 @@ namespace FenvoDor.MotionSetup.View.Xpf
     using System.Windows.Controls;
 
 
-    using Solnolia.Motion.Data.Properties;
 
 
     /// <summary>

@@ -6,9 +6,6 @@ using System.Collections.Immutable;
 using System.Net.NetworkInformation;
 using System.Windows;
 using Solnolia.Common.Jet32;
-using FenvoDor.ViewClasses.JdataInfos;
-using Solnolia.Controls.Convert;
-using StxVMProcess.Exceptions;
 
 namespace FenvoDor.ViewClasses.WPF.EtherCAT
 {

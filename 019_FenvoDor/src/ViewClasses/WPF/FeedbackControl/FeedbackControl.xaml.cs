@@ -1,7 +1,6 @@
 namespace FenvoDor.ViewClasses.WPF.FeedbackControl
 {
   using FenvoDor.Properties;
-  using FenvoDor.ViewClasses.WinForms.SupportDialog;
   using Solnolia.Common;
   using Microsoft.Win32;
   using System;

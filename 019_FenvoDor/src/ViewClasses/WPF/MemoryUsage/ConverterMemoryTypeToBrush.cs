@@ -3,7 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.Windows.Data;
 using System.Windows.Media;
-using Solnolia.Common.Jet32.Jet32Adapter;
+using static Solnolia.Common.Jet32.Jet32Adapter;
 
 namespace FenvoDor.ViewClasses.WPF.MemoryUsage
 {

@@ -1,7 +1,7 @@
 namespace FenvoDor.ViewClasses.WPF.MemoryUsage
 {
     using System.ComponentModel;
-    using Solnolia.Common.Jet32.Jet32Adapter;
+    using static Solnolia.Common.Jet32.Jet32Adapter;
 
     public class MemoryUsageDetail : INotifyPropertyChanged
     {

@@ -7,7 +7,7 @@ namespace FenvoDor.ViewClasses.WPF.MemoryUsage
     using System.Linq;
     using System.Windows;
     using System.Windows.Input;
-    using Solnolia.Common.Jet32.Jet32Adapter;
+    using static Solnolia.Common.Jet32.Jet32Adapter;
 
     /// <summary>
     /// Holds one fixed detail row per memory type; refreshes overwrite the Size of those rows

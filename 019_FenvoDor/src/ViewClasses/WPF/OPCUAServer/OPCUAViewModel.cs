@@ -19,7 +19,6 @@ using Solnolia.Common.Services.Interfaces;
 using Solnolia.Common.VelneNex;
 using Solnolia.Controls;
 using Solnolia.Controls.WPF;
-using Solnolia.Impl;
 using Solnolia.Jet64DotNet;
 using FenvoDor.Interfaces;
 using FenvoDor.Properties;

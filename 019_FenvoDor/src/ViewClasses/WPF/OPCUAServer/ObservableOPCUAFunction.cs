@@ -1,6 +1,5 @@
 using System;
 using Solnolia.Controls.WPF;
-using FenvoDor.ConfigElements;
 using System.Windows.Media;
 
 namespace FenvoDor.ViewClasses.WPF.OPCUAServer
@@ -11,7 +10,7 @@ namespace FenvoDor.ViewClasses.WPF.OPCUAServer
     /// </summary>
     public class ObservableOPCUAFunction : System.ComponentModel.INotifyPropertyChanged
     {
-        public FenvoDor.ConfigElements.OPCUAFunction OPCUAFunction { get; set; }
+        public FenvoDor.OPCUAFunction OPCUAFunction { get; set; }
         public ActionCommand SetProjectModifiedCommand { get; set; }
         public ActionCommand ForceCompileCommand { get; set; }
 

@@ -1,6 +1,5 @@
 using System;
 using Solnolia.Controls.WPF;
-using FenvoDor.ConfigElements;
 using System.Windows.Media;
 
 namespace FenvoDor.ViewClasses.WPF.OPCUAServer
@@ -14,7 +13,7 @@ namespace FenvoDor.ViewClasses.WPF.OPCUAServer
         /// <summary>
         /// Must be set before binding, because the getters dereference it unconditionally.
         /// </summary>
-        public FenvoDor.ConfigElements.OPCUASymbol OPCUASymbol { get; set; }
+        public FenvoDor.OPCUASymbol OPCUASymbol { get; set; }
         public ActionCommand SetProjectModifiedCommand {get; set;}
 
         public string SymbolName 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using System.Management;
-using JetProject.Tree;
 using Solnolia.Common.Hardware;
 
 

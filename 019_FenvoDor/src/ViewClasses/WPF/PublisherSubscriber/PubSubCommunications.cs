@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using JetProject.Tree;
 using Solnolia.Common.Hardware;
 
 namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber

@@ -54,6 +54,26 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
             HostID = srcSub.HostID;
         }
 
+        public override void AddVariable(PublisherVariable pubVar)
+        {
+            throw new NotSupportedException();
+        }
+
+        public override void InsertVariable(int nIndex, PublisherVariable pubVar)
+        {
+            throw new NotSupportedException();
+        }
+
+        public override void InsertVariables(int nIndex, List<PublisherVariable> pubVars)
+        {
+            throw new NotSupportedException();
+        }
+
+        public override void FillVariables(List<PublisherVariable> pubVars)
+        {
+            throw new NotSupportedException();
+        }
+
         public override void AddVariable(SubscriberVariable subVar)
         {
             _subscriberVariables.DoAdd(_ => subVar);

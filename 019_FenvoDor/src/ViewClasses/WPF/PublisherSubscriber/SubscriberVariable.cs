@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using System.ComponentModel;
-using FenvoDor.ConfigElements;
 
 namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
 {

@@ -1,4 +1,3 @@
-using Solnolia.Common.Jet64.Jet64Adapter;
 using Solnolia.Common.LibraryManager;
 using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;

@@ -7,8 +7,6 @@ using System.Windows.Controls.Primitives;
 using Solnolia.Common;
 using Solnolia.Common.LibraryManager;
 using Solnolia.Common.Services;
-using FenvoDor.Commands;
-using FenvoDor.ViewClasses.CommonCommands;
 using FenvoDor.ViewClasses.WPF.SafetyAxes;
 
 namespace FenvoDor.ViewClasses.WPF.SetActiveConfigurationDialog

@@ -1,13 +1,8 @@
 using System;
-using Solnolia.Common.Extensions;
 using Solnolia.Common.Hardware.EtherCAT.General.DataType;
-using Solnolia.Common.Hardware.Extensions;
 using Solnolia.Common.Jet32.RemoteAccess.SDOAccess;
 using Solnolia.Common.Jet32.RemoteAccess.PDOAccess;
-using Solnolia.Common.STXCodePage;
 using Solnolia.Common.VelneNex;
-using Solnolia.Common.VelneNex.STX64;
-using Solnolia.Common.VelneNex.STXAddressReplacement;
 
 
 namespace Solnolia.Common.Jet32.RemoteAccess.PDOAccess

@@ -7,6 +7,7 @@ using Type = Solnolia.Common.VelneNex.Type;
 
 namespace Solnolia.Common.Jet32.RemoteAccess.PropertyAccess
 {
+    using Resources = Solnolia.Common.Properties.Resources;
     /// <summary>
     /// Remote-Zugriff
     /// </summary>

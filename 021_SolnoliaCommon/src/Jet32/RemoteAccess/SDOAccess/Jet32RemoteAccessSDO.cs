@@ -1,10 +1,5 @@
 using System;
-using Solnolia.Common.Extensions;
-using Solnolia.Common.Hardware.Extensions;
-using Solnolia.Common.STXCodePage;
 using Solnolia.Common.VelneNex;
-using Solnolia.Common.VelneNex.STX64;
-using Solnolia.Common.VelneNex.STXAddressReplacement;
 using Solnolia.Common.Hardware.EtherCAT.General.DataType;
 using Solnolia.Common.Jet32.RemoteAccess.SDOAccess;
 

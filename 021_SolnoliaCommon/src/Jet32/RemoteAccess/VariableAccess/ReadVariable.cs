@@ -10,6 +10,7 @@ using static Solnolia.Jet64DotNet.Jet32;
 
 namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
 {
+    using Resources = Solnolia.Common.Properties.Resources;
     using Jet32 = Solnolia.Jet64DotNet.Jet32;
 
     public class ReadVariable
@@ -203,7 +204,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                             var success = CalculateAddress(ref accessVariable.Variable._nAddr, accessVariable.UsedAccess, ref isMemoryMappingValid, context);
                             if (success && isMemoryMappingValid)
                             {
-                                var typeMem = (int) CtrlMemTypeDotNet.eJet32TimerVariable;
+                                var typeMem = (int) CtrlMemTypeDotNet.eJet32StxMemTimer;
                                 ctrlDest.typeMem = (CtrlMemTypeDotNet) typeMem;
                                 var type = (CtrlMemTypeDotNet) typeMem;
                                 ctrlDest.typeMem = type;
@@ -411,17 +412,17 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                         case SymbolType.otCHAR:
                         case SymbolType.otBYTE:
                         case SymbolType.otINT8:
-                            cmdopt = STXCMDOPTDotNet.STX_COPT_MEM_CHAR;
+                            cmdopt = STXCMDOPTDotNet.eSTXtypBYTE;
                             break;
                         case SymbolType.otWORD:
                         case SymbolType.otINT16:
-                            cmdopt = STXCMDOPTDotNet.STX_COPT_MEM_WORD;
+                            cmdopt = STXCMDOPTDotNet.eSTXtypWORD;
                             break;
                         case SymbolType.otINT32:
                         case SymbolType.otPOINTER:
                         case SymbolType.otCONST_POINTER:
                         default:
-                            cmdopt = STXCMDOPTDotNet.STX_COPT_MEM_LONG;
+                            cmdopt = STXCMDOPTDotNet.eSTXtypLONG;
                             break;
                     }
 
@@ -961,7 +962,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                                     }
                                     else
                                     {
-                                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.STX_COPT_MEM_CHAR, (uint) nAddr, p2, Marshal.SizeOf(charValue), 0, 0, 0);
+                                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypBYTE, (uint) nAddr, p2, Marshal.SizeOf(charValue), 0, 0, 0);
                                     }
 
                                     var bytes = new byte[1];
@@ -979,7 +980,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                                     }
                                     else
                                     {
-                                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.STX_COPT_MEM_WORD, (uint) nAddr, p2, Marshal.SizeOf(shortValue), 0, 0, 0);
+                                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypWORD, (uint) nAddr, p2, Marshal.SizeOf(shortValue), 0, 0, 0);
                                     }
 
                                     var bytes = new byte[2];
@@ -1001,7 +1002,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                                     }
                                     else
                                     {
-                                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.STX_COPT_MEM_LONG, (uint) nAddr, p2, Marshal.SizeOf(longValue), 0, 0, 0);
+                                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypLONG, (uint) nAddr, p2, Marshal.SizeOf(longValue), 0, 0, 0);
                                     }
 
                                     var bytes = new byte[variable._nByte];
@@ -1067,7 +1068,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                         default:
                         {
                             p2 = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
-                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.STX_COPT_MEM_BOOL, (uint) nAddr, p2, Marshal.SizeOf(longValue), 0, 0, 0);
+                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypBOOL, (uint) nAddr, p2, Marshal.SizeOf(longValue), 0, 0, 0);
                             var bytes = new byte[variable._nByte];
                             Marshal.Copy(p2, bytes, 0, 4);
                             bValue = (bytes[0] != 0);
@@ -1093,7 +1094,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                             result = ReadLocatedIoArrayIdx(context, (uint) nAddr, isIndirect, (ushort)variable._nIndex, ref p2, 8);
                             break;
                         default:
-                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.STX_COPT_MEM_CHAR, (uint) nAddr, p2, Marshal.SizeOf(charValue), 0, 0, 0);
+                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypBYTE, (uint) nAddr, p2, Marshal.SizeOf(charValue), 0, 0, 0);
                             break;
                     }
                     var bytesChar = new byte[1];
@@ -1121,7 +1122,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                             result = ReadLocatedIoArrayIdx(context, (uint)nAddr, isIndirect, (ushort)variable._nIndex, ref p2, 8);
                             break;
                         default:
-                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.STX_COPT_MEM_CHAR, (uint) nAddr, p2, Marshal.SizeOf(charValue), 0, 0, 0);
+                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypBYTE, (uint) nAddr, p2, Marshal.SizeOf(charValue), 0, 0, 0);
                             break;
                     }
                     var bytesByte = new byte[1];
@@ -1148,7 +1149,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                             result = ReadLocatedIoArrayIdx(context, (uint)nAddr, isIndirect, (ushort)variable._nIndex, ref p2, 8);
                             break;
                         default:
-                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.STX_COPT_MEM_CHAR, (uint) nAddr, p2, Marshal.SizeOf(charValue), 0, 0, 0);
+                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypBYTE, (uint) nAddr, p2, Marshal.SizeOf(charValue), 0, 0, 0);
                             break;
                     }
                     var bytesInt8 = new byte[1];
@@ -1182,7 +1183,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                             result = ReadLocatedIoArrayIdx(context, (uint)nAddr, isIndirect, (ushort)variable._nIndex, ref p2, 8);
                             break;
                         default:
-                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.STX_COPT_MEM_WORD, (uint) nAddr, p2, Marshal.SizeOf(shortValue), 0, 0, 0);
+                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypWORD, (uint) nAddr, p2, Marshal.SizeOf(shortValue), 0, 0, 0);
                             break;
                     }
                     // considering byte order here
@@ -1223,7 +1224,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     else
                     {
                         p2 = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
-                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.STX_COPT_MEM_LONG, (uint) nAddr, p2, Marshal.SizeOf(longValue), 0, 0, 0);
+                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypLONG, (uint) nAddr, p2, Marshal.SizeOf(longValue), 0, 0, 0);
 
                         var bytes = new byte[4];
                         Marshal.Copy(p2, bytes, 0, 4);
@@ -1265,7 +1266,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                                     result = ReadLocatedIoArrayIdx(context, (uint)nAddr, isIndirect, (ushort)variable._nIndex, ref p2, 4);
                                     break;
                                 default:
-                                    result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.STX_COPT_MEM_LONG, (uint)nAddr, p2, Marshal.SizeOf(longValue), 0, 0, 0);
+                                    result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypLONG, (uint)nAddr, p2, Marshal.SizeOf(longValue), 0, 0, 0);
                                     break;
                             }
 
@@ -1302,7 +1303,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                             result = ReadLocatedIoArrayIdx(context, (uint)nAddr, isIndirect, (ushort)variable._nIndex, ref p2, 8);
                             break;
                         default:
-                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.STX_COPT_MEM_LONG, (uint) nAddr, p2, Marshal.SizeOf(longValue), 0, 0, 0);
+                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypLONG, (uint) nAddr, p2, Marshal.SizeOf(longValue), 0, 0, 0);
                             break;
                     }
                     // considering byte order here
@@ -1341,7 +1342,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                         }
                         else
                         {
-                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.STX_COPT_MEM_FLOAT, (uint) nAddr, p2, Marshal.SizeOf(fValue), 0, 0, 0);
+                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypFLOAT, (uint) nAddr, p2, Marshal.SizeOf(fValue), 0, 0, 0);
                         }
 
                         var bytes = new byte[4];
@@ -1370,7 +1371,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     }
                     else
                     {
-                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.STX_COPT_MEM_DOUBLE, (uint) nAddr, p2, Marshal.SizeOf(dValue), 0, 0, 0);
+                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypDOUBLE, (uint) nAddr, p2, Marshal.SizeOf(dValue), 0, 0, 0);
                     }
                     var bytesDouble = new byte[8];
                     Marshal.Copy(p2, bytesDouble, 0, 8);
@@ -1409,7 +1410,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     else
                     {
                         p2 = Marshal.AllocHGlobal(766);
-                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.STX_COPT_MEM_STRING, (uint) nAddr, p2, 766, 0, 0, 0);
+                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypSTRING, (uint) nAddr, p2, 766, 0, 0, 0);
                         if (result != 0)
                         {
                             var utf8Bytes = new byte[766];
@@ -1449,7 +1450,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     else
                     {
                         p2 = Marshal.AllocHGlobal(766);
-                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.STX_COPT_MEM_REGSTRING, (uint) nAddr, p2, 766, 0, 0, 0);
+                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypREGSTRING, (uint) nAddr, p2, 766, 0, 0, 0);
                         if (result != 0)
                         {
                             var utf8Bytes = new byte[766];
@@ -1476,7 +1477,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     }
                     else
                     {
-                        result = Jet32.Jet32ReadMemory(context.HInterface, STXCMDOPTDotNet.STX_COPT_MEM_LONG, (uint) nAddr, ref intValue, Marshal.SizeOf(longValue), 0, 0);
+                        result = Jet32.Jet32ReadMemory(context.HInterface, STXCMDOPTDotNet.eSTXtypLONG, (uint) nAddr, ref intValue, Marshal.SizeOf(longValue), 0, 0);
                         longValue = intValue;
                     }
                     if (result != 0)
@@ -1493,7 +1494,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     {
                         long compoundPointer = 0;
                         p2 = Marshal.AllocHGlobal(Marshal.SizeOf(compoundPointer));
-                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.STX_COPT_MEM_TIMER, (uint) nAddr, p2, Marshal.SizeOf(compoundPointer), 0, 0, 0);
+                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypTIMER, (uint) nAddr, p2, Marshal.SizeOf(compoundPointer), 0, 0, 0);
                         if (result != 0)
                         {
                             var bytes = new byte[Marshal.SizeOf(compoundPointer)];

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using Solnolia.Common.Jet32.API;
 using Solnolia.Common.Jet32.RemoteAccess;
-using Solnolia.Common.STXCodePage;
 using Solnolia.Common.VelneNex;
 using static Solnolia.Jet64DotNet.Jet32;
 
@@ -108,7 +107,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                                     returnValue = jet32.WriteMemoryBit(
                                         context.HInterface,
                                         (uint)nAddr,
-                                        STXCMDOPTDotNet.DM_CHAR,
+                                        STXCMDOPTDotNet.eSTXtypBYTE,
                                         variable._nBit,
                                         intData
                                     );
@@ -117,7 +116,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                                     returnValue = jet32.WriteMemoryBit(
                                         context.HInterface,
                                         (uint)nAddr,
-                                        STXCMDOPTDotNet.DM_WORD,
+                                        STXCMDOPTDotNet.eSTXtypWORD,
                                         variable._nBit,
                                         intData
                                     );
@@ -126,7 +125,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                                     returnValue = jet32.WriteMemoryBit(
                                         context.HInterface,
                                         (uint)nAddr,
-                                        STXCMDOPTDotNet.DM_DWORD,
+                                        STXCMDOPTDotNet.eSTXtypLONG,
                                         variable._nBit,
                                         intData
                                     );
@@ -189,7 +188,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                                 var t = BitConverter.GetBytes(boolData);
                                 Marshal.Copy(t, 0, pp, t.Length);
                                 returnValue = jet32.WriteMemoryEx2(context.HInterface,
-                                    STXCMDOPTDotNet.DM_BIT,
+                                    STXCMDOPTDotNet.eSTXtypBIT,
                                     (uint)nAddr,
                                     pp,
                                     0,
@@ -221,7 +220,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                             break;
                         default:
                             returnValue = jet32.WriteMemoryEx2(context.HInterface,
-                                STXCMDOPTDotNet.DM_CHAR,
+                                STXCMDOPTDotNet.eSTXtypBYTE,
                                 (uint)nAddr,
                                 chPtr,
                                 0,
@@ -259,7 +258,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                             break;
                         default:
                             returnValue = jet32.WriteMemoryEx2(context.HInterface,
-                                STXCMDOPTDotNet.DM_WORD,
+                                STXCMDOPTDotNet.eSTXtypWORD,
                                 (uint)nAddr,
                                 uiPtr,
                                 0,
@@ -343,7 +342,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                                 break;
                             default:
                                 returnValue = jet32.WriteMemoryEx2(context.HInterface,
-                                    STXCMDOPTDotNet.DM_DWORD,
+                                    STXCMDOPTDotNet.eSTXtypLONG,
                                     (uint)nAddr,
                                     dwordPtr,
                                     0,
@@ -382,7 +381,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                                 break;
                             default:
                                 returnValue = jet32.WriteMemoryEx2(context.HInterface,
-                                    STXCMDOPTDotNet.DM_LWORD,
+                                    STXCMDOPTDotNet.eSTXtypQWORD,
                                     (uint)nAddr,
                                     lqPtr,
                                     0,
@@ -422,7 +421,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                         else
                         {
                             returnValue = jet32.WriteMemoryEx2(context.HInterface,
-                                STXCMDOPTDotNet.DM_FLOAT,
+                                STXCMDOPTDotNet.eSTXtypFLOAT,
                                 (uint)nAddr,
                                 lqPtr,
                                 0,
@@ -452,7 +451,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     {
 
                         returnValue = jet32.WriteMemoryEx2(context.HInterface,
-                            STXCMDOPTDotNet.DM_DOUBLE,
+                            STXCMDOPTDotNet.eSTXtypDOUBLE,
                             (uint)nAddr,
                             dqPtr,
                             0,
@@ -486,7 +485,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                         pMemText = Marshal.AllocHGlobal(utf8.Length + 1);
                         Marshal.Copy(utf8, 0, pMemText, utf8.Length);
                         returnValue = jet32.WriteMemoryEx2(context.HInterface,
-                            STXCMDOPTDotNet.DM_STR,
+                            STXCMDOPTDotNet.eSTXtypSTRING,
                             (uint)nAddr,
                             pMemText,
                             0,
@@ -517,7 +516,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                         pMemText = Marshal.AllocHGlobal(utf8.Length);
                         Marshal.Copy(utf8, 0, pMemText, utf8.Length);
                         returnValue = jet32.WriteMemoryEx2(context.HInterface,
-                            STXCMDOPTDotNet.DM_RSTRING,
+                            STXCMDOPTDotNet.eSTXtypREGSTRING,
                             (uint)nAddr,
                             pMemText,
                             0,
@@ -544,7 +543,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                         byteArray = System.BitConverter.GetBytes(ui64Data);
                         Marshal.Copy(byteArray, 0, lqPtr, byteArray.Length);
                         returnValue = jet32.WriteMemoryEx2(context.HInterface,
-                            STXCMDOPTDotNet.DM_TIMER,
+                            STXCMDOPTDotNet.eSTXtypTIMER,
                             (uint)nAddr,
                             lqPtr,
                             0,

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using Solnolia.Common.Jet32.API;
 using Solnolia.Common.Jet32.RemoteAccess.VariableAccess;
-using Solnolia.Common.STXCodePage;
 using Solnolia.Common.VelneNex;
 using static Solnolia.Jet64DotNet.Jet32;
 namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using Solnolia.Common.Hardware;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 
 namespace Solnolia.Motion.Programming.Commands.JM.Axis
 {

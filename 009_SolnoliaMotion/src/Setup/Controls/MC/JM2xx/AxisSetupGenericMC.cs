@@ -4,7 +4,6 @@ using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Jet32.Rpc;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.Model;
 using Solnolia.Motion.Setup.Model.DataItems;

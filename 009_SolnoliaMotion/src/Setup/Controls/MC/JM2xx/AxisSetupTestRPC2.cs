@@ -15,7 +15,6 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
    using Solnolia.Common.Jet32;
    using Solnolia.Common.Jet32.Rpc;
    using Solnolia.Motion.Data;
-   using Solnolia.Motion.DataTypes;
    using Solnolia.Motion.McxProxy;
    using Solnolia.Motion.Setup.View.WinForms;
    using static Solnolia.Common.NumberUtilities;

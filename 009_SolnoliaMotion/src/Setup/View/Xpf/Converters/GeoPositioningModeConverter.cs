@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Data;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 
 namespace Solnolia.Motion.Setup.View.Xpf.Converters
 {

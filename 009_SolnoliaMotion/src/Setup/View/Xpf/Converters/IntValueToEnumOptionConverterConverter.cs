@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solnolia.Motion.DataTypes;
+using Solnolia.Common.DataTypes;
 using System.Globalization;
 using System.Windows.Data;
 

@@ -2,7 +2,6 @@ using System;
 using Solnolia.Common.Hardware.EtherCAT.General.DataType;
 using Solnolia.Common.Hardware.EtherCAT.JX4;
 using Solnolia.Common.Hardware.EtherCAT.JX4.Common.Services;
-using Solnolia.Common.Hardware.EtherCAT.JX4.General;
 using Solnolia.Common.Hardware.EtherCAT.JX4.Master.Model;
 using Solnolia.Common.Hardware.EtherCAT.JX4.Master.Services;
 using Solnolia.Common.Hardware.EtherCAT.General.ModulType;

@@ -6,7 +6,7 @@ using System.Windows.Threading;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Hardware.BusNodeScanner;
-using Solnolia.Common.Hardware.BusNodeScanner.JetIpScan;
+using static Solnolia.Common.Hardware.BusNodeScanner.JetIpScan;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;

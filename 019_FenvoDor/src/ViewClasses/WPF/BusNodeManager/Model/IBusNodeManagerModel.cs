@@ -4,13 +4,11 @@ using System.Windows.Controls;
 using FenvoDor.ViewClasses.IO;
 using FenvoDor.ViewClasses.WPF.BusNodeManager.ViewModel;
 using Solnolia.Common;
-using Solnolia.Common.Filesystem;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Hardware.BusNodeScanner;
 using Solnolia.Common.Jet32;
 using Solnolia.Controls;
 
-using Solnolia.GenericEthernetDataTypes;
 
 namespace FenvoDor.ViewClasses.WPF.BusNodeManager.Model
 {

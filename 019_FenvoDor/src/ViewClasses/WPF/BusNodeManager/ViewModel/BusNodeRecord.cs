@@ -4,7 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using Solnolia.Common.Hardware.BusNodeScanner;
-using Solnolia.Common.Hardware.BusNodeScanner.JetIpScan;
+using static Solnolia.Common.Hardware.BusNodeScanner.JetIpScan;
 using FenvoDor.Properties;
 using Solnolia.Controls.WPF;
 using System.Windows.Input;

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using Solnolia.Common.FolderBrowserHelper;
 using Solnolia.Jet64DotNet;
 using FenvoDor.Properties;
 using FenvoDor.ViewClasses.WPF.FileExplorer.ViewModel;

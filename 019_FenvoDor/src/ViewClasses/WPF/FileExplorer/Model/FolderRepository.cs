@@ -8,7 +8,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using Solnolia.Common.FolderBrowserHelper;
 using FenvoDor.Properties;
 using FenvoDor.ViewClasses.WPF.FileExplorer.ViewModel;
 

@@ -10,7 +10,6 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using FenvoDor.ViewClasses.WPF.FileExplorer.Model;
 using Solnolia.Common;
-using FenvoDor.Model;
 
 namespace FenvoDor.ViewClasses.WPF.FileExplorer.ViewModel
 {

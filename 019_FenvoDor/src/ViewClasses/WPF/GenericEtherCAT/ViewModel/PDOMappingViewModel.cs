@@ -6,7 +6,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using Solnolia.Common.Hardware;
-using Solnolia.Common.Logging;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Common.Workspace;

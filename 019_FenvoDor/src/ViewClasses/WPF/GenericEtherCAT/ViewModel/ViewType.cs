@@ -1,4 +1,3 @@
-using Solnolia.USDK.SimpleObjectModel;
 
 namespace FenvoDor.ViewClasses.WPF.GenericEtherCAT.ViewModel
 {

@@ -1,4 +1,3 @@
-using FenvoDor.ViewClasses.WPF.ModularApplicationKit.Converter;
 using System;
 using System.Collections.ObjectModel;
 using System.Windows;

@@ -1,5 +1,4 @@
 using FenvoDor.Properties;
-using FenvoDor.ViewClasses.WPF.ModularApplicationKit.DataAccessLayer;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -6,9 +6,6 @@ using System.IO;
 using System.Linq;
 using FenvoDor.Properties;
 using System.Windows;
-using HardwareManager.ViewClasses.WPF.ModularApplicationKit;
-using HardwareManager.ViewClasses.WPF.ModularApplicationKit.Models;
-using HardwareManager;
 
 namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Models
 {

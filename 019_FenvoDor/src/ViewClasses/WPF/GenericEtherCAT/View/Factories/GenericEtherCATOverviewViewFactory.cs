@@ -1,5 +1,4 @@
 using Solnolia.Common.Hardware.EtherCAT.Generic.View;
-using FenvoDor.Views.Setup.EtherCAT.Generic.Devices;
 
 namespace FenvoDor.ViewClasses.WPF.GenericEtherCAT.View.Factories
 {

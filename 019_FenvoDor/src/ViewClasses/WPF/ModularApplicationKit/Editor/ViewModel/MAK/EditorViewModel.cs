@@ -24,7 +24,7 @@ using FenvoDor.ViewClasses.WPF.ModularApplicationKit.Models;
 using FenvoDor.Properties;
 using IO = System.IO;
 using System.Windows.Threading;
-using Solnolia.Common.SpecialOptions;
+using static Solnolia.Common.SpecialOptions;
 
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;

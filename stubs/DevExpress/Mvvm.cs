@@ -1,0 +1,104 @@
+// Stand-in for the MVVM part of the WPF control suite (DevExpress.Mvvm, .Mvvm.UI, .Mvvm.Native) that 009/010/019 use.
+// Commands run their delegates; BindableBase raises PropertyChanged.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+using System.Windows.Input;
+
+namespace DevExpress.Mvvm
+{
+    public interface IDelegateCommand : ICommand
+    {
+        void RaiseCanExecuteChanged();
+    }
+
+    /// <summary>A command that runs an action, if its can-execute function allows.</summary>
+    public class DelegateCommand<T> : IDelegateCommand
+    {
+        private readonly Action<T> _execute;
+        private readonly Func<T, bool> _canExecute;
+        public DelegateCommand(Action<T> execute) : this(execute, null) { }
+        public DelegateCommand(Action<T> execute, Func<T, bool> canExecute) { _execute = execute; _canExecute = canExecute; }
+        public event EventHandler CanExecuteChanged;
+        public bool CanExecute(T parameter) => _canExecute == null || _canExecute(parameter);
+        public void Execute(T parameter) { if (CanExecute(parameter)) _execute?.Invoke(parameter); }
+        bool ICommand.CanExecute(object parameter) => CanExecute(Convert(parameter));
+        void ICommand.Execute(object parameter) => Execute(Convert(parameter));
+        public void RaiseCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+        private static T Convert(object parameter) =>
+            parameter is T t ? t : parameter == null ? default(T) : (T)TypeDescriptor.GetConverter(typeof(T)).ConvertFrom(parameter);
+    }
+
+    public class DelegateCommand : DelegateCommand<object>
+    {
+        public DelegateCommand(Action execute) : this(execute, null) { }
+        public DelegateCommand(Action execute, Func<bool> canExecute)
+            : base(_ => execute(), canExecute == null ? (Func<object, bool>)null : _ => canExecute()) { }
+    }
+
+    public interface IAsyncCommand : IDelegateCommand
+    {
+        bool IsExecuting { get; }
+    }
+
+    /// <summary>A command that runs a task-returning function; IsExecuting is true until the task ends.</summary>
+    public class AsyncCommand<T> : IAsyncCommand
+    {
+        private readonly Func<T, Task> _execute;
+        private readonly Func<T, bool> _canExecute;
+        public AsyncCommand(Func<T, Task> execute) : this(execute, null) { }
+        public AsyncCommand(Func<T, Task> execute, Func<T, bool> canExecute) { _execute = execute; _canExecute = canExecute; }
+        public event EventHandler CanExecuteChanged;
+        public bool IsExecuting { get; private set; }
+        public bool CanExecute(T parameter) => !IsExecuting && (_canExecute == null || _canExecute(parameter));
+        public async Task ExecuteAsync(T parameter)
+        {
+            if (!CanExecute(parameter)) return;
+            IsExecuting = true;
+            RaiseCanExecuteChanged();
+            try { await _execute(parameter); }
+            finally { IsExecuting = false; RaiseCanExecuteChanged(); }
+        }
+        bool ICommand.CanExecute(object parameter) => CanExecute(parameter is T t ? t : default(T));
+        async void ICommand.Execute(object parameter) => await ExecuteAsync(parameter is T t ? t : default(T));
+        public void RaiseCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+    }
+
+    public class AsyncCommand : AsyncCommand<object>
+    {
+        public AsyncCommand(Func<Task> execute) : this(execute, null) { }
+        public AsyncCommand(Func<Task> execute, Func<bool> canExecute)
+            : base(_ => execute(), canExecute == null ? (Func<object, bool>)null : _ => canExecute()) { }
+    }
+
+    /// <summary>Base of bindable objects: stores values by property name and raises PropertyChanged.</summary>
+    public abstract class BindableBase : INotifyPropertyChanged
+    {
+        private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected T GetValue<T>([CallerMemberName] string propertyName = null) =>
+            _values.TryGetValue(propertyName, out var v) ? (T)v : default(T);
+
+        protected bool SetValue<T>(T value, [CallerMemberName] string propertyName = null)
+        {
+            if (_values.TryGetValue(propertyName, out var old) && Equals(old, value)) return false;
+            _values[propertyName] = value;
+            RaisePropertyChanged(propertyName);
+            return true;
+        }
+
+        protected bool SetProperty<T>(ref T storage, T value, string propertyName)
+        {
+            if (EqualityComparer<T>.Default.Equals(storage, value)) return false;
+            storage = value;
+            RaisePropertyChanged(propertyName);
+            return true;
+        }
+
+        protected void RaisePropertyChanged([CallerMemberName] string propertyName = null) =>
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+    }
+}

@@ -1,0 +1,37 @@
+using Solnolia.Common.ProjectSettings;
+using Solnolia.Common.Workspace;
+using Solnolia.Controls.ProjectSettings.ViewModel;
+using Xunit;
+
+namespace JetControls.Tests
+{
+    /// <summary>The project settings dialog's view model over the project-settings store (H4).</summary>
+    public class ProjectSettingsTests
+    {
+        static ConfigSettings Config(string config) => ProjectsSettings.GetConfigSettings(new ProjectConfig("Conveyor", config));
+
+        [Fact]
+        public void EditsAreWrittenBackToTheSelectedConfigurationAndMarkTheProjectModified()
+        {
+            ProjectsSettings.ClearProjectSettings();
+            Config("Release").GeneralSettings.OutputDirectory = "out";
+            Config("Debug").GeneralSettings.OutputDirectory = "dbg";
+            Config("Debug").GeneralSettings.OsVersionCheck = true;
+
+            var viewModel = new ProjectSettingsViewModel("Conveyor", "Debug");
+            Assert.Equal("dbg", viewModel.OutputDir);
+            Assert.False(viewModel.NoOsVersionCheck);
+            Assert.False(ProjectsSettings.GetProjectSettings("Conveyor").Modified);
+
+            viewModel.OutputDir = "dbg2";
+            viewModel.NoOsVersionCheck = true;
+            viewModel.SelectedConfiguration = "Release"; // switching saves the edits of the old configuration
+
+            Assert.Equal("dbg2", Config("Debug").GeneralSettings.OutputDirectory);
+            Assert.False(Config("Debug").GeneralSettings.OsVersionCheck);
+            Assert.Equal("out", viewModel.OutputDir);
+            Assert.True(ProjectsSettings.GetProjectSettings("Conveyor").Modified);
+            Assert.Null(ProjectsSettings.GetProjectSettings("Other"));
+        }
+    }
+}
