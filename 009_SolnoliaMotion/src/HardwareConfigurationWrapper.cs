@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using HardwareConfigurationUtilities = Solnolia.Common.HardwareConfigurationUtilities;
+using HardwareUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 
 
 namespace Solnolia.Motion
@@ -241,7 +242,7 @@ namespace Solnolia.Motion
         /// </summary>
         public bool IsScara(IAxisGroup group)
         {
-            return IsMCGeo(group) && group.Kinematics == ScaraKinematicsId;
+            return HardwareUtilities.IsMCGeo(group) && group.Kinematics == ScaraKinematicsId;
         }
 
         /// <summary>
@@ -250,9 +251,9 @@ namespace Solnolia.Motion
         /// </summary>
         public int GetObjectIdOffset(IAxisGroup group)
         {
-            if (IsMCGeo(group))
+            if (HardwareUtilities.IsMCGeo(group))
                 return _controllerInfo.Motion.MC.OffsetGeoID;
-            else if (IsMCTechno(group))
+            else if (HardwareUtilities.IsMCTechno(group))
                 return _controllerInfo.Motion.MC.OffsetTechnoID;
             else
                 return 0;

@@ -15,11 +15,34 @@ using System.Net;
 using System.Windows;
 using DriveType = Solnolia.Common.Hardware.DriveType;
 using HardwareConfigurationUtilities = Solnolia.Common.HardwareConfigurationUtilities;
+using HardwareUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 
 namespace Solnolia.Motion
 {
     public class MotionUtilities : HardwareConfigurationUtilities
     {
+        // The coupling and kinematic axis kinds the display texts below are for. JetCommon's enums
+        // of the same names (Solnolia.Common.Hardware) name other members.
+
+        public enum TechnoCouplingType
+        {
+            NoCoupling,
+            Fly_TimeStatic,
+            Fly_TimeDynamic,
+            Fly_LenStatic,
+            Fly_LenDynamic,
+            FlyGear_LenStatic,
+            FlyGear_LenDynamic,
+            Gear_Static,
+            Gear_Dynamic,
+        }
+
+        public enum ScaraAxisType { S = 1, T = 2, Z = 3, R = 4 }
+
+        public enum Delta2DAxisType { T = 1, Z = 2 }
+
+        public enum Delta3DAxisType { T = 1, S = 2, Z = 3 }
+
         #region public static
 
         /// <summary>
@@ -65,16 +88,16 @@ namespace Solnolia.Motion
             // A group that is neither MC geo nor MC techno keeps the range (-1, -1), so the loop
             // tests only -1 against an empty list and returns -1.
             var range = new ValueRange(-1, -1);
-            if (IsMCGeo(axisGroup))
+            if (HardwareUtilities.IsMCGeo(axisGroup))
             {
                 // Geo and techno groups are numbered in separate ranges, so only groups of the
                 // same kind count as used.
-                used = hwConfig.GetAxisGroupList().Where(IsMCGeo).Select(axGrp => axGrp.ObjectNumber).ToList();
+                used = hwConfig.GetAxisGroupList().Where(HardwareUtilities.IsMCGeo).Select(axGrp => axGrp.ObjectNumber).ToList();
                 range = ctrlType.Motion.MC.GeoID;
             }
-            else if (IsMCTechno(axisGroup))
+            else if (HardwareUtilities.IsMCTechno(axisGroup))
             {
-                used = hwConfig.GetAxisGroupList().Where(IsMCTechno).Select(axGrp => axGrp.ObjectNumber).ToList();
+                used = hwConfig.GetAxisGroupList().Where(HardwareUtilities.IsMCTechno).Select(axGrp => axGrp.ObjectNumber).ToList();
                 range = ctrlType.Motion.MC.TechnoID;
             }
 
@@ -92,7 +115,7 @@ namespace Solnolia.Motion
         {
             // Throws for non-MC modules; an MC module that is an axis group of no known kind also
             // throws, after all checks fail.
-            if (!IsMC(module)) throw new ArgumentException("Module '" + module.Name + "' is not a MC module");
+            if (!HardwareUtilities.IsMC(module)) throw new ArgumentException("Module '" + module.Name + "' is not a MC module");
             var axis = module as IAxis;
             var axisGroup = module as IAxisGroup;
             // The axis test comes first, so a module that implements both interfaces is reported
@@ -102,11 +125,11 @@ namespace Solnolia.Motion
                 return McxProxy.MCObjectClass.Axis;
             }
 
-            if (IsMCTechno(axisGroup)) return McxProxy.MCObjectClass.Techno;
+            if (HardwareUtilities.IsMCTechno(axisGroup)) return McxProxy.MCObjectClass.Techno;
 
-            if (IsMCGeo(axisGroup)) return McxProxy.MCObjectClass.Geo;
+            if (HardwareUtilities.IsMCGeo(axisGroup)) return McxProxy.MCObjectClass.Geo;
 
-            if (IsMCGlobal(axisGroup)) return McxProxy.MCObjectClass.Setup;
+            if (HardwareUtilities.IsMCGlobal(axisGroup)) return McxProxy.MCObjectClass.Setup;
 
             throw new ArgumentException("Unexpected MC module '" + module.Name + "'");
         }
@@ -117,7 +140,7 @@ namespace Solnolia.Motion
         public static int GetMcObjectNo(IJetModule module)
         {
             var objNo = -1;
-            if (IsMC(module))
+            if (HardwareUtilities.IsMC(module))
             {
                 var axis = module as IAxis;
                 var axisGroup = module as IAxisGroup;
@@ -197,7 +220,7 @@ namespace Solnolia.Motion
                 }
 
                 // Applies to EtherCAT, Ethernet and CAN axes alike.
-                if (IsSimulationAxis(axis))
+                if (HardwareUtilities.IsSimulationAxis(axis))
                 {
                     displayText += $"  *** {MotionResources.Strings.GetString(7018)} ***";
                 }
@@ -275,6 +298,41 @@ namespace Solnolia.Motion
         public static bool Is400VDevice(DriveType driveType)
         {
             return GetDeviceVoltage(driveType) == 400;
+        }
+
+        // Drive type checks by drive type name (DriveType.Name); an unknown name is none of them.
+
+        public static bool Is400VDevice(string driveType)
+        {
+            return Is400VDevice(DriveType.Get(driveType));
+        }
+
+        public static bool IsJetMove1xx(string driveType)
+        {
+            return DriveType.Get(driveType)?.IsJetMove1xx ?? false;
+        }
+
+        public static bool IsJetMove2xx(string driveType)
+        {
+            return DriveType.Get(driveType)?.IsJetMove2xx ?? false;
+        }
+
+        public static bool IsJetMove203D(string driveType)
+        {
+            return DriveType.Get(driveType)?.IsJetMove203D ?? false;
+        }
+
+        public static bool IsJX3SV1(string driveType)
+        {
+            return DriveType.Get(driveType)?.IsJX3SV1 ?? false;
+        }
+
+        /// <summary>
+        /// The drive type name of the axis, null when it has none.
+        /// </summary>
+        public static string GetDriveType(IAxis axis)
+        {
+            return axis?.Info?.DriveType?.Name;
         }
 
         public static int GetDeviceVoltage(IAxis axis)

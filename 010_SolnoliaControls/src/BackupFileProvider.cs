@@ -3,6 +3,8 @@ using Solnolia.Common.DataTypes;
 using Solnolia.Common.DataTypes.Serialization;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
+using IJetModule = Solnolia.Common.Hardware.IJetModule;
+using JetConnectionParam = Solnolia.Common.Jet32.JetConnectionParam;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

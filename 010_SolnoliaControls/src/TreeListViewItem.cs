@@ -7,7 +7,6 @@ using Solnolia.Common;
 using Solnolia.Common.DataTypes;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
-using Solnolia.Common.Jet64;
 
 using Solnolia.Controls.Properties;
 

@@ -118,6 +118,26 @@ namespace Solnolia.CommonX.ConfigBuilderENI
       #endregion
 
 		/// <summary>
+		/// Lists the devices described by the ESI files of esiDir (ConfigBuilder.GetDeviceInfo calls
+		/// this by reflection); includeEmbeddedEsi adds the ESI files embedded in this library.
+		/// </summary>
+		public IEnumerable<EtherCATDeviceInfo> GetDeviceInfo(DirectoryInfo esiDir, bool includeEmbeddedEsi)
+		{
+			var ecIo = new EniBuilderFileIo(esiDir, esiDir.FullName, null, null, false, !includeEmbeddedEsi);
+			ecIo.EsiPath = esiDir.FullName + Path.DirectorySeparatorChar;
+			var esiManager = new EcEniFile(null, ecIo).EsiManager;
+			var devices = new List<EtherCATDeviceInfo>();
+			foreach (var esiName in ecIo.GetEsiSet() ?? new HashSet<string>())
+			{
+				foreach (var d in esiManager.ParseEsiFile(esiName, "1033", null, true, null, null).EsiFile.Devices)
+				{
+					devices.Add(new EtherCATDeviceInfo(d.VendorId, d.ProductCode, d.RevisionNo, d.Name, d.Type, null, new List<SubDevice>()));
+				}
+			}
+			return devices;
+		}
+
+		/// <summary>
 		/// Gets the version string of the EcEniEngine.
 		/// </summary>
 		public string VersionString
@@ -282,7 +302,7 @@ namespace Solnolia.CommonX.ConfigBuilderENI
 			string tempResourcesDirectory = Path.Combine(eniDir.FullName, "Resources");
 			string logFileName = Path.Combine(tempLogDirectory, "EniBuilder.log");
 
-			int cycleTime = HardwareConfigurationUtilities.GetCycleTime(hardwareConfig);
+			int cycleTime = Solnolia.Common.Hardware.HardwareConfigurationUtilities.GetCycleTime(hardwareConfig);
 			IMainController mc = hardwareConfig.MainController;
 
 			IBusMaster ecMaster = mc.BusMasters?.SingleOrDefault(bm => bm.Type == BusType.EtherCAT);

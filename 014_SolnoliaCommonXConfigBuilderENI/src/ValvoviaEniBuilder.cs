@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using EcEniEngine;
 using EcWin;
-using Solnolia.JetCommon;
 
 namespace Solnolia.CommonX.ConfigBuilderENI
 {

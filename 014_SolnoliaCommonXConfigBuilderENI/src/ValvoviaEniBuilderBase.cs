@@ -6,7 +6,7 @@ using System.Linq;
 using System.Net;
 using EcEniEngine;
 using EcEniEngine.Xml.Ebi;
-using EcResources.Logger;
+using static EcResources.Logger;
 
 namespace Solnolia.CommonX.ConfigBuilderENI
 {

@@ -20,6 +20,8 @@ using System.Net;
 using System.Text;
 using System.Xml;
 using System.Xml.Schema;
+using IHardwareConfiguration = Solnolia.Common.Hardware.IHardwareConfiguration;
+using IController = Solnolia.Common.Hardware.IController;
 
 namespace FenvoDor
 {

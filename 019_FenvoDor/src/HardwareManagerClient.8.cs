@@ -26,6 +26,7 @@ using Solnolia.Common.Workspace;
 using Solnolia.Controls;
 using Microsoft.Win32;
 using Message = Solnolia.Controls.Message;
+using IHardwareConfiguration = Solnolia.Common.Hardware.IHardwareConfiguration;
 
 namespace FenvoDor
 {

@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
+using IHardwareConfiguration = Solnolia.Common.Hardware.IHardwareConfiguration;
 
 namespace FenvoDor
 {

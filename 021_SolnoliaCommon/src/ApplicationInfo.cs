@@ -31,6 +31,8 @@ namespace Solnolia.Common
       string str = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
       if (str != null && str.ToLower().StartsWith("file:\\"))
         str = str.Substring(6);
+      else if (str != null && str.StartsWith("file:"))
+        str = str.Substring(5); // Mono gives file:/dir
 
       // For unit tests we need to take the path of the Visual Studio project
       // because otherwise we would take the build output

@@ -81,7 +81,7 @@ namespace Solnolia.Common
             {
                 // When the local file is missing, the result only tells whether the remote file
                 // exists.
-                ret = bRemoteFileExists ? FileCompareResult.LocalMissing : FileCompareResult.AllMissing;
+                ret = bRemoteFileExists ? FileCompareResult.LocalMissing : FileCompareResult.BothMissing;
             }
             return ret;
         }

@@ -41,13 +41,11 @@ namespace ICSharpCode.AvalonEdit.Document
     public interface IDocumentLine : ISegment
     {
         int LineNumber { get; }
-        int TotalLength { get; }
-        int DelimiterLength { get; }
         bool IsDeleted { get; }
     }
 
-    public enum OffsetChangeMappingType { Normal, RemoveAndInsert, CharacterReplace, KeepAnchorBeforeInsertion }
-    public enum CaretPositioningMode { Normal, WordBorder, WordStart, WordStartOrSymbol, WordBorderOrSymbol, EveryCodepoint }
+    public enum OffsetChangeMappingType { Normal, RemoveAndInsert }
+    public enum CaretPositioningMode { Normal, WordBorder, WordStart, WordBorderOrSymbol }
     public enum AnchorMovementType { Default, BeforeInsertion, AfterInsertion }
 
     /// <summary>Line/column position (both 1-based).</summary>
@@ -110,14 +108,12 @@ namespace ICSharpCode.AvalonEdit.Document
     {
         private readonly TextDocument _document;
         private readonly int _index;
-        internal DocumentLine(TextDocument document, int index, int offset, int length, int delimiterLength)
+        internal DocumentLine(TextDocument document, int index, int offset, int length)
         {
-            _document = document; _index = index; Offset = offset; Length = length; DelimiterLength = delimiterLength;
+            _document = document; _index = index; Offset = offset; Length = length;
         }
         public int Offset { get; }
         public int Length { get; }
-        public int DelimiterLength { get; }
-        public int TotalLength => Length + DelimiterLength;
         public int EndOffset => Offset + Length;
         public int LineNumber => _index + 1;
         public bool IsDeleted => _document.LineVersion(this) == null;
@@ -152,15 +148,16 @@ namespace ICSharpCode.AvalonEdit.Document
         public bool SurviveDeletion { get; set; }
         public event EventHandler Deleted;
 
-        internal void OnChange(int offset, int removed, int inserted)
+        internal void OnChange(int offset, int removed, int inserted, AnchorMovementType defaultMovement)
         {
             if (IsDeleted || Offset < offset) return;
+            var movement = MovementType == AnchorMovementType.Default ? defaultMovement : MovementType;
             if (Offset == offset)
             {
-                if (removed == 0 && MovementType == AnchorMovementType.AfterInsertion) Offset += inserted;
+                if (removed == 0 && movement == AnchorMovementType.AfterInsertion) Offset += inserted;
             }
             else if (Offset >= offset + removed) Offset += inserted - removed;
-            else if (SurviveDeletion) Offset = MovementType == AnchorMovementType.AfterInsertion ? offset + inserted : offset;
+            else if (SurviveDeletion) Offset = movement == AnchorMovementType.AfterInsertion ? offset + inserted : offset;
             else
             {
                 IsDeleted = true;
@@ -197,8 +194,6 @@ namespace ICSharpCode.AvalonEdit.Document
         private int _groupDepth;
         private bool _replaying;
         internal UndoStack(TextDocument document) { _document = document; }
-        public bool CanUndo => _undo.Count > 0;
-        public bool CanRedo => _redo.Count > 0;
         public bool IsOriginalFile { get; private set; } = true;
         public void MarkAsOriginalFile() => IsOriginalFile = true;
         public void ClearAll() { _undo.Clear(); _redo.Clear(); }
@@ -234,26 +229,10 @@ namespace ICSharpCode.AvalonEdit.Document
         }
     }
 
-    /// <summary>Tracks line changes of a document (used by the line markers of the editor).</summary>
-    public interface ILineTracker
-    {
-        void RebuildDocument();
-    }
-
-    /// <summary>Holds an <see cref="ILineTracker"/> for a document until it is deregistered.</summary>
+    /// <summary>Line tracking of a document; 010 names it in a <c>using static</c> only, so it holds no members.</summary>
     public sealed class WeakLineTracker
     {
-        private readonly TextDocument _document;
-        private ILineTracker _target;
-        private WeakLineTracker(TextDocument document, ILineTracker target) { _document = document; _target = target; }
-        public static WeakLineTracker Register(TextDocument textDocument, ILineTracker targetTracker)
-        {
-            var tracker = new WeakLineTracker(textDocument, targetTracker);
-            textDocument.LineTrackers.Add(tracker);
-            return tracker;
-        }
-        public void Deregister() { _document.LineTrackers.Remove(this); _target = null; }
-        internal void Rebuild() => _target?.RebuildDocument();
+        private WeakLineTracker() { }
     }
 
     /// <summary>The text of an editor with its lines.</summary>
@@ -262,8 +241,6 @@ namespace ICSharpCode.AvalonEdit.Document
         private string _text = "";
         private List<DocumentLine> _lines;
         private readonly List<WeakReference<TextAnchor>> _anchors = new List<WeakReference<TextAnchor>>();
-        internal readonly List<WeakLineTracker> LineTrackers = new List<WeakLineTracker>();
-        private int _updateDepth;
 
         public TextDocument() { UndoStack = new UndoStack(this); BuildLines(); }
         public TextDocument(string initialText) : this() { _text = initialText ?? ""; BuildLines(); }
@@ -271,12 +248,9 @@ namespace ICSharpCode.AvalonEdit.Document
         public event EventHandler<DocumentChangeEventArgs> Changing;
         public event EventHandler<DocumentChangeEventArgs> Changed;
         public event EventHandler TextChanged;
-        public event EventHandler UpdateStarted;
-        public event EventHandler UpdateFinished;
 
         public string FileName { get; set; }
         public UndoStack UndoStack { get; }
-        public bool IsInUpdate => _updateDepth > 0;
 
         public string Text
         {
@@ -304,13 +278,13 @@ namespace ICSharpCode.AvalonEdit.Document
                 if (c == '\r' || c == '\n')
                 {
                     int delimiter = c == '\r' && i + 1 < _text.Length && _text[i + 1] == '\n' ? 2 : 1;
-                    lines.Add(new DocumentLine(this, lines.Count, start, i - start, delimiter));
+                    lines.Add(new DocumentLine(this, lines.Count, start, i - start));
                     i += delimiter;
                     start = i;
                 }
                 else i++;
             }
-            lines.Add(new DocumentLine(this, lines.Count, start, _text.Length - start, 0));
+            lines.Add(new DocumentLine(this, lines.Count, start, _text.Length - start));
             _lines = lines;
         }
 
@@ -373,12 +347,14 @@ namespace ICSharpCode.AvalonEdit.Document
         }
 
         public void Insert(int offset, string text) => Replace(offset, 0, text);
-        public void Insert(int offset, string text, AnchorMovementType defaultAnchorMovementType) => Replace(offset, 0, text);
+        public void Insert(int offset, string text, AnchorMovementType defaultAnchorMovementType) => Replace(offset, 0, text, defaultAnchorMovementType);
         public void Remove(int offset, int length) => Replace(offset, length, "");
         public void Replace(ISegment segment, string text) => Replace(segment.Offset, segment.Length, text);
         public void Replace(int offset, int length, string text, OffsetChangeMappingType offsetChangeMappingType) => Replace(offset, length, text);
 
-        public void Replace(int offset, int length, string text)
+        public void Replace(int offset, int length, string text) => Replace(offset, length, text, AnchorMovementType.Default);
+
+        private void Replace(int offset, int length, string text, AnchorMovementType defaultAnchorMovement)
         {
             CheckRange(offset, length);
             text = text ?? "";
@@ -388,19 +364,14 @@ namespace ICSharpCode.AvalonEdit.Document
             BuildLines();
             for (int i = _anchors.Count - 1; i >= 0; i--)
             {
-                if (_anchors[i].TryGetTarget(out var anchor)) anchor.OnChange(offset, length, text.Length);
+                if (_anchors[i].TryGetTarget(out var anchor)) anchor.OnChange(offset, length, text.Length, defaultAnchorMovement);
                 else _anchors.RemoveAt(i);
             }
             UndoStack.Push(args);
-            foreach (var tracker in LineTrackers.ToList()) tracker.Rebuild();
             Changed?.Invoke(this, args);
             TextChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        public void BeginUpdate() { if (_updateDepth++ == 0) { UndoStack.StartUndoGroup(); UpdateStarted?.Invoke(this, EventArgs.Empty); } }
-        public void EndUpdate() { if (_updateDepth > 0 && --_updateDepth == 0) { UndoStack.EndUndoGroup(); UpdateFinished?.Invoke(this, EventArgs.Empty); } }
-
-        public IDisposable RunUpdate() { BeginUpdate(); return new Disposer(EndUpdate); }
         public IDisposable OpenUndoGroup() { UndoStack.StartUndoGroup(); return new Disposer(UndoStack.EndUndoGroup); }
 
         private sealed class Disposer : IDisposable
@@ -440,7 +411,6 @@ namespace ICSharpCode.AvalonEdit.Document
                     case CaretPositioningMode.WordBorder: stop = before != after && (before == 1 || after == 1); break;
                     case CaretPositioningMode.WordBorderOrSymbol: stop = before != after || before == 2; break;
                     case CaretPositioningMode.WordStart: stop = after == 1 && before != 1; break;
-                    case CaretPositioningMode.WordStartOrSymbol: stop = after == 2 || (after == 1 && before != 1); break;
                     default: stop = true; break;
                 }
                 if (stop || c == 0 || c == textSource.TextLength) return c;

@@ -13,7 +13,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
-using System.Windows.Media.TextFormatting;
 using ICSharpCode.AvalonEdit.Document;
 using ICSharpCode.AvalonEdit.Editing;
 using ICSharpCode.AvalonEdit.Highlighting;
@@ -30,13 +29,8 @@ namespace ICSharpCode.AvalonEdit
         public bool ConvertTabsToSpaces { get; set; }
         public bool ShowSpaces { get; set; }
         public bool ShowTabs { get; set; }
-        public bool ShowEndOfLine { get; set; }
         public double MinimumDistanceToViewBorder { get; set; }
-        public bool EnableHyperlinks { get; set; }
-        public bool EnableEmailHyperlinks { get; set; }
-        public bool HighlightCurrentLine { get; set; }
         public bool AllowToggleOverstrikeMode { get; set; }
-        public string IndentationString => ConvertTabsToSpaces ? new string(' ', IndentationSize) : "\t";
     }
 
     /// <summary>A caret or mouse position: line and column (1-based) and the visual column.</summary>
@@ -47,7 +41,6 @@ namespace ICSharpCode.AvalonEdit
         public int Line { get; set; }
         public int Column { get; set; }
         public int VisualColumn { get; set; }
-        public bool IsAtEndOfLine { get; set; }
         public TextLocation Location => new TextLocation(Line, Column);
     }
 
@@ -57,7 +50,6 @@ namespace ICSharpCode.AvalonEdit
         public static readonly DependencyProperty IsModifiedProperty = DependencyProperty.Register(nameof(IsModified), typeof(bool), typeof(TextEditor));
         public static readonly DependencyProperty IsReadOnlyProperty = DependencyProperty.Register(nameof(IsReadOnly), typeof(bool), typeof(TextEditor));
         public static readonly DependencyProperty ShowLineNumbersProperty = DependencyProperty.Register(nameof(ShowLineNumbers), typeof(bool), typeof(TextEditor));
-        public static readonly DependencyProperty WordWrapProperty = DependencyProperty.Register(nameof(WordWrap), typeof(bool), typeof(TextEditor));
         public static readonly DependencyProperty LineNumbersForegroundProperty = DependencyProperty.Register(nameof(LineNumbersForeground), typeof(Brush), typeof(TextEditor));
         public static readonly DependencyProperty SyntaxHighlightingProperty = DependencyProperty.Register(nameof(SyntaxHighlighting), typeof(IHighlightingDefinition), typeof(TextEditor));
         public static readonly DependencyProperty HorizontalScrollBarVisibilityProperty = DependencyProperty.Register(nameof(HorizontalScrollBarVisibility), typeof(ScrollBarVisibility), typeof(TextEditor));
@@ -67,13 +59,11 @@ namespace ICSharpCode.AvalonEdit
         protected TextEditor(TextArea textArea)
         {
             TextArea = textArea;
-            textArea.Document = new TextDocument();
-            textArea.Options = Options;
+            Document = new TextDocument();
         }
 
         public TextArea TextArea { get; }
-        public TextEditorOptions Options { get; set; } = new TextEditorOptions();
-        public event EventHandler DocumentChanged;
+        public TextEditorOptions Options { get => TextArea.Options; set => TextArea.Options = value; }
         public event MouseEventHandler MouseHover;
         public event MouseEventHandler MouseHoverStopped;
         public event EventHandler TextChanged;
@@ -86,7 +76,6 @@ namespace ICSharpCode.AvalonEdit
                 if (TextArea.Document != null) TextArea.Document.TextChanged -= OnTextChanged;
                 TextArea.Document = value;
                 if (value != null) value.TextChanged += OnTextChanged;
-                DocumentChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -99,7 +88,6 @@ namespace ICSharpCode.AvalonEdit
         public bool IsModified { get => (bool)GetValue(IsModifiedProperty); set => SetValue(IsModifiedProperty, value); }
         public bool IsReadOnly { get => (bool)GetValue(IsReadOnlyProperty); set => SetValue(IsReadOnlyProperty, value); }
         public bool ShowLineNumbers { get => (bool)GetValue(ShowLineNumbersProperty); set => SetValue(ShowLineNumbersProperty, value); }
-        public bool WordWrap { get => (bool)GetValue(WordWrapProperty); set => SetValue(WordWrapProperty, value); }
         public Brush LineNumbersForeground { get => (Brush)GetValue(LineNumbersForegroundProperty); set => SetValue(LineNumbersForegroundProperty, value); }
         public IHighlightingDefinition SyntaxHighlighting { get => (IHighlightingDefinition)GetValue(SyntaxHighlightingProperty); set => SetValue(SyntaxHighlightingProperty, value); }
         public ScrollBarVisibility HorizontalScrollBarVisibility { get => (ScrollBarVisibility)GetValue(HorizontalScrollBarVisibilityProperty); set => SetValue(HorizontalScrollBarVisibilityProperty, value); }
@@ -115,7 +103,7 @@ namespace ICSharpCode.AvalonEdit
 
         public double ViewportHeight => ActualHeight;
         public double ExtentHeight => LineCount * TextArea.TextView.DefaultLineHeight;
-        public double VerticalOffset { get; private set; }
+        private double _verticalOffset;
 
         public void Select(int start, int length)
         {
@@ -130,9 +118,9 @@ namespace ICSharpCode.AvalonEdit
         public void Cut() { Copy(); TextArea.Selection.ReplaceSelectionWithText(""); }
         public void Paste() { if (Clipboard.ContainsText()) TextArea.Selection.ReplaceSelectionWithText(Clipboard.GetText()); }
         public void ScrollToLine(int line) => ScrollToVerticalOffset((line - 1) * TextArea.TextView.DefaultLineHeight);
-        public void ScrollToVerticalOffset(double offset) { VerticalOffset = Math.Max(0, offset); TextArea.TextView.ScrollOffset = new Vector(TextArea.TextView.ScrollOffset.X, VerticalOffset); }
-        public void PageUp() => ScrollToVerticalOffset(VerticalOffset - ViewportHeight);
-        public void PageDown() => ScrollToVerticalOffset(VerticalOffset + ViewportHeight);
+        public void ScrollToVerticalOffset(double offset) { _verticalOffset = Math.Max(0, offset); TextArea.TextView.ScrollOffset = new Vector(TextArea.TextView.ScrollOffset.X, _verticalOffset); }
+        public void PageUp() => ScrollToVerticalOffset(_verticalOffset - ViewportHeight);
+        public void PageDown() => ScrollToVerticalOffset(_verticalOffset + ViewportHeight);
 
         public TextViewPosition? GetPositionFromPoint(Point point) => TextArea.TextView.GetPosition(point + TextArea.TextView.ScrollOffset);
 
@@ -154,9 +142,6 @@ namespace ICSharpCode.AvalonEdit
             Document.UndoStack.MarkAsOriginalFile();
             IsModified = false;
         }
-
-        protected virtual void OnMouseHover(MouseEventArgs e) => MouseHover?.Invoke(this, e);
-        protected virtual void OnMouseHoverStopped(MouseEventArgs e) => MouseHoverStopped?.Invoke(this, e);
     }
 }
 
@@ -174,6 +159,10 @@ namespace ICSharpCode.AvalonEdit.Editing
             TextView = new TextView(this);
             DefaultInputHandler = new TextAreaDefaultInputHandler(this);
             _selection = Selection.Empty(this);
+            LeftMargins.CollectionChanged += (s, e) =>
+            {
+                foreach (var margin in e.NewItems?.OfType<AbstractMargin>() ?? Enumerable.Empty<AbstractMargin>()) margin.TextView = TextView;
+            };
         }
 
         public TextDocument Document
@@ -191,7 +180,6 @@ namespace ICSharpCode.AvalonEdit.Editing
         public Brush SelectionBrush { get; set; }
         public Brush SelectionForeground { get; set; }
         public Pen SelectionBorder { get; set; }
-        public event TextCompositionEventHandler TextEntering;
         public event TextCompositionEventHandler TextEntered;
         public event EventHandler SelectionChanged;
 
@@ -205,12 +193,18 @@ namespace ICSharpCode.AvalonEdit.Editing
 
     }
 
+    /// <summary>A margin beside the text; it gets the text view when added to a text area's LeftMargins.</summary>
+    public abstract class AbstractMargin : FrameworkElement
+    {
+        public TextView TextView { get; set; }
+        public TextDocument Document => TextView?.Document;
+    }
+
     public class TextAreaDefaultInputHandler
     {
         internal TextAreaDefaultInputHandler(TextArea textArea) { TextArea = textArea; }
         public TextArea TextArea { get; }
         public ICollection<CommandBinding> CommandBindings { get; } = new List<CommandBinding>();
-        public ICollection<InputBinding> InputBindings { get; } = new List<InputBinding>();
     }
 
     /// <summary>The caret: an offset in the document with its line/column.</summary>
@@ -241,9 +235,7 @@ namespace ICSharpCode.AvalonEdit.Editing
 
         public int Line { get => Location.Line; set => Location = new TextLocation(value, Column); }
         public int Column { get => Location.Column; set => Location = new TextLocation(Line, value); }
-        public int VisualColumn => Column - 1;
         public void BringCaretToView() { }
-        public void BringCaretToView(double border) { }
     }
 
     public sealed class SelectionSegment : ISegment
@@ -263,13 +255,11 @@ namespace ICSharpCode.AvalonEdit.Editing
         protected Selection(TextArea textArea, int start, int end) { _textArea = textArea; _start = start; _end = end; }
 
         public static Selection Create(TextArea textArea, int startOffset, int endOffset) => new Selection(textArea, startOffset, endOffset);
-        public static Selection Create(TextArea textArea, ISegment segment) => Create(textArea, segment.Offset, segment.EndOffset);
         internal static Selection Empty(TextArea textArea) => new Selection(textArea, 0, 0);
 
         public bool EnableVirtualSpace { get; set; }
         public bool IsEmpty => _start == _end;
         public int Length => Math.Abs(_end - _start);
-        public bool IsMultiline => !IsEmpty && StartPosition.Line != EndPosition.Line;
         public ISegment SurroundingSegment => IsEmpty ? null : new SimpleSegment(Math.Min(_start, _end), Length);
         public IEnumerable<SelectionSegment> Segments =>
             IsEmpty ? Enumerable.Empty<SelectionSegment>() : new[] { new SelectionSegment(Math.Min(_start, _end), Math.Max(_start, _end)) };
@@ -292,22 +282,11 @@ namespace ICSharpCode.AvalonEdit.Editing
             int start = IsEmpty ? document.GetOffset(startPosition.Location) : _start;
             return Create(_textArea, start, document.GetOffset(endPosition.Location));
         }
-
-        public bool Contains(int offset) => !IsEmpty && offset >= Math.Min(_start, _end) && offset <= Math.Max(_start, _end);
     }
 }
 
 namespace ICSharpCode.AvalonEdit.Rendering
 {
-    public enum KnownLayer { Background, Selection, Text, Caret }
-
-    /// <summary>Draws behind the text of a layer (no drawing here).</summary>
-    public interface IBackgroundRenderer
-    {
-        KnownLayer Layer { get; }
-        void Draw(TextView textView, DrawingContext drawingContext);
-    }
-
     /// <summary>Changes the visual elements of a line before it is shown.</summary>
     public interface IVisualLineTransformer
     {
@@ -321,27 +300,20 @@ namespace ICSharpCode.AvalonEdit.Rendering
         VisualLine VisualLine { get; }
     }
 
-    /// <summary>The text properties of one element (brushes and typeface set by colorizers).</summary>
+    /// <summary>The text properties of one element (brushes set by colorizers).</summary>
     public class VisualLineElementTextRunProperties
     {
         public Brush ForegroundBrush { get; private set; }
         public Brush BackgroundBrush { get; private set; }
-        public Typeface Typeface { get; private set; }
-        public TextDecorationCollection TextDecorations { get; private set; }
         public void SetForegroundBrush(Brush brush) => ForegroundBrush = brush;
         public void SetBackgroundBrush(Brush brush) => BackgroundBrush = brush;
-        public void SetTypeface(Typeface typeface) => Typeface = typeface;
-        public void SetTextDecorations(TextDecorationCollection decorations) => TextDecorations = decorations;
     }
 
-    /// <summary>One run of a visual line, covering columns of the document line.</summary>
+    /// <summary>One character of a visual line, with its text properties.</summary>
     public class VisualLineElement
     {
-        public VisualLineElement(int visualLength, int documentLength) { VisualLength = visualLength; DocumentLength = documentLength; }
-        public int VisualColumn { get; set; }
-        public int VisualLength { get; }
-        public int DocumentLength { get; }
-        public int RelativeTextOffset { get; set; }
+        internal VisualLineElement(int relativeTextOffset) { RelativeTextOffset = relativeTextOffset; }
+        internal int RelativeTextOffset { get; }
         public VisualLineElementTextRunProperties TextRunProperties { get; } = new VisualLineElementTextRunProperties();
     }
 
@@ -354,15 +326,16 @@ namespace ICSharpCode.AvalonEdit.Rendering
             FirstDocumentLine = LastDocumentLine = line;
             VisualTop = (line.LineNumber - 1) * textView.DefaultLineHeight;
             var elements = new List<VisualLineElement>();
-            for (int i = 0; i < line.Length; i++) elements.Add(new VisualLineElement(1, 1) { VisualColumn = i, RelativeTextOffset = i });
+            for (int i = 0; i < line.Length; i++) elements.Add(new VisualLineElement(i));
             Elements = elements.AsReadOnly();
         }
 
         public TextView TextView { get; }
         public DocumentLine FirstDocumentLine { get; }
         public DocumentLine LastDocumentLine { get; }
-        public ReadOnlyCollection<VisualLineElement> Elements { get; }
+        internal ReadOnlyCollection<VisualLineElement> Elements { get; }
         public double VisualTop { get; }
+        public double Height => TextView.DefaultLineHeight;
         public int VisualLength => FirstDocumentLine.Length;
         public int StartOffset => FirstDocumentLine.Offset;
 
@@ -421,14 +394,11 @@ namespace ICSharpCode.AvalonEdit.Rendering
         public TextDocument Document => _textArea.Document;
         public TextEditorOptions Options => _textArea.Options;
         public IList<IVisualLineTransformer> LineTransformers { get; } = new ObservableCollection<IVisualLineTransformer>();
-        public IList<IBackgroundRenderer> BackgroundRenderers { get; } = new ObservableCollection<IBackgroundRenderer>();
         public ServiceContainer Services { get; } = new ServiceContainer();
         public Brush NonPrintableCharacterBrush { get; set; }
         public double DefaultLineHeight { get; set; } = 16;
         public double WideSpaceWidth { get; set; } = 8;
-        public bool VisualLinesValid => true;
         public event EventHandler ScrollOffsetChanged;
-        public event EventHandler VisualLinesChanged;
 
         public Vector ScrollOffset
         {
@@ -436,10 +406,22 @@ namespace ICSharpCode.AvalonEdit.Rendering
             internal set { _scrollOffset = value; ScrollOffsetChanged?.Invoke(this, EventArgs.Empty); }
         }
 
+        public double VerticalOffset => ScrollOffset.Y;
+
+        /// <summary>The lines in the viewport (all lines while the view has no height).</summary>
+        public IEnumerable<VisualLine> VisualLines
+        {
+            get
+            {
+                if (Document == null) yield break;
+                int first = (int)(VerticalOffset / DefaultLineHeight) + 1;
+                int last = ActualHeight > 0 ? (int)((VerticalOffset + ActualHeight) / DefaultLineHeight) + 1 : Document.LineCount;
+                for (int line = Math.Max(1, first); line <= Math.Min(last, Document.LineCount); line++) yield return GetVisualLine(line);
+            }
+        }
+
         public VisualLine GetVisualLine(int documentLineNumber) =>
             Document == null || documentLineNumber < 1 || documentLineNumber > Document.LineCount ? null : Build(Document.GetLineByNumber(documentLineNumber));
-
-        public VisualLine GetOrConstructVisualLine(DocumentLine documentLine) => Build(documentLine);
 
         public VisualLine GetVisualLineFromVisualTop(double visualTop)
         {
@@ -467,10 +449,8 @@ namespace ICSharpCode.AvalonEdit.Rendering
             return visualLine;
         }
 
-        public void Redraw() => VisualLinesChanged?.Invoke(this, EventArgs.Empty);
-        public void Redraw(ISegment segment, System.Windows.Threading.DispatcherPriority priority = System.Windows.Threading.DispatcherPriority.Normal) => Redraw();
+        public void Redraw() { }
         public void Redraw(VisualLine visualLine, System.Windows.Threading.DispatcherPriority priority = System.Windows.Threading.DispatcherPriority.Normal) => Redraw();
-        public void EnsureVisualLines() { }
 
         private sealed class Context : ITextRunConstructionContext
         {

@@ -18,16 +18,12 @@ using ICSharpCode.AvalonEdit.Rendering;
 
 namespace ICSharpCode.AvalonEdit.Folding
 {
-    /// <summary>A folding to be applied: start and end offset and the text shown when folded.</summary>
+    /// <summary>A folding to be applied: its start and end offset.</summary>
     public class NewFolding : ISegment
     {
-        public NewFolding() { }
         public NewFolding(int start, int end) { StartOffset = start; EndOffset = end; }
         public int StartOffset { get; set; }
         public int EndOffset { get; set; }
-        public string Name { get; set; }
-        public bool DefaultClosed { get; set; }
-        public bool IsDefinition { get; set; }
         int ISegment.Offset => StartOffset;
         int ISegment.Length => EndOffset - StartOffset;
     }
@@ -47,8 +43,6 @@ namespace ICSharpCode.AvalonEdit.Folding
         public int Offset => StartOffset;
         public int Length => EndOffset - StartOffset;
         public bool IsFolded { get; set; }
-        public string Title { get; set; }
-        public object Tag { get; set; }
     }
 
     /// <summary>Holds the foldings of a document, ordered by start offset.</summary>
@@ -69,24 +63,10 @@ namespace ICSharpCode.AvalonEdit.Folding
 
         public static void Uninstall(FoldingManager manager) => manager.Clear();
         public void AddTextView(TextView textView) { }
-        public void RemoveTextView(TextView textView) { }
-
-        public FoldingSection CreateFolding(int startOffset, int endOffset)
-        {
-            var section = new FoldingSection(Document, startOffset, endOffset);
-            int i = 0;
-            while (i < _foldings.Count && _foldings[i].StartOffset <= startOffset) i++;
-            _foldings.Insert(i, section);
-            return section;
-        }
-
-        public void RemoveFolding(FoldingSection fs) => _foldings.Remove(fs);
         public void Clear() => _foldings.Clear();
 
         /// <summary>The first folding that starts at or after <paramref name="startOffset"/>, or null.</summary>
         public FoldingSection GetNextFolding(int startOffset) => _foldings.FirstOrDefault(f => f.StartOffset >= startOffset);
-        public IEnumerable<FoldingSection> GetFoldingsAt(int startOffset) => _foldings.Where(f => f.StartOffset == startOffset);
-        public IEnumerable<FoldingSection> GetFoldingsContaining(int offset) => _foldings.Where(f => f.StartOffset < offset && offset < f.EndOffset);
 
         /// <summary>
         /// Replaces the foldings by <paramref name="newFoldings"/> (ordered by start offset); a section that stands
@@ -103,8 +83,7 @@ namespace ICSharpCode.AvalonEdit.Folding
                 previousStart = newFolding.StartOffset;
                 if (newFolding.StartOffset == newFolding.EndOffset) continue;
                 var existing = old.FirstOrDefault(f => f.StartOffset == newFolding.StartOffset && f.EndOffset == newFolding.EndOffset);
-                var section = existing ?? new FoldingSection(Document, newFolding.StartOffset, newFolding.EndOffset) { IsFolded = newFolding.DefaultClosed };
-                section.Title = newFolding.Name;
+                var section = existing ?? new FoldingSection(Document, newFolding.StartOffset, newFolding.EndOffset);
                 old.Remove(existing);
                 _foldings.Add(section);
             }
@@ -190,17 +169,7 @@ namespace ICSharpCode.AvalonEdit.Search
     public class SearchPanel : Control
     {
         public TextArea TextArea { get; private set; }
-        public string SearchPattern { get; set; }
-        public bool MatchCase { get; set; }
-        public bool WholeWords { get; set; }
-        public bool UseRegex { get; set; }
-        public Brush MarkerBrush { get; set; }
-        public bool IsClosed { get; private set; } = true;
         public static SearchPanel Install(TextArea textArea) => new SearchPanel { TextArea = textArea };
-        public void Open() => IsClosed = false;
-        public void Close() => IsClosed = true;
-        public void Uninstall() => Close();
-        public void Reactivate() { }
     }
 }
 
@@ -212,9 +181,6 @@ namespace ICSharpCode.AvalonEdit.Highlighting
         public string Name { get; set; }
         public HighlightingBrush Foreground { get; set; }
         public HighlightingBrush Background { get; set; }
-        public FontWeight? FontWeight { get; set; }
-        public FontStyle? FontStyle { get; set; }
-        public bool? Underline { get; set; }
     }
 
     /// <summary>A brush of a highlighting colour.</summary>
@@ -226,8 +192,7 @@ namespace ICSharpCode.AvalonEdit.Highlighting
     public sealed class SimpleHighlightingBrush : HighlightingBrush
     {
         private readonly Brush _brush;
-        public SimpleHighlightingBrush(Brush brush) { _brush = brush; }
-        public SimpleHighlightingBrush(Color color) : this(new SolidColorBrush(color)) { }
+        public SimpleHighlightingBrush(Color color) { _brush = new SolidColorBrush(color); }
         public override Brush GetBrush(ITextRunConstructionContext context) => _brush;
     }
 
@@ -235,7 +200,6 @@ namespace ICSharpCode.AvalonEdit.Highlighting
     {
         string Name { get; }
         HighlightingColor GetNamedColor(string name);
-        IEnumerable<HighlightingColor> NamedHighlightingColors { get; }
     }
 
     /// <summary>A highlighted part of a line.</summary>
@@ -273,7 +237,6 @@ namespace ICSharpCode.AvalonEdit.Highlighting
         }
         public string Name { get; }
         public IList<string> Extensions { get; }
-        public IEnumerable<HighlightingColor> NamedHighlightingColors => _colors.Values;
         public HighlightingColor GetNamedColor(string name) => name != null && _colors.TryGetValue(name, out var c) ? c : null;
         public override string ToString() => Name;
     }
@@ -284,7 +247,6 @@ namespace ICSharpCode.AvalonEdit.Highlighting
         private readonly Dictionary<string, IHighlightingDefinition> _byName = new Dictionary<string, IHighlightingDefinition>();
         private readonly Dictionary<string, IHighlightingDefinition> _byExtension = new Dictionary<string, IHighlightingDefinition>(StringComparer.OrdinalIgnoreCase);
         public static HighlightingManager Instance { get; } = new HighlightingManager();
-        public IEnumerable<IHighlightingDefinition> HighlightingDefinitions => _byName.Values;
 
         public IHighlightingDefinition GetDefinition(string name) => name != null && _byName.TryGetValue(name, out var d) ? d : null;
         public IHighlightingDefinition GetDefinitionByExtension(string extension) => extension != null && _byExtension.TryGetValue(extension, out var d) ? d : null;
@@ -317,8 +279,6 @@ namespace ICSharpCode.AvalonEdit.Highlighting.Xshd
                     Name = e.GetAttribute("name"),
                     Foreground = ParseBrush(e.GetAttribute("foreground")),
                     Background = ParseBrush(e.GetAttribute("background")),
-                    FontWeight = e.HasAttribute("fontWeight") ? (FontWeight?)new FontWeightConverter().ConvertFromInvariantString(e.GetAttribute("fontWeight")) : null,
-                    FontStyle = e.HasAttribute("fontStyle") ? (FontStyle?)new FontStyleConverter().ConvertFromInvariantString(e.GetAttribute("fontStyle")) : null,
                 });
             }
             var extensions = root.GetAttribute("extensions").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
@@ -356,7 +316,6 @@ namespace ICSharpCode.AvalonEdit.CodeCompletion
         public TextArea TextArea { get; set; }
         public int StartOffset { get; set; }
         public int EndOffset { get; set; }
-        public bool CloseAutomatically { get; set; } = true;
         public TextViewPosition Position { get; private set; }
 
         /// <summary>Handles keys for the window while it is open.</summary>
@@ -372,7 +331,7 @@ namespace ICSharpCode.AvalonEdit.CodeCompletion
         private void CaretPositionChanged(object sender, EventArgs e)
         {
             int offset = TextArea?.Caret.Offset ?? -1;
-            if (CloseAutomatically && (offset < StartOffset || offset > EndOffset)) Close();
+            if (offset < StartOffset || offset > EndOffset) Close();
         }
 
         protected void SetPosition(TextViewPosition position) => Position = position;

@@ -13,6 +13,7 @@ namespace DevExpress.Xpf.Bars
 {
     public enum BarItemAlignment { Default, Near, Far, Left, Right }
     public enum BarItemDisplayMode { Default, Content, ContentAndGlyph }
+    public enum GlyphSize { Default, Small, Large, Custom }
 
     public class ItemClickEventArgs : RoutedEventArgs
     {
@@ -31,18 +32,17 @@ namespace DevExpress.Xpf.Bars
         public static readonly DependencyProperty CommandParameterProperty = DependencyProperty.Register(nameof(CommandParameter), typeof(object), typeof(BarItem));
         public static readonly DependencyProperty ContentTemplateProperty = DependencyProperty.Register(nameof(ContentTemplate), typeof(DataTemplate), typeof(BarItem));
         public static readonly DependencyProperty GlyphProperty = DependencyProperty.Register(nameof(Glyph), typeof(System.Windows.Media.ImageSource), typeof(BarItem));
-        public static readonly DependencyProperty HintProperty = DependencyProperty.Register(nameof(Hint), typeof(object), typeof(BarItem));
         public static readonly DependencyProperty IsVisibleProperty = DependencyProperty.Register(nameof(IsVisible), typeof(bool), typeof(BarItem), new PropertyMetadata(true));
         public static readonly DependencyProperty AlignmentProperty = DependencyProperty.Register(nameof(Alignment), typeof(BarItemAlignment), typeof(BarItem));
         public static readonly DependencyProperty BarItemDisplayModeProperty = DependencyProperty.Register(nameof(BarItemDisplayMode), typeof(BarItemDisplayMode), typeof(BarItem));
 
         public object Content { get => GetValue(ContentProperty); set => SetValue(ContentProperty, value); }
+        public GlyphSize GlyphSize { get; set; }
         public DataTemplate ContentTemplate { get => (DataTemplate)GetValue(ContentTemplateProperty); set => SetValue(ContentTemplateProperty, value); }
         public ICommand Command { get => (ICommand)GetValue(CommandProperty); set => SetValue(CommandProperty, value); }
         public object CommandParameter { get => GetValue(CommandParameterProperty); set => SetValue(CommandParameterProperty, value); }
         public IInputElement CommandTarget => null;
         public System.Windows.Media.ImageSource Glyph { get => (System.Windows.Media.ImageSource)GetValue(GlyphProperty); set => SetValue(GlyphProperty, value); }
-        public object Hint { get => GetValue(HintProperty); set => SetValue(HintProperty, value); }
         public bool IsVisible { get => (bool)GetValue(IsVisibleProperty); set => SetValue(IsVisibleProperty, value); }
         public BarItemAlignment Alignment { get => (BarItemAlignment)GetValue(AlignmentProperty); set => SetValue(AlignmentProperty, value); }
         public BarItemDisplayMode BarItemDisplayMode { get => (BarItemDisplayMode)GetValue(BarItemDisplayModeProperty); set => SetValue(BarItemDisplayModeProperty, value); }
@@ -76,6 +76,9 @@ namespace DevExpress.Xpf.Bars
     public class ToolBarControl : Control
     {
         public ObservableCollection<BarItem> Items { get; } = new ObservableCollection<BarItem>();
+        public bool ShowDragWidget { get; set; } = true;
+        public bool AllowCustomizationMenu { get; set; } = true;
+        public bool AllowQuickCustomization { get; set; } = true;
     }
 
     public class BarCheckItemLinkControl : Control { }

@@ -19,6 +19,8 @@ using System.Windows.Markup;
 
 namespace DevExpress.Xpf.Core
 {
+    public class DXTabItem : TabItem { }
+
     public class Theme
     {
         public static readonly Theme Office2019White = new Theme("Office2019White");
@@ -38,7 +40,41 @@ namespace DevExpress.Xpf.Core
 
 namespace DevExpress.Xpf.Core.Native
 {
-    public static class LayoutTreeHelper { }
+    /// <summary>Walks the visual tree below an element, depth-first.</summary>
+    public class VisualTreeEnumerator : IEnumerator<DependencyObject>
+    {
+        private readonly DependencyObject _root;
+        private readonly Stack<DependencyObject> _pending = new Stack<DependencyObject>();
+        public VisualTreeEnumerator(DependencyObject root) { _root = root; Reset(); }
+        public DependencyObject Current { get; private set; }
+        object System.Collections.IEnumerator.Current => Current;
+
+        public bool MoveNext()
+        {
+            if (_pending.Count == 0) return false;
+            Current = _pending.Pop();
+            int count = Current is Visual || Current is System.Windows.Media.Media3D.Visual3D ? VisualTreeHelper.GetChildrenCount(Current) : 0;
+            for (int i = count - 1; i >= 0; i--) _pending.Push(VisualTreeHelper.GetChild(Current, i));
+            return true;
+        }
+
+        public void Reset() { _pending.Clear(); _pending.Push(_root); Current = null; }
+        public void Dispose() { }
+    }
+
+    /// <summary>True when the value equals the converter parameter (an enum value).</summary>
+    public class EnumEqualityConverter : System.Windows.Data.IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) => Equals(value, parameter);
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) =>
+            value is bool b && b ? parameter : System.Windows.Data.Binding.DoNothing;
+    }
+
+    /// <summary>Renders an .svg resource as an image source; no SVG renderer stands in here, so items show without a glyph.</summary>
+    public static class WpfSvgRenderer
+    {
+        public static ImageSource CreateImageSource(Uri uri, object arg2, object arg3, object arg4, object arg5, object arg6, bool flag1, bool flag2) => null;
+    }
 }
 
 namespace DevExpress.Xpf.LayoutControl
@@ -57,18 +93,13 @@ namespace DevExpress.Xpf.LayoutControl
     public class DockLayoutControl : Panel
     {
         public static readonly DependencyProperty DockProperty = DependencyProperty.RegisterAttached("Dock", typeof(Dock), typeof(DockLayoutControl));
-        public static Dock GetDock(UIElement element) => (Dock)element.GetValue(DockProperty);
         public static void SetDock(UIElement element, Dock value) => element.SetValue(DockProperty, value);
     }
 }
 
 namespace DevExpress.Xpf.PropertyGrid
 {
-    public class PropertyGridControl : Control
-    {
-        public static readonly DependencyProperty SelectedObjectProperty = DependencyProperty.Register(nameof(SelectedObject), typeof(object), typeof(PropertyGridControl));
-        public object SelectedObject { get => GetValue(SelectedObjectProperty); set => SetValue(SelectedObjectProperty, value); }
-    }
+    public class PropertyGridControl : Control { }
 }
 
 namespace DevExpress.Xpf.Charts
@@ -171,9 +202,8 @@ namespace DevExpress.Xpf.Diagram
 
     public class DiagramItemBoundsChangedEventArgs : EventArgs
     {
-        public DiagramItemBoundsChangedEventArgs(DiagramItem item, Point oldPosition, Point newPosition) { Item = item; OldPosition = oldPosition; NewPosition = newPosition; }
+        public DiagramItemBoundsChangedEventArgs(DiagramItem item, Point newPosition) { Item = item; NewPosition = newPosition; }
         public DiagramItem Item { get; }
-        public Point OldPosition { get; }
         public Point NewPosition { get; }
     }
 
@@ -326,5 +356,51 @@ namespace DevExpress.Data.Filtering
         public string PropertyName { get; }
         public object Value { get; }
         public BinaryOperatorType OperatorType { get; }
+    }
+}
+
+namespace DevExpress.XtraBars.Navigation
+{
+    public enum ElementStyle { Group, Item }
+
+    public class AccordionControlElement
+    {
+        public ElementStyle Style { get; set; }
+    }
+
+    public class AppearanceObject
+    {
+        public System.Drawing.Color ForeColor { get; set; }
+    }
+
+    public class AccordionElementBaseViewInfo
+    {
+        public System.Drawing.Rectangle HeaderBounds { get; set; }
+    }
+
+    /// <summary>Draws on a WinForms graphics surface.</summary>
+    public class GraphicsCache
+    {
+        public GraphicsCache(System.Drawing.Graphics graphics) { Graphics = graphics; }
+        public System.Drawing.Graphics Graphics { get; }
+        public System.Drawing.Pen GetPen(System.Drawing.Color color) => new System.Drawing.Pen(color);
+        public void DrawLine(System.Drawing.Pen pen, System.Drawing.Point p1, System.Drawing.Point p2) => Graphics?.DrawLine(pen, p1, p2);
+    }
+
+    /// <summary>Custom drawing of an accordion element: the default parts draw on request; Handled skips the default.</summary>
+    public class CustomDrawElementEventArgs : EventArgs
+    {
+        public CustomDrawElementEventArgs(AccordionControlElement element, GraphicsCache cache, AppearanceObject appearance, AccordionElementBaseViewInfo objectInfo)
+        {
+            Element = element; Cache = cache; Appearance = appearance; ObjectInfo = objectInfo;
+        }
+        public AccordionControlElement Element { get; }
+        public GraphicsCache Cache { get; }
+        public AppearanceObject Appearance { get; }
+        public AccordionElementBaseViewInfo ObjectInfo { get; }
+        public bool Handled { get; set; }
+        public void DrawImage() { }
+        public void DrawText() { }
+        public void DrawContextButtons() { }
     }
 }

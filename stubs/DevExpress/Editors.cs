@@ -1,7 +1,8 @@
 // Stand-in for the editors of the WPF control suite (DevExpress.Xpf.Editors) that 009/010/011/019 use.
-// Each editor is a plain control with an EditValue dependency property and change events.
+// Each editor is a plain control with an EditValue dependency property and its changing/changed events.
 using System;
 using System.Collections;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
@@ -32,16 +33,28 @@ namespace DevExpress.Xpf.Editors
     public class BaseEdit : Control
     {
         public static readonly DependencyProperty EditValueProperty = DependencyProperty.Register(nameof(EditValue), typeof(object), typeof(BaseEdit),
-            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((BaseEdit)d).OnEditValueChanged(e.OldValue, e.NewValue)));
+            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
+                (d, e) => ((BaseEdit)d).OnEditValueChanged(e.OldValue, e.NewValue), (d, v) => ((BaseEdit)d).CoerceEditValue(v)));
         public static readonly DependencyProperty IsReadOnlyProperty = DependencyProperty.Register(nameof(IsReadOnly), typeof(bool), typeof(BaseEdit));
 
         public object EditValue { get => GetValue(EditValueProperty); set => SetValue(EditValueProperty, value); }
         public bool IsReadOnly { get => (bool)GetValue(IsReadOnlyProperty); set => SetValue(IsReadOnlyProperty, value); }
-        public event EditValueChangedEventHandler EditValueChanged;
+        public static readonly RoutedEvent EditValueChangedEvent = EventManager.RegisterRoutedEvent(nameof(EditValueChanged), RoutingStrategy.Direct, typeof(EditValueChangedEventHandler), typeof(BaseEdit));
+        public event EditValueChangedEventHandler EditValueChanged { add => AddHandler(EditValueChangedEvent, value); remove => RemoveHandler(EditValueChangedEvent, value); }
         public event EditValueChangingEventHandler EditValueChanging;
 
         protected virtual void OnEditValueChanged(object oldValue, object newValue) =>
-            EditValueChanged?.Invoke(this, new EditValueChangedEventArgs(oldValue, newValue));
+            RaiseEvent(new EditValueChangedEventArgs(oldValue, newValue) { RoutedEvent = EditValueChangedEvent });
+
+        /// <summary>Raises EditValueChanging before a new value is taken; a handler that sets IsCancel keeps the old one.</summary>
+        private object CoerceEditValue(object value)
+        {
+            var old = GetValue(EditValueProperty);
+            if (Equals(old, value) || EditValueChanging == null) return value;
+            var args = new EditValueChangingEventArgs(old, value);
+            EditValueChanging(this, args);
+            return args.IsCancel ? old : value;
+        }
 
     }
 
@@ -49,7 +62,13 @@ namespace DevExpress.Xpf.Editors
     public class TextEditBase : BaseEdit
     {
         public static readonly DependencyProperty TextProperty = DependencyProperty.Register(nameof(Text), typeof(string), typeof(TextEditBase),
-            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((TextEditBase)d).EditValue = e.NewValue));
+            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnTextChanged));
+
+        private static void OnTextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var edit = (TextEditBase)d;
+            if (edit.EditValue?.ToString() != (string)e.NewValue) edit.EditValue = e.NewValue;
+        }
         public string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
         public int SelectionStart { get; set; }
         public int SelectionLength { get; set; }
@@ -78,11 +97,29 @@ namespace DevExpress.Xpf.Editors
         }
     }
 
-    public class TextEdit : TextEditBase { }
-    public class ButtonEdit : TextEdit { }
-
-    public class SpinEdit : TextEdit
+    public class TextEdit : TextEditBase
     {
+        public static readonly DependencyProperty TextWrappingProperty = DependencyProperty.Register(nameof(TextWrapping), typeof(TextWrapping), typeof(TextEdit));
+        public static readonly DependencyProperty VerticalScrollBarVisibilityProperty = DependencyProperty.Register(nameof(VerticalScrollBarVisibility), typeof(ScrollBarVisibility), typeof(TextEdit));
+        public TextWrapping TextWrapping { get => (TextWrapping)GetValue(TextWrappingProperty); set => SetValue(TextWrappingProperty, value); }
+        public ScrollBarVisibility VerticalScrollBarVisibility { get => (ScrollBarVisibility)GetValue(VerticalScrollBarVisibilityProperty); set => SetValue(VerticalScrollBarVisibilityProperty, value); }
+    }
+    public class ButtonEdit : TextEdit
+    {
+        public static readonly DependencyProperty AllowDefaultButtonProperty = DependencyProperty.Register(nameof(AllowDefaultButton), typeof(bool?), typeof(ButtonEdit));
+        public bool? AllowDefaultButton { get => (bool?)GetValue(AllowDefaultButtonProperty); set => SetValue(AllowDefaultButtonProperty, value); }
+    }
+
+    public class PopupBaseEdit : ButtonEdit
+    {
+        public bool IsPopupOpen { get; private set; }
+        public void ShowPopup() => IsPopupOpen = true;
+    }
+
+    public class SpinEdit : ButtonEdit
+    {
+        public static readonly DependencyProperty ValueProperty = DependencyProperty.Register(nameof(Value), typeof(decimal), typeof(SpinEdit));
+        public decimal Value { get => (decimal)GetValue(ValueProperty); set => SetValue(ValueProperty, value); }
         public static readonly DependencyProperty MinValueProperty = DependencyProperty.Register(nameof(MinValue), typeof(decimal?), typeof(SpinEdit));
         public static readonly DependencyProperty MaxValueProperty = DependencyProperty.Register(nameof(MaxValue), typeof(decimal?), typeof(SpinEdit));
         public static readonly DependencyProperty IncrementProperty = DependencyProperty.Register(nameof(Increment), typeof(decimal), typeof(SpinEdit), new PropertyMetadata(1m));
@@ -91,7 +128,7 @@ namespace DevExpress.Xpf.Editors
         public decimal Increment { get => (decimal)GetValue(IncrementProperty); set => SetValue(IncrementProperty, value); }
     }
 
-    public class ComboBoxEdit : ButtonEdit
+    public class ComboBoxEdit : PopupBaseEdit
     {
         public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register(nameof(ItemsSource), typeof(IEnumerable), typeof(ComboBoxEdit));
         public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register(nameof(SelectedItem), typeof(object), typeof(ComboBoxEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
@@ -105,6 +142,15 @@ namespace DevExpress.Xpf.Editors
         public string DisplayMember { get => (string)GetValue(DisplayMemberProperty); set => SetValue(DisplayMemberProperty, value); }
         public string ValueMember { get => (string)GetValue(ValueMemberProperty); set => SetValue(ValueMemberProperty, value); }
         public bool IsTextEditable { get => (bool)GetValue(IsTextEditableProperty); set => SetValue(IsTextEditableProperty, value); }
+        public event RoutedEventHandler SelectedIndexChanged;
+
+        protected override void OnEditValueChanged(object oldValue, object newValue)
+        {
+            base.OnEditValueChanged(oldValue, newValue);
+            SelectedItem = newValue;
+            SelectedIndex = ItemsSource?.Cast<object>().ToList().IndexOf(newValue) ?? -1;
+            SelectedIndexChanged?.Invoke(this, new RoutedEventArgs());
+        }
     }
 
     public class CheckEdit : BaseEdit
@@ -127,19 +173,22 @@ namespace DevExpress.Xpf.Editors
         }
     }
 
-    public class ToggleSwitch : CheckEdit
-    {
-        public static readonly DependencyProperty CheckedStateContentProperty = DependencyProperty.Register(nameof(CheckedStateContent), typeof(object), typeof(ToggleSwitch));
-        public static readonly DependencyProperty UncheckedStateContentProperty = DependencyProperty.Register(nameof(UncheckedStateContent), typeof(object), typeof(ToggleSwitch));
-        public object CheckedStateContent { get => GetValue(CheckedStateContentProperty); set => SetValue(CheckedStateContentProperty, value); }
-        public object UncheckedStateContent { get => GetValue(UncheckedStateContentProperty); set => SetValue(UncheckedStateContentProperty, value); }
-    }
+    public class ToggleSwitch : CheckEdit { }
 
     public class SearchControl : Control
     {
-        public static readonly DependencyProperty ShowSearchPanelNavigationButtonsProperty = DependencyProperty.Register(nameof(ShowSearchPanelNavigationButtons), typeof(bool), typeof(SearchControl));
-        public bool ShowSearchPanelNavigationButtons { get => (bool)GetValue(ShowSearchPanelNavigationButtonsProperty); set => SetValue(ShowSearchPanelNavigationButtonsProperty, value); }
+        public static readonly DependencyProperty ShowSearchPanelNavigationButtonsProperty = DependencyProperty.Register("ShowSearchPanelNavigationButtons", typeof(bool), typeof(SearchControl));
+
         public static readonly DependencyProperty SearchTextProperty = DependencyProperty.Register(nameof(SearchText), typeof(string), typeof(SearchControl), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
         public string SearchText { get => (string)GetValue(SearchTextProperty); set => SetValue(SearchTextProperty, value); }
+    }
+}
+
+namespace DevExpress.Xpf.Utils
+{
+    public static class DependencyPropertyManager
+    {
+        public static DependencyProperty Register(string name, Type propertyType, Type ownerType, PropertyMetadata typeMetadata) =>
+            DependencyProperty.Register(name, propertyType, ownerType, typeMetadata);
     }
 }

@@ -15,16 +15,17 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpf.Grid.TreeList;
 
 [assembly: XmlnsDefinition("http://schemas.devexpress.com/winfx/2008/xaml/grid", "DevExpress.Xpf.Grid")]
-[assembly: XmlnsDefinition("http://schemas.devexpress.com/winfx/2008/xaml/grid/themekeys", "DevExpress.Xpf.Grid.Themes")]
+[assembly: XmlnsDefinition("http://schemas.devexpress.com/winfx/2008/xaml/grid/themekeys", "DevExpress.Xpf.Grid")]
 
 namespace DevExpress.Xpf.Grid
 {
     public enum GridColumnUnitType { Auto, Pixel, Star }
-    public enum MultiSelectMode { None, Row, Cell, MultipleRow }
+    public enum MultiSelectMode { None, Single, Row, Cell, MultipleRow, Extended }
     public enum IncrementalSearchMode { Default, Enabled, Disabled, WaitBeforeExecute }
     public enum ScrollAnimationMode { EaseOut, Linear, EaseInOut, Custom }
     public enum PasteMode { Append, Update, Rows }
     public enum BestFitMode { Default, AllRows, VisibleRows, DistinctValues, Smart }
+    public enum GridViewNavigationStyle { None, Row, Cell }
 
     /// <summary>A column width: pixels, or "*" for star sizing.</summary>
     [System.ComponentModel.TypeConverter(typeof(GridColumnWidthConverter))]
@@ -70,19 +71,19 @@ namespace DevExpress.Xpf.Grid
         public ColumnSortOrder SortOrder { get => (ColumnSortOrder)GetValue(SortOrderProperty); set => SetValue(SortOrderProperty, value); }
         public double ActualWidth => Width.UnitType == GridColumnUnitType.Pixel ? Width.Value : double.NaN;
         internal DataControlBase Owner { get; set; }
-        public int ActualVisibleIndex => Owner == null ? -1 : Owner.Columns.Where(c => c.Visible).ToList().IndexOf(this);
+        public int ActualVisibleIndex => Owner == null ? -1 : Owner.Columns.Where(c => c.Visible).ToList<ColumnBase>().IndexOf(this);
         public override string ToString() => FieldName;
     }
 
     public class GridColumn : ColumnBase { }
 
     /// <summary>The columns of a data control, also found by field name.</summary>
-    public class ColumnCollection : ObservableCollection<ColumnBase>
+    public class ColumnCollection : ObservableCollection<GridColumn>
     {
         private readonly DataControlBase _owner;
         internal ColumnCollection(DataControlBase owner) { _owner = owner; }
-        public ColumnBase this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName);
-        protected override void InsertItem(int index, ColumnBase item) { item.Owner = _owner; base.InsertItem(index, item); }
+        public GridColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName);
+        protected override void InsertItem(int index, GridColumn item) { item.Owner = _owner; base.InsertItem(index, item); }
     }
 
     public class GridCellData
@@ -101,7 +102,12 @@ namespace DevExpress.Xpf.Grid
         public int RowHandle { get; set; }
     }
 
-    public class GridColumnHeader : Control { }
+    public class GridColumnHeader : Control
+    {
+        public Editors.PopupBaseEdit ColumnFilterPopup { get; private set; }
+        private void UpdateColumnFilterPopup(bool open) => ColumnFilterPopup = new Editors.PopupBaseEdit();
+    }
+    public class DefaultDataTemplate : DataTemplate { }
     public class DataPresenter : Control { }
 
     public class CurrentItemChangedEventArgs : RoutedEventArgs
@@ -132,7 +138,6 @@ namespace DevExpress.Xpf.Grid
         public object Row { get; }
         public object Value { get; }
         public string DisplayText { get; set; }
-        public bool ShowAsNullText { get; set; }
     }
 
     public class CustomGroupDisplayTextEventArgs : CustomColumnDisplayTextEventArgs
@@ -208,6 +213,14 @@ namespace DevExpress.Xpf.Grid
         public static readonly DependencyProperty AutoGenerateColumnsProperty = DependencyProperty.Register(nameof(AutoGenerateColumns), typeof(object), typeof(DataControlBase));
         public static readonly DependencyProperty ShowLoadingPanelProperty = DependencyProperty.Register(nameof(ShowLoadingPanel), typeof(bool), typeof(DataControlBase));
 
+        // Set only by the styles of 010's project settings dialog.
+        public static readonly DependencyProperty AllowColumnMRUFilterListProperty = DependencyProperty.Register("AllowColumnMRUFilterList", typeof(bool), typeof(DataControlBase));
+        public static readonly DependencyProperty ShowIndicatorProperty = DependencyProperty.Register("ShowIndicator", typeof(bool), typeof(DataControlBase));
+        public static readonly DependencyProperty AllowLiveDataShapingProperty = DependencyProperty.Register("AllowLiveDataShaping", typeof(bool), typeof(DataControlBase));
+        public static readonly DependencyProperty NavigationStyleProperty = DependencyProperty.Register("NavigationStyle", typeof(GridViewNavigationStyle), typeof(DataControlBase));
+        public static readonly DependencyProperty SearchPanelHighlightResultsProperty = DependencyProperty.Register("SearchPanelHighlightResults", typeof(bool), typeof(DataControlBase));
+        public static readonly DependencyProperty SearchPanelIsCloseButtonVisibleProperty = DependencyProperty.Register("SearchPanelIsCloseButtonVisible", typeof(bool), typeof(DataControlBase));
+
         private DataViewBase _view;
         public DataControlBase() { Columns = new ColumnCollection(this); }
 
@@ -237,7 +250,6 @@ namespace DevExpress.Xpf.Grid
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < Rows.Count;
         public int GetRowHandleByVisibleIndex(int visibleIndex) => IsValidRowHandle(visibleIndex) ? visibleIndex : int.MinValue;
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? Rows[rowHandle] : null;
-        public int GetRowHandleByListIndex(int listIndex) => listIndex;
 
         public object CurrentCellValue
         {
@@ -278,7 +290,7 @@ namespace DevExpress.Xpf.Grid
     public class TreeViewControl : DataControlBase { }
 
     /// <summary>Base of the views of a data control: focus, the active editor and row navigation.</summary>
-    public class DataViewBase : Control
+    public class DataViewBase : Control, ITableView
     {
         public static readonly DependencyProperty FocusedRowHandleProperty = DependencyProperty.Register(nameof(FocusedRowHandle), typeof(int), typeof(DataViewBase), new PropertyMetadata(-1));
         public static readonly DependencyProperty ColumnHeaderStyleProperty = DependencyProperty.Register(nameof(ColumnHeaderStyle), typeof(Style), typeof(DataViewBase));
@@ -295,7 +307,9 @@ namespace DevExpress.Xpf.Grid
         public string SearchString { get; set; }
         public IncrementalSearchMode IncrementalSearchMode { get; set; }
         public double RowMinHeight { get; set; } = 20;
-        protected object ClipboardPasteHelper => this;
+        private ClipboardPasteHelper _pasteHelper;
+        protected ClipboardPasteHelper ClipboardPasteHelper => _pasteHelper ?? (_pasteHelper = new ClipboardPasteHelper(this));
+        protected ClipboardPasteManager ClipboardPasteManager => new ClipboardPasteManager(this, ClipboardPasteHelper);
 
         public event ShowingEditorEventHandler ShowingEditor;
         public event RowDoubleClickEventHandler RowDoubleClick;
@@ -312,10 +326,8 @@ namespace DevExpress.Xpf.Grid
         }
 
         public void HideEditor() => ActiveEditor = null;
-        public void CloseEditor() => ActiveEditor = null;
         public void ScrollIntoView(int rowHandle) { }
         public void MoveNextRow() { if (DataControl != null && DataControl.IsValidRowHandle(FocusedRowHandle + 1)) FocusedRowHandle++; }
-        public void MovePrevRow() { if (FocusedRowHandle > 0) FocusedRowHandle--; }
         protected void MoveNextCell() => MoveCell(1);
         protected void MovePrevCell() => MoveCell(-1);
 
@@ -323,7 +335,7 @@ namespace DevExpress.Xpf.Grid
         {
             var columns = DataControl?.Columns.Where(c => c.Visible).ToList();
             if (columns == null || columns.Count == 0) return;
-            int i = columns.IndexOf(DataControl.CurrentColumn) + step;
+            int i = columns.IndexOf(DataControl.CurrentColumn as GridColumn) + step;
             if (i >= 0 && i < columns.Count) DataControl.CurrentColumn = columns[i];
         }
 
@@ -347,10 +359,12 @@ namespace DevExpress.Xpf.Grid
 
     public class TableView : GridViewBase
     {
+        public static readonly DependencyProperty AutoWidthProperty = DependencyProperty.Register(nameof(AutoWidth), typeof(bool), typeof(TableView));
+        public static readonly DependencyProperty TreeViewPropertyNameProperty = DependencyProperty.Register("TreeViewPropertyName", typeof(string), typeof(TableView));
         public bool AllowBestFit { get; set; }
         public bool AllowPerPixelScrolling { get; set; }
         public bool AutoScrollOnSorting { get; set; }
-        public bool AutoWidth { get; set; }
+        public bool AutoWidth { get => (bool)GetValue(AutoWidthProperty); set => SetValue(AutoWidthProperty, value); }
         public BestFitMode BestFitMode { get; set; }
         public bool ShowGroupPanel { get; set; } = true;
     }
@@ -367,7 +381,6 @@ namespace DevExpress.Xpf.Grid
         public int RowHandle { get; internal set; } = -1;
         public bool IsVisible => ParentNode == null || (ParentNode.IsExpanded && ParentNode.IsVisible);
         public int VisibleIndex => IsVisible ? RowHandle : -1;
-        public bool HasChildren => Nodes.Count > 0;
     }
 
     public class TreeListNodeCollection : ObservableCollection<TreeListNode>
@@ -418,7 +431,6 @@ namespace DevExpress.Xpf.Grid
         public TreeListNode Node { get; }
         public ColumnBase Column { get; }
         public bool IsGetData { get; }
-        public bool IsSetData => !IsGetData;
         public object Value { get; set; }
     }
 
@@ -427,12 +439,10 @@ namespace DevExpress.Xpf.Grid
         public TreeListViewHitInfo(int rowHandle, ColumnBase column) { RowHandle = rowHandle; Column = column; }
         public int RowHandle { get; }
         public ColumnBase Column { get; }
-        public bool InRow => RowHandle >= 0;
     }
 
     public delegate void TreeListNodeEventHandler(object sender, TreeListNodeEventArgs e);
     public delegate void TreeListCustomColumnDisplayTextEventHandler(object sender, TreeListCustomColumnDisplayTextEventArgs e);
-    public delegate void TreeListUnboundColumnDataEventHandler(object sender, TreeListUnboundColumnDataEventArgs e);
 
     /// <summary>A tree list view: nodes (one per row of the items source unless set), expand/collapse and focus.</summary>
     public class TreeListView : DataViewBase
@@ -442,14 +452,10 @@ namespace DevExpress.Xpf.Grid
 
         internal TreeListDataProvider DataProvider { get; }
         public TreeListNodeCollection Nodes => _root.Nodes;
-        public string KeyFieldName { get; set; }
-        public string ParentFieldName { get; set; }
-        public IChildNodesSelector ChildNodesSelector { get; set; }
 
         public event TreeListNodeEventHandler NodeExpanded;
         public event TreeListNodeEventHandler NodeCollapsed;
         public event TreeListCustomColumnDisplayTextEventHandler CustomColumnDisplayText;
-        public event TreeListUnboundColumnDataEventHandler CustomUnboundColumnData;
 
         protected virtual TreeListDataProvider CreateDataProvider() => new TreeListDataProvider(this);
 
@@ -481,7 +487,7 @@ namespace DevExpress.Xpf.Grid
 
         private void SetExpanded(TreeListNode node, bool expanded)
         {
-            if (node == null || node.IsExpanded == expanded || !node.HasChildren) return;
+            if (node == null || node.IsExpanded == expanded || node.Nodes.Count == 0) return;
             node.IsExpanded = expanded;
             (expanded ? NodeExpanded : NodeCollapsed)?.Invoke(this, new TreeListNodeEventArgs(node));
         }
@@ -509,11 +515,6 @@ namespace DevExpress.Xpf.Grid
     {
         IEnumerable SelectChildren(object item);
     }
-}
-
-namespace DevExpress.Xpf.Grid.Themes
-{
-    public enum GridRowThemeKeys { }
 }
 
 namespace DevExpress.Xpf.Grid.TreeList

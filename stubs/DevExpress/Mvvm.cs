@@ -1,5 +1,5 @@
 // Stand-in for the MVVM part of the WPF control suite (DevExpress.Mvvm, .Mvvm.UI, .Mvvm.Native) that 009/010/019 use.
-// Commands run their delegates; BindableBase raises PropertyChanged.
+// Commands run their delegates; BindableBase raises PropertyChanged; converters and helpers do their plain work.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,8 +14,21 @@ namespace DevExpress.Mvvm
         void RaiseCanExecuteChanged();
     }
 
+    public static class CommandExtensions
+    {
+        /// <summary>CanExecute/Execute without a parameter (null).</summary>
+        public static bool CanExecute(this ICommand command) => command.CanExecute(null);
+        public static void Execute(this ICommand command) => command.Execute(null);
+    }
+
+    public interface ICommand<T> : ICommand
+    {
+        bool CanExecute(T parameter);
+        void Execute(T parameter);
+    }
+
     /// <summary>A command that runs an action, if its can-execute function allows.</summary>
-    public class DelegateCommand<T> : IDelegateCommand
+    public class DelegateCommand<T> : IDelegateCommand, ICommand<T>
     {
         private readonly Action<T> _execute;
         private readonly Func<T, bool> _canExecute;
@@ -43,17 +56,24 @@ namespace DevExpress.Mvvm
         bool IsExecuting { get; }
     }
 
-    /// <summary>A command that runs a task-returning function; IsExecuting is true until the task ends.</summary>
+    /// <summary>
+    /// A command that runs a task-returning function; IsExecuting is true until the task ends, and unless
+    /// <c>allowMultipleExecution</c> it cannot start again meanwhile.
+    /// </summary>
     public class AsyncCommand<T> : IAsyncCommand
     {
         private readonly Func<T, Task> _execute;
         private readonly Func<T, bool> _canExecute;
+        private readonly bool _allowMultipleExecution;
         public AsyncCommand(Func<T, Task> execute) : this(execute, null) { }
-        public AsyncCommand(Func<T, Task> execute, Func<T, bool> canExecute) { _execute = execute; _canExecute = canExecute; }
+        public AsyncCommand(Func<T, Task> execute, Func<T, bool> canExecute, bool allowMultipleExecution = false)
+        {
+            _execute = execute; _canExecute = canExecute; _allowMultipleExecution = allowMultipleExecution;
+        }
         public event EventHandler CanExecuteChanged;
         public bool IsExecuting { get; private set; }
-        public bool CanExecute(T parameter) => !IsExecuting && (_canExecute == null || _canExecute(parameter));
-        public async Task ExecuteAsync(T parameter)
+        public bool CanExecute(T parameter) => (_allowMultipleExecution || !IsExecuting) && (_canExecute == null || _canExecute(parameter));
+        private async Task ExecuteAsync(T parameter)
         {
             if (!CanExecute(parameter)) return;
             IsExecuting = true;
@@ -100,5 +120,38 @@ namespace DevExpress.Mvvm
 
         protected void RaisePropertyChanged([CallerMemberName] string propertyName = null) =>
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+    }
+}
+
+namespace DevExpress.Mvvm.Native
+{
+    public static class EnumerableExtensions
+    {
+        /// <summary>Runs the action on each item.</summary>
+        public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
+        {
+            foreach (var item in source) action(item);
+        }
+    }
+}
+
+namespace DevExpress.Mvvm.UI
+{
+    /// <summary>Negates a bool (both ways).</summary>
+    public class BooleanNegationConverter : System.Windows.Data.IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) => value is bool b ? !b : value;
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) => value is bool b ? !b : value;
+    }
+
+    public static class LayoutTreeHelper
+    {
+        /// <summary>All elements below <paramref name="parent"/> in the visual tree, depth-first.</summary>
+        public static IEnumerable<System.Windows.DependencyObject> GetVisualChildren(System.Windows.DependencyObject parent)
+        {
+            var walker = new DevExpress.Xpf.Core.Native.VisualTreeEnumerator(parent);
+            walker.MoveNext();
+            while (walker.MoveNext()) yield return walker.Current;
+        }
     }
 }

@@ -10,7 +10,9 @@
  * life of the process, so what a job writes reads back. A closed or unknown handle fails with
  * JET32_ERR_ILLEGAL_HANDLE; an address out of range with LST_E_InvalidRegisterOrAddress. All
  * functions return non-zero on success and 0 on failure, the code is kept for Jet32GetLastError.
- * No network traffic is made.
+ * Services (Jet32Services) poll their items in a worker thread and report changes to the event
+ * callbacks. Located IO, EtherCAT PDO/SDO, RPC and CAN hardware are not there (not supported /
+ * no controller found). No network traffic is made.
  */
 #define _GNU_SOURCE
 #include <stdint.h>
@@ -987,37 +989,201 @@ API int Jet32FileRead(int32_t h, int32_t id, int32_t lSize, uint8_t byFlags, int
     RETURN(ok());
 }
 
-/* ======================= services (cyclic value groups) ======================= */
+/* ======================= services (cyclic value groups) =======================
+ * A service watches one controller; its items (CTRLDEST destinations) are read every 100 ms by a
+ * worker thread, and each registered event callback gets eOnChange (0) when an item's value
+ * changes and eOnChangeStatus (7, dwValue 1 = online, value = the memory mapping) when the
+ * service comes online. */
+
+typedef struct { uint32_t dwStructSize; int32_t typeEvent; int32_t nItemId; VARIANT *lpvValue; uint32_t dwValue; int32_t bStatus; void *lpParam; } SERVICEEVENT;
+typedef void (*EventCallback)(int32_t nServiceId, SERVICEEVENT *ev, void *lpParam);
+
+typedef struct { int used, id; uint32_t ip; int online; } Service;
+typedef struct { int used, id, svc, active; WCHAR name[64]; } Group;
+typedef struct { int used, id, svc, group, client, active, sent; WCHAR name[260]; CTRLDEST dest; VARIANT last; WCHAR lastText[381]; } Item;
+typedef struct { int used; uint32_t cookie; EventCallback cb; void *param; } Sink;
+typedef struct { int svc; SERVICEEVENT ev; VARIANT value; int32_t mem[3]; WCHAR text[381]; } Pending;
+
+static Service *services; static size_t nServices;
+static Group *groups; static size_t nGroups;
+static Item *items; static size_t nItems;
+static Sink *sinks; static size_t nSinks;
+static int worker;
+
+static Service *service(int32_t id) { for (size_t i = 0; i < nServices; i++) if (services[i].used && services[i].id == id) return &services[i]; return NULL; }
+
+static void *service_worker(void *arg)
+{
+    (void)arg;
+    for (;;) {
+        struct timespec ts = { 0, 100 * 1000 * 1000 }; nanosleep(&ts, NULL);
+        Pending *ev = NULL; size_t nEv = 0, cap = 0;
+        Sink local[32]; size_t nLocal = 0;
+        pthread_mutex_lock(&lock);
+        uint32_t savedError = lastError;
+        for (size_t i = 0; i < nSinks && nLocal < 32; i++) if (sinks[i].used) local[nLocal++] = sinks[i];
+        for (size_t i = 0; i < nServices; i++) {
+            Service *sv = &services[i];
+            if (!sv->used || sv->online) continue;
+            sv->online = 1;
+            if (nEv == cap) ev = realloc(ev, (cap = cap * 2 + 8) * sizeof *ev);
+            Pending *p = &ev[nEv++]; memset(p, 0, sizeof *p); p->svc = sv->id;
+            p->mem[0] = 0x00100000; p->mem[1] = 0x00200000; p->mem[2] = 0x00300000;
+            p->value.vt = 0x2003; p->ev.typeEvent = 7; p->ev.dwValue = 1; p->ev.bStatus = 1;
+        }
+        for (size_t i = 0; i < nItems; i++) {
+            Item *it = &items[i]; Service *sv = it->used && it->active ? service(it->svc) : NULL;
+            if (!sv) continue;
+            Controller *c = controller_for(sv->ip);
+            VARIANT v; WCHAR text[381] = {0};
+            if (it->dest.typeMem == 5) {
+                uint32_t no = it->dest.dwNumber;
+                if (!resolve(c, &no, it->dest.bIndirect, it->dest.lOffset) || !get_string(c, no, text, 381, NULL)) continue;
+                memset(&v, 0, sizeof v); v.vt = 8;
+                if (it->sent && !memcmp(text, it->lastText, sizeof text)) continue;
+                memcpy(it->lastText, text, sizeof text);
+            } else {
+                if (!read_dest(c, &it->dest, &v)) { memset(&v, 0, sizeof v); v.vt = 10; v.u.l = (int32_t)lastError; }
+                if (it->sent && !memcmp(&v, &it->last, sizeof v)) continue;
+                it->last = v;
+            }
+            it->sent = 1;
+            if (nEv == cap) ev = realloc(ev, (cap = cap * 2 + 8) * sizeof *ev);
+            Pending *p = &ev[nEv++]; memset(p, 0, sizeof *p); p->svc = it->svc;
+            p->value = v; memcpy(p->text, text, sizeof text);
+            p->ev.typeEvent = 0; p->ev.nItemId = it->client; p->ev.bStatus = v.vt != 10;
+        }
+        lastError = savedError;
+        pthread_mutex_unlock(&lock);
+        for (size_t e = 0; e < nEv; e++) {
+            Pending *p = &ev[e];
+            if (p->value.vt == 0x2003) p->value.u.p = p->mem;
+            if (p->value.vt == 8) p->value.u.p = bstr(p->text);
+            p->ev.dwStructSize = sizeof p->ev; p->ev.lpvValue = &p->value;
+            for (size_t k = 0; k < nLocal; k++) { p->ev.lpParam = local[k].param; local[k].cb(p->svc, &p->ev, local[k].param); }
+            if (p->value.vt == 8) free((uint8_t *)p->value.u.p - 4);
+        }
+        free(ev);
+    }
+    return NULL;
+}
+static void start_worker(void)
+{
+    if (worker) return;
+    pthread_t t; worker = pthread_create(&t, NULL, service_worker, NULL) == 0;
+    if (worker) pthread_detach(t);
+}
 
 API int Jet32GetFreeServiceId(int32_t *id) { pthread_mutex_lock(&lock); *id = nextServiceId++; RETURN(ok()); }
 API int Jet32AddServiceW(int32_t svc, int32_t type, INTERFACEPARAMW *param, uint32_t interval)
 {
-    (void)svc; (void)type; (void)interval;
+    (void)type; (void)interval;
     if (!param || (param->ulIPAddress & 0xFF) != 127) return fail(ERR_IP_CONTROLLER_OFFLINE);
-    return ok();
+    pthread_mutex_lock(&lock);
+    if (service(svc)) RETURN(fail(ERR_IP_INVALID_PARAMETER));
+    services = grow(services, &nServices, sizeof *services);
+    Service *sv = &services[nServices - 1]; sv->used = 1; sv->id = svc; sv->ip = param->ulIPAddress;
+    start_worker();
+    RETURN(ok());
 }
-API int Jet32SetServiceLCID(int32_t svc, uint32_t lcid) { (void)svc; (void)lcid; return ok(); }
-API int Jet32AddGroupStrW(int32_t svc, const WCHAR *group, int32_t upd, int32_t active, int32_t *id)
+API int Jet32SetServiceLCID(int32_t svc, uint32_t lcid) { (void)lcid; pthread_mutex_lock(&lock); RETURN(service(svc) ? ok() : fail(ERR_IP_INVALID_PARAMETER)); }
+API int Jet32RemoveService(int32_t id)
 {
-    (void)svc; (void)group; (void)upd; (void)active; pthread_mutex_lock(&lock); *id = nextGroupId++; RETURN(ok());
+    pthread_mutex_lock(&lock);
+    Service *sv = service(id); if (!sv) RETURN(fail(ERR_IP_INVALID_PARAMETER));
+    sv->used = 0;
+    for (size_t i = 0; i < nGroups; i++) if (groups[i].svc == id) groups[i].used = 0;
+    for (size_t i = 0; i < nItems; i++) if (items[i].svc == id) items[i].used = 0;
+    RETURN(ok());
 }
-API int Jet32AddItemStrW(int32_t svc, const WCHAR *group, const WCHAR *item, int32_t client, CTRLDEST *dest, int32_t active, int32_t *id)
+static int wsame(const WCHAR *a, const WCHAR *b) { size_t n = wlen(a); return n == wlen(b) && (!n || !memcmp(a, b, n * 2)); }
+static Group *group_named(int32_t svc, const WCHAR *name)
 {
-    (void)svc; (void)group; (void)item; (void)client; (void)dest; (void)active; pthread_mutex_lock(&lock); *id = nextItemId++; RETURN(ok());
+    for (size_t i = 0; i < nGroups; i++) if (groups[i].used && groups[i].svc == svc && wsame(groups[i].name, name)) return &groups[i];
+    return NULL;
 }
-API int Jet32ItemChangeSTXVariableAddressStrW(int32_t svc, const WCHAR *item, uint32_t addr) { (void)svc; (void)item; (void)addr; return ok(); }
-API int Jet32RemoveItem(int32_t id) { (void)id; return ok(); }
-API int Jet32RemoveItemStrW(int32_t svc, const WCHAR *item, int32_t *id) { (void)svc; (void)item; (void)id; return ok(); }
-API int Jet32RemoveGroup(int32_t id) { (void)id; return ok(); }
-API int Jet32RemoveService(int32_t id) { (void)id; return ok(); }
-API int Jet32SetEvent(void *cb, void *param, uint32_t *cookie) { (void)cb; (void)param; pthread_mutex_lock(&lock); *cookie = nextCookie++; RETURN(ok()); }
-API int Jet32KillEvent(uint32_t cookie) { (void)cookie; return ok(); }
+API int Jet32AddGroupStrW(int32_t svc, const WCHAR *name, int32_t upd, int32_t active, int32_t *id)
+{
+    (void)upd; pthread_mutex_lock(&lock);
+    if (!service(svc)) RETURN(fail(ERR_IP_INVALID_PARAMETER));
+    Group *g = group_named(svc, name);
+    if (!g) { groups = grow(groups, &nGroups, sizeof *groups); g = &groups[nGroups - 1]; g->used = 1; g->id = nextGroupId++; g->svc = svc; wcopy(g->name, 64, name); }
+    g->active = active != 0; *id = g->id;
+    RETURN(ok());
+}
+API int Jet32RemoveGroup(int32_t id)
+{
+    pthread_mutex_lock(&lock);
+    for (size_t i = 0; i < nGroups; i++)
+        if (groups[i].used && groups[i].id == id) {
+            groups[i].used = 0;
+            for (size_t k = 0; k < nItems; k++) if (items[k].group == id) items[k].used = 0;
+            RETURN(ok());
+        }
+    RETURN(fail(ERR_IP_INVALID_PARAMETER));
+}
+/* the last argument receives the id of the item's group */
+API int Jet32AddItemStrW(int32_t svc, const WCHAR *group, const WCHAR *name, int32_t client, CTRLDEST *dest, int32_t active, int32_t *lpnGroupId)
+{
+    pthread_mutex_lock(&lock);
+    Group *g = service(svc) ? group_named(svc, group) : NULL;
+    if (!g || !dest) RETURN(fail(ERR_IP_INVALID_PARAMETER));
+    items = grow(items, &nItems, sizeof *items);
+    Item *it = &items[nItems - 1]; it->used = 1; it->id = nextItemId++; it->svc = svc; it->group = g->id;
+    it->client = client; it->active = active != 0; it->dest = *dest; it->dest.lpszSTXMemDescr = NULL; it->dest.lpOffsetDependency = NULL; it->dest.lpDimensions = NULL;
+    wcopy(it->name, 260, name);
+    *lpnGroupId = g->id;
+    RETURN(ok());
+}
+static Item *item_named(int32_t svc, const WCHAR *name)
+{
+    for (size_t i = 0; i < nItems; i++) if (items[i].used && items[i].svc == svc && wsame(items[i].name, name)) return &items[i];
+    return NULL;
+}
+API int Jet32ItemChangeSTXVariableAddressStrW(int32_t svc, const WCHAR *name, uint32_t addr)
+{
+    pthread_mutex_lock(&lock);
+    Item *it = item_named(svc, name); if (!it) RETURN(fail(ERR_IP_INVALID_PARAMETER));
+    it->dest.dwNumber = addr; it->sent = 0;
+    RETURN(ok());
+}
+/* items are known by the client handle given to Jet32AddItemStrW */
+API int Jet32RemoveItem(int32_t id)
+{
+    pthread_mutex_lock(&lock);
+    for (size_t i = 0; i < nItems; i++) if (items[i].used && items[i].client == id) { items[i].used = 0; RETURN(ok()); }
+    RETURN(fail(ERR_IP_INVALID_PARAMETER));
+}
+API int Jet32RemoveItemStrW(int32_t svc, const WCHAR *name, int32_t *id)
+{
+    pthread_mutex_lock(&lock);
+    Item *it = item_named(svc, name); if (!it) RETURN(fail(ERR_IP_INVALID_PARAMETER));
+    it->used = 0; *id = it->client;
+    RETURN(ok());
+}
+API int Jet32SetEvent(EventCallback cb, void *param, uint32_t *cookie)
+{
+    if (!cb) return fail(ERR_ILLEGAL_POINTER);
+    pthread_mutex_lock(&lock);
+    sinks = grow(sinks, &nSinks, sizeof *sinks);
+    Sink *k = &sinks[nSinks - 1]; k->used = 1; k->cookie = nextCookie++; k->cb = cb; k->param = param;
+    *cookie = k->cookie; start_worker();
+    RETURN(ok());
+}
+API int Jet32KillEvent(uint32_t cookie)
+{
+    pthread_mutex_lock(&lock);
+    for (size_t i = 0; i < nSinks; i++) if (sinks[i].used && sinks[i].cookie == cookie) { sinks[i].used = 0; RETURN(ok()); }
+    RETURN(fail(ERR_IP_INVALID_PARAMETER));
+}
 
 API int Jet32GetLongArrayFromVariant(VARIANT *v, int32_t *values, int32_t nSize)
 {
-    if (!v || nSize < 1) return fail(ERR_ILLEGAL_POINTER);
-    if (v->vt != 3) return fail(ERR_NOT_SUPPORTED);
-    values[0] = v->u.l; return ok();
+    if (!v || !values || nSize < 1) return fail(ERR_ILLEGAL_POINTER);
+    if (v->vt == 3) { values[0] = v->u.l; return ok(); }
+    if (v->vt != 0x2003) return fail(ERR_NOT_SUPPORTED);
+    for (int32_t i = 0; i < nSize && i < 3; i++) values[i] = ((const int32_t *)v->u.p)[i];
+    return ok();
 }
 API int Jet32GetStringFromVariantEx2W(int32_t svc, VARIANT *v, WCHAR *text, int32_t nMaxLen)
 {
@@ -1025,10 +1191,16 @@ API int Jet32GetStringFromVariantEx2W(int32_t svc, VARIANT *v, WCHAR *text, int3
     if (!v || nMaxLen < 1) return fail(ERR_ILLEGAL_POINTER);
     switch (v->vt) {
     case 8: wcopy(text, (size_t)nMaxLen, (const WCHAR *)v->u.p); return ok();
+    case 2: snprintf(s, sizeof s, "%d", v->u.b); break;
     case 3: snprintf(s, sizeof s, "%d", v->u.l); break;
     case 4: snprintf(s, sizeof s, "%g", v->u.f); break;
     case 5: snprintf(s, sizeof s, "%g", v->u.d); break;
-    case 11: snprintf(s, sizeof s, "%s", v->u.b ? "TRUE" : "FALSE"); break;
+    case 11: snprintf(s, sizeof s, "%d", v->u.b ? 1 : 0); break;
+    case 16: snprintf(s, sizeof s, "%d", (int8_t)v->u.l); break;
+    case 17: snprintf(s, sizeof s, "%u", (uint8_t)v->u.l); break;
+    case 18: snprintf(s, sizeof s, "%u", (uint16_t)v->u.l); break;
+    case 19: snprintf(s, sizeof s, "%u", (uint32_t)v->u.l); break;
+    case 20: snprintf(s, sizeof s, "%lld", (long long)v->u.q); break;
     default: return fail(ERR_NOT_SUPPORTED);
     }
     wfromutf8(text, (size_t)nMaxLen, s);

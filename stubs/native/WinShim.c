@@ -1,9 +1,10 @@
 /*
- * Stand-in for the Windows system DLLs (user32, kernel32, shell32, gdi32) that the jobs call
+ * Stand-in for the Windows system DLLs (user32, kernel32, shell32, gdi32, hhctrl) that the jobs call
  * through P/Invoke when they run under Mono: a plain shim with each call's neutral result.
- * Only the entry points the code imports are here (006 TreeViewWithPaint, 010 Win32 and
- * AvalonEditView, 019 pages, 009/019 ExitProcess, 016 JetVMClient, 021 VirtualFileDataObject and
- * SecureGracePeriodStorage). Mono maps msvcrt and the kernel32 memory calls itself.
+ * Only the entry points the code calls are here (006 TreeViewWithPaint, 010 AvalonEditView,
+ * 019 pages, 009/019 ExitProcess, 021 VirtualFileDataObject, SecureGracePeriodStorage and HH1Interop).
+ * Mono maps msvcrt and the kernel32 memory calls itself; the kernel32 loader calls of the
+ * STX VM client (SetDllDirectory, LoadLibraryEx, GetProcAddress) belong to stubs/StxVMNative.
  * Windows handles do not exist here: window and DC calls report "nothing to do".
  */
 #define _GNU_SOURCE
@@ -11,8 +12,6 @@
 #include <stdlib.h>
 #include <string.h>
 #include <stdio.h>
-#include <strings.h>
-#include <dlfcn.h>
 #include <unistd.h>
 #include <sys/syscall.h>
 
@@ -20,7 +19,6 @@
 
 typedef uint16_t WCHAR;
 typedef struct { int32_t left, top, right, bottom; } RECT;
-typedef struct { void *hdc; int32_t fErase; RECT rcPaint; int32_t fRestore, fIncUpdate; uint8_t rgbReserved[32]; } PAINTSTRUCT;
 
 /* ---- user32 ---- */
 API intptr_t SendMessage(void *hWnd, uint32_t msg, intptr_t wParam, intptr_t lParam)
@@ -32,15 +30,8 @@ API int32_t GetUpdateRect(void *hWnd, RECT *rect, int32_t bErase)
     (void)hWnd; (void)bErase; if (rect) memset(rect, 0, sizeof *rect); return 0;   /* no update region */
 }
 API int32_t ValidateRect(void *hWnd, RECT *rect) { (void)hWnd; (void)rect; return 1; }
-API int32_t GetWindowRect(void *hWnd, RECT *rect) { (void)hWnd; if (rect) memset(rect, 0, sizeof *rect); return 0; }
-API void *BeginPaint(void *hWnd, PAINTSTRUCT *ps) { (void)hWnd; if (ps) memset(ps, 0, sizeof *ps); return NULL; }
-API int32_t EndPaint(void *hWnd, PAINTSTRUCT *ps) { (void)hWnd; (void)ps; return 1; }
 API void *GetDC(void *hWnd) { (void)hWnd; return NULL; }
 API int32_t ReleaseDC(void *hWnd, void *hdc) { (void)hWnd; (void)hdc; return 0; }
-API void mouse_event(int32_t dwFlags, int32_t dx, int32_t dy, int32_t cButtons, int32_t dwExtraInfo)
-{
-    (void)dwFlags; (void)dx; (void)dy; (void)cButtons; (void)dwExtraInfo;
-}
 API int32_t GetGuiResources(void *hProcess, uint32_t uiFlags) { (void)hProcess; (void)uiFlags; return 0; }
 
 /* ---- gdi32 ---- */
@@ -51,6 +42,12 @@ API void *ILCreateFromPathW(const WCHAR *path) { (void)path; return NULL; }
 API int32_t SHOpenFolderAndSelectItems(void *pidlFolder, uint32_t cidl, void **apidl, int32_t dwFlags)
 {
     (void)pidlFolder; (void)cidl; (void)apidl; (void)dwFlags; return 0;
+}
+
+/* ---- hhctrl: no HTML help viewer here, no pop-up window is made ---- */
+API void *HtmlHelpW(void *hwndCaller, const WCHAR *file, uint32_t command, void *data)
+{
+    (void)hwndCaller; (void)file; (void)command; (void)data; return NULL;
 }
 
 /* ---- kernel32 ---- */
@@ -72,22 +69,3 @@ API void *GlobalAlloc(int32_t uFlags, int32_t dwBytes)
     return (uFlags & 0x40) ? calloc(1, n) : malloc(n);
 }
 API void *GlobalFree(void *h) { free(h); return NULL; }
-
-API int32_t SetDllDirectory(const char *path) { (void)path; return 1; }
-
-/* loads "X.dll" as the shared object beside it ("libX.so") when the .dll itself is not loadable */
-API void *LoadLibraryEx(const WCHAR *file, void *hFile, uint32_t dwFlags)
-{
-    (void)hFile; (void)dwFlags;
-    char path[1024]; size_t n = 0;
-    for (; file && file[n] && n < sizeof path - 1; n++) path[n] = file[n] < 0x80 ? (char)(file[n] == '\\' ? '/' : file[n]) : '_';
-    path[n] = 0;
-    void *h = dlopen(path, RTLD_NOW);
-    if (h) return h;
-    char so[1100], *slash = strrchr(path, '/'), *base = slash ? slash + 1 : path, *dot = strrchr(base, '.');
-    if (dot && !strcasecmp(dot, ".dll")) *dot = 0;
-    if (slash) { *slash = 0; snprintf(so, sizeof so, "%s/lib%s.so", path, base); }
-    else snprintf(so, sizeof so, "lib%s.so", base);
-    return dlopen(so, RTLD_NOW);
-}
-API void *GetProcAddress(void *module, const char *name) { return module && name ? dlsym(module, name) : NULL; }

@@ -14,7 +14,6 @@ using Solnolia.Common.Services.Interfaces;
 using System.Threading;
 using System.Diagnostics;
 using System.Linq;
-using Solnolia.Common.SpecialOptions;
 
 
 namespace RASClient.Impl.EthercatRasClient

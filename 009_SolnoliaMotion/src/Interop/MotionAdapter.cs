@@ -40,7 +40,7 @@ namespace Solnolia.Motion.Interop
                 {
                     // Only "DEU" selects German; any other language code falls back to English.
                     CultureInfo culture = winLanguage.Equals("DEU") ? new CultureInfo("de") : new CultureInfo("en");
-                    ConsistencyCheck.ConsistencyCheckReport report = ConsistencyCheck.Check(projectName, hardwareConfig);
+                    ConsistencyCheck.ConsistencyCheckReport report = ConsistencyCheck.Check(projectName, new DataTypesHardwareConfiguration(hardwareConfig));
                     // An empty string means the check ran and found no issues; it is not a
                     // failure.
                     reportXmlString = report.HasIssues ? report.ToXmlDocument(culture).OuterXml : "";

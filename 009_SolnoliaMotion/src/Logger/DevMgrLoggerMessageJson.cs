@@ -37,7 +37,7 @@ namespace Solnolia.Motion.Logger
       MillisSinceBoot = GetMillisSinceBoot(obj);
       Module = GetStringValue<String>(obj, "$", "Module", "<unknown>");
       // Missing fields fall back to defaults instead of failing, so only malformed JSON throws.
-      Level = GetEnumValue<LogLevel>(obj, "$", "Level", LogLevel.Off);
+      Level = GetEnumValue<LogLevel>(obj, "$", "Level", LogLevel.NULL);
       EventType = GetEnumValue<EventType>(obj, "$", "EventType", EventType.Event);
 
       MainMessageID = GetEnumValue<DevMgrLoggerMessageID>(obj, "$", "MainMsgNo", DevMgrLoggerMessageID.Undefined);

@@ -59,7 +59,7 @@ namespace Solnolia.Motion.Logger
 
 			MillisSinceBoot = GetMillisSinceBoot(jObj);
 			Module = GetStringValue(jObj, "$", "Module", "<unknown>");
-			Level = GetEnumValue(jObj, "$", "Level", LogLevel.Trace);
+			Level = GetEnumValue(jObj, "$", "Level", LogLevel.Verbose);
 			var es = GetEnumValue(jObj, "$.EventSource", "ClassID", EventSource.Setup);
 			var esObj = GetValue(jObj, "$.EventSource", "ObjectID", -1);
 			Source = new McxObjectUID(es, esObj);

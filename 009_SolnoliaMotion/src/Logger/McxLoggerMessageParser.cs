@@ -225,7 +225,7 @@ namespace Solnolia.Motion.Logger
 			UserCommandData ucd = null;
 			if (jsonMsg.DetailMessageID == McxLoggerMessageID.ExecutingCommandWithParams)
 			{
-				string p0Key = jsonMsg.MessageParams.FirstOrDefault().key;
+				string p0Key = jsonMsg.MessageParams.FirstOrDefault().type;
 				// Setup is kept when the first parameter is not an axis, techno or geo ID.
 				MCObjectClass objClass = MCObjectClass.Setup;
 				if (object.Equals("AxisID", p0Key))
@@ -282,7 +282,7 @@ namespace Solnolia.Motion.Logger
 				McxMemberStatus member = jsonMsg.MemberStatus;
 				string ownerName = getName(member.Owner);
 				string memberRole = McxLoggerMessageParser.GetMemberRole((int)member.MemberRole);
-				string memberStatus = string.Format(Resources.Logger_Member_Status, memberRole, ownerName);
+				string memberStatus = string.Format(Properties.Resources.Logger_Member_Status, memberRole, ownerName);
 				sender += " (" + memberStatus + ")";
 			}
 

@@ -94,7 +94,7 @@ namespace Solnolia.Motion.Logger
 
         MillisSinceBoot = GetMillisSinceBoot(obj);
         Module = GetStringValue<String>(obj, "$", "Module", "<unknown>");
-        Level = GetEnumValue<LogLevel>(obj, "$", "Level", LogLevel.Off);
+        Level = GetEnumValue<LogLevel>(obj, "$", "Level", LogLevel.NULL);
         // The default applies only when the field is missing, not when it is empty.
         EventSource = GetStringValue<String>(obj, "$", "EventSource", "System");
         MainMessage = GetStringValue<String>(obj, "$", "MainMsg", null);

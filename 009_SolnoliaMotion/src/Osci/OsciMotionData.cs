@@ -316,7 +316,7 @@ namespace Solnolia.Motion.Osci
 
 		public static IEnumerable<MotionModule> GetModules(IHardwareConfiguration hwConfig)
 		{
-			bool gnnRegisterSupported = hwConfig.Controller.ControllerType.IsSupported(ControllerFeature.Gnn);
+			bool gnnRegisterSupported = hwConfig.Controller.ControllerType.IsSupported(ControllerFeature.GnnRegister);
 			// Without node number support, Ethernet axes and OEM axes are left out because they
 			// cannot be addressed; with support every axis is kept.
 			Func<IAxis, bool> lambdaGnnRegAndOemFilter = ax => (gnnRegisterSupported || !ax.IsEthernetAxis && !hwConfig.IsOemAxis(ax.Name));

@@ -95,6 +95,20 @@ namespace Solnolia.Controls.EditorToolbar
             #endregion
         }
 
+        /// <summary>Hooks the status and check items that are added so they get their item template when loaded.</summary>
+        private void ItemsOnCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+        {
+            if (e.NewItems == null)
+                return;
+            foreach (var item in e.NewItems)
+            {
+                if (item is BarStatusItem statusItem)
+                    statusItem.Loaded += BarStatusItemOnLoaded;
+                else if (item is BarCheckItem checkItem)
+                    checkItem.Loaded += BarCheckItemOnLoaded;
+            }
+        }
+
         #endregion Event Handles
 
         #region Properties

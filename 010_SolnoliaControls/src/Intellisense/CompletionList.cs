@@ -9,16 +9,13 @@ using System.Windows.Media.Imaging;
 using System.Xml;
 using Solnolia.Common;
 using Solnolia.Common.DataTypes.Serialization;
-using Solnolia.Common.DeviceModule;
 using Solnolia.Common.Languages;
-using Solnolia.Common.Project;
 using Solnolia.Common.Services;
-using Solnolia.Common.Services.Abstract;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Common.VelneNex;
 using Solnolia.Common.Symbols;
+using Symbols = Solnolia.Common.VelneNex.Symbols;
 using Solnolia.Common.Workspace;
-using Solnolia.Controls.Interfaces;
 using Solnolia.Controls.Properties;
 
 namespace Solnolia.Controls.Intellisense

@@ -12,6 +12,7 @@ using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Common.VelneNex;
 using Solnolia.Common.Symbols;
+using Symbols = Solnolia.Common.VelneNex.Symbols;
 using Solnolia.Common.Workspace;
 using Solnolia.Controls.Intellisense.Model;
 

@@ -19,7 +19,7 @@ public partial class LicenseManager : WpfUserControl
 		KeyDown += OnKeyDown;
 	}
 
-	protected override string WindowTitle => Resources.LicenseManager;
+	protected override string WindowTitle => Properties.Resources.LicenseManager;
 
 	[SuppressMessage("CodeQuality", "IDE0079:Remove unnecessary suppression", Justification = "False positive. This event is used in WPF handler binding.")]
 	[SuppressMessage("CodeQuality", "IDE0051:Remove unused private members", Justification = "False positive. This event is used in WPF handler binding.")]

@@ -1,6 +1,5 @@
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32.LicenseManager;
-using Solnolia.Common.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1861,7 +1861,7 @@ namespace Solnolia.Controls.ProjectWizard
           foreach (var item in templ)
           {
             // Libraries without a recommended version for this controller are left out.
-            var ld = manager.GetRecommendedVersion(_strInstalledLibsPath, item.Name, pcomId, bForDialog: false);
+            var ld = manager.GetRecommendedVersion(_strInstalledLibsPath, item.Name, pcomId, false);
             if (ld != null)
               libItems.Add(new CheckedListLibraryItem(ld, item.Required));
           }

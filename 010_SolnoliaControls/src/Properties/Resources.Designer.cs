@@ -1541,5 +1541,215 @@ namespace Solnolia.Controls.Properties {
                 return ((System.Drawing.Icon)(obj));
             }
         }
+        public static string ButtonAbort {
+            get {
+                return ResourceManager.GetString("ButtonAbort", resourceCulture);
+            }
+        }
+
+        public static string ButtonClose {
+            get {
+                return ResourceManager.GetString("ButtonClose", resourceCulture);
+            }
+        }
+
+        public static string ButtonIgnore {
+            get {
+                return ResourceManager.GetString("ButtonIgnore", resourceCulture);
+            }
+        }
+
+        public static string ButtonNo {
+            get {
+                return ResourceManager.GetString("ButtonNo", resourceCulture);
+            }
+        }
+
+        public static string ButtonOK {
+            get {
+                return ResourceManager.GetString("ButtonOK", resourceCulture);
+            }
+        }
+
+        public static string ButtonRetry {
+            get {
+                return ResourceManager.GetString("ButtonRetry", resourceCulture);
+            }
+        }
+
+        public static string ButtonYes {
+            get {
+                return ResourceManager.GetString("ButtonYes", resourceCulture);
+            }
+        }
+
+        public static string CaptionInformation {
+            get {
+                return ResourceManager.GetString("CaptionInformation", resourceCulture);
+            }
+        }
+
+        public static System.Drawing.Bitmap offline {
+            get {
+                object obj = ResourceManager.GetObject("offline", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static System.Drawing.Bitmap online {
+            get {
+                object obj = ResourceManager.GetObject("online", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        public static string AnalyzeOrConvert {
+            get {
+                return ResourceManager.GetString("AnalyzeOrConvert", resourceCulture);
+            }
+        }
+
+        public static string CancelLabel {
+            get {
+                return ResourceManager.GetString("CancelLabel", resourceCulture);
+            }
+        }
+
+        public static string ExternalfileProcessingFlags {
+            get {
+                return ResourceManager.GetString("ExternalfileProcessingFlags", resourceCulture);
+            }
+        }
+
+        public static string FilterButtonTT_Clear {
+            get {
+                return ResourceManager.GetString("FilterButtonTT_Clear", resourceCulture);
+            }
+        }
+
+        public static string FilterButton_Clear {
+            get {
+                return ResourceManager.GetString("FilterButton_Clear", resourceCulture);
+            }
+        }
+
+        public static string FilterButton_Error {
+            get {
+                return ResourceManager.GetString("FilterButton_Error", resourceCulture);
+            }
+        }
+
+        public static string FilterButton_Info {
+            get {
+                return ResourceManager.GetString("FilterButton_Info", resourceCulture);
+            }
+        }
+
+        public static string FilterButton_Settings {
+            get {
+                return ResourceManager.GetString("FilterButton_Settings", resourceCulture);
+            }
+        }
+
+        public static string FilterButton_Sources {
+            get {
+                return ResourceManager.GetString("FilterButton_Sources", resourceCulture);
+            }
+        }
+
+        public static string FilterButton_Warning {
+            get {
+                return ResourceManager.GetString("FilterButton_Warning", resourceCulture);
+            }
+        }
+
+        public static string GridColumn_Message {
+            get {
+                return ResourceManager.GetString("GridColumn_Message", resourceCulture);
+            }
+        }
+
+        public static string GridColumn_Source {
+            get {
+                return ResourceManager.GetString("GridColumn_Source", resourceCulture);
+            }
+        }
+
+        public static string GridColumn_Timestamp {
+            get {
+                return ResourceManager.GetString("GridColumn_Timestamp", resourceCulture);
+            }
+        }
+
+        public static string IncludeAll {
+            get {
+                return ResourceManager.GetString("IncludeAll", resourceCulture);
+            }
+        }
+
+        public static string IncludeByMask {
+            get {
+                return ResourceManager.GetString("IncludeByMask", resourceCulture);
+            }
+        }
+
+        public static string IncludeNone {
+            get {
+                return ResourceManager.GetString("IncludeNone", resourceCulture);
+            }
+        }
+
+        public static string MacroSymbols {
+            get {
+                return ResourceManager.GetString("MacroSymbols", resourceCulture);
+            }
+        }
+
+        public static string MaximumPrimaryStorageSize {
+            get {
+                return ResourceManager.GetString("MaximumPrimaryStorageSize", resourceCulture);
+            }
+        }
+
+        public static string MaximumSecondaryStorageSize {
+            get {
+                return ResourceManager.GetString("MaximumSecondaryStorageSize", resourceCulture);
+            }
+        }
+
+        public static string MessageBoxTitle_CopyAll {
+            get {
+                return ResourceManager.GetString("MessageBoxTitle_CopyAll", resourceCulture);
+            }
+        }
+
+        public static string OkayLabel {
+            get {
+                return ResourceManager.GetString("OkayLabel", resourceCulture);
+            }
+        }
+
+        public static string ProjectName {
+            get {
+                return ResourceManager.GetString("ProjectName", resourceCulture);
+            }
+        }
+
+        public static string Search {
+            get {
+                return ResourceManager.GetString("Search", resourceCulture);
+            }
+        }
+
+        public static string SolnoliaProjectPath {
+            get {
+                return ResourceManager.GetString("SolnoliaProjectPath", resourceCulture);
+            }
+        }
+
+        public static string StartUpModuleName {
+            get {
+                return ResourceManager.GetString("StartUpModuleName", resourceCulture);
+            }
+        }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
-using Solnolia.Common.Jet32;
 using Solnolia.Common.Setup;
 
 namespace Solnolia.Controls.Setup
@@ -30,7 +29,22 @@ namespace Solnolia.Controls.Setup
 
         protected bool CanEdit => !IsWriteProtected && (_jetItem == null || _jetItem.CanEdit);
 
-        protected JetConnectionState ConnectionState => _jetItem?.ConnectionState ?? JetConnectionState.Disconnected;
+        /// <summary>An open connection shows as connected, a broken one as disconnected, a closed one as offline.</summary>
+        protected Jet32.JetConnectionState ConnectionState
+        {
+            get
+            {
+                switch (_jetItem?.ConnectionState)
+                {
+                    case Common.Jet32.JetConnectionState.Open:
+                        return Jet32.JetConnectionState.Connected;
+                    case Common.Jet32.JetConnectionState.Closed:
+                        return Jet32.JetConnectionState.Offline;
+                    default:
+                        return Jet32.JetConnectionState.Disconnected;
+                }
+            }
+        }
 
         protected string ItemName => _jetItem?.Name;
 

@@ -1,7 +1,6 @@
 using Solnolia.Common;
 using Solnolia.Common.DataTypes;
 using Solnolia.Common.DataTypes.Serialization;
-using Solnolia.Common.Logger;
 using Solnolia.Common.Setup;
 using System;
 using System.Collections.Generic;
@@ -12,6 +11,8 @@ using System.Windows.Forms;
 using System.Xml;
 using Solnolia.Common.Workspace;
 using Solnolia.Common.Hardware;
+using IJetModule = Solnolia.Common.Hardware.IJetModule;
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 using System.Timers;
 using System.Drawing;
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Solnolia.Controls.Properties;
+using SetupColors = Solnolia.Controls.Colors.JetColors;
 
 namespace Solnolia.Controls.Setup
 {

@@ -20,7 +20,7 @@ namespace Solnolia.Controls.SoftwareLicensing
             InitializeComponent();
         }
 
-        protected override string WindowTitle => Resources.Licensing;
+        protected override string WindowTitle => Properties.Resources.Licensing;
 
         public override bool CanCloseForm => true;
 

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Runtime.CompilerServices;
 
 
 namespace Solnolia.Controls.WPF
@@ -48,7 +49,7 @@ namespace Solnolia.Controls.WPF
         /// <param name="property"></param>
         /// <returns></returns>
 
-        public T SetValueNotified<T>(ref T oldValue, ref T newValue, string property)
+        public T SetValueNotified<T>(ref T oldValue, in T newValue, [CallerMemberName] string property = null)
         {
             // An equal value returns early with no notification, so re-setting the same value
             // never raises PropertyChanged.

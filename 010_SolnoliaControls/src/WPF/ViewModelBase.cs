@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Runtime.CompilerServices;
 
 using Solnolia.Controls;
 using Solnolia.Controls.Properties;
@@ -36,12 +37,12 @@ namespace Solnolia.Controls.WPF
         #endregion public Properties
 
         #region public Methods
-        public void NotifyPropertyChanged(string propertyName)
+        public void NotifyPropertyChanged([CallerMemberName] string propertyName = null)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
-        public bool Set<T>(ref T oldValue, T newValue, string property)
+        public bool Set<T>(ref T oldValue, T newValue, [CallerMemberName] string property = null)
         {
             if (!Equals(oldValue, newValue))
             {
@@ -83,7 +84,7 @@ namespace Solnolia.Controls.WPF
             Set(ref oldValue, newValue, property);
         }
 
-        public void SetPath(ref string oldValue, string newValue, string property)
+        public void SetPath(ref string oldValue, string newValue, [CallerMemberName] string property = null)
         {
             // Rejects null, empty, strings with invalid path characters and anything over 248
             // characters, e.g. a 249-character path.
@@ -107,7 +108,7 @@ namespace Solnolia.Controls.WPF
 
             Set(ref oldValue, newValue, property);
         }
-        public void SetFileName(ref string oldValue, string newValue, string property)
+        public void SetFileName(ref string oldValue, string newValue, [CallerMemberName] string property = null)
         {
             // Also rejects names with no base name, e.g. ".txt" or "C:\dir\", where
             // GetFileNameWithoutExtension returns empty.
@@ -132,7 +133,7 @@ namespace Solnolia.Controls.WPF
             Set(ref oldValue, newValue, property);
         }
 
-        public void SetIpAddress(ref string oldValue, string newValue, string property)
+        public void SetIpAddress(ref string oldValue, string newValue, [CallerMemberName] string property = null)
         {
             // Only checks for four non-empty dot-separated parts; "a.b.c.d" passes and "1.2.3" or
             // "1..2.3" fail.

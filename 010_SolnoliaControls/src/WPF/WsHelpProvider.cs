@@ -46,7 +46,7 @@ namespace Solnolia.Controls.WPF
       {
          int helpId = GetHelpId(sender as FrameworkElement);
 
-         HelpProvider hp = new HelpProvider(FindForm(sender as FrameworkElement));
+         Controls.HelpProvider hp = new Controls.HelpProvider(FindForm(sender as FrameworkElement));
 
          hp.ShowHelp(helpId);
       }

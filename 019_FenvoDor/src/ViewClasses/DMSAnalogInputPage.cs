@@ -13,6 +13,8 @@ using Solnolia.Common.Workspace;
 using Solnolia.Controls;
 using Solnolia.Controls.Setup;
 using FenvoDor.Interfaces;
+using JetConnectionParam = Solnolia.Common.Jet32.JetConnectionParam;
+using ProjectContext = Solnolia.Common.Workspace.ProjectContext;
 
 namespace FenvoDor.ViewClasses
 {

@@ -1170,14 +1170,14 @@ namespace FenvoDor.ViewClasses
             this.tbJx3ComXxxSubStart = new MyNumericTextBox();
             this.label17 = new System.Windows.Forms.Label();
             this.roundRectangle6 = new Solnolia.Controls.Setup.RoundRectangle();
-            this.lblComXxx = new JetControls.Extender.MyLabel();
+            this.lblComXxx = new MyLabel();
             this.panelEthernetIPAdapter = new System.Windows.Forms.Panel();
             this.rectComXxx = new Solnolia.Controls.Setup.RoundRectangle();
-            this.labelBusNode = new JetControls.Extender.MyLabel();
+            this.labelBusNode = new MyLabel();
             this.panelBusNode = new System.Windows.Forms.Panel();
             this.roundRectangle5 = new Solnolia.Controls.Setup.RoundRectangle();
             this.panelJX3ComEipa = new System.Windows.Forms.Panel();
-            this.lblDeviceName = new JetControls.Extender.MyLabel();
+            this.lblDeviceName = new MyLabel();
             this.roundRectangle8 = new Solnolia.Controls.Setup.RoundRectangle();
             this.panel2 = new System.Windows.Forms.Panel();
             this.gbComXxxPub = new System.Windows.Forms.GroupBox();
@@ -1190,7 +1190,7 @@ namespace FenvoDor.ViewClasses
             this.rectComXxxSub = new Solnolia.Controls.Setup.RoundRectangle();
             this.cbShowPublisherIDs = new System.Windows.Forms.CheckBox();
             this.panel7 = new System.Windows.Forms.Panel();
-            this.label14 = new JetControls.Extender.MyLabel();
+            this.label14 = new MyLabel();
             this.roundRectangle2 = new Solnolia.Controls.Setup.RoundRectangle();
             this.panel4 = new System.Windows.Forms.Panel();
             this.rectJetControl = new Solnolia.Controls.Setup.RoundRectangle();

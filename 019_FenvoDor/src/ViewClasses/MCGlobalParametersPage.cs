@@ -13,6 +13,7 @@ using Solnolia.Motion.Setup.Controls.MC;
 using Solnolia.Common;
 using System.Windows.Forms;
 using System.Diagnostics;
+using ProjectContext = Solnolia.Common.Workspace.ProjectContext;
 
 namespace FenvoDor.ViewClasses
 {

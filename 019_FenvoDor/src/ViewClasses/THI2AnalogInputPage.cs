@@ -11,6 +11,8 @@ using Solnolia.Controls.Setup;
 using FenvoDor.Interfaces;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Workspace;
+using JetConnectionParam = Solnolia.Common.Jet32.JetConnectionParam;
+using ProjectContext = Solnolia.Common.Workspace.ProjectContext;
 
 namespace FenvoDor.ViewClasses
 {

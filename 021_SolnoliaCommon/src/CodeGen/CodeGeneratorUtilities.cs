@@ -103,7 +103,7 @@ namespace Solnolia.Common.CodeGen
                 var aiDid = aaa == null ? -1 : aaa.DeviceID;
                 var aiDriveType = GetDriveType(axis);
                 var aiAxisType = axis.AxisType;
-                var aiStxClass = classMap.GetStxClass(isMc ? ClassMap.ObjectType.Axis : ClassMap.ObjectType.VirtualAxis, aiName);
+                var aiStxClass = classMap.GetStxClass(isMc ? ClassMap.ObjectType.MCAxis : ClassMap.ObjectType.Axis, aiName);
                 // A non-empty version has its first character dropped, e.g. "V1.2" becomes "1.2";
                 // an empty or null version becomes "0.0".
                 var aiAxisVersion = String.IsNullOrEmpty(axis.Version) ? "0.0" : axis.Version.Substring(1);

@@ -23,6 +23,7 @@ using File = System.IO.File;
 
 namespace Solnolia.Common.Hardware
 {
+    using JetConnectionParam = Solnolia.Common.Jet32.JetConnectionParam;
     public abstract class ConfigBuilder
     {
         /// <summary>

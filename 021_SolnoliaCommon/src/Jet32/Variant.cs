@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace Solnolia.Common.Jet32
 {
+    using VARENUM = System.Runtime.InteropServices.VarEnum;
 	/// <summary>
 	/// Conversion functions for register variants (GENERIC) in the Jet32 interface
 	/// </summary>

@@ -9,15 +9,16 @@ namespace Solnolia.Common.Symbols
     /// <summary>
     /// Symbol table loaded from a file, enumerable as Symbol items.
     /// </summary>
-    public class Symbols : ISymbols, IEnumerable<Symbol>
+    public class Symbols : SymbolsContainer, ISymbols, IEnumerable<Symbol>
     {
         private VelneNex.Symbols _symbols;       // Symbols中継クラス
         private SymbolFinder _symbolFinder;         // Symbol検索クラス
 
 
         public Symbols()
+            : base(new VelneNex.Symbols())
         {
-            _symbols = new VelneNex.Symbols();
+            _symbols = base.Symbols;
         }
 
         public int Read(string csyPath)

@@ -44,11 +44,37 @@ namespace Solnolia.Common.VelneNex
         {
             return _strIdent;
         }
+
+        public override string ToString()
+        {
+            return _strIdent;
+        }
         
         public void SetIdent(string strIdent)
         {
             _strIdent = strIdent;
             CalcKey(strIdent);
+        }
+
+        private System.Text.StringBuilder _sbAppend;
+
+        /// <summary>Clears the name (to "") before it is built with Append and EndAppend.</summary>
+        public void Empty()
+        {
+            _sbAppend = new System.Text.StringBuilder();
+            SetIdent(string.Empty);
+        }
+
+        public void Append(char ch)
+        {
+            (_sbAppend ??= new System.Text.StringBuilder()).Append(ch);
+        }
+
+        /// <summary>Takes the appended characters as the name.</summary>
+        public void EndAppend()
+        {
+            SetIdent(_sbAppend?.ToString() ?? string.Empty);
+            _sbAppend = null;
         }
 
         public static bool operator == (Ident strIdent1, Ident strIdent2)

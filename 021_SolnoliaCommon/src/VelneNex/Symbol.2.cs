@@ -77,7 +77,9 @@ namespace Solnolia.Common.VelneNex
         ocTCTRL,
         ocTAIL,
         ocPARSER,
-        ocMARK
+        ocMARK,
+        ocSTRING,
+        ocMETHOD
     }
 
     public enum AccessMode
@@ -104,6 +106,8 @@ namespace Solnolia.Common.VelneNex
         acDMDP,
         acDMPTRSP,
         acDMBIT,
-        acDMPTRSPINDEXED
+        acDMPTRSPINDEXED,
+        acMAPBIT,
+        acVOLATILE
     }
 }

@@ -18,7 +18,7 @@ namespace Solnolia.Common.VelneNex
 
                 while (pField == null && pType.IsDerived())
                 {
-                    pField = (pType = pType._pBaseType).FindField(strName);
+                    pField = (pType = pType.BaseType).FindField(strName);
                 }
 
                 if (pField != null)
@@ -44,7 +44,7 @@ namespace Solnolia.Common.VelneNex
                 Type pBase = this[nCount];
                 while (pBase.IsDerived())
                 {
-                    if ((pBase = pBase._pBaseType) == pType)
+                    if ((pBase = pBase.BaseType) == pType)
                         return (true);
                 }
             }

@@ -11,7 +11,7 @@ namespace Solnolia.Common.VelneNex
     /// </summary>
     public class Value
     {
-        public int IntValue { get; set; }
+        public long IntValue { get; set; }
         public uint UintValue { get; set; }
         public long Int64Value { get; set; }
         public double DoubleValue { get; set; }

@@ -1590,7 +1590,7 @@ namespace Solnolia.Common.VelneNex
 			{
 				token = strScope + "." + token;
 
-				if (!string.IsNullOrEmpty(strScope) && stxVariable._enAccess == AccessMode.acOBJECTIVE && stxVariable._pParent != null && stxVariable._pParent.Scope._enScope == ScopeType.stGLOBAL)
+				if (!string.IsNullOrEmpty(strScope) && stxVariable._enAccess == AccessMode.acOBJECTIVE && stxVariable._pParent != null && stxVariable._pParent.Scope._enScope == SymbolScope.scGLOBAL)
 				{
 					int index = strScope.IndexOf(".", StringComparison.Ordinal);
 					if (index > -1)
@@ -1616,7 +1616,7 @@ namespace Solnolia.Common.VelneNex
 					}
 				}
 
-				if (!string.IsNullOrEmpty(strScope) && stxVariable._enAccess == AccessMode.acRELATIVE && stxVariable._pParent != null && stxVariable._pParent.Scope._enScope == ScopeType.stGLOBAL)
+				if (!string.IsNullOrEmpty(strScope) && stxVariable._enAccess == AccessMode.acRELATIVE && stxVariable._pParent != null && stxVariable._pParent.Scope._enScope == SymbolScope.scGLOBAL)
 				{
 					int index = strScope.IndexOf(".", StringComparison.Ordinal);
 					if (index > -1 && string.Compare(strScope.Substring(index + 1), stxVariable._pParent.Name.GetIdent(), StringComparison.OrdinalIgnoreCase) == 0)

@@ -67,7 +67,7 @@ namespace Solnolia.Motion.Programming.Conversion
                 {
                     // When no installed package is found, the reported ID falls back to the last
                     // known Motion API version.
-                    var package = LibPackage.GetLatestVersion("Motion API", ControllerID._000_HarmonyOS, false);
+                    var package = LibPackage.GetLatestVersion("Motion API", (ControllerID)0x000 /* _000_HarmonyOS: JetCommon has no name for it */, false);
                     return (package == null)
                                 ? new LibraryID("Motion API", LatestMotionApiVersion).ToString()
                                 : package.Descriptor.ID.ToString();

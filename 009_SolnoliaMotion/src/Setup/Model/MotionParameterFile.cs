@@ -16,6 +16,9 @@ using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Data;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Properties;
+using DriveType = Solnolia.Common.Hardware.DriveType;
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
+using JetDataItemUtilities = Solnolia.Common.Setup.JetDataItemUtilities;
 
 namespace Solnolia.Motion.Setup.Model {
 
@@ -127,8 +130,8 @@ namespace Solnolia.Motion.Setup.Model {
     }
 
     private static ParameterFileInfo.MetaData GetMetaData(IJetModule module, string localPath) {
-      string axisLbl = Resources.Label_Axis;
-      string groupLbl = Resources.Label_AxisGroup;
+      string axisLbl = Properties.Resources.Label_Axis;
+      string groupLbl = Properties.Resources.Label_AxisGroup;
       string moduleKind = "?";
       string moduleName = "?";
       string diskFileModuleName = "?";

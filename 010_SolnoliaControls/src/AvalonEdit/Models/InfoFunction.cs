@@ -3,7 +3,6 @@ using ICSharpCode.AvalonEdit.Document;
 using Solnolia.Common.Options;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
-using Solnolia.Common.Utils;
 using Solnolia.Controls.AvalonEdit.Models.STXLanguage;
 using Solnolia.Controls.AvalonEdit.ViewModels;
 using Solnolia.Controls.AvalonEdit.Views;

@@ -18,7 +18,6 @@ using Solnolia.Common.Services.Interfaces;
 using Solnolia.Common.Symbols;
 using Solnolia.Common.Workspace;
 
-using CaseTypes = Solnolia.Common.VelneNex.CaseTypes;
 using Scope = Solnolia.Common.VelneNex.Scope;
 using Type = Solnolia.Common.VelneNex.Type;
 using Variable = Solnolia.Common.VelneNex.Variable;

@@ -13,11 +13,8 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
   using System.Windows.Forms.Integration;
   using System.Windows.Media;
   using System.Windows.Threading;
-  using JetCommon;
-  using JetCommon.Models;
   using Clients;
   using Views;
-  using Commons.WindowsUtilities;
   using Common.Services.Interfaces;
   using Interfaces;
 
@@ -30,7 +27,6 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
   using ICSharpCode.AvalonEdit.Search;
   using Common;
   using Common.Services;
-  using Common.ICSharpCode.AvalonEdit.Utils;
   using Keys = System.Windows.Forms.Keys;
 
   /// <summary>

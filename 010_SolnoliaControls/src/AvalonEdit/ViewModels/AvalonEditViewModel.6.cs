@@ -17,7 +17,6 @@ using Solnolia.Common.Symbols;
 using Solnolia.Common.Workspace;
 using Solnolia.Controls.AvalonEdit.Models;
 using Solnolia.Controls.AvalonEdit.Views;
-using Solnolia.Controls.AvalonEdit.Widgets;
 using Solnolia.Controls.WPF;
 using ICSharpCode.AvalonEdit.Document;
 using ICSharpCode.AvalonEdit.Utils;

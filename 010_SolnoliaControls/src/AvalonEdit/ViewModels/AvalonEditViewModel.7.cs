@@ -10,13 +10,10 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using DevExpress.Xpf.Editors.Helpers;
 using Solnolia.Common;
 using Solnolia.Controls.AvalonEdit.Interfaces;
 using Solnolia.Controls.AvalonEdit.Models;
 using Solnolia.Controls.AvalonEdit.Views;
-using Solnolia.Controls.AvalonEdit.Views.CodeNavigation;
-using URParser;
 using NUserControl = System.Windows.Controls.UserControl;
 namespace Solnolia.Controls.AvalonEdit.ViewModels
 {

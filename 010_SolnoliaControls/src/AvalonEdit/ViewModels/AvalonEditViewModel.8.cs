@@ -1,11 +1,7 @@
-using Solnolia.Common.ExceptionHandling;
-using Solnolia.Common.ExceptionHandling.ProdConIssueTracking;
-using Solnolia.Common.FontIcons;
 using Solnolia.Common.Options.Interfaces;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Common.VelneNex;
-using Solnolia.Common.Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

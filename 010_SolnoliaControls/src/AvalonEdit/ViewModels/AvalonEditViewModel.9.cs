@@ -15,7 +15,6 @@ using Solnolia.Common.Options.Interfaces;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Common.VelneNex;
-using Solnolia.Common.Utils;
 using Solnolia.Controls.AvalonEdit.Interfaces;
 using Solnolia.Controls.AvalonEdit.Views;
 

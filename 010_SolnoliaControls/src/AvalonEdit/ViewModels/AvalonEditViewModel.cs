@@ -18,7 +18,6 @@ using Solnolia.Controls.AvalonEdit.Clients;
 using Solnolia.Controls.AvalonEdit.Interfaces;
 using Solnolia.Controls.AvalonEdit.Models;
 using Solnolia.Controls.AvalonEdit.Views;
-using Solnolia.Controls.AvalonEdit.Widgets;
 using Solnolia.Controls.WPF;
 using static Solnolia.Jet64DotNet.Jet32Services;
 

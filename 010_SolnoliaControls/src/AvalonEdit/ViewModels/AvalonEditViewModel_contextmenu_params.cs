@@ -8,7 +8,6 @@ using System.Windows.Threading;
 using ICSharpCode.AvalonEdit;
 using ICSharpCode.AvalonEdit.Document;
 using Solnolia.Common;
-using Solnolia.Common.Debugger;
 using Solnolia.Common.Workspace;
 using Solnolia.Controls.AvalonEdit.Models;
 using Solnolia.Controls.Intellisense;

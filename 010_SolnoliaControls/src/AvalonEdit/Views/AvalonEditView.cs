@@ -1,4 +1,3 @@
-using Solnolia.Controls.AvalonEdit.Controls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -19,7 +18,7 @@ namespace Solnolia.Controls.AvalonEdit.Views
         /// The control exists from construction so the view model can be built around it and placed
         /// in the host before any handle is created.
         /// </summary>
-        private readonly AvalonEdit.Controls.AvalonEditControl _avalonEditControl = new AvalonEdit.Controls.AvalonEditControl();
+        private readonly AvalonEdit.Views.AvalonEditControl _avalonEditControl = new AvalonEdit.Views.AvalonEditControl();
         private const int WM_CUT = 0x0300;
         private const int WM_COPY = 0x0301;
         private const int WM_PASTE = 0x0302;

@@ -20,7 +20,6 @@ namespace Solnolia.Controls.AvalonEdit.Views
     using ICSharpCode.AvalonEdit.Highlighting;
     using ICSharpCode.AvalonEdit.Highlighting.Xshd;
     using ICSharpCode.AvalonEdit.Rendering;
-    using JetCommon.Mvvm;
     using Solnolia.Common.Options.Interfaces;
     using Solnolia.Common.Services;
     using Solnolia.Common.Services.Interfaces;

@@ -5,8 +5,6 @@ using System.Globalization;
 using System.Linq;
 using ICSharpCode.AvalonEdit.Highlighting;
 using Solnolia.Common;
-using Solnolia.Common.Constants;
-using Solnolia.Common.Extensions;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.OS;

@@ -121,6 +121,12 @@ namespace Solnolia.Controls.ProjectSettings.View
 			return aWindow;
 		}
 
+		/// <summary>Lets only digits into the storage-size boxes.</summary>
+		private void OnPreviewTextIntegerOnly(object sender, TextCompositionEventArgs e)
+		{
+			e.Handled = !e.Text.All(char.IsDigit);
+		}
+
 		private void OnIncludedFilesListBoxKeyUp(object sender, KeyEventArgs e)
 		{
 			// Check for Space key press and if an item is selected

@@ -142,12 +142,11 @@ namespace Solnolia.Common.Hardware.BusNodeScanner
 
                 using (var udpClient = new System.Net.Sockets.UdpClient(localIpEndPoint))
                 {
-                    var multicastOption = new System.Net.Sockets.MulticastOption(destMulticastIpEndPoint.Address, localIpEndPoint.Address);
-                    udpClient.Client.SetSocketOption(System.Net.Sockets.SocketOptionLevel.IP, System.Net.Sockets.SocketOptionName.AddMembership, multicastOption);
+                    JetIpScan.JoinTargetGroup(udpClient, localIpEndPoint.Address);
                     udpClient.Client.SetSocketOption(System.Net.Sockets.SocketOptionLevel.Socket, System.Net.Sockets.SocketOptionName.ReuseAddress, 1);
                     // Keeps our own request from coming back as a received datagram.
                     udpClient.Client.MulticastLoopback = false;
-                    udpClient.AllowNatTraversal(false);
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT) udpClient.AllowNatTraversal(false); // Windows-only socket option
                     udpClient.Ttl = JetIpScan.IP_MULTICAST_TTL;
                     udpClient.Send(sendBytes, sendBytes.Length, destMulticastIpEndPoint);
                     // Blocks for up to the timeout while waiting for the first reply, and again

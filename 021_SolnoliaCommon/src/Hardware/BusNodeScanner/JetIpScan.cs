@@ -26,7 +26,21 @@ namespace Solnolia.Common.Hardware.BusNodeScanner
         internal const int DestinationPort = 20662;
         internal const int SourcePort = 20662;
         internal const int IP_MULTICAST_TTL = 3;
-        internal static readonly IPAddress MulticastDestinationIP = IPAddress.Parse("239.192.0.255");
+        /// <summary>
+        /// Target of the scan telegrams: the multicast group 239.192.0.255 unless the setting
+        /// HWScan\JetIpScanAddress names another address (e.g. a responder on this machine).
+        /// </summary>
+        internal static readonly IPAddress MulticastDestinationIP = IPAddress.Parse(RegistryHelper.GetTypedValue("HWScan", "JetIpScanAddress", "239.192.0.255"));
+
+        /// <summary>Group membership is only taken for a multicast target.</summary>
+        internal static void JoinTargetGroup(System.Net.Sockets.UdpClient udpClient, IPAddress localAddress)
+        {
+            if (MulticastDestinationIP.GetAddressBytes()[0] >= 224 && MulticastDestinationIP.GetAddressBytes()[0] <= 239)
+            {
+                var multicastOption = new System.Net.Sockets.MulticastOption(MulticastDestinationIP, localAddress);
+                udpClient.Client.SetSocketOption(System.Net.Sockets.SocketOptionLevel.IP, System.Net.Sockets.SocketOptionName.AddMembership, multicastOption);
+            }
+        }
 
         /// <summary>
         /// Seed is the current tick count modulo 16777215, so it stays inside int range.
@@ -79,11 +93,10 @@ namespace Solnolia.Common.Hardware.BusNodeScanner
 
                 using (var udpClient = new System.Net.Sockets.UdpClient(localIpEndPoint))
                 {
-                    var multicastOption = new System.Net.Sockets.MulticastOption(destMulticastIpEndPoint.Address, localIpEndPoint.Address);
-                    udpClient.Client.SetSocketOption(System.Net.Sockets.SocketOptionLevel.IP, System.Net.Sockets.SocketOptionName.AddMembership, multicastOption);
+                    JoinTargetGroup(udpClient, localIpEndPoint.Address);
                     udpClient.Client.SetSocketOption(System.Net.Sockets.SocketOptionLevel.Socket, System.Net.Sockets.SocketOptionName.ReuseAddress, 1);
                     udpClient.Client.MulticastLoopback = false;
-                    udpClient.AllowNatTraversal(false);
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT) udpClient.AllowNatTraversal(false); // Windows-only socket option
                     udpClient.Ttl = JetIpScan.IP_MULTICAST_TTL;
                     udpClient.Send(sendBytes, sendBytes.Length, destMulticastIpEndPoint);
                     udpClient.Close();

@@ -1,3 +1,4 @@
+using Solnolia.Common.FileEncryption;
 using System;
 using System.IO;
 

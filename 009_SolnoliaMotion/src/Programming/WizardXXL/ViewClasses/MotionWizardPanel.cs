@@ -10,6 +10,8 @@ using System.Xml.Serialization;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using Solnolia.Motion.Programming.WizardXXL.Interfaces;
+using HardwareConfigurationUtilities = Solnolia.Common.HardwareConfigurationUtilities;
+using HardwareUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 
 namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
 {
@@ -363,7 +365,7 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
             }
             public int AxisCount
             {
-                get { return _group.AxisCount; }
+                get { return _group.AxesCount; }
             }
             public IEnumerable<IAxisGroupMemberInfo> Members
             {
@@ -607,7 +609,7 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
             }
 
             var group = motionObject as IAxisGroup;
-            if (HardwareConfigurationUtilities.IsMCTechno(group))
+            if (HardwareUtilities.IsMCTechno(group))
             {
                 return jetControl.GetMotionCommands(MC_Class.TECHNO);
             }

@@ -24,6 +24,7 @@ using RASClient.Contracts.EthercatRasClient;
 using RASClient.Contracts.Enums;
 using RASClient.Contracts.Model;
 using RASClient.Contracts.Model.Factories;
+using IJet32AdapterFactory = Solnolia.Common.Hardware.EtherCAT.Diagnosis.Services.Factories.IJet32AdapterFactory;
 
 namespace FenvoDor.EtherCat.Diagnosis.Services
 {

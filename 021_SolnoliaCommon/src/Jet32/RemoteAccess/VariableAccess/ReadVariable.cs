@@ -362,7 +362,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                             var varReadBack = (Variant)Marshal.PtrToStructure(new IntPtr(baseAddr + j * 24), typeof(Variant));
                             // The conversion can clear success through its ref argument, which
                             // makes the whole method return -1.
-                            index._index = Variant.VariantToManagedType(varReadBack, ref success);
+                            index._index = Convert.ToInt32(Variant.VariantToManagedType(varReadBack, ref success));
                         }
                     }
                 }

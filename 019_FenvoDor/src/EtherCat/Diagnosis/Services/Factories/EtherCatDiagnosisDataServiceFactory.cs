@@ -11,6 +11,7 @@ namespace FenvoDor.EtherCat.Diagnosis.Services.Factories
     using Solnolia.Common.Wrapper.Interfaces;
 
     using RASClient.Contracts.Model.Factories;
+    using IJet32AdapterFactory = Solnolia.Common.Hardware.EtherCAT.Diagnosis.Services.Factories.IJet32AdapterFactory;
 
     /// <summary>
     /// A factory for creating instances of type <see cref="IEtherCatDiagnosisDataService"/>

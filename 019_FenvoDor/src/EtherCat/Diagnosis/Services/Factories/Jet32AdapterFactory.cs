@@ -3,6 +3,7 @@ namespace FenvoDor.EtherCat.Diagnosis.Services.Factories
     using Solnolia.Common.Hardware;
     using Solnolia.Common.Hardware.EtherCAT.Diagnosis.Services.Factories;
     using Solnolia.Common.Jet32;
+    using IJet32AdapterFactory = Solnolia.Common.Hardware.EtherCAT.Diagnosis.Services.Factories.IJet32AdapterFactory;
 
     /// <summary>
     /// A factory for creating instances of type <see cref="IJet32Adapter"/>

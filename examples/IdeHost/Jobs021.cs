@@ -1,0 +1,113 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using Solnolia.Common;
+using Solnolia.Common.LibraryManager;
+using Solnolia.Common.Services;
+
+namespace IdeHost
+{
+    // Part 021 (JetCommon): the jobs the IDE starts in the base library.
+    public partial class CallbackSink : ILibraryManagerCallback
+    {
+        public void UseLibraryPackage(string strLibDescFileName) => Print(nameof(UseLibraryPackage), strLibDescFileName);
+    }
+
+    public static partial class Jobs
+    {
+        /// <summary>
+        /// Symbol loading: Symbols &lt;file.csy&gt; [name] — reads an STX symbol file as the current
+        /// symbols, lists them and shows one symbol as JSON.
+        /// </summary>
+        public static int Symbols(string[] args)
+        {
+            var symbols = new Solnolia.Common.Symbols.Symbols();
+            int count = symbols.Read(args[0]);
+            Console.WriteLine($"{count} symbol(s) in {symbols.GetFileCount()} file(s): {symbols.GetFile(0)}");
+            foreach (var symbol in symbols)
+                Console.WriteLine($"  {symbol.Class,-10} {symbol.GetQualifiedName(),-12} {symbol.Type?.Name.GetIdent()}");
+            if (args.Length > 1)
+            {
+                var found = symbols.Find.Symbol(args[1]);
+                Console.WriteLine(found == null ? $"{args[1]}: not found" : $"{args[1]}: {found.ToJson()}");
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// H14: Logger &lt;ip&gt; &lt;port&gt; [seconds] — connects the logger client to the controller's
+        /// logger at ip:port and prints every message it receives for some seconds.
+        /// </summary>
+        public static int Logger(string[] args)
+        {
+            ServiceInitializer.CreateServices();
+            using (var logger = new Solnolia.Common.LoggerClient.LoggerClient())
+            {
+                logger.LoggerMessage += (sender, e) =>
+                    Console.WriteLine($"logger [{e.Channel}] {e.Message.Level} {e.Message.Source}: {e.Message.Message}");
+                logger.Configure(Solnolia.Common.Hardware.ControllerType.Get(24), System.Net.IPAddress.Parse(args[0]), int.Parse(args[1]), 2000);
+                logger.TraceEnabled = true;
+                logger.SetOnline(true);
+                Console.WriteLine("connected: " + logger.IsConnected);
+                System.Threading.Thread.Sleep(1000 * (args.Length > 2 ? int.Parse(args[2]) : 2));
+                logger.SetOnline(false);
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Network scan: JetIpScan &lt;localIp&gt; [timeoutMs] — sends the scan telegram from localIp
+        /// to the scan target (setting HWScan\JetIpScanAddress, default the multicast group) and
+        /// lists the controllers that answered.
+        /// </summary>
+        public static int JetIpScan(string[] args)
+        {
+            var scanner = new Solnolia.Common.Hardware.BusNodeScanner.BusNodeScanner();
+            int timeout = args.Length > 1 ? int.Parse(args[1]) : 1000;
+            bool ok = scanner.ScanNetworkJetIp(System.Net.IPAddress.Parse(args[0]), timeout);
+            Console.WriteLine($"scan {(ok ? "done" : "failed")}: {scanner.IpList.Count} node(s)");
+            foreach (var node in scanner.IpList)
+                Console.WriteLine($"  {node.IpAddress} GNN={node.GNN} MAC={node.MAC} name={node.NodeName} id={node.Id} {node.Participant}");
+            return ok ? 0 : 1;
+        }
+
+        /// <summary>
+        /// H9: LibraryManager &lt;packagesDir&gt; &lt;installDir&gt; [libId controllerId] — installs every
+        /// *.libpackage of packagesDir/lib into installDir, lists the installed libraries and
+        /// checks a required library for a controller.
+        /// </summary>
+        public static int LibraryManager(string[] args)
+        {
+            ServiceInitializer.CreateServices();
+            var client = new LibraryManagerClient();
+            client.AddParameter("ApplicationPath", args[0]);
+            client.AddParameter(LibraryManagerClient.PARAM_LIB_PACKAGES_DIR, args[1]);
+            var sink = new CallbackSink();
+            client.InitLibraryManager(Marshal.GetIUnknownForObject(sink));
+
+            client.InstallAllLibraries();
+            client.FindInstalledLibraries(args[1]);
+            Console.WriteLine("installed libraries: " + client.GetLibDescCount());
+            for (int i = 0; i < client.GetLibDescCount(); i++)
+            {
+                var desc = client.GetLibDescAt(i);
+                Console.WriteLine("  " + desc.ID + " -> " + desc.CompletePathName);
+            }
+            if (args.Length >= 4)
+            {
+                bool found = client.CheckRequiredLib(args[2], args[3], false, out string libDescFile);
+                Console.WriteLine($"CheckRequiredLib({args[2]}, {args[3]}) = {found} {libDescFile}");
+                if (found)
+                {
+                    int pcomId = ((Solnolia.Common.Services.Interfaces.IHardwareService)ServiceProvider.Get<Solnolia.Common.Services.Interfaces.IHardwareService>())
+                        .HardwareData.GetControllerByID(args[3]).PcomHardwareID;
+                    bool compatible = client.CheckLibControllerCompatibility(libDescFile, pcomId, out string libName, out string ctrlName);
+                    Console.WriteLine($"CheckLibControllerCompatibility({libName}, {ctrlName}) = {compatible}");
+                    client.UseLibraryPackage(libDescFile);
+                }
+            }
+            client.EndLibraryManager();
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using Moq;
+using Solnolia.Common.CodeGen;
+using Solnolia.Common.Hardware;
+using Solnolia.Common.Jet32;
+using Solnolia.Common.LibraryManager;
+using Solnolia.Common.Services;
+using Xunit;
+
+namespace JetCommon.Tests
+{
+    /// <summary>Code generation, config files and the hardware check on a hardware configuration.</summary>
+    public class HardwareJobsTests
+    {
+        /// <summary>A hardware configuration with a JC-340 at 127.0.0.1 and the given axes and groups.</summary>
+        internal static Mock<IHardwareConfiguration> Config(IEnumerable<IAxis> axes = null, IEnumerable<IAxisGroup> groups = null)
+        {
+            ServiceInitializer.CreateServices();
+            var controller = new Mock<IMainController> { DefaultValue = DefaultValue.Empty };
+            controller.Setup(c => c.ControllerType).Returns(ControllerType.Get(24));
+            controller.Setup(c => c.Name).Returns("JC-340");
+            controller.Setup(c => c.ConnectionParam).Returns(new JetConnectionParam.Ethernet(24, IPAddress.Loopback));
+            var hw = new Mock<IHardwareConfiguration> { DefaultValue = DefaultValue.Empty };
+            hw.Setup(h => h.Name).Returns("Config1");
+            hw.Setup(h => h.ProjectName).Returns("Project1");
+            hw.Setup(h => h.MainController).Returns(controller.Object);
+            hw.Setup(h => h.Controller).Returns(controller.Object);
+            hw.Setup(h => h.BusNodes).Returns(new IBusNode[] { controller.Object });
+            hw.Setup(h => h.GetAxisList()).Returns((axes ?? Enumerable.Empty<IAxis>()).ToList());
+            hw.Setup(h => h.GetAxisGroupList()).Returns((groups ?? Enumerable.Empty<IAxisGroup>()).ToList());
+            return hw;
+        }
+
+        [Fact]
+        public void CodeGenerator_RendersTheLibrarysStyleSheetOverTheConfiguration()
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
+            File.WriteAllText(Path.Combine(dir.FullName, "HwConfig.stx.xslt"),
+                "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\"><xsl:output method=\"text\"/>" +
+                "<xsl:param name=\"info.file.id\"/><xsl:template match=\"/\">// <xsl:value-of select=\"$info.file.id\"/>: " +
+                "<xsl:for-each select=\"//Controller\"><xsl:value-of select=\"Object.Name\"/></xsl:for-each></xsl:template></xsl:stylesheet>");
+            var lib = new LibraryDescriptor { Name = "ExampleLib", Version = "1.0.0.0", CompletePathName = Path.Combine(dir.FullName, "ExampleLib.libdesc") };
+            lib.XslFiles.Add(new XslFileInfo { XmlVersion = "1.0", XslFile = "HwConfig.stx.xslt" });
+
+            var files = new CodeGenerator().GenerateCode(new List<LibraryDescriptor> { lib }, Config().Object, dir);
+
+            var file = Path.Combine(dir.FullName, "HwConfig.stx");
+            Assert.True(File.Exists(file));
+            Assert.Equal("// HWCONFIG_STX: JC-340", File.ReadAllText(file).Trim('\uFEFF'));
+        }
+    
+        [Fact]
+        public void ConfigBuilder_WritesMCIniForTheControllersTiming()
+        {
+            var hw = Config();
+            var timing = Mock.Get(hw.Object.Controller).As<IControllerTimingSettings>();
+            timing.Setup(t => t.CycleTime).Returns(2000);
+            timing.Setup(t => t.MulticastNumber).Returns(-5);
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
+            var messages = new List<string>();
+
+            var download = ConfigBuilder.Write(dir, hw.Object, hw.Object.MainController, ConfigBuilder.MC_INI, (level, msg) => messages.Add(level + " " + msg));
+
+            var text = File.ReadAllText(Path.Combine(dir.FullName, "MC.ini"));
+            System.Console.WriteLine(text + string.Join("\n", messages) + download);
+            Assert.Contains("$Timing:        2   (dez)", text);
+            Assert.Contains("$MultiCast:        0   (dez)", text); // a negative multicast number is written as 0
+        }
+
+        [Fact]
+        public void HardwareConfigCheck_ReportsAxesOnAControllerWithoutMotion()
+        {
+            var axis = new Mock<IAxis> { DefaultValue = DefaultValue.Mock };
+            axis.Setup(a => a.Name).Returns("Axis1");
+            var hw = Config(new[] { axis.Object });
+
+            var report = HardwareConfigCheck.Check("Project1", hw.Object);
+
+            foreach (var issue in report.Issues) System.Console.WriteLine(issue);
+            Assert.True(report.HasIssues);
+        }
+    }
+}

@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using Solnolia.Common;
+using Solnolia.Common.Hardware;
+using Solnolia.Common.Hardware.BusNodeScanner;
+using Solnolia.Common.LoggerClient;
+using Solnolia.Common.Services;
+using Xunit;
+
+namespace JetCommon.Tests
+{
+    /// <summary>The network scan answered on this machine, and the logger client against a local logger.</summary>
+    public class NetworkTests
+    {
+        // The scan target is a setting; here it points at a responder on this machine.
+        private static readonly IPAddress Responder = IPAddress.Parse("127.0.0.2");
+
+        static NetworkTests()
+        {
+            RegistryHelper.SetValue("HWScan", "JetIpScanAddress", Responder.ToString());
+        }
+
+        private static byte[] Reply(byte[] request, ushort gnn, bool echoRequestId)
+        {
+            var reply = new byte[81];
+            Encoding.ASCII.GetBytes("JCSP").CopyTo(reply, 0);
+            reply[4] = 1; reply[5] = 1; reply[6] = 1; reply[7] = 1;       // protocol 1.1, response 0x0101
+            reply[10] = (byte)(gnn >> 8); reply[11] = (byte)gnn;
+            new byte[] { 2, 0, 0, 0, 0, (byte)gnn }.CopyTo(reply, 12);    // MAC
+            Responder.GetAddressBytes().CopyTo(reply, 20);
+            new byte[] { 255, 0, 0, 0 }.CopyTo(reply, 28);
+            new byte[] { 1, 10, 0, 0 }.CopyTo(reply, 36);
+            Encoding.ASCII.GetBytes("Node").CopyTo(reply, 40);
+            if (echoRequestId)
+                Array.Copy(request, 12, reply, 72, 8);
+            return reply;
+        }
+
+        [Fact]
+        public void JetIpScan_ListsTheNodeThatAnswersOurRequest()
+        {
+            using (var responder = new UdpClient(new IPEndPoint(Responder, 20662)))
+            {
+                var answer = Task.Run(() =>
+                {
+                    var from = new IPEndPoint(IPAddress.Any, 0);
+                    var request = responder.Receive(ref from);
+                    responder.Send(Reply(request, 8, false), 81, from); // answers another requester: ignored
+                    responder.Send(Reply(request, 7, true), 81, from);
+                });
+                var scanner = new BusNodeScanner();
+
+                Assert.True(scanner.ScanNetworkJetIp(IPAddress.Loopback, 1000));
+
+                answer.Wait(5000);
+                var node = Assert.Single(scanner.IpList);
+                Assert.Equal(7, node.GNN);
+                Assert.Equal(Responder, node.IP);
+                Assert.Equal(JetIpScan.ParticipantType.SERVER, node.Participant);
+            }
+        }
+
+        [Fact]
+        public void JetIpScanResponse_RejectsShortOrForeignTelegrams()
+        {
+            Assert.Null(JetIpScan.Response.Parse(new byte[] { 0x4A, 0x43 }));
+            var foreign = Reply(new byte[81], 1, false);
+            foreign[0] = (byte)'X';
+            Assert.Null(JetIpScan.Response.Parse(foreign));
+            var truncated = Reply(new byte[81], 1, false).Take(60).ToArray(); // 1.1 reply without request id
+            Assert.Null(JetIpScan.Response.Parse(truncated));
+        }
+
+        [Fact]
+        public void LoggerClient_ReceivesTraceAndChannelMessages()
+        {
+            ServiceInitializer.CreateServices();
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            var messages = new List<LoggerEventArgs>();
+            var server = Task.Run(() =>
+            {
+                using (var client = listener.AcceptTcpClient())
+                {
+                    var data = Encoding.ASCII.GetBytes("task started\r\n\u001b5:on channel five\r\n\u001bx:broken\r\n");
+                    client.GetStream().Write(data, 0, data.Length);
+                    Thread.Sleep(1500);
+                }
+            });
+            using (var logger = new LoggerClient())
+            {
+                logger.LoggerMessage += (s, e) => { lock (messages) messages.Add(e); };
+                logger.Configure(ControllerType.Get(24), IPAddress.Loopback, port, 2000);
+                logger.SetOnline(true);
+                Assert.True(logger.IsConnected);
+                for (int i = 0; i < 50 && messages.Count < 3; i++)
+                    Thread.Sleep(50);
+                logger.SetOnline(false);
+            }
+            listener.Stop();
+            lock (messages)
+            {
+                Assert.Contains(messages, e => e.Channel == LoggerConstants.LOG_CHANNEL_STX_TRACE && e.Message.Message == "task started");
+                Assert.Contains(messages, e => e.Channel == 5 && e.Message.Message == "on channel five");
+                Assert.Contains(messages, e => e.Channel == LoggerConstants.LOG_CHANNEL_JETSYM && e.Message.Message.StartsWith("Invalid message format"));
+            }
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System.IO;
+using System.Linq;
+using System.Text;
+using Solnolia.Common.VelneNex;
+using Xunit;
+using Symbols = Solnolia.Common.Symbols.Symbols;
+
+namespace JetCommon.Tests
+{
+    /// <summary>Symbol loading: an STX symbol file read into the symbol table and looked up.</summary>
+    public class SymbolsTests
+    {
+        // header line, file list, universe scope: var "counter" (WORD), var "pt" of struct TPoint {x, y: WORD}
+        private static string WriteSymbolFile(string header)
+        {
+            var path = Path.GetTempFileName();
+            using (var w = new BinaryWriter(File.Create(path)))
+            {
+                void Str(string s) { w.Write((byte)s.Length); w.Write(Encoding.ASCII.GetBytes(s)); }
+                void Scope(byte kind, string name, int count) { w.Write(kind); Str(name); w.Write(count); w.Write(0); w.Write(1); w.Write(10); }
+                void Sym(SymbolClass cls, string name, int id)
+                {
+                    w.Write((byte)cls); Str(name); Str("");
+                    for (int i = 0; i < 16; i++) w.Write(i == 9 ? id : 0);
+                    Str(""); w.Write((ushort)0); w.Write(0.0); w.Write(0);
+                }
+                w.Write(Encoding.ASCII.GetBytes(header + "\n"));
+                w.Write((ushort)1); Str("main.stx");
+                Scope(0, "", 2);
+                Sym(SymbolClass.ocVAR, "counter", 1); w.Write((int)SymbolType.otWORD);
+                Sym(SymbolClass.ocVAR, "pt", 2); w.Write(-1);
+                w.Write((byte)SymbolType.otSTRUCT); Str("TPoint");
+                for (int i = 0; i < 9; i++) w.Write(i == 5 ? 100 : 0);
+                Scope(3, "TPoint", 2);
+                Sym(SymbolClass.ocFIELD, "x", 3); w.Write((int)SymbolType.otWORD);
+                Sym(SymbolClass.ocFIELD, "y", 4); w.Write((int)SymbolType.otWORD);
+            }
+            return path;
+        }
+
+        [Fact]
+        public void Read_LoadsSymbolsTypesAndFiles()
+        {
+            var symbols = new Symbols();
+
+            Assert.Equal(4, symbols.Read(WriteSymbolFile("STX Symbol Info V1.8")));
+
+            Assert.Equal("main.stx", symbols.GetFile(0));
+            var pt = symbols.Find.Symbol("pt");
+            Assert.Equal("TPoint", pt.Type.Name.GetIdent());
+            Assert.Equal(SymbolType.otSTRUCT, pt.Type.SymbolType);
+            Assert.Contains("\"QualifiedName\": \"pt\"", pt.ToJson());
+            Assert.Equal(new[] { "counter", "pt", "x", "y" }, symbols.Select(s => s.GetName()));
+        }
+
+        [Fact]
+        public void Read_FileOfANewerVersionGivesNoSymbols()
+        {
+            var symbols = new Symbols();
+            Assert.Equal(0, symbols.Read(WriteSymbolFile("STX Symbol Info V9.9")));
+            Assert.True(symbols.Find.Symbol("pt") == null || symbols.Find.Symbol("pt").IsTail());
+        }
+    }
+}
