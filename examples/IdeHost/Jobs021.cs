@@ -105,8 +105,27 @@ namespace IdeHost
                     Console.WriteLine($"CheckLibControllerCompatibility({libName}, {ctrlName}) = {compatible}");
                     client.UseLibraryPackage(libDescFile);
                 }
+                bool known = client.GetLibDescFileName(args[2] + " v1.0.0.0", true, out string defaultLibDesc);
+                Console.WriteLine($"GetLibDescFileName({args[2]} v1.0.0.0) = {known} {defaultLibDesc}");
             }
             client.EndLibraryManager();
+            return 0;
+        }
+
+        /// <summary>
+        /// H9 dialog: LibraryManagerDialog &lt;packagesDir&gt; &lt;installDir&gt; [mode] [seconds] — shows the
+        /// Library Manager dialog (0 = install, 1 = use libraries) non-modal for some seconds (X display needed).
+        /// </summary>
+        public static int LibraryManagerDialog(string[] args)
+        {
+            ServiceInitializer.CreateServices();
+            var client = new LibraryManagerClient();
+            client.AddParameter("ApplicationPath", args[0]);
+            client.AddParameter(LibraryManagerClient.PARAM_LIB_PACKAGES_DIR, args[1]);
+            client.InitLibraryManager(Marshal.GetIUnknownForObject(new CallbackSink()));
+            client.ShowLibraryManagerDialog(IntPtr.Zero, args.Length > 2 ? int.Parse(args[2]) : 1, 10, 10, false, "Library Manager");
+            System.Threading.Thread.Sleep(1000 * (args.Length > 3 ? int.Parse(args[3]) : 3));
+            Console.WriteLine("dialog shown");
             return 0;
         }
     }

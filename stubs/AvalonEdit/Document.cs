@@ -31,6 +31,7 @@ namespace ICSharpCode.AvalonEdit.Document
         int GetOffset(int line, int column);
         TextLocation GetLocation(int offset);
         void Insert(int offset, string text);
+        void Insert(int offset, string text, AnchorMovementType defaultAnchorMovementType);
         void Remove(int offset, int length);
         void Replace(int offset, int length, string newText);
         ITextAnchor CreateAnchor(int offset);

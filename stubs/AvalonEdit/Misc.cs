@@ -1,6 +1,5 @@
-// Stand-in for the extra members of the text editor library that 010 uses beyond the base library:
-// the find/replace panel of a text editor (ICSharpCode.AvalonEdit.Editing.SearchReplacePanel) and the
-// ICSharpCode.AvalonEdit.Utils / .BracketMatch namespaces. Plain WPF control; nothing is drawn.
+// Stand-in for the extra member of the text editor library that 010 uses beyond the base library: the find/replace
+// panel of a text editor (ICSharpCode.AvalonEdit.Editing.SearchReplacePanel). Plain WPF control; nothing is drawn.
 using System.Windows.Controls;
 using System.Windows.Media;
 
@@ -34,6 +33,3 @@ namespace ICSharpCode.AvalonEdit.Editing
         public void RedoToTextBox() => _searchText.Redo();
     }
 }
-
-namespace ICSharpCode.AvalonEdit.Utils { }
-namespace ICSharpCode.AvalonEdit.BracketMatch { }

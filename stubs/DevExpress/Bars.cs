@@ -48,7 +48,6 @@ namespace DevExpress.Xpf.Bars
         public BarItemDisplayMode BarItemDisplayMode { get => (BarItemDisplayMode)GetValue(BarItemDisplayModeProperty); set => SetValue(BarItemDisplayModeProperty, value); }
 
         public event ItemClickEventHandler ItemClick;
-
     }
 
     public class BarButtonItem : BarItem { }
@@ -58,7 +57,6 @@ namespace DevExpress.Xpf.Bars
     {
         public static readonly DependencyProperty IsCheckedProperty = DependencyProperty.Register(nameof(IsChecked), typeof(bool?), typeof(BarCheckItem), new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
         public bool? IsChecked { get => (bool?)GetValue(IsCheckedProperty); set => SetValue(IsCheckedProperty, value); }
-        public event ItemClickEventHandler CheckedChanged;
     }
 
     public class BarEditItem : BarItem

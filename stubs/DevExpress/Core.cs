@@ -171,7 +171,8 @@ namespace DevExpress.Xpf.Diagram
             {
                 if (!(_beginItem is DiagramItem item) || BeginItemPointIndex < 0 || BeginItemPointIndex >= item.ConnectionPoints.Count) return BeginPoint;
                 var p = item.ConnectionPoints[BeginItemPointIndex];
-                return new Point(item.Position.X + p.X * item.Width, item.Position.Y + p.Y * item.Height);
+                double width = double.IsNaN(item.Width) ? 0 : item.Width, height = double.IsNaN(item.Height) ? 0 : item.Height;
+                return new Point(item.Position.X + p.X * width, item.Position.Y + p.Y * height);
             }
         }
 
@@ -257,7 +258,8 @@ namespace DevExpress.Xpf.Diagram
     /// <summary>A diagram: its items, the selection, zoom, and the item/connection events.</summary>
     public class DiagramControl : Control
     {
-        public static readonly DependencyProperty ZoomFactorProperty = DependencyProperty.Register(nameof(ZoomFactor), typeof(double), typeof(DiagramControl), new FrameworkPropertyMetadata(1.0, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+        public static readonly DependencyProperty ZoomFactorProperty = DependencyProperty.Register(nameof(ZoomFactor), typeof(double), typeof(DiagramControl),
+            new FrameworkPropertyMetadata(1.0, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((DiagramControl)d).ZoomFactorChanged?.Invoke(d, new DiagramZoomFactorChangedEventArgs())));
         public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register(nameof(ItemsSource), typeof(object), typeof(DiagramControl));
         public static readonly DependencyProperty AllowEditingProperty = DependencyProperty.Register(nameof(AllowEditing), typeof(bool), typeof(DiagramControl), new PropertyMetadata(true));
         public static readonly DependencyProperty IsThemeManagingEnabledProperty = DependencyProperty.Register(nameof(IsThemeManagingEnabled), typeof(bool), typeof(DiagramControl));

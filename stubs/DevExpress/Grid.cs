@@ -214,12 +214,19 @@ namespace DevExpress.Xpf.Grid
         public static readonly DependencyProperty ShowLoadingPanelProperty = DependencyProperty.Register(nameof(ShowLoadingPanel), typeof(bool), typeof(DataControlBase));
 
         // Set only by the styles of 010's project settings dialog.
-        public static readonly DependencyProperty AllowColumnMRUFilterListProperty = DependencyProperty.Register("AllowColumnMRUFilterList", typeof(bool), typeof(DataControlBase));
-        public static readonly DependencyProperty ShowIndicatorProperty = DependencyProperty.Register("ShowIndicator", typeof(bool), typeof(DataControlBase));
-        public static readonly DependencyProperty AllowLiveDataShapingProperty = DependencyProperty.Register("AllowLiveDataShaping", typeof(bool), typeof(DataControlBase));
-        public static readonly DependencyProperty NavigationStyleProperty = DependencyProperty.Register("NavigationStyle", typeof(GridViewNavigationStyle), typeof(DataControlBase));
-        public static readonly DependencyProperty SearchPanelHighlightResultsProperty = DependencyProperty.Register("SearchPanelHighlightResults", typeof(bool), typeof(DataControlBase));
-        public static readonly DependencyProperty SearchPanelIsCloseButtonVisibleProperty = DependencyProperty.Register("SearchPanelIsCloseButtonVisible", typeof(bool), typeof(DataControlBase));
+        public static readonly DependencyProperty AllowColumnMRUFilterListProperty = DependencyProperty.Register(nameof(AllowColumnMRUFilterList), typeof(bool), typeof(DataControlBase));
+        public static readonly DependencyProperty ShowIndicatorProperty = DependencyProperty.Register(nameof(ShowIndicator), typeof(bool), typeof(DataControlBase));
+        public static readonly DependencyProperty AllowLiveDataShapingProperty = DependencyProperty.Register(nameof(AllowLiveDataShaping), typeof(bool), typeof(DataControlBase));
+        public static readonly DependencyProperty NavigationStyleProperty = DependencyProperty.Register(nameof(NavigationStyle), typeof(GridViewNavigationStyle), typeof(DataControlBase));
+        public static readonly DependencyProperty SearchPanelHighlightResultsProperty = DependencyProperty.Register(nameof(SearchPanelHighlightResults), typeof(bool), typeof(DataControlBase));
+        public static readonly DependencyProperty SearchPanelIsCloseButtonVisibleProperty = DependencyProperty.Register(nameof(SearchPanelIsCloseButtonVisible), typeof(bool), typeof(DataControlBase));
+
+        public bool AllowColumnMRUFilterList { get => (bool)GetValue(AllowColumnMRUFilterListProperty); set => SetValue(AllowColumnMRUFilterListProperty, value); }
+        public bool ShowIndicator { get => (bool)GetValue(ShowIndicatorProperty); set => SetValue(ShowIndicatorProperty, value); }
+        public bool AllowLiveDataShaping { get => (bool)GetValue(AllowLiveDataShapingProperty); set => SetValue(AllowLiveDataShapingProperty, value); }
+        public GridViewNavigationStyle NavigationStyle { get => (GridViewNavigationStyle)GetValue(NavigationStyleProperty); set => SetValue(NavigationStyleProperty, value); }
+        public bool SearchPanelHighlightResults { get => (bool)GetValue(SearchPanelHighlightResultsProperty); set => SetValue(SearchPanelHighlightResultsProperty, value); }
+        public bool SearchPanelIsCloseButtonVisible { get => (bool)GetValue(SearchPanelIsCloseButtonVisibleProperty); set => SetValue(SearchPanelIsCloseButtonVisibleProperty, value); }
 
         private DataViewBase _view;
         public DataControlBase() { Columns = new ColumnCollection(this); }
@@ -360,11 +367,12 @@ namespace DevExpress.Xpf.Grid
     public class TableView : GridViewBase
     {
         public static readonly DependencyProperty AutoWidthProperty = DependencyProperty.Register(nameof(AutoWidth), typeof(bool), typeof(TableView));
-        public static readonly DependencyProperty TreeViewPropertyNameProperty = DependencyProperty.Register("TreeViewPropertyName", typeof(string), typeof(TableView));
+        public static readonly DependencyProperty TreeViewPropertyNameProperty = DependencyProperty.Register(nameof(TreeViewPropertyName), typeof(string), typeof(TableView));
         public bool AllowBestFit { get; set; }
         public bool AllowPerPixelScrolling { get; set; }
         public bool AutoScrollOnSorting { get; set; }
         public bool AutoWidth { get => (bool)GetValue(AutoWidthProperty); set => SetValue(AutoWidthProperty, value); }
+        public string TreeViewPropertyName { get => (string)GetValue(TreeViewPropertyNameProperty); set => SetValue(TreeViewPropertyNameProperty, value); }
         public BestFitMode BestFitMode { get; set; }
         public bool ShowGroupPanel { get; set; } = true;
     }

@@ -1,4 +1,4 @@
-// Stand-in for the MVVM part of the WPF control suite (DevExpress.Mvvm, .Mvvm.UI, .Mvvm.Native) that 009/010/019 use.
+// Stand-in for the MVVM part of the WPF control suite (DevExpress.Mvvm, .Mvvm.UI, .Mvvm.Native, DevExpress.Utils.Extensions) that 009/010/019 use.
 // Commands run their delegates; BindableBase raises PropertyChanged; converters and helpers do their plain work.
 using System;
 using System.Collections.Generic;
@@ -132,6 +132,15 @@ namespace DevExpress.Mvvm.Native
         {
             foreach (var item in source) action(item);
         }
+    }
+}
+
+namespace DevExpress.Utils.Extensions
+{
+    public static class EnumerableExtensions
+    {
+        /// <summary>Runs the action on each item.</summary>
+        public static void ForEach<T>(this IEnumerable<T> source, Action<T> action) => DevExpress.Mvvm.Native.EnumerableExtensions.ForEach(source, action);
     }
 }
 

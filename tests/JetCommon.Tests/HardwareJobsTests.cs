@@ -20,6 +20,9 @@ namespace JetCommon.Tests
         {
             ServiceInitializer.CreateServices();
             var controller = new Mock<IMainController> { DefaultValue = DefaultValue.Empty };
+            var timing = controller.As<IControllerTimingSettings>();
+            timing.Setup(t => t.CycleTime).Returns(2000);
+            timing.Setup(t => t.MulticastNumber).Returns(-5);
             controller.Setup(c => c.ControllerType).Returns(ControllerType.Get(24));
             controller.Setup(c => c.Name).Returns("JC-340");
             controller.Setup(c => c.ConnectionParam).Returns(new JetConnectionParam.Ethernet(24, IPAddress.Loopback));
@@ -56,16 +59,13 @@ namespace JetCommon.Tests
         public void ConfigBuilder_WritesMCIniForTheControllersTiming()
         {
             var hw = Config();
-            var timing = Mock.Get(hw.Object.Controller).As<IControllerTimingSettings>();
-            timing.Setup(t => t.CycleTime).Returns(2000);
-            timing.Setup(t => t.MulticastNumber).Returns(-5);
             var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
             var messages = new List<string>();
 
             var download = ConfigBuilder.Write(dir, hw.Object, hw.Object.MainController, ConfigBuilder.MC_INI, (level, msg) => messages.Add(level + " " + msg));
 
             var text = File.ReadAllText(Path.Combine(dir.FullName, "MC.ini"));
-            System.Console.WriteLine(text + string.Join("\n", messages) + download);
+            Assert.Equal("/Motion/MC.ini", download.RemotePath);
             Assert.Contains("$Timing:        2   (dez)", text);
             Assert.Contains("$MultiCast:        0   (dez)", text); // a negative multicast number is written as 0
         }
@@ -73,14 +73,14 @@ namespace JetCommon.Tests
         [Fact]
         public void HardwareConfigCheck_ReportsAxesOnAControllerWithoutMotion()
         {
-            var axis = new Mock<IAxis> { DefaultValue = DefaultValue.Mock };
+            var axis = new Mock<IAxis> { DefaultValue = DefaultValue.Empty };
             axis.Setup(a => a.Name).Returns("Axis1");
+            axis.Setup(a => a.Info).Returns(AxisType.GetByName("MC-JM204"));
             var hw = Config(new[] { axis.Object });
 
             var report = HardwareConfigCheck.Check("Project1", hw.Object);
 
-            foreach (var issue in report.Issues) System.Console.WriteLine(issue);
-            Assert.True(report.HasIssues);
+            Assert.Equal("Axis1: Controller not suitable for motion control", Assert.Single(report.Issues));
         }
     }
 }

@@ -53,6 +53,26 @@ namespace JetCommon.Tests
             Assert.Equal(string.Empty, missing);
         }
 
+        public class Sink : ILibraryManagerCallback
+        {
+            public readonly List<string> Calls = new List<string>();
+            public void UseLibraryPackage(string strLibDescFileName) => Calls.Add(strLibDescFileName);
+        }
+
+        [Fact]
+        public void InitLibraryManager_TwiceStillCallsTheHostOnce()
+        {
+            var client = new LibraryManagerClient();
+            var sink = new Sink();
+            var unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(sink);
+            client.InitLibraryManager(unknown);
+            client.InitLibraryManager(unknown);
+
+            client.UseLibraryPackage("lib.libdesc");
+
+            Assert.Equal(new[] { "lib.libdesc" }, sink.Calls);
+        }
+
         [Fact]
         public void InstallLibrary_EntryOutsideTheInstallFolderIsNotWritten()
         {

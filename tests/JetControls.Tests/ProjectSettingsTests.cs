@@ -10,13 +10,24 @@ namespace JetControls.Tests
     {
         static ConfigSettings Config(string config) => ProjectsSettings.GetConfigSettings(new ProjectConfig("Conveyor", config));
 
+        /// <summary>A configuration as the host fills it: the dialog checks file names and the library version.</summary>
+        static ConfigSettings NewConfig(string config, string outputDir)
+        {
+            var settings = Config(config);
+            settings.GeneralSettings.OutputDirectory = outputDir;
+            settings.GeneralSettings.TargetFileName = "conveyor.es3";
+            settings.GeneralSettings.DataDumpFileName = "dump.da";
+            settings.LibrarySettings.LibraryName = "Conveyor";
+            settings.LibrarySettings.LibraryVersion = "1.0.0.0";
+            return settings;
+        }
+
         [Fact]
         public void EditsAreWrittenBackToTheSelectedConfigurationAndMarkTheProjectModified()
         {
             ProjectsSettings.ClearProjectSettings();
-            Config("Release").GeneralSettings.OutputDirectory = "out";
-            Config("Debug").GeneralSettings.OutputDirectory = "dbg";
-            Config("Debug").GeneralSettings.OsVersionCheck = true;
+            NewConfig("Release", "out");
+            NewConfig("Debug", "dbg").GeneralSettings.OsVersionCheck = true;
 
             var viewModel = new ProjectSettingsViewModel("Conveyor", "Debug");
             Assert.Equal("dbg", viewModel.OutputDir);

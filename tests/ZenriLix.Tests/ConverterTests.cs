@@ -55,7 +55,9 @@ namespace ZenriLix.Tests
             var stop = converter.Convert(config, Wizard("MotionStop", "Axis2", null, ("Function", "0")));
             Assert.Equal("Axis2.State.ForceStop(StateTransitionStopModes.MaxDeceleration);\n", stop);
 
-            Assert.StartsWith("Motion API", converter.RequiredLibrary);
+            // The installation's library folder (empty here): the last known Motion API version is named.
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Lib"));
+            Assert.Equal("Motion API v" + MotionCommandConverter.LatestMotionApiVersion, converter.RequiredLibrary);
             converter.Reset();
             Assert.Null(converter.RequiredLibrary);
         }

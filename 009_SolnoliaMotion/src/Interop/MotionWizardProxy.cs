@@ -41,8 +41,8 @@ namespace Solnolia.Motion.Interop
                 // A new wizard is made per call because each MotionWizardXXL can start its worker
                 // thread only once.
                 MotionWizardXXL wizard = new MotionWizardXXL();
-                // The wizard's configuration and message files are installed beside this assembly.
-                wizard.SetAppDir(Path.GetDirectoryName(typeof(MotionWizardProxy).Assembly.Location));
+                // The wizard's configuration and message files are installed in the application folder.
+                wizard.SetAppDir(ApplicationInfo.ApplicationDir.FullName);
                 isSuccess = wizard.DoMotionWizardX(jetSymApp, hwmClient, hwndParent, projectName, configName, motionPath,
                                                 xmlFileName, title, motionCommand, tooltip, lastSelectedAxis, wizardXML,
                                                 findReplace, ref newWizardXML);

@@ -10,7 +10,6 @@ using Solnolia.Common;
 using Solnolia.Common.FindReplace;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Jet32.API;
-using Solnolia.Common.Messages;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Common.VelneNex;

@@ -1,6 +1,6 @@
 using Solnolia.Controls.WPF;
 using Solnolia.Common.Workspace;
-using Solnolia.Jet64DotNet.Jet32;
+using static Solnolia.Jet64DotNet.Jet32;
 using Solnolia.Common.Jet32;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Grid.TreeList;
 using Solnolia.Common;
-using Solnolia.Common.Extensions;
 using Solnolia.Common.UndoRedo;
 using Solnolia.Common.Workspace.Files;
 using Solnolia.Controls.AvalonEdit.Views;

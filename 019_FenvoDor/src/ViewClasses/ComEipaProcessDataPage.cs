@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Solnolia.Common.Hardware;
 using FenvoDor.Properties;
 using Solnolia.Controls.Annotations;
+using NotNullAttribute = JetBrains.Annotations.NotNullAttribute;
 
 namespace FenvoDor.ViewClasses
 {

@@ -10,7 +10,6 @@ using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using RASClient.Impl;
-using EthercatPanel = Solnolia.Controls.Hardware.EthercatPanel;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Workspace;

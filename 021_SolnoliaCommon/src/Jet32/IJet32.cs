@@ -344,7 +344,16 @@ namespace Solnolia.Common.Jet32
     {
         Closed,
         Broken,
-        Open
+        Open,
+        /// <summary>
+        /// The names the callers use for the same states; Connecting is the time before Open.
+        /// </summary>
+        Offline = Closed,
+        Disconnected = Closed,
+        NotConnected = Closed,
+        Online = Open,
+        Connected = Open,
+        Connecting
     }
 
     /// <summary>

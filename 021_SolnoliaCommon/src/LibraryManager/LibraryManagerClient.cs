@@ -74,9 +74,11 @@ namespace Solnolia.Common.LibraryManager
         {
             // The pointer is kept so Dispose can reset it to zero once the sink is released.
             _comSinkIUnknownPtr = unknownPtr;
+            // A sink handed in before is replaced, so each selection reaches the host once.
+            if (_comSink != null)
+                UseLibraryPackageEvent -= _comSink.UseLibraryPackage;
             _comSink = (ILibraryManagerCallback)Marshal.GetObjectForIUnknown(_comSinkIUnknownPtr);
-            // Sends every UseLibraryPackage call to the unmanaged sink. Calling InitLibraryManager
-            // twice subscribes a second handler, so each selection reaches the host twice.
+            // Sends every UseLibraryPackage call to the unmanaged sink.
             UseLibraryPackageEvent += _comSink.UseLibraryPackage;
         }
 

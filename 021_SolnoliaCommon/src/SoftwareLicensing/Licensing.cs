@@ -126,6 +126,8 @@ namespace Solnolia.Common.SoftwareLicensing
         }
         protected virtual void GrantUsersModifyAccess(DirectoryInfo dirInfo)
         {
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                return; // file ACLs exist on Windows only
             var ar = new FileSystemAccessRule(
                 new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null),
                 FileSystemRights.Modify,
@@ -140,6 +142,8 @@ namespace Solnolia.Common.SoftwareLicensing
 
         protected virtual void GrantUsersModifyAccess(FileInfo fileInfo)
         {
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                return; // file ACLs exist on Windows only
             var ar = new FileSystemAccessRule(
                 new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null),
                 FileSystemRights.Modify,

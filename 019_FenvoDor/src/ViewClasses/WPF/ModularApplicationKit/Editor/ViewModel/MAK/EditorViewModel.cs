@@ -15,6 +15,7 @@ using DevExpress.Xpf.Diagram;
 using Solnolia.Common;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Jet32.Factory;
+using Jet32 = Solnolia.Common.Jet32;
 using Solnolia.Common.LibraryManager;
 using Solnolia.Common.Workspace;
 using FenvoDor.ViewClasses.IO;

@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using Solnolia.Interop.Motion;
+using Solnolia.Motion.Interop;
+
+namespace IdeHost
+{
+    // Part 009 (ZenriLix), H7: the motion adapters the IDE binds through Solnolia.Interop.Motion.
+    // The IDE hands every call its hardware manager client (019's FenvoDor.HardwareManagerClient) as
+    // an IUnknown; the adapters load the configuration <projectDir>/<project>.hardware through it.
+    public static partial class Jobs
+    {
+        /// <summary>The hardware manager client the IDE would pass, as an IUnknown; zero without FenvoDor.</summary>
+        static IntPtr HardwareManagerClient()
+        {
+            var type = Type.GetType("FenvoDor.HardwareManagerClient, FenvoDor", false);
+            if (type == null)
+            {
+                Console.WriteLine("FenvoDor (019) is not beside IdeHost: no hardware manager client to hand in.");
+                return IntPtr.Zero;
+            }
+            return Marshal.GetIUnknownForObject(Activator.CreateInstance(type));
+        }
+
+        /// <summary>
+        /// H7 consistency check: MotionCheck &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; [DEU|ENU]
+        /// </summary>
+        public static int MotionCheck(string[] args)
+        {
+            IMotionAdapter adapter = new MotionAdapter();
+            string report = null;
+            bool ok = adapter.CheckConsistency(HardwareManagerClient(), args[1], args[0], args[2], args.Length > 3 ? args[3] : "ENU", ref report);
+            Console.WriteLine("CheckConsistency: " + ok);
+            Console.WriteLine(string.IsNullOrEmpty(report) ? "(no issues)" : report);
+            return ok ? 0 : 1;
+        }
+
+        /// <summary>
+        /// H7 converter: MotionConvert &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; &lt;wizardFile&gt;... — each file
+        /// holds one wizard text (the //{{ ... //}} block of the source); prints its ST code and the library.
+        /// </summary>
+        public static int MotionConvert(string[] args)
+        {
+            IMotionCommandConverterAdapter converter = new MotionAdapter().CreateMotionCommandConverterAdapter();
+            Console.WriteLine("Configure: " + converter.Configure(HardwareManagerClient(), args[1], args[0], args[2]));
+            int failed = 0;
+            for (int i = 3; i < args.Length; i++)
+            {
+                string code = null;
+                bool ok = converter.Convert(File.ReadAllText(args[i]), ref code);
+                Console.WriteLine($"{Path.GetFileName(args[i])}: {(ok ? "" : "FAILED ")}{code?.TrimEnd()}");
+                failed += ok ? 0 : 1;
+            }
+            Console.WriteLine("RequiredLibrary: " + converter.RequiredLibrary);
+            return failed;
+        }
+
+        /// <summary>
+        /// H7 command logger: MotionLog &lt;project&gt; &lt;config&gt; &lt;wizardFile&gt; — logs the command of a project
+        /// already loaded in the hardware manager and prints the log file.
+        /// </summary>
+        public static int MotionLog(string[] args)
+        {
+            IMotionCommandLoggerAdapter logger = new MotionCommandLoggerAdapter();
+            Console.WriteLine("IsEnabled: " + logger.IsEnabled);
+            Console.WriteLine("Start: " + logger.Start(HardwareManagerClient(), args[0], args[1], "IdeHost"));
+            Console.WriteLine("Log: " + logger.Log("main.st", 1, File.ReadAllText(args[2]), "(* converted code *)"));
+            Console.WriteLine("Stop: " + logger.Stop());
+            var file = Path.Combine(Path.GetTempPath(), "MotionCommandLog", args[0] + ".log");
+            if (File.Exists(file)) Console.WriteLine(File.ReadAllText(file));
+            return 0;
+        }
+
+        /// <summary>
+        /// H7 motion-command wizard (WinForms): MotionWizard &lt;project&gt; &lt;config&gt; &lt;command&gt; [persistenceXmlFile]
+        /// — opens the wizard dialog and prints the wizard text it hands back when closed with OK.
+        /// </summary>
+        public static int MotionWizard(string[] args)
+        {
+            IMotionWizard wizard = new MotionWizardProxy();
+            string newXml = null;
+            var pers = args.Length > 3 ? File.ReadAllText(args[3]) : "";
+            bool ok = wizard.MotionCommandWizardAvailable && wizard.OpenMotionCommandWizard(Marshal.GetIUnknownForObject(new CallbackSink()),
+                HardwareManagerClient(), IntPtr.Zero, args[0], args[1], "", "", "Motion Wizard", args[2], "", "", pers, false, ref newXml);
+            Console.WriteLine("OpenMotionCommandWizard: " + ok);
+            Console.WriteLine(newXml);
+            return ok ? 0 : 1;
+        }
+
+        /// <summary>
+        /// H7 oscilloscope value wizard (WinForms): MotionOsciWizard &lt;project&gt; &lt;config&gt; [variableXml]
+        /// </summary>
+        public static int MotionOsciWizard(string[] args)
+        {
+            IMotionWizard wizard = new MotionWizardProxy();
+            string newXml = null;
+            bool ok = wizard.OpenMotionOsciWizard(IntPtr.Zero, HardwareManagerClient(), IntPtr.Zero, args[0], args[1],
+                args.Length > 2 ? args[2] : "", "", 0, ref newXml);
+            Console.WriteLine("OpenMotionOsciWizard: " + ok);
+            Console.WriteLine(newXml);
+            return ok ? 0 : 1;
+        }
+    }
+}

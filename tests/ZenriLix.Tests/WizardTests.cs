@@ -1,0 +1,73 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Moq;
+using Solnolia.Common.Hardware;
+using Solnolia.Motion.Programming.Conversion;
+using Solnolia.Motion.Programming.WizardXXL;
+using Solnolia.Motion.Programming.WizardXXL.ViewClasses;
+using Xunit;
+
+namespace ZenriLix.Tests
+{
+    /// <summary>
+    /// H7 motion-command wizard (WinForms, run under xvfb-run with MONO_IOMAP=all): the wizard window
+    /// opens a command from its wizard text, and the text it gives back converts to ST code.
+    /// </summary>
+    public class WizardTests
+    {
+        static IHardwareConfiguration McConfig()
+        {
+            Solnolia.Common.Services.ServiceInitializer.CreateServices();
+            var axis = new Mock<IAxis>();
+            axis.Setup(a => a.Name).Returns("Axis1");
+            axis.Setup(a => a.AxisType).Returns("MC-JM204");
+            axis.Setup(a => a.Info).Returns(AxisType.GetByName("MC-JM204"));
+            var controller = new Mock<IController>();
+            controller.Setup(c => c.ControllerType).Returns(ControllerType.Get(24));
+            var config = new Mock<IHardwareConfiguration>();
+            config.Setup(c => c.Controller).Returns(controller.Object);
+            config.Setup(c => c.GetAxisList()).Returns(new System.Collections.Generic.List<IAxis> { axis.Object });
+            config.Setup(c => c.GetAxisGroupList()).Returns(new System.Collections.Generic.List<IAxisGroup>());
+            return config.Object;
+        }
+
+        [Fact]
+        public void WizardOpensACommandAndHandsBackItsText()
+        {
+            var config = McConfig();
+            new MotionWizardXXL().SetAppDir(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+            string text = null;
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    using (var form = new MotionWizardForm())
+                    {
+                        form.SetHardwareConfiguration(config);
+                        var source = ConverterTests.Wizard("MotionMovePtp", "Axis1", "MC-JM204", ("Function", "10"), ("TargetPosition", "250"));
+                        form.SetPersistenceString(source.Substring(source.IndexOf("<WC:Hide>"), source.IndexOf("*)") - source.IndexOf("<WC:Hide>")));
+                        form.Shown += (s, e) =>
+                        {
+                            // Hold the window for a screenshot when asked (ZENRILIX_SHOW=seconds).
+                            var hold = Environment.GetEnvironmentVariable("ZENRILIX_SHOW");
+                            if (hold != null) { Application.DoEvents(); Thread.Sleep(int.Parse(hold) * 1000); }
+                            form.AcceptButton.PerformClick();
+                        };
+                        if (form.ShowDialog() == DialogResult.OK) text = form.PersistenceString;
+                    }
+                }
+                catch (Exception ex) { error = ex; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            Assert.Null(error);
+            Assert.Contains("<WC:Func>MotionMovePtp</WC:Func>", text);
+            Assert.Contains("<N>TargetPosition</N><V>250</V>", text.Replace("\n", ""));
+            Assert.Equal("Axis1.MovePtp.Start( , 250,  ,  ,  ,  );\n", new MotionCommandConverter().Convert(config, text));
+        }
+    }
+}
