@@ -497,10 +497,12 @@ namespace Solnolia.StxVM
             private int OnInputProc(int nType, int nAddr, int nMask, ref int pValue)
             {
                 var i = nAddr - 101;
-                // Addresses outside 101 to 116 return immediately with pValue left as native code
-                // supplied it.
-                if (i < 0 || i > 15) return nType;
                 var dHardware = (THARDWARE) nType;
+                // Addresses outside 101 to 116 return immediately with pValue left as native code
+                // supplied it, except the clock registers 2911 to 2917.
+                var isRealtimeVar = (dHardware == THARDWARE.hwINT || dHardware == THARDWARE.hwVARIANT)
+                                    && nAddr >= 2911 && nAddr <= 2917;
+                if (!isRealtimeVar && (i < 0 || i > 15)) return nType;
 
                 switch (dHardware)
                 {

@@ -1180,7 +1180,7 @@ namespace FenvoDor
                         this.JetwayNumber, 
                         port, 
                         this.OldProtocol) 
-                            { SelectedInterface = InterfaceFlagType.Jetway };
+                            { SelectedInterface = InterfaceFlagType.JetWay };
                 }
 
                 if (this.PCPPLC)

@@ -113,9 +113,9 @@ namespace FenvoDor
 
       private bool _bNullRefCreated;
 
-      private readonly string _hwidJX3BnETH = ServiceProvider.Get<IHardwareService>().HardwareData.ControllerIdToInternalId(ControllerID.JX3BN_ETH);
-      private readonly string _hwidJX3ComEipa = ServiceProvider.Get<IHardwareService>().HardwareData.ControllerIdToInternalId(ControllerID.JX3COM_EIPA);
-      private readonly string _hwidJX3ComPnd = ServiceProvider.Get<IHardwareService>().HardwareData.ControllerIdToInternalId(ControllerID.JX3COM_PND);
+      private readonly string _hwidJX3BnETH = ServiceProvider.Get<IHardwareService>().HardwareData.ControllerIdToInternalId(ControllerID.JX3_BN_ETH);
+      private readonly string _hwidJX3ComEipa = ServiceProvider.Get<IHardwareService>().HardwareData.ControllerIdToInternalId(ControllerID.JX3_COM_EIPA);
+      private readonly string _hwidJX3ComPnd = ServiceProvider.Get<IHardwareService>().HardwareData.ControllerIdToInternalId(ControllerID.JX3_COM_PND);
       private readonly PubSubCommunications _pubSubCommunications = new PubSubCommunications();
       readonly UserSessionManager _userSessionManager = UserSessionManager.Instance;
 

@@ -62,7 +62,7 @@ namespace FenvoDor
 
 					// Interfaces
 					cData.CanSerial = actualControllerType.HasInterfaceType(InterfaceFlagType.Serial);
-					cData.CanJetway = actualControllerType.HasInterfaceType(InterfaceFlagType.Jetway);
+					cData.CanJetway = actualControllerType.HasInterfaceType(InterfaceFlagType.JetWay);
 					cData.CanPCPPLC = actualControllerType.HasInterfaceType(InterfaceFlagType.PCPPLC);
 					cData.CanEthernet = actualControllerType.HasInterfaceType(InterfaceFlagType.Ethernet);
 					cData.CanCAN = actualControllerType.HasInterfaceType(InterfaceFlagType.Can);

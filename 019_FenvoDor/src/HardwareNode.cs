@@ -1909,7 +1909,7 @@ namespace FenvoDor
                                 {
                                     foreach (XmlNode rxPDONode in rxPdoNodes)
                                     {
-                                        ReadPDO(rxPDONode, EtherCATPDOTypeEnum.RxPDO);
+                                        ReadPDO(rxPDONode, EtherCATPDOTypeEnum.RxPdo);
                                         if (bLoadPDOActiveDefaults)
                                         {
                                             // ReadPDO has just appended the PDO, so it is the last
@@ -1941,7 +1941,7 @@ namespace FenvoDor
                                 {
                                     foreach (XmlNode txPdoNode in txPdoNodes)
                                     {
-                                        ReadPDO(txPdoNode, EtherCATPDOTypeEnum.TxPDO);
+                                        ReadPDO(txPdoNode, EtherCATPDOTypeEnum.TxPdo);
                                         if (bLoadPDOActiveDefaults)
                                         {
                                             IEtherCATPDO pdo = EtherCATConfig.TxPdo[EtherCATConfig.TxPdo.Count - 1];
@@ -1986,7 +1986,7 @@ namespace FenvoDor
                                         {
                                             foreach (XmlNode rxPDONode in rxPdoNodes)
                                             {
-                                                ReadPDO(rxPDONode, EtherCATPDOTypeEnum.RxPDO);
+                                                ReadPDO(rxPDONode, EtherCATPDOTypeEnum.RxPdo);
                                                 if (bLoadPDOActiveDefaults)
                                                 {
                                                     IEtherCATPDO pdo =
@@ -2017,7 +2017,7 @@ namespace FenvoDor
                                         {
                                             foreach (XmlNode txPdoNode in txPdoNodes)
                                             {
-                                                ReadPDO(txPdoNode, EtherCATPDOTypeEnum.TxPDO);
+                                                ReadPDO(txPdoNode, EtherCATPDOTypeEnum.TxPdo);
                                                 if (bLoadPDOActiveDefaults)
                                                 {
                                                     IEtherCATPDO pdo =
@@ -2138,7 +2138,7 @@ namespace FenvoDor
                             {
                                 foreach (XmlNode rxPDONode in rxPdoNodes)
                                 {
-                                    ReadPDO(rxPDONode, EtherCATPDOTypeEnum.RxPDO);
+                                    ReadPDO(rxPDONode, EtherCATPDOTypeEnum.RxPdo);
                                     if (bLoadPDOActiveDefaults)
                                     {
                                         IEtherCATPDO pdo =
@@ -2169,7 +2169,7 @@ namespace FenvoDor
                             {
                                 foreach (XmlNode txPdoNode in txPdoNodes)
                                 {
-                                    ReadPDO(txPdoNode, EtherCATPDOTypeEnum.TxPDO);
+                                    ReadPDO(txPdoNode, EtherCATPDOTypeEnum.TxPdo);
                                     if (bLoadPDOActiveDefaults)
                                     {
                                         IEtherCATPDO pdo =
@@ -2206,7 +2206,7 @@ namespace FenvoDor
         public int CountPdoNames(EtherCATPDOTypeEnum pdoType, String pdoName)
         {
             int nCount = 0;
-            if (pdoType == EtherCATPDOTypeEnum.TxPDO)
+            if (pdoType == EtherCATPDOTypeEnum.TxPdo)
             {
                 foreach (var pdo in EtherCATConfig.TxPdo)
                 {
@@ -2216,7 +2216,7 @@ namespace FenvoDor
                     }
                 }
             }
-            else if (pdoType == EtherCATPDOTypeEnum.RxPDO)
+            else if (pdoType == EtherCATPDOTypeEnum.RxPdo)
             {
                 foreach (var pdo in EtherCATConfig.RxPdo)
                 {
@@ -2273,11 +2273,11 @@ namespace FenvoDor
                 }
             }
 
-            if (pdoType == EtherCATPDOTypeEnum.TxPDO)
+            if (pdoType == EtherCATPDOTypeEnum.TxPdo)
             {
                 EtherCATConfig.TxPdo.Add(pdo);
             }
-            else if (pdoType == EtherCATPDOTypeEnum.RxPDO)
+            else if (pdoType == EtherCATPDOTypeEnum.RxPdo)
             {
                 EtherCATConfig.RxPdo.Add(pdo);
             }

@@ -214,7 +214,7 @@ namespace FenvoDor
                                     busMaster = new BusMasterJx3Ultiwire(hardwareConfig, mainController, jx2Nodes);
                                     break;
                                 }
-                            case BusType.CANOPEN:
+                            case BusType.CANopen:
                                 busMaster = new BusMasterCANopen(hardwareConfig, mainController, busMasterNode);
                                 break;
                             default:
@@ -436,7 +436,7 @@ namespace FenvoDor
                 var map = GetAxesMap(hardwareConfig);
                 // EtherCAT masters get index 1 and all others -1. BusMasterCANopen overwrites this
                 // with its CAN number.
-                this.Index = (busMasterNode.BusMaster == BusType.ETHERCAT) ? 1 : -1;
+                this.Index = (busMasterNode.BusMaster == BusType.EtherCAT) ? 1 : -1;
                 this.Type = busMasterNode.BusMaster;
                 this.Slaves = GetSlaves(hardwareConfig, this, busMasterNode);
             }
@@ -464,7 +464,7 @@ namespace FenvoDor
                             case BusType.JX3:
                                 slave = ModuleJX3.Create(busMaster, child);
                                 break;
-                            case BusType.ETHERCAT:
+                            case BusType.EtherCAT:
                                 slave = ModuleEtherCAT.Create(busMaster, child, hardwareConfig);
                                 break;
                             case BusType.JX6:
@@ -473,7 +473,7 @@ namespace FenvoDor
                             case BusType.PCI:
                                 slave = ModulePCI.Create(busMaster, child, hardwareConfig);
                                 break;
-                            case BusType.CANOPEN:
+                            case BusType.CANopen:
                                 slave = ModuleCANopen.Create(busMaster, child, hardwareConfig);
                                 break;
                             default:

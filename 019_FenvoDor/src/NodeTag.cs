@@ -34,7 +34,7 @@ namespace FenvoDor
 
         public bool IsBusNode()
         {
-            return (MDIWindowID == "BusNode" || (MDIWindowID == "Axis" && _busType == BusType.Jx3));
+            return (MDIWindowID == "BusNode" || (MDIWindowID == "Axis" && _busType == BusType.JX3));
         }
 
         public bool IsAxis()

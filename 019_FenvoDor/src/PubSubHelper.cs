@@ -54,7 +54,7 @@ namespace FenvoDor
         /// Resolved once when the type is first used; an empty result turns both IsJx3BnEth and the
         /// cycle-time check into no-ops.
         /// </summary>
-        private static readonly string HWID_JX3_BN_ETH = ServiceProvider.Get<IHardwareService>().HardwareData.ControllerIdToInternalId(ControllerID.jX3_BN_ETH);
+        private static readonly string HWID_JX3_BN_ETH = ServiceProvider.Get<IHardwareService>().HardwareData.ControllerIdToInternalId(ControllerID.JX3_BN_ETH);
 
         internal static bool IsJx3BnEth(XmlHardwareData hwData)
         {

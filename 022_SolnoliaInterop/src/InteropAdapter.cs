@@ -6,6 +6,7 @@ using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using Solnolia.Interop.Logging;
 using Solnolia.Interop.Motion;
+using Solnolia.Motion.Interop;
 using Solnolia.Interop.VersionChecker;
 using FenvoDor;
 using Solnolia.Interop.Dialogs;

@@ -11,16 +11,10 @@ namespace IdeHost
     // an IUnknown; the adapters load the configuration <projectDir>/<project>.hardware through it.
     public static partial class Jobs
     {
-        /// <summary>The hardware manager client the IDE would pass, as an IUnknown; zero without FenvoDor.</summary>
+        /// <summary>The hardware manager client the IDE would pass, as an IUnknown.</summary>
         static IntPtr HardwareManagerClient()
         {
-            var type = Type.GetType("FenvoDor.HardwareManagerClient, FenvoDor", false);
-            if (type == null)
-            {
-                Console.WriteLine("FenvoDor (019) is not beside IdeHost: no hardware manager client to hand in.");
-                return IntPtr.Zero;
-            }
-            return Marshal.GetIUnknownForObject(Activator.CreateInstance(type));
+            return Marshal.GetIUnknownForObject(new FenvoDor.HardwareManagerClient());
         }
 
         /// <summary>

@@ -21,17 +21,19 @@ namespace ZenriLix.Tests
 
         internal static IHardwareConfiguration Config(params (string name, string type)[] axes)
         {
+            Solnolia.Common.Services.ServiceInitializer.CreateServices();
             var list = new List<IAxis>();
             foreach (var (name, type) in axes)
             {
                 var axis = new Mock<IAxis>();
                 axis.Setup(a => a.Name).Returns(name);
                 axis.Setup(a => a.AxisType).Returns(type);
+                axis.Setup(a => a.ModuleFamily).Returns(type);
                 list.Add(axis.Object);
             }
             var controller = new Mock<IController>();
-            controller.Setup(c => c.ControllerType).Returns(ControllerType.Get((int)ControllerID.JC_940_MC));
-            controller.Setup(c => c.Name).Returns("JC-940MC");
+            controller.Setup(c => c.ControllerType).Returns(ControllerType.Get(24));
+            controller.Setup(c => c.Name).Returns("JC-340");
             var config = new Mock<IHardwareConfiguration>();
             config.Setup(c => c.Name).Returns("Config1");
             config.Setup(c => c.Controller).Returns(controller.Object);

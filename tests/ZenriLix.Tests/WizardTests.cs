@@ -9,6 +9,9 @@ using Solnolia.Motion.Programming.WizardXXL;
 using Solnolia.Motion.Programming.WizardXXL.ViewClasses;
 using Xunit;
 
+// The WinForms windows of two test classes must not run at once (the Mono drawing library is not thread-safe).
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ZenriLix.Tests
 {
     /// <summary>

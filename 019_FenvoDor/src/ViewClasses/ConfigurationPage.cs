@@ -690,11 +690,11 @@ namespace FenvoDor.ViewClasses
                             EnableEthernet();
                             break;
 
-                        case Solnolia.Common.Jet32.InterfaceType.Jetway:
+                        case Solnolia.Common.Jet32.InterfaceType.JetWay:
                             EnableJetway();
                             break;
 
-                        case Solnolia.Common.Jet32.InterfaceType.PcpPlc:
+                        case Solnolia.Common.Jet32.InterfaceType.PCPPLC:
                             EnablePCPPLC();
                             break;
 
@@ -850,7 +850,7 @@ namespace FenvoDor.ViewClasses
                 var cbEntry = InterfaceTypeCombobox.SelectedItem as InterfaceTypeEntry;
                 if (cbEntry != null)
                 {
-                    isJetway = (cbEntry.Interface == Solnolia.Common.Jet32.InterfaceType.Jetway);
+                    isJetway = (cbEntry.Interface == Solnolia.Common.Jet32.InterfaceType.JetWay);
                 }
                 return isJetway;
             }
@@ -859,7 +859,7 @@ namespace FenvoDor.ViewClasses
             {
                 if (value)
                 {
-                    Interface = Solnolia.Common.Jet32.InterfaceType.Jetway;
+                    Interface = Solnolia.Common.Jet32.InterfaceType.JetWay;
                 }
             }
         }
@@ -869,7 +869,7 @@ namespace FenvoDor.ViewClasses
             get
             {
                 return InterfaceTypeCombobox.Items.Cast<InterfaceTypeEntry>()
-                    .Any(interfaceEntry => interfaceEntry.Interface == Solnolia.Common.Jet32.InterfaceType.Jetway);
+                    .Any(interfaceEntry => interfaceEntry.Interface == Solnolia.Common.Jet32.InterfaceType.JetWay);
             }
             set
             {
@@ -878,7 +878,7 @@ namespace FenvoDor.ViewClasses
                 foreach (InterfaceTypeEntry cbEntry in InterfaceTypeCombobox.Items)
                 {
                     i++;
-                    if (cbEntry.Interface == Solnolia.Common.Jet32.InterfaceType.Jetway)
+                    if (cbEntry.Interface == Solnolia.Common.Jet32.InterfaceType.JetWay)
                     {
                         hasJetway = true;
                         break;
@@ -890,7 +890,7 @@ namespace FenvoDor.ViewClasses
                     {
                         var ifEntry = new InterfaceTypeEntry
                         {
-                            Interface = Solnolia.Common.Jet32.InterfaceType.Jetway
+                            Interface = Solnolia.Common.Jet32.InterfaceType.JetWay
                         };
                         InterfaceTypeCombobox.Items.Add(ifEntry);
                     }
@@ -913,7 +913,7 @@ namespace FenvoDor.ViewClasses
                 var cbEntry = InterfaceTypeCombobox.SelectedItem as InterfaceTypeEntry;
                 if (cbEntry != null)
                 {
-                    isPCPPLC = (cbEntry.Interface == Solnolia.Common.Jet32.InterfaceType.PcpPlc);
+                    isPCPPLC = (cbEntry.Interface == Solnolia.Common.Jet32.InterfaceType.PCPPLC);
                 }
                 return isPCPPLC;
             }
@@ -922,7 +922,7 @@ namespace FenvoDor.ViewClasses
             {
                 if (value)
                 {
-                    Interface = Solnolia.Common.Jet32.InterfaceType.PcpPlc;
+                    Interface = Solnolia.Common.Jet32.InterfaceType.PCPPLC;
                 }
             }
         }
@@ -932,7 +932,7 @@ namespace FenvoDor.ViewClasses
             get
             {
                 return InterfaceTypeCombobox.Items.Cast<InterfaceTypeEntry>()
-                    .Any(interfaceEntry => interfaceEntry.Interface == Solnolia.Common.Jet32.InterfaceType.PcpPlc);
+                    .Any(interfaceEntry => interfaceEntry.Interface == Solnolia.Common.Jet32.InterfaceType.PCPPLC);
             }
             set
             {
@@ -941,7 +941,7 @@ namespace FenvoDor.ViewClasses
                 foreach (InterfaceTypeEntry cbEntry in InterfaceTypeCombobox.Items)
                 {
                     i++;
-                    if (cbEntry.Interface == Solnolia.Common.Jet32.InterfaceType.PcpPlc)
+                    if (cbEntry.Interface == Solnolia.Common.Jet32.InterfaceType.PCPPLC)
                     {
                         hasPCPPLC = true;
                         break;
@@ -953,7 +953,7 @@ namespace FenvoDor.ViewClasses
                     {
                         var ifEntry = new InterfaceTypeEntry
                         {
-                            Interface = Solnolia.Common.Jet32.InterfaceType.PcpPlc
+                            Interface = Solnolia.Common.Jet32.InterfaceType.PCPPLC
                         };
                         InterfaceTypeCombobox.Items.Add(ifEntry);
                     }
@@ -2113,14 +2113,14 @@ namespace FenvoDor.ViewClasses
                     _cData.PortnumberUseDefaults = PortnumberUseDefaults;
                     break;
 
-                case Solnolia.Common.Jet32.InterfaceType.Jetway:
+                case Solnolia.Common.Jet32.InterfaceType.JetWay:
                     _cData.JetwayNumber = COMPort;
                     _cData.JetwayTimeout = Timeout;
                     _cData.JetwayBaudrate = Baudrate;
                     _cData.JetwayPortnumber = PortnumberDropDown;
                     break;
 
-                case Solnolia.Common.Jet32.InterfaceType.PcpPlc:
+                case Solnolia.Common.Jet32.InterfaceType.PCPPLC:
                     _cData.PCPPLCNumber = COMPort;
                     _cData.PCPPLCTimeout = Timeout;
                     _cData.PCPPLCBaudrate = Baudrate;
@@ -2387,11 +2387,11 @@ namespace FenvoDor.ViewClasses
             {
                 _cData.CAN = true;
             }
-            else if (_cData.CanJetway && isDefaultInterface.Invoke(Solnolia.Common.Jet32.InterfaceType.Jetway))
+            else if (_cData.CanJetway && isDefaultInterface.Invoke(Solnolia.Common.Jet32.InterfaceType.JetWay))
             {
                 _cData.Jetway = true;
             }
-            else if (_cData.CanPCPPLC && isDefaultInterface.Invoke(Solnolia.Common.Jet32.InterfaceType.PcpPlc))
+            else if (_cData.CanPCPPLC && isDefaultInterface.Invoke(Solnolia.Common.Jet32.InterfaceType.PCPPLC))
             {
                 _cData.PCPPLC = true;
             }

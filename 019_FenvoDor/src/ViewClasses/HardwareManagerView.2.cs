@@ -24,7 +24,7 @@ namespace FenvoDor.ViewClasses
 				bool hasExternalAxes = false;
 				// Axis types are only checked for controllers without an interpreter language;
 				// otherwise all three flags stay false and the axis items below are disabled.
-				if (hardwareConfiguration.Controller.ControllerType.InterpreterLanguage == InterpreterLanguage.None)
+				if (hardwareConfiguration.Controller.ControllerType.InterpreterLanguage == InterpreterLanguage.NONE)
 				{
 					ControllerType controllerType = ControllerType.Get(hardwareConfiguration.CData.CtrlType);
 					if (controllerType?.Motion != null)

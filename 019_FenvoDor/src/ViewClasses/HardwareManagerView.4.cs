@@ -612,7 +612,7 @@ namespace FenvoDor.ViewClasses
 							// into the tag; other bus types keep their ID.
 							switch (((XmlHardwareData)module).BusMaster)
 							{
-								case BusType.EtherCat:
+								case BusType.EtherCAT:
 									nodeTag.MDIWindowID = "EtherCATMaster";
 									break;
 								case BusType.CAN:

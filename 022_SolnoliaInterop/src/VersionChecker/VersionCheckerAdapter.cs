@@ -140,8 +140,8 @@ namespace Solnolia.Interop.VersionChecker
             // difference gives false.
             if (currentFileVersionWorkspace == verWorkspaceDetermined)
                 return true;
-            else if (currentFileVersionWorkspace > verWorkspaceDetermined)
-                bOlder = true;
+            else
+                bOlder = currentFileVersionWorkspace > verWorkspaceDetermined;
 
             return false;
         }
@@ -258,6 +258,7 @@ namespace Solnolia.Interop.VersionChecker
             if (!GetFileProductVersion(strPathProject, out strProjectVersion))
             {
                 string strPathHardware = Path.ChangeExtension(strPathProject, ".hardware");
+                GetFileProductVersion(strPathHardware, out strProjectVersion);
             }
 
             // Four-part versions are cut to three, e.g. "6.1.1.11993" to "6.1.1".

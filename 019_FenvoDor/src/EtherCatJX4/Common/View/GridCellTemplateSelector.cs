@@ -35,7 +35,7 @@ namespace FenvoDor.EtherCatJX4.Common.View
 
                     // Bool and all bit types get the boolean template, checked before the numeric
                     // one so that they never land there.
-                    if (BooleanCellTemplate != null && (type?.DataType == EtherCatDataType.Bool || type?.DataType == EtherCatDataType.Bit || type?.DataType == EtherCatDataType.Bit1 || type?.DataType == EtherCatDataType.Bit2 || type?.DataType == EtherCatDataType.Bit3 || type?.DataType == EtherCatDataType.Bit4 || type?.DataType == EtherCatDataType.Bit5 || type?.DataType == EtherCatDataType.Bit6 || type?.DataType == EtherCatDataType.Bit7 || type?.DataType == EtherCatDataType.Bit8))
+                    if (BooleanCellTemplate != null && (type?.DataType == EtherCatDataType.BOOL || type?.DataType == EtherCatDataType.BIT || type?.DataType == EtherCatDataType.BIT1 || type?.DataType == EtherCatDataType.BIT2 || type?.DataType == EtherCatDataType.BIT3 || type?.DataType == EtherCatDataType.BIT4 || type?.DataType == EtherCatDataType.BIT5 || type?.DataType == EtherCatDataType.BIT6 || type?.DataType == EtherCatDataType.BIT7 || type?.DataType == EtherCatDataType.BIT8))
                     {
                         return BooleanCellTemplate;
                     }

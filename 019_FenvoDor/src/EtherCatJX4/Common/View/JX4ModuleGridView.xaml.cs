@@ -40,7 +40,7 @@ namespace FenvoDor.EtherCatJX4.Common.View
 
                 // The comparison is case sensitive, so only the exact string "RW" counts as
                 // writable.
-                if (accesType == "RW" && datatype != EtherCatDataType.Bool)
+                if (accesType == "RW" && datatype != EtherCatDataType.BOOL)
                 {
                     e.Cancel = false;
                     // Handled stops further handlers from overriding this choice.

@@ -170,7 +170,7 @@ namespace FenvoDor.ViewClasses.WPF.CANOpen
             new CanOperatingModeEntry()
             {
                 Name = Resources.CanBusOperatingModeStx,
-                OperatingMode = CANBusOperatingMode.Stx
+                OperatingMode = CANBusOperatingMode.STX
             }
         };
 

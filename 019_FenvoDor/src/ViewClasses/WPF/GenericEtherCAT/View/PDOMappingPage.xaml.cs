@@ -121,7 +121,7 @@ namespace FenvoDor.ViewClasses.WPF.GenericEtherCAT.View
                         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                         // TxPDO is the input direction, so the input button shows the TxPDO list.
                         // A new view is created on every click.
-                        ContentControl.Content = new PDOMappingView(mappingViewModel, EtherCATPDOTypeEnum.TxPDO);
+                        ContentControl.Content = new PDOMappingView(mappingViewModel, EtherCATPDOTypeEnum.TxPdo);
                         mappingViewModel.SetCurrentView(ViewType.InputView);
                         System.Windows.Forms.Cursor.Current = oldCursor;
                     }
@@ -146,7 +146,7 @@ namespace FenvoDor.ViewClasses.WPF.GenericEtherCAT.View
                         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                         // RxPDO is the output direction, so the output button shows the RxPDO
                         // list.
-                        ContentControl.Content = new PDOMappingView(mappingViewModel, EtherCATPDOTypeEnum.RxPDO);
+                        ContentControl.Content = new PDOMappingView(mappingViewModel, EtherCATPDOTypeEnum.RxPdo);
                         mappingViewModel.SetCurrentView(ViewType.OutputView);
                         System.Windows.Forms.Cursor.Current = oldCursor;
                     }

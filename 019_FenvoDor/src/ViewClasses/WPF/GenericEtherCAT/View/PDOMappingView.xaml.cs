@@ -31,7 +31,7 @@ namespace FenvoDor.ViewClasses.WPF.GenericEtherCAT.View
         /// </summary>
         public PDOMappingView(PDOMappingViewModel viewModel, EtherCATPDOTypeEnum type)
         {
-            _isRxPDOs = type.Equals(EtherCATPDOTypeEnum.RxPDO);
+            _isRxPDOs = type.Equals(EtherCATPDOTypeEnum.RxPdo);
             InitializeComponent();
             DataContext = viewModel;
             // The binding is set in code because the list name depends on the direction known only

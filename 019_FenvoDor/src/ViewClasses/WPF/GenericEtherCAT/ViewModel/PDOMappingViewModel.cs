@@ -90,7 +90,7 @@ namespace FenvoDor.ViewClasses.WPF.GenericEtherCAT.ViewModel
         pdo.ExcludedBy = string.Empty;
         _hwNode.EtherCATConfig.ActiveTxPDOs.Clear();
         _hwNode.EtherCATConfig.ActiveRxPDOs.Clear();
-        var pdos = pdo.PDOType == EtherCATPDOTypeEnum.TxPDO ? TxPDOs.Where(p => pdo.Excludes.Contains(p.Index)) : RxPDOs.Where(p => pdo.Excludes.Contains(p.Index));
+        var pdos = pdo.PDOType == EtherCATPDOTypeEnum.TxPdo ? TxPDOs.Where(p => pdo.Excludes.Contains(p.Index)) : RxPDOs.Where(p => pdo.Excludes.Contains(p.Index));
         foreach (var pdoItem in pdos)
         {
           if (pdo.Active)
@@ -103,7 +103,7 @@ namespace FenvoDor.ViewClasses.WPF.GenericEtherCAT.ViewModel
             pdoItem.ExcludedBy = null;
           }
         }
-        if (pdo.PDOType == EtherCATPDOTypeEnum.TxPDO)
+        if (pdo.PDOType == EtherCATPDOTypeEnum.TxPdo)
         {
           _hwNode.EtherCATConfig.ActiveTxPDOs.Add(pdo.Index);
         }
@@ -226,7 +226,7 @@ namespace FenvoDor.ViewClasses.WPF.GenericEtherCAT.ViewModel
       {
         if (pdo.Active)
         {
-          var pdoItems = pdo.PDOType == EtherCATPDOTypeEnum.TxPDO ? TxPDOs.Where(p => pdo.Excludes.Contains(p.Index)) : RxPDOs.Where(p => pdo.Excludes.Contains(p.Index));
+          var pdoItems = pdo.PDOType == EtherCATPDOTypeEnum.TxPdo ? TxPDOs.Where(p => pdo.Excludes.Contains(p.Index)) : RxPDOs.Where(p => pdo.Excludes.Contains(p.Index));
           foreach (var pdoItem in pdoItems)
           {
             pdoItem.Active = false;
@@ -269,11 +269,11 @@ namespace FenvoDor.ViewClasses.WPF.GenericEtherCAT.ViewModel
         }
         // A stored active list is applied only when it is non-empty; with an empty list each
         // mapping keeps its own Active value.
-        if (_hwNode.EtherCATConfig.ActiveRxPDOs.Count > 0 && pdo.PDOType == EtherCATPDOTypeEnum.RxPDO)
+        if (_hwNode.EtherCATConfig.ActiveRxPDOs.Count > 0 && pdo.PDOType == EtherCATPDOTypeEnum.RxPdo)
         {
           pdo.Active = _hwNode.EtherCATConfig.ActiveRxPDOs.Contains(pdo.Index);
         }
-        if (_hwNode.EtherCATConfig.ActiveTxPDOs.Count > 0 && pdo.PDOType == EtherCATPDOTypeEnum.TxPDO)
+        if (_hwNode.EtherCATConfig.ActiveTxPDOs.Count > 0 && pdo.PDOType == EtherCATPDOTypeEnum.TxPdo)
         {
           pdo.Active = _hwNode.EtherCATConfig.ActiveTxPDOs.Contains(pdo.Index);
         }

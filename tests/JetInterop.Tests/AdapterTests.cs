@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using Solnolia.Interop.DaFiles;
+using Solnolia.Interop.MayDay;
+using Solnolia.Interop.Notifications;
+using Solnolia.Interop.ProjectSettings;
+using Solnolia.Interop.RegEx;
+using Xunit;
+
+namespace JetInterop.Tests
+{
+    /// <summary>The adapters the IDE calls: regular expressions, project settings, DA files, licensing.</summary>
+    public class AdapterTests
+    {
+        [Fact]
+        public void RegExHelper_ChecksMatchesAndReplaces()
+        {
+            var helper = new RegExHelper();
+            Assert.True(helper.CheckExpression(@"axis\d+", out string error));
+            Assert.Equal("", error);
+            Assert.False(helper.CheckExpression("axis(", out error));
+            Assert.NotEmpty(error);
+
+            Assert.Equal("0|5@9|5@", helper.MatchExpression(@"axis\d", "Axis1 := axis2;", true));
+            Assert.Equal("9|5@", helper.MatchExpression(@"axis\d", "Axis1 := axis2;", false));
+            Assert.Equal("0|5@", helper.MatchReplaceExpression(@"axis(\d)", "drive$1", "Axis1 := 0;", out string newLine, true));
+            Assert.Equal("drive1 := 0;", newLine);
+        }
+
+        [Fact]
+        public void ProjectSettings_SetAndReadBackThroughTheCurrentConfiguration()
+        {
+            var settings = new ProjectSettingsAdapter();
+            settings.ClearProjectSettings();
+            settings.SetCurrentConfig("Machine", "Debug");
+            settings.SetProjectInfo("Machine", "1.2", "comment", "/prj", true, false, "/lib");
+            settings.SetOutputDirectory("out");
+            settings.ClearIncludedFiles();
+            settings.AddIncludedFile("a.stxp", true);
+            settings.AddIncludedFile("b.stxp", false);
+
+            settings.GetProjectInfo("Machine", out string version, out string comment, out _, out bool utf8, out _);
+            Assert.Equal(("1.2", "comment", true), (version, comment, utf8));
+            Assert.Equal("out", settings.GetOutputDirectory());
+            Assert.True(settings.GetIncludedFile(1, out string file, out bool include));
+            Assert.Equal(("b.stxp", false), (file, include));
+            Assert.False(settings.GetIncludedFile(2, out _, out _));
+
+            // another configuration of the project has its own settings
+            settings.SetCurrentConfig("Machine", "Release");
+            Assert.NotEqual("out", settings.GetOutputDirectory());
+            Assert.False(settings.GetIncludedFile(0, out _, out _));
+        }
+
+        [Fact]
+        public void DaFiles_ResolveRegistersNamesTheDumpFromTheCurrentSymbols()
+        {
+            string csy = Path.GetTempFileName(), da = Path.GetTempFileName();
+            File.WriteAllBytes(csy, TestFiles.RegisterSymbols(("nSpeed", 1000), ("nPosition", 1001)));
+            File.WriteAllText(da, "<JetSymSTX-DataDump Version=\"2.0\"><Project Name=\"M\"><Vars>" +
+                "<Var Name=\"\" Type=\"INT\" Addr=\"1000\" Val=\"1\" /><Var Name=\"\" Type=\"INT\" Addr=\"1001\" Val=\"2\" />" +
+                "<Var Name=\"\" Type=\"INT\" Addr=\"2000\" Val=\"3\" /></Vars></Project></JetSymSTX-DataDump>");
+            var notifications = new NotificationsAdapter();
+            notifications.NotifyInitInstance(IntPtr.Zero);
+            notifications.NotifySymbolsChanged("M", "Default", true, csy);
+
+            var adapter = new DaFilesAdapter();
+            Assert.True(adapter.ResolveRegisters(da));
+
+            var names = XDocument.Load(da).Descendants("Var").Select(v => (string)v.Attribute("Name")).ToArray();
+            Assert.Equal(new[] { "nSpeed", "nPosition", "" }, names);
+            Assert.False(adapter.ResolveRegisters(da + ".missing"));
+            Assert.Equal("Axis 1", adapter.DecodeXmlName(adapter.EncodeXmlName("Axis 1")));
+        }
+
+        [Fact]
+        public void Licensing_TheLicenceServerStandInRefuses()
+        {
+            var licensing = new LicensingAdapter();
+            Assert.False(licensing.Init());
+            Assert.False(licensing.IsLicenseValid());
+            Assert.False(licensing.IsDeveloperEdition());
+            Assert.False(licensing.IsServiceOnly());
+            Assert.Equal("", licensing.GetLicenseExpiringString());
+        }
+    }
+}
