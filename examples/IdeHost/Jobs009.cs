@@ -11,10 +11,16 @@ namespace IdeHost
     // an IUnknown; the adapters load the configuration <projectDir>/<project>.hardware through it.
     public static partial class Jobs
     {
-        /// <summary>The hardware manager client the IDE would pass, as an IUnknown.</summary>
+        /// <summary>The hardware manager client the IDE would pass (019), as an IUnknown; zero while 019 has none.</summary>
         static IntPtr HardwareManagerClient()
         {
-            return Marshal.GetIUnknownForObject(new FenvoDor.HardwareManagerClient());
+            var type = Type.GetType("FenvoDor.HardwareManagerClient, FenvoDor", false);
+            if (type == null)
+            {
+                Console.WriteLine("FenvoDor (019) has no HardwareManagerClient yet: no hardware manager client to hand in.");
+                return IntPtr.Zero;
+            }
+            return Marshal.GetIUnknownForObject(Activator.CreateInstance(type));
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace IdeHost
         /// <summary>
         /// H8 (start/stop the STX VM): Stx019VM &lt;projectDir&gt; — inits the STX virtual machine of project "Prj",
         /// configuration "Config1" in the process (IDE setting STXVM\OutOfProcess = no), starts the interpreter,
-        /// sets input 1, prints the VM's events and state, then stops it.
+        /// sets input 1, prints the VM's events and outputs, then stops it.
         /// </summary>
         public static int Stx019VM(string[] args)
         {
@@ -30,9 +30,9 @@ namespace IdeHost
             vm.InitSolnoliaVM(dir, "Prj", "Config1", conn, false, true, false);
             Console.WriteLine($"initialized={vm.IsInitialized()} id={vm.ID} running={vm.InterpreterRunning()}");
             vm.SetInput(1, true);
-            for (int i = 0; i < 20 && !vm.GetInputs()[1]; i++)
-                System.Threading.Thread.Sleep(50);   // the VM reports the input back with an IO event
-            Console.WriteLine("inputs: " + string.Join("", vm.GetInputs().ConvertAll(b => b ? "1" : "0")));
+            for (int i = 0; i < 20 && !vm.GetOutputs()[1]; i++)
+                System.Threading.Thread.Sleep(50);   // the VM's program answers with an IO event
+            Console.WriteLine("outputs: " + string.Join("", vm.GetOutputs().ConvertAll(b => b ? "1" : "0")) + " error LED: " + vm.GetErrorLedStatus());
             vm.CloseSolnoliaVM(false);
             Console.WriteLine($"after stop: initialized={vm.IsInitialized()}");
             vm.Dispose();

@@ -1,7 +1,11 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Runtime.InteropServices;
 using Microsoft.Win32;
 using Solnolia.Interop;
+using Solnolia.Interop.Connect;
+using Solnolia.Interop.Dialogs;
 using Solnolia.Interop.MayDay;
 using Solnolia.Interop.ProjectSettings;
 using Solnolia.Interop.RegEx;
@@ -25,6 +29,9 @@ namespace IdeHost
 
             adapter.HtmlHelp.ShowHelp(args.Length > 0 ? int.Parse(args[0]) : 1000);
             Console.WriteLine("HtmlHelp.ShowHelp done");
+
+            new StandardDialogAdapter().ShowFolderBrowserDialog(0, adapter.GetPath(DirectoryType.Samples), "Samples", true, out string folder, true);
+            Console.WriteLine("StandardDialogAdapter.ShowFolderBrowserDialog (invisible) = " + folder);
 
             adapter.Logger.Init();
             adapter.Logger.WriteError("main.cpp", 10, "an error");
@@ -146,11 +153,81 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H5: Licensing — the licensing adapter's answers (the licence server stand-in refuses).
+        /// H6: MissingLibrary &lt;installedLibsDir&gt; &lt;"Name vX.Y.Z.W"&gt; — what the missing-library dialog
+        /// decides (answered Yes without showing: bInVisible).
         /// </summary>
-        public static int Licensing(string[] args)
+        public static int MissingLibrary(string[] args)
         {
-            var licensing = new LicensingAdapter();
+            bool answered = new InstallMissingLibraryAdapter().ShowInstallMissingLibraryDialog(0, true, args[0], "Machine", args[1],
+                out bool install, out bool useLatest, out string libToUse);
+            Console.WriteLine($"answered={answered} install={install} useLatest={useLatest} libToUse={libToUse}");
+            return 0;
+        }
+
+        /// <summary>
+        /// H6: ConnectService &lt;controllerIp&gt; — ConnectService opens a controller connection from the host's
+        /// INTERFACEPARAMW (JetIP, controller type 24), prints the CONNECTINFO and disconnects.
+        /// </summary>
+        public static int ConnectService(string[] args)
+        {
+            var param = new Solnolia.Jet64DotNet.Jet32.INTERFACEPARAMWDotNet
+            {
+                jet32Interface = Solnolia.Jet64DotNet.Jet32.JET32INTERFACEDotNet.eJet32JetIP,
+                nControllerType = 24,
+                ulIPAddress = BitConverter.ToUInt32(IPAddress.Parse(args[0]).GetAddressBytes(), 0),
+                wSendPortNo = 50000
+            };
+            param.dwStructSize = (uint)Marshal.SizeOf(param);
+            IntPtr lpParam = Marshal.AllocHGlobal(Marshal.SizeOf(param));
+            IntPtr lpResult = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Solnolia.Jet64DotNet.Jet32.CONNECTINFODotNet)));
+            Marshal.StructureToPtr(param, lpParam, false);
+
+            var service = new Solnolia.Interop.Connect.ConnectService();
+            int result = service.Connect(lpParam, out int handle, lpResult);
+            Console.WriteLine($"Connect = {result} handle={handle}");
+            if (result == 0)
+                return 1;
+            var info = Marshal.PtrToStructure<Solnolia.Jet64DotNet.Jet32.CONNECTINFODotNet>(lpResult);
+            Console.WriteLine($"  controller={info.idController} version={info.wControllerVersion} protocol={info.nProtocolType}.{info.nProtocolVersion}");
+            Console.WriteLine("Disconnect = " + service.Disconnect(handle));
+            return 0;
+        }
+
+        /// <summary>
+        /// H6: HardwareAdapter &lt;pcomId&gt; &lt;fileName&gt; — HardwareAdapter: file name check for the controller's file
+        /// system, business sector of the controller type, hardware configuration changed.
+        /// </summary>
+        public static int HardwareAdapter(string[] args)
+        {
+            var hardware = new Solnolia.Interop.Hardware.HardwareAdapter();
+            int pcomId = int.Parse(args[0]);
+            Console.WriteLine($"IsValidFileSystemFileName({args[1]}) = {hardware.IsValidFileSystemFileName(pcomId, args[1])}");
+            int sector = -1;
+            hardware.GetBusinessSectorByControllerType(pcomId, ref sector);
+            Console.WriteLine($"GetBusinessSectorByControllerType({pcomId}) = {sector} ({(Solnolia.Common.Hardware.Sector)sector})");
+            hardware.OnHwConfigChanged("Machine", "Default");
+            Console.WriteLine("OnHwConfigChanged done");
+            return 0;
+        }
+
+        /// <summary>
+        /// H6: Declarations &lt;file.stxd&gt; &lt;file.stxp&gt; — DeclarationFilesAdapter saves a declaration file as STX code; prints it.
+        /// </summary>
+        public static int Declarations(string[] args)
+        {
+            bool ok = new Solnolia.Interop.DeclarationFiles.DeclarationFilesAdapter().SaveStxdAsStxp(args[0], args[1]);
+            Console.WriteLine("SaveStxdAsStxp = " + ok);
+            if (ok)
+                Console.WriteLine(File.ReadAllText(args[1]));
+            return ok ? 0 : 1;
+        }
+
+        /// <summary>
+        /// H5: LicensingAdapter — the licensing adapter's answers (the licence server stand-in refuses).
+        /// </summary>
+        public static int LicensingAdapter(string[] args)
+        {
+            var licensing = new Solnolia.Interop.MayDay.LicensingAdapter();
             Console.WriteLine("Init = " + licensing.Init());
             Console.WriteLine("IsLicenseValid = " + licensing.IsLicenseValid());
             Console.WriteLine("IsLicenseExpiring = " + licensing.IsLicenseExpiring() + " \"" + licensing.GetLicenseExpiringString() + "\"");

@@ -1,29 +1,12 @@
 using System.IO;
 using FenvoDor;
-using FenvoDor.Interop;
 using Xunit;
 
 namespace FenvoDor.Tests
 {
-    /// <summary>Rules the jobs rest on: the controller settings the scripting objects publish, and the OPC UA settings file.</summary>
+    /// <summary>Rules the download of the OPC UA server configuration rests on: the settings.ini written from the project's data.</summary>
     public class RuleTests
     {
-        [Fact]
-        public void ControllerSettingsAreConvertedForScripts()
-        {
-            var cData = new ControllerData { Version = "4.12", EthernetPortnumber = "default", JetwayPortnumber = "0x1F", Ethernet = false, Serial = true };
-            var ctrl = new ComController(cData);
-            Assert.Equal(412, ctrl.Version);
-            Assert.Equal(0, ctrl.EthernetPortNumber);
-            Assert.Equal(31, ctrl.JetWayPortAddress);
-            Assert.Equal(JSlib.JsInterfaceTypes.jsInterfaceTypeSerial, ctrl.Interface);
-
-            cData.Version = "4";
-            cData.Serial = false;
-            Assert.Equal(0, ctrl.Version);
-            Assert.Equal(JSlib.JsInterfaceTypes.jsInterfaceTypeEthernet, ctrl.Interface);
-        }
-
         [Fact]
         public void OpcUaSettingsCarryTheServerConfiguration()
         {

@@ -7,6 +7,9 @@ using Solnolia.Controls;
 using Solnolia.Controls.ProgressBar;
 using Xunit;
 
+// WinForms under Mono runs one test at a time (the message loops of parallel tests block each other).
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace JetControls.Tests
 {
     /// <summary>The WinForms pieces of 010, run under Mono/Xvfb; modal dialogs are answered by a timer.</summary>

@@ -87,3 +87,64 @@ namespace JetInterop.Tests
         }
     }
 }
+
+namespace JetInterop.Tests
+{
+    public class InstallMissingLibraryTests
+    {
+        [Fact]
+        public void ShowInstallMissingLibraryDialog_UsesANewerInstalledVersionElseInstalls()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "Lib.libdesc"), "<LibraryDescriptor version=\"1\"><Name>Lib</Name><Version>1.2.0.0</Version></LibraryDescriptor>");
+            var adapter = new Solnolia.Interop.Dialogs.InstallMissingLibraryAdapter();
+
+            Assert.True(adapter.ShowInstallMissingLibraryDialog(0, true, dir, "M", "Lib v1.1.0.0", out bool install, out bool useLatest, out string lib));
+            Assert.Equal((false, true, "Lib v1.2.0.0"), (install, useLatest, lib));
+
+            Assert.True(adapter.ShowInstallMissingLibraryDialog(0, true, dir, "M", "Lib v1.3.0.0", out install, out useLatest, out lib));
+            Assert.Equal((true, false, "Lib v1.3.0.0"), (install, useLatest, lib));
+        }
+    }
+}
+
+namespace JetInterop.Tests
+{
+    public class HardwareAdapterTests
+    {
+        [Fact]
+        public void HardwareAdapter_ChecksFileNamesAndGivesTheSector()
+        {
+            var hardware = new Solnolia.Interop.Hardware.HardwareAdapter();
+            Assert.True(hardware.IsValidFileSystemFileName(24, "axis_1.cfg"));
+            Assert.False(hardware.IsValidFileSystemFileName(24, "axis*1.cfg"));
+            Assert.False(hardware.IsValidFileSystemFileName(24, ""));
+
+            int sector = -1;
+            hardware.GetBusinessSectorByControllerType(28, ref sector);
+            Assert.Equal((int)Solnolia.Common.Hardware.Sector.Mobile, sector);
+            // an unknown controller type leaves the sector as it was
+            hardware.GetBusinessSectorByControllerType(999, ref sector);
+            Assert.Equal((int)Solnolia.Common.Hardware.Sector.Mobile, sector);
+        }
+    }
+}
+
+namespace JetInterop.Tests
+{
+    public class DeclarationFilesTests
+    {
+        [Fact]
+        public void SaveStxdAsStxp_WritesTheDeclarationsAsStxCode()
+        {
+            string stxd = Path.GetTempFileName(), stxp = Path.GetTempFileName();
+            File.WriteAllText(stxd, "<Declarations><Rows><Symbol><Name>nSpeed</Name><Value>1000</Value><Type>numeric</Type></Symbol></Rows></Declarations>");
+            var adapter = new Solnolia.Interop.DeclarationFiles.DeclarationFilesAdapter();
+
+            Assert.True(adapter.SaveStxdAsStxp(stxd, stxp));
+            Assert.Contains("nSpeed = 1000;", File.ReadAllText(stxp));
+            Assert.False(adapter.SaveStxdAsStxp(stxd + ".missing", stxp));
+        }
+    }
+}

@@ -20,7 +20,7 @@ namespace ZenriLix.Tests
     /// </summary>
     public class WizardTests
     {
-        static IHardwareConfiguration McConfig()
+        internal static IHardwareConfiguration McConfig()
         {
             Solnolia.Common.Services.ServiceInitializer.CreateServices();
             var axis = new Mock<IAxis>();

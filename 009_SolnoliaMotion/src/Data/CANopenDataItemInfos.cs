@@ -12,6 +12,7 @@ namespace Solnolia.Motion.Data
     using Solnolia.Common.Hardware;
     using Solnolia.Common.Jet32;
     using Solnolia.Common.Setup;
+    using JetConnectionState = Solnolia.Motion.JetConnectionState;
 
     public class CANopenDataItemInfos : ZenriLixDataItemInfos
     {

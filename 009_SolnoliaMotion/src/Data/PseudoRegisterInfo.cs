@@ -31,7 +31,7 @@ namespace Solnolia.Motion.Data
             #region Construction and Destruction
 
             public PRegisterInfo(XmlNode xmlNode, IJetResourceManager resourceMgr)
-                : base(xmlNode, resourceMgr)
+                : base(xmlNode, resourceMgr, ZenriLixEnums.Get())
             {
                 // Only IDs of exactly 8 characters that start with "PR" get a property value. For
                 // all other IDs, Property stays 0.

@@ -38,7 +38,8 @@ namespace Solnolia.Interop.Hardware
 
         public void ResetActiveConfigController(IntPtr hwmClient)
         {
-            // TODO: waits for FenvoDor (019) in the build.
+            // TODO: FenvoDor's HardwareManagerClient (019) is not in the build yet, and no member of it
+            // resets the active configuration's controller under this or another name.
         }
 
         /// <summary>
