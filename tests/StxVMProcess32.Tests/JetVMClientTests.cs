@@ -26,10 +26,10 @@ namespace StxVMProcess32.Tests
             return condition();
         }
 
-        // The EXT VM (016 JetStxExtVM, controller id 76) passes the same test once 021's controller catalogue
-        // (data/Jet32Controllers.xml) holds controller 76; add [InlineData(true)] then.
+        // false: JetStxVM (controller 38); true: the EXT VM (016 JetStxExtVM, controller 76).
         [Theory]
         [InlineData(false)]
+        [InlineData(true)]
         public void InProcessClientRunsTheVm(bool ext)
         {
             SetOutOfProcess("no");

@@ -9,6 +9,7 @@ namespace Solnolia.Motion.Data
 	[Flags]
 	public enum MotionOperatingStates
 	{
+		None = 0x00,
 		Inactive = 0x01,
 		Disabled = 0x02,
 		Enabled = 0x04,
@@ -16,5 +17,6 @@ namespace Solnolia.Motion.Data
 		Suspended = 0x10,
 		EnabledError = 0x20,
 		DisabledError = 0x40,
+		All = 0x7F,
 	}
 }

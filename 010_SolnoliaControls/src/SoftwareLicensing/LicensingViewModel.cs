@@ -338,8 +338,8 @@ public class LicensingViewModel : ViewModelBase
     var message = Properties.Resources.Licensing_ActivationError;
     var messageCaption = string.Empty;
 
-    // licenseResult is dereferenced here without the null check used just above.
-    if (licenseResult.ErrorCode == LicenseErrorCodes.TrialNotAvailable)
+    // A missing result (null) is reported like any other failure.
+    if (licenseResult?.ErrorCode == LicenseErrorCodes.TrialNotAvailable)
       messageCaption = Properties.Resources.Licensing_TrialAlreadyUsed;
 
     // The caption is passed as the message argument, so TrialNotAvailable shows the trial-used
@@ -434,7 +434,7 @@ public class LicensingViewModel : ViewModelBase
   {
     if (string.IsNullOrWhiteSpace(message))
     {
-      switch (resultLicensingInfo.ErrorCode)
+      switch (resultLicensingInfo?.ErrorCode)
       {
         case LicenseErrorCodes.RemoteCheckFailed_GracePeriod:
           message = string.Format(Properties.Resources.Licensing_GracePeriodWarning, resultLicensingInfo.GetGracePeriodDaysRemaining());
@@ -500,7 +500,7 @@ public class LicensingViewModel : ViewModelBase
     // message.
     if (((int)SpecialOptions.Eval.LogLevel & 15) > 0)
     {
-      message += "\r\nError Details:\r\n" + resultLicensingInfo.Message;
+      message += "\r\nError Details:\r\n" + resultLicensingInfo?.Message;
     }
 
     MessageBox.Show(message, caption);

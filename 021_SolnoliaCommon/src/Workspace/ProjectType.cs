@@ -9,5 +9,6 @@ namespace Solnolia.Common.Workspace
         ST,
         StxLib,
         STX,
+        Transmission,
     }
 }

@@ -3,7 +3,7 @@ using Solnolia.Common.DataTypes;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Setup;
-using Solnolia.Common.SpecialOptions;
+using static Solnolia.Common.SpecialOptions;
 using Solnolia.Motion.Data;
 using System;
 using System.Collections.Generic;

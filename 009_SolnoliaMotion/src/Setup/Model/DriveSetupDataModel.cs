@@ -1,7 +1,7 @@
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
-using Solnolia.Common.Jet32.Rpc.DeviceManager;
+using static Solnolia.Common.Jet32.Rpc.DeviceManager;
 using Solnolia.Motion.Data;
 using Solnolia.Common.DataTypes;
 using Solnolia.Common.DataTypes.Serialization;

@@ -7,7 +7,7 @@ using Solnolia.Motion.Data;
 using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Monitor.Datamodel;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.Setup.Model.DataItems.JetDataItemManager;
+using static Solnolia.Motion.Setup.Model.DataItems.JetDataItemManager;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -9,7 +9,7 @@ using Solnolia.Common.Jet32;
 using Solnolia.Motion.Data;
 using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.Setup.Model.DataItems.JetDataItemManager;
+using static Solnolia.Motion.Setup.Model.DataItems.JetDataItemManager;
 using Solnolia.Motion.Setup.MotionResources;
 using Version = System.Version;
 

@@ -19,7 +19,7 @@ using Solnolia.Motion.Data;
 using Solnolia.Common.DataTypes;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.Setup.Model.DataItems.JetDataItemManager;
+using static Solnolia.Motion.Setup.Model.DataItems.JetDataItemManager;
 
 #endregion
 

@@ -1,5 +1,5 @@
 using Solnolia.Common.Hardware;
-using Solnolia.Common.Hardware.ParameterFile;
+using static Solnolia.Common.Hardware.ParameterFile;
 using Solnolia.Motion.Setup.Model;
 using Solnolia.Motion.Setup.Model.DataItems;
 using System.IO;

@@ -1,7 +1,7 @@
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
-using Solnolia.Motion.Data.MCDataItemInfo;
+using static Solnolia.Motion.Data.MCDataItemInfo;
 using Solnolia.Common.DataTypes;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.Model.DataItems;

@@ -2,7 +2,7 @@ using Solnolia.Common;
 using Solnolia.Common.DebugTraceCategories;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
-using Solnolia.Common.SpecialOptions.Motion;
+using static Solnolia.Common.SpecialOptions.Motion;
 using Solnolia.Motion.Common.Utility;
 using Solnolia.Motion.Data;
 using Solnolia.Common.DataTypes;
