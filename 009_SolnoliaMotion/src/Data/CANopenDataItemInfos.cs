@@ -12,7 +12,7 @@ namespace Solnolia.Motion.Data
     using Solnolia.Common.Hardware;
     using Solnolia.Common.Jet32;
     using Solnolia.Common.Setup;
-    using JetConnectionState = Solnolia.Motion.JetConnectionState;
+    using JetConnectionState = Solnolia.Common.Jet32.JetConnectionState;
 
     public class CANopenDataItemInfos : ZenriLixDataItemInfos
     {

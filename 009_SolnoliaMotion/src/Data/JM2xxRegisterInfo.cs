@@ -49,6 +49,72 @@ namespace Solnolia.Motion.Data
 
         #endregion Constructors
 
+        /// <summary>
+        /// The register and virtual item IDs the JM2xx setup data model names (DRnnn_m is "DRnnn.m").
+        /// </summary>
+        public static class DataItemId
+        {
+            public const string DR100 = "DR100";
+            public const string DR100_BIT_0 = "DR100.0";
+            public const string DR100_BIT_1 = "DR100.1";
+            public const string DR100_BIT_11 = "DR100.11";
+            public const string DR100_BIT_18 = "DR100.18";
+            public const string DR100_BIT_19 = "DR100.19";
+            public const string DR100_BIT_20 = "DR100.20";
+            public const string DR100_BIT_9 = "DR100.9";
+            public const string DR101 = "DR101";
+            public const string DR115 = "DR115";
+            public const string DR118 = "DR118";
+            public const string DR127 = "DR127";
+            public const string DR132 = "DR132";
+            public const string DR161 = "DR161";
+            public const string DR165 = "DR165";
+            public const string DR177 = "DR177";
+            public const string DR180 = "DR180";
+            public const string DR182 = "DR182";
+            public const string DR183 = "DR183";
+            public const string DR184 = "DR184";
+            public const string DR193 = "DR193";
+            public const string DR194 = "DR194";
+            public const string DR195 = "DR195";
+            public const string DR196 = "DR196";
+            public const string DR199 = "DR199";
+            public const string DR501 = "DR501";
+            public const string DR502 = "DR502";
+            public const string DR540_5 = "DR540.5";
+            public const string DR545 = "DR545";
+            public const string DR572 = "DR572";
+            public const string DR577 = "DR577";
+            public const string DR579 = "DR579";
+            public const string DR610 = "DR610";
+            public const string DR615 = "DR615";
+            public const string DR618 = "DR618";
+            public const string DR619 = "DR619";
+            public const string DR628 = "DR628";
+            public const string DR997 = "DR997";
+            public const string DR999 = "DR999";
+            public const string VIRT_Config_Axis_DriveType = "VIRT.Config.Axis.DriveType";
+            public const string VIRT_Config_Axis_Mechanism = "VIRT.Config.Axis.Mechanism";
+            public const string VIRT_Config_Axis_ModuloType = "VIRT.Config.Axis.ModuloType";
+            public const string VIRT_Config_Axis_OSVersion = "VIRT.Config.Axis.OSVersion";
+            public const string VIRT_Config_Unit_Acceleration = "VIRT.Config.Unit.Acceleration";
+            public const string VIRT_Config_Unit_Position = "VIRT.Config.Unit.Position";
+            public const string VIRT_Drive_NominalCurrent = "VIRT.Drive.NominalCurrent";
+            public const string VIRT_Drive_OEMVersion = "VIRT.Drive.OEMVersion";
+            public const string VIRT_Drive_OSVersionInstalled = "VIRT.Drive.OSVersionInstalled";
+            public const string VIRT_Drive_OverloadFactor = "VIRT.Drive.OverloadFactor";
+            public const string VIRT_JMAxis_MotorRatedTorque = "VIRT.JMAxis.MotorRatedTorque";
+            public const string VIRT_JMAxis_TravelRange = "VIRT.JMAxis.TravelRange";
+            public const string VIRT_LastCalc_CurrentControllerKp = "VIRT.LastCalc.CurrentControllerKp";
+            public const string VIRT_LastCalc_CurrentControllerTn = "VIRT.LastCalc.CurrentControllerTn";
+            public const string VIRT_LastCalc_CurrentLimitation = "VIRT.LastCalc.CurrentLimitation";
+            public const string VIRT_LastCalc_MaximumMotorSpeed = "VIRT.LastCalc.MaximumMotorSpeed";
+            public const string VIRT_LastCalc_MotorType = "VIRT.LastCalc.MotorType";
+            public const string VIRT_LastCalc_NominalCurrent = "VIRT.LastCalc.NominalCurrent";
+            public const string VIRT_LastCalc_OverloadFactor = "VIRT.LastCalc.OverloadFactor";
+            public const string VIRT_LastCalc_SpeedControllerKp = "VIRT.LastCalc.SpeedControllerKp";
+        }
+
         #region Public Fields
 
         public const string SETUP_MOVEPTP_STEP = "VIRT.Setup.MovePtpStep";

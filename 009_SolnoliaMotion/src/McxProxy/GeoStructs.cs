@@ -452,7 +452,8 @@ namespace Solnolia.Motion.McxProxy
         MM = 1,
         INCH = 2,
         MM_10TH = 3,
-        MM_100TH = 4
+        MM_100TH = 4,
+        LeaveUnchanged = int.MaxValue
     }
 
     public enum LinearSpeedUnit
@@ -462,7 +463,8 @@ namespace Solnolia.Motion.McxProxy
         M_PER_SEC = 3,
         M_PER_MIN = 4,
         INCH_PER_SEC = 5,
-        INCH_PER_MIN = 6
+        INCH_PER_MIN = 6,
+        LeaveUnchanged = int.MaxValue
     }
 
 
@@ -471,6 +473,7 @@ namespace Solnolia.Motion.McxProxy
         MM_PER_S2 = 1,
         M_PER_S2 = 2,
         INCH_PER_S2 = 3,
+        LeaveUnchanged = int.MaxValue
     }
 
     public enum LinearJerkUnit
@@ -478,6 +481,7 @@ namespace Solnolia.Motion.McxProxy
         MM_PER_S3 = 1,
         M_PER_S3 = 2,
         INCH_PER_S3 = 3,
+        LeaveUnchanged = int.MaxValue
     }
     #endregion UnitSystems
 

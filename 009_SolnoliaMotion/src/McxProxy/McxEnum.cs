@@ -174,6 +174,7 @@ namespace Solnolia.Motion.McxProxy
     {
         Positive,
         Negative,
+        LeaveUnchanged = int.MaxValue
     }
 
     /// <summary>
@@ -189,6 +190,7 @@ namespace Solnolia.Motion.McxProxy
         L5_QuickStop = 5,
         L6_Shutdown = 6,
         LX_UserDef = 7,
+        LeaveUnchanged = int.MaxValue
     }
 
     /// <summary>

@@ -9,23 +9,27 @@ namespace Solnolia.Motion.McxProxy
 	{
 		DEG = 1,
 		RAD,
-		REV
+		REV,
+		LeaveUnchanged = int.MaxValue
 	}
 	public enum RotatorySpeedUnit
 	{
 		DEG_PER_SEC = 1,
 		RAD_PER_SEC,
-		REV_PER_MIN
+		REV_PER_MIN,
+		LeaveUnchanged = int.MaxValue
 	}
 	public enum RotatoryAccelerationUnit
 	{
 		DEG_PER_S2 = 1,
-		RAD_PER_S2
+		RAD_PER_S2,
+		LeaveUnchanged = int.MaxValue
 	}
 	public enum RotatoryJerkUnit
 	{
 		DEG_PER_S3 = 1,
-		RAD_PER_S3
+		RAD_PER_S3,
+		LeaveUnchanged = int.MaxValue
 	}
 	public enum TechnoCoupleMode
 	{
@@ -37,18 +41,21 @@ namespace Solnolia.Motion.McxProxy
 	public enum RampTypeSpeedUnit
 	{
 		UserDefined = 1,
-		Percent
+		Percent,
+		LeaveUnchanged = int.MaxValue
 	}
 	public enum RampTypeAccelerationUnit
 	{
 		UserDefined = 1,
 		Percent,
-		MilliSeconds
+		MilliSeconds,
+		LeaveUnchanged = int.MaxValue
 	}
 	public enum RampCombiType
 	{
 		SinusSinus2 = 1,
-		LinearSinus
+		LinearSinus,
+		LeaveUnchanged = int.MaxValue
 	}
 	public enum ReferencingMode
 	{
@@ -108,56 +115,65 @@ namespace Solnolia.Motion.McxProxy
 	public enum ReactionEnable
 	{
 		PositionControl = 1,
-		VelocityControl
+		VelocityControl,
+		LeaveUnchanged = int.MaxValue
 	}
 
 	public enum ReactionDisable
 	{
 		VelocityControlSlope = 1,
-		ImmediatePulseBlocking
+		ImmediatePulseBlocking,
+		LeaveUnchanged = int.MaxValue
 	}
 
 	public enum ReactionErrorDisable
 	{
 		VelocityControlSlope = 1,
-		ImmediatePulseBlocking
+		ImmediatePulseBlocking,
+		LeaveUnchanged = int.MaxValue
 	}
 
 	public enum ReactionStopSuspend
 	{
 		ProgDeceleration = 1,
-		MaxDeceleration
+		MaxDeceleration,
+		LeaveUnchanged = int.MaxValue
 	}
 
 	public enum ReactionErrorStopSuspend
 	{
 		ProgDeceleration = 1,
 		MaxDeceleration,
-		AtBlockEnd
+		AtBlockEnd,
+		LeaveUnchanged = int.MaxValue
 	}
 
 	public enum ReactionStopRamp
 	{
 		Continue = 1,
-		Cancel
+		Cancel,
+		LeaveUnchanged = int.MaxValue
 	}
 
 	public enum ReactionAbsoluteModuloAutomatic
 	{
 		KeepDirection = 1,
-		ClosestPosition
+		ClosestPosition,
+		LeaveUnchanged = int.MaxValue
 	}
 
 	public enum ReactionUserInactive
 	{
 		Inactive = 1,
-		Active
+		Active,
+		LeaveUnchanged = int.MaxValue
 	}
 
 	public enum Mode
 	{
 		Off,
-		On
+		On,
+		LeaveUnchanged = int.MaxValue
 	}
 
 	/// <summary>

@@ -348,6 +348,7 @@ namespace Solnolia.Common.Jet32
         /// <summary>
         /// The names the callers use for the same states; Connecting is the time before Open.
         /// </summary>
+        None = Closed,
         Offline = Closed,
         Disconnected = Closed,
         NotConnected = Closed,

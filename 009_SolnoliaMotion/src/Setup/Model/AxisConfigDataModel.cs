@@ -12,7 +12,7 @@ using Solnolia.Common.Jet32;
 using Solnolia.Motion.Data;
 using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.Setup.Model.Resources;
+using JetConnectionParam = Solnolia.Common.DataTypes.JetConnectionParam;
 
 namespace Solnolia.Motion.Setup.Model
 {

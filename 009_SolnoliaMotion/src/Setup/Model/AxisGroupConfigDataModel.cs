@@ -7,7 +7,7 @@ using System.Reflection;
 using Solnolia.Common.DataTypes;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
-using Solnolia.Common.Setup;
+using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Data;
 
 namespace Solnolia.Motion.Setup.Model

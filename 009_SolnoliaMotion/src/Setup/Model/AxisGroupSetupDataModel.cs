@@ -2,7 +2,7 @@ using Solnolia.Common;
 using Solnolia.Common.DataTypes;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
-using Solnolia.Common.Setup;
+using Solnolia.Motion.Setup.Model.DataItems;
 using static Solnolia.Common.SpecialOptions;
 using Solnolia.Motion.Data;
 using System;

@@ -5,7 +5,6 @@ using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Motion.Data;
 using Solnolia.Common.DataTypes;
-using Solnolia.Motion.Monitor.Datamodel;
 using Solnolia.Motion.Setup.Model.DataItems;
 using static Solnolia.Motion.Setup.Model.DataItems.JetDataItemManager;
 using System;

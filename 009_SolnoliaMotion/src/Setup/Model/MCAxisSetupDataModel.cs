@@ -10,7 +10,6 @@ using Solnolia.Motion.Data;
 using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Setup.Model.DataItems;
 using static Solnolia.Motion.Setup.Model.DataItems.JetDataItemManager;
-using Solnolia.Motion.Setup.MotionResources;
 using Version = System.Version;
 
 namespace Solnolia.Motion.Setup.Model

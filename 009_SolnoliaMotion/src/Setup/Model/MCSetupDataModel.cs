@@ -9,10 +9,8 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 
-using JetCommon.Sys;
 using DevExpress.Mvvm.Native;
 using Solnolia.Common;
-using Solnolia.Common.Categories;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Motion.Data;

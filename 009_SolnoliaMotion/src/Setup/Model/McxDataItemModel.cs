@@ -8,11 +8,11 @@ namespace Solnolia.Motion.Setup.Model
     using System.Linq;
     using System.Reflection;
 
-    using DataTypes = Solnolia.Motion.DataTypes;
+    using DataTypes = Solnolia.Common.DataTypes;
     using McxProxy = Solnolia.Motion.McxProxy;
     using MCDataItemInfo = Solnolia.Motion.Data.MCDataItemInfo;
     using MCParamUID = Solnolia.Motion.Data.MCDataItemInfo.MCParamUID;
-    using Utilities = Solnolia.Motion.Setup.Model.DataItems.JetDataItemUtilities;
+    using Utilities = Solnolia.Common.Setup.JetDataItemUtilities;
 
     /// <summary>
     /// Maps motion-controller parameter IDs to setup data items, using a dedicated nested class

@@ -5,14 +5,13 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Solnolia.Common.Hardware;
-using Solnolia.Common.Helpers.Extensions;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.LibraryManager;
-using Solnolia.Motion.Setup.Model.Annotations;
 using Solnolia.Motion.Data;
 using Solnolia.Common.DataTypes;
 using Solnolia.Common.DataTypes.Serialization;
 using Solnolia.Motion.Setup.Model.DataItems;
+using JetConnectionParam = Solnolia.Common.Jet32.JetConnectionParam;
 
 namespace Solnolia.Motion.Setup.Model
 {

@@ -11,7 +11,6 @@ using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Jet32.Rpc;
 using Solnolia.Common.Workspace;
-using Solnolia.Motion.Commands;
 using Solnolia.Motion.Data;
 using Solnolia.Common.DataTypes;
 using Solnolia.Motion.McxProxy;

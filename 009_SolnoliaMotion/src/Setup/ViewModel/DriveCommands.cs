@@ -11,7 +11,6 @@ using Solnolia.Common.Hardware;
 using Solnolia.Motion.Data;
 using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Properties;
-using Solnolia.Motion.Setup.Controls.MC.JM1xxx;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Setup.View.WinForms;
 

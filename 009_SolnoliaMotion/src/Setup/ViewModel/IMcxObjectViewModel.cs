@@ -1,7 +1,6 @@
 using Solnolia.Common.Jet32;
 using Solnolia.Motion.Interfaces;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.Setup.ViewModel.UIObserver;
 using System.ComponentModel;
 
 namespace Solnolia.Motion.Setup.ViewModel

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using Solnolia.Common.DataTypes;
-using MotionResources;
 using Solnolia.Motion.Data;
 using Solnolia.Motion.Setup.Model;
 using Solnolia.Motion.Setup.Model.DataItems;

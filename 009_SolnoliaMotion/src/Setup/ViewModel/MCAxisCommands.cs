@@ -4,7 +4,6 @@ using Solnolia.Common.Hardware;
 using Solnolia.Motion.Data;
 using Solnolia.Common.DataTypes;
 using Solnolia.Motion.McxProxy;
-using Solnolia.Motion.Setup.Controls.MC.JM1xxx;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Setup.View.WinForms;
 using System;

@@ -1,16 +1,13 @@
 using Solnolia.Common;
-using Solnolia.Common.DebugTraceCategories;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using static Solnolia.Common.SpecialOptions.Motion;
-using Solnolia.Motion.Common.Utility;
 using Solnolia.Motion.Data;
 using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Properties;
 using Solnolia.Motion.Setup.Controls;
 using Solnolia.Motion.Setup.Model;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.Setup.Model.DataItems.Mapping;
 using Solnolia.Motion.Setup.View.WinForms;
 using System;
 using System.Collections.Generic;
