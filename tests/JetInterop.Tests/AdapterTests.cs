@@ -69,7 +69,8 @@ namespace JetInterop.Tests
             var adapter = new DaFilesAdapter();
             Assert.True(adapter.ResolveRegisters(da));
 
-            var names = XDocument.Load(da).Descendants("Var").Select(v => (string)v.Attribute("Name")).ToArray();
+            // written back where the next resolve reads it: Project/Vars/Var
+            var names = XDocument.Load(da).Root.Element("Project").Element("Vars").Elements("Var").Select(v => (string)v.Attribute("Name")).ToArray();
             Assert.Equal(new[] { "nSpeed", "nPosition", "" }, names);
             Assert.False(adapter.ResolveRegisters(da + ".missing"));
             Assert.Equal("Axis 1", adapter.DecodeXmlName(adapter.EncodeXmlName("Axis 1")));

@@ -56,7 +56,7 @@ namespace Solnolia.Common.DaFile
         }
 
         /// <summary>
-        /// Writes the entries as Var elements under Project. It returns false on any exception; in
+        /// Writes the entries as Var elements under Project/Vars, where Read looks for them. It returns false on any exception; in
         /// that case the writer is not closed and the file may be left partial.
         /// </summary>
         public bool Write(string daFilePath)
@@ -72,6 +72,7 @@ namespace Solnolia.Common.DaFile
                 xmlWriter.WriteAttributeString("Version", "2.0");
                 xmlWriter.WriteStartElement("Project");
                 xmlWriter.WriteAttributeString("Name", _originalPath);
+                xmlWriter.WriteStartElement("Vars");
 
                 foreach (Da da in DaEntries)
                 {
@@ -85,6 +86,7 @@ namespace Solnolia.Common.DaFile
                     xmlWriter.WriteEndElement();
                 }
 
+                xmlWriter.WriteEndElement(); // Vars
                 xmlWriter.WriteEndElement(); // Project
                 xmlWriter.WriteEndElement(); // JetSymSTX-DataDump
                 xmlWriter.Close();
