@@ -82,7 +82,26 @@ public class Jet32 {
         eJet32JetSTXSOAP                            =  6,
         eJet32JetCAN                                =  7,
         eJet32JetCANSTX                             =  8,
-        eJet32Unknown                               =255
+        eJet32Unknown                               =255,
+        // Names the Hardware Manager (019) uses
+        SERIAL = eJet32Serial,
+        JETWAY = eJet32JetWay,
+        PCPPLC = eJet32PCPPLC,
+        ETHERNET = eJet32JetIP,
+        ETHERNET_PCOM = eJet32JetSTX,
+        CAN = eJet32JetCAN,
+        CAN_PCOM = eJet32JetCANSTX,
+        UDP = 16,
+        TCP_UDP = 17,
+        J32_INTERFACE_UDP_BROADCAST = 18,
+        Jet32_TCP = 19,
+        Jet32_ETH_TCP = 20,
+        Jet32_PPP = 21,
+        Jet32_PPP_TCP = 22,
+        JET32_INT_RETRY = 23,
+        JET32_INT_RETRY_ACTIVE = 24,
+        JET32_INT_RETRY_BROADCAST = 25,
+        JET32_INT_RETRY_BROADCAST_ACTIVE = 26
     };
 /*
  Define enum JET32_CONTROLLER_TYPE
@@ -249,7 +268,11 @@ public delegate int Jet32CallbackProc(
         eSTXprogNAME                                =  34,
         eSTXoptPROFILE                              =  80,
         eSTXpopTASKS                                =  81,
-        eSTXpopPROGRAM                              =  82
+        eSTXpopPROGRAM                              =  82,
+        // Names the Hardware Manager (019) uses
+        JC_STX_DATATYPE_BYTE = eSTXtypBYTE,
+        JC_STX_DATATYPE_WORD = eSTXtypWORD,
+        JC_STX_DATATYPE_INT32 = eSTXtypLONG
     } ;
 
     [ DllImportAttribute(szDllImportName, EntryPoint = "Jet32ReadMemory") ]

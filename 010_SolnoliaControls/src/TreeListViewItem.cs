@@ -7,6 +7,7 @@ using Solnolia.Common;
 using Solnolia.Common.DataTypes;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
+using JetConnectionParam = Solnolia.Common.Jet32.JetConnectionParam;
 
 using Solnolia.Controls.Properties;
 
@@ -83,9 +84,9 @@ namespace Solnolia.Controls
 			: this(fileInfo.LocalFile.Name)
 		{
 			this.Info = fileInfo;
-			// File items start as Undefined and Unknown, so the converters show the "unknown"
+			// File items start as Unknown (compare and copy), so the converters show the "unknown"
 			// compare icon and no copy icon until a compare or copy runs.
-			_fileCompareResult = Solnolia.Common.FileCompareResult.Undefined;
+			_fileCompareResult = Solnolia.Common.FileCompareResult.Unknown;
 			_copyState = CopyState.Unknown;
 
 			if (fileInfo is ParameterFileInfo pfi)
@@ -337,12 +338,12 @@ namespace Solnolia.Controls
 		}
 
 		/// <summary>
-		/// Treated as true for null, Undefined and every result except the two where the remote
+		/// Treated as true for null, Unknown and every result except the two where the remote
 		/// file is missing.
 		/// </summary>
 		public bool IsRemoteFileAvailable
 		{
-			get { return _fileCompareResult != Solnolia.Common.FileCompareResult.RemoteFileMissing && _fileCompareResult != Solnolia.Common.FileCompareResult.BothFilesMissing; }
+			get { return _fileCompareResult != Solnolia.Common.FileCompareResult.RemoteMissing && _fileCompareResult != Solnolia.Common.FileCompareResult.BothMissing; }
 		}
 
 		public Message Message

@@ -78,7 +78,7 @@ namespace Solnolia.Controls
 		private static readonly string ResxStateBothMissing = Resources.CompareState_BothFilesMissing;
 
 		/// <summary>
-		/// One entry for each compare result. Unknown values fall back to the Undefined entry, so
+		/// One entry for each compare result. Unknown values fall back to the Unknown entry, so
 		/// Convert returns info for every non-null value.
 		/// </summary>
 		private static readonly Dictionary<FileCompareResult, FileCompareResultInfo> map =
@@ -89,13 +89,13 @@ namespace Solnolia.Controls
 
 		static FileCompareResultToCompareStateInfoConverter()
 		{
-			map.Add(FileCompareResult.Undefined, new FileCompareResultInfo("CompareResult_Unknown.png", ResxStateUnknown));
+			map.Add(FileCompareResult.Unknown, new FileCompareResultInfo("CompareResult_Unknown.png", ResxStateUnknown));
 			map.Add(FileCompareResult.Identical, new FileCompareResultInfo("CompareResult_Identical.png", ResxStateIdentical));
 			map.Add(FileCompareResult.Compatible, new FileCompareResultInfo("CompareResult_Compatible.png", ResxStateCompatible));
 			map.Add(FileCompareResult.Different, new FileCompareResultInfo("CompareResult_Different.png", ResxStateDifferent));
-			map.Add(FileCompareResult.LocalFileMissing, new FileCompareResultInfo("CompareResult_LocalMissing.png", ResxStateLocalMissing));
-			map.Add(FileCompareResult.RemoteFileMissing, new FileCompareResultInfo("CompareResult_RemoteMissing.png", ResxStateRemoteMissing));
-			map.Add(FileCompareResult.BothFilesMissing, new FileCompareResultInfo("CompareResult_BothMissing.png", ResxStateBothMissing));
+			map.Add(FileCompareResult.LocalMissing, new FileCompareResultInfo("CompareResult_LocalMissing.png", ResxStateLocalMissing));
+			map.Add(FileCompareResult.RemoteMissing, new FileCompareResultInfo("CompareResult_RemoteMissing.png", ResxStateRemoteMissing));
+			map.Add(FileCompareResult.BothMissing, new FileCompareResultInfo("CompareResult_BothMissing.png", ResxStateBothMissing));
 		}
 
 		#endregion
@@ -118,7 +118,7 @@ namespace Solnolia.Controls
 				return null;
 
 			FileCompareResult key = (FileCompareResult)value;
-			FileCompareResultInfo info = map.ContainsKey(key) ? map[key] : map[FileCompareResult.Undefined];
+			FileCompareResultInfo info = map.ContainsKey(key) ? map[key] : map[FileCompareResult.Unknown];
 			return GetValue(info);
 		}
 
@@ -278,7 +278,7 @@ namespace Solnolia.Controls
 			// None maps to null, so files without a constraint show no icon.
 			map.Add(DownloadConstraint.None, null);
 			map.Add(DownloadConstraint.StartStop, CompareAndDownloadDialog.GetResourceUri("Resources/StartStop.png").ToString());
-			map.Add(DownloadConstraint.Restart, CompareAndDownloadDialog.GetResourceUri("Resources/Reboot.png").ToString());
+			map.Add(DownloadConstraint.Reboot, CompareAndDownloadDialog.GetResourceUri("Resources/Reboot.png").ToString());
 		}
 
 		#endregion
@@ -312,7 +312,7 @@ namespace Solnolia.Controls
 		{
 			map.Add(DownloadConstraint.None, null);
 			map.Add(DownloadConstraint.StartStop, ResxConstraintStartStop);
-			map.Add(DownloadConstraint.Restart, ResxConstraintRestart);
+			map.Add(DownloadConstraint.Reboot, ResxConstraintRestart);
 		}
 		#endregion
 

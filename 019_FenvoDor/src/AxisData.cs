@@ -1,6 +1,7 @@
 using FenvoDor.Interfaces;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -229,7 +230,7 @@ namespace FenvoDor
             _bUseEncoder2AsExternalAxis = sourceAxisData._bUseEncoder2AsExternalAxis;
 
             // The copy always starts with an Unknown interface, whatever the source axis held.
-            _interface = ExtensionInterfaceType.Unknown;
+            _interface = ExtensionInterfaceType.unspecified;
 
             _receivingControllerIPs = new List<IPAddress>(sourceAxisData._receivingControllerIPs);
         }

@@ -21,9 +21,17 @@ namespace FenvoDor
   [ClassInterface(ClassInterfaceType.None)]
   [ComVisible(true)]
   [Serializable]
-  public class AxisGroupData : IAxisGroupData
+  public class AxisGroupData : IAxisGroupData, Solnolia.Common.Hardware.IAxisGroup
   {
     public event PropertyChangedEventHandler PropertyChanged;
+
+    // The cycle and multicast settings are kept by the controller (ControllerData), not by the group.
+    int Solnolia.Common.Hardware.IAxisGroup.CyclicTime => 0;
+    int Solnolia.Common.Hardware.IAxisGroup.MulticastNumber => 0;
+    int Solnolia.Common.Hardware.IAxisGroup.MulticastMotion1 => 0;
+    int Solnolia.Common.Hardware.IAxisGroup.MulticastMotion2 => 0;
+    bool Solnolia.Common.Hardware.IAxisGroup.IsSyncTimeMaster => false;
+    int Solnolia.Common.Hardware.IAxisGroup.MulticastBootDelay => 0;
 
     private readonly List<AxisCompound> _axes;
 

@@ -376,7 +376,7 @@ namespace FenvoDor
                 {
                   ProductCode = xnSubDevice.GetValue("@ProductCode", 0U),
                   RevisionNo = xnSubDevice.GetValue("@RevisionNo", 0U),
-                  Ports = xnSubDevice.GetValues("Ports/Port", (p) => new Port(p)).ToList()
+                  Ports = XmlUtilities.GetValues(xnSubDevice, "Ports/Port", (p) => new Port(p)).ToList()
                 };
                 SubDevices.Add(subDev);
               }
@@ -385,7 +385,7 @@ namespace FenvoDor
           case "Ports":
             // Replaces the list instead of adding to it, so a second Ports element overrides the
             // first.
-            Ports = xmlChildNode.GetValues("Port", (p) => new Port(p)).ToList();
+            Ports = XmlUtilities.GetValues(xmlChildNode, "Port", (p) => new Port(p)).ToList();
             break;
           case "Slots":
             foreach (XmlNode xnSlot in xmlChildNode.ChildNodes)

@@ -39,7 +39,7 @@ namespace FenvoDor {
                     if (axisData.IsEthernetAxis || axisData.IsCpuExtension) 
                     {
                         // Ethernet and CPU-extension axes always use the fixed address (2, 1, 1).
-                        info = new ExtensionInfoImpl(2, 1, 1, ExtensionInterfaceType.None, parentGnn: axisData.ParentGnn);
+                        info = new ExtensionInfoImpl(2, 1, 1, ExtensionInterfaceType.unspecified, gnn: axisData.ParentGnn);
                     } 
                     // Jx2Ec
                     else if (axisData.Info.CompatibilityEtherCAT) 
@@ -47,7 +47,7 @@ namespace FenvoDor {
                         // The EtherCAT slave number is shifted by 999; for example, slave 3 gives
                         // 1002.
                         info = new ExtensionInfoImpl(1, axisData.SlaveNumber + 999, 1,
-                            ExtensionInterfaceType.Jx2Ec, parentEnn: axisData.ParentEnn);
+                            ExtensionInterfaceType.Jx2Ec, enn: axisData.ParentEnn);
                     } 
                     // Jx2Cano
                     else if (axisData.Info.CompatibilityCANopen)
@@ -124,7 +124,7 @@ namespace FenvoDor {
                         }
                     }
                     
-                    info = new ExtensionInfoImpl(1, nBoardNumber > 0 ? nParent.SlaveModuleNr + 999 : -1, nModuleNumber, ExtensionInterfaceType.Jx2Ec, parentEnn: nBoardNumber);
+                    info = new ExtensionInfoImpl(1, nBoardNumber > 0 ? nParent.SlaveModuleNr + 999 : -1, nModuleNumber, ExtensionInterfaceType.Jx2Ec, enn: nBoardNumber);
                 } else if (n.Is.BnEth) {
                     // Ethernet slaves are entirely different. (Use axisData).
                     info = null;
@@ -223,7 +223,7 @@ namespace FenvoDor {
                         
                         // The board number is always 1; the BusNodeID travels as parentGnn.
                         info = new ExtensionInfoImpl(nBoardNumber, n.IOModuleNr, -1, ExtensionInterfaceType.Jx2Compact,
-                            parentGnn: boardNumber);
+                            gnn: boardNumber);
                     }
                 }
 	        }

@@ -22,6 +22,9 @@ using System.Xml;
 using System.Xml.Schema;
 using IHardwareConfiguration = Solnolia.Common.Hardware.IHardwareConfiguration;
 using IController = Solnolia.Common.Hardware.IController;
+using ProjectType = Solnolia.Common.Workspace.ProjectType;
+using JetConnectionParam = Solnolia.Common.Jet32.JetConnectionParam;
+using IAxis = Solnolia.Common.Hardware.IAxis;
 
 namespace FenvoDor
 {
@@ -2420,7 +2423,7 @@ namespace FenvoDor
 
       private static bool IsJX3_BN_ETH(IBusNode busNode)
       {
-         return (busNode.ConnectionParam.ControllerType == (int)ControllerID.JET_824);
+         return (busNode.ConnectionParam.ControllerType == (int)ControllerID.JX3_BN_ETH);
       }
 
       private static bool IsJX3_COM_XXX(IBusNode busNode)
@@ -2429,10 +2432,10 @@ namespace FenvoDor
 
          int nControllerType = busNode.ConnectionParam.ControllerType;
 
-         // JET_864 and JET_EAX nodes must accept their files (Request). All other nodes are only
+         // JX3-COM-EIPA and JX3-COM-PND nodes must accept their files (Request). All other nodes are only
          // advised (RequestAdvisory).
-         if (nControllerType == (int)ControllerID.JET_864 ||
-             nControllerType == (int)ControllerID.JET_EAX)
+         if (nControllerType == (int)ControllerID.JX3_COM_EIPA ||
+             nControllerType == (int)ControllerID.JX3_COM_PND)
          {
             bRet = true;
          }
@@ -2472,7 +2475,7 @@ namespace FenvoDor
 
             if (busNodeXmlData.ContainsStatusData && listPsc.Count > 1)
             {
-               int statusVarCount = HardwareNode.GetPubStatusAndCommandDataCount(ControllerID.JET_EAX == busNodeCtrlID || ControllerID.JET_864 == busNodeCtrlID);
+               int statusVarCount = HardwareNode.GetPubStatusAndCommandDataCount(ControllerID.JX3_COM_PND == busNodeCtrlID || ControllerID.JX3_COM_EIPA == busNodeCtrlID);
                PubSubCommunication firstPsc = listPsc[0];
                PubSubCommunication nextPsc = listPsc[1];
                statusVarCount -= firstPsc.BusNodePub.GetDisabledStatusVariablesCount();

@@ -177,7 +177,7 @@ namespace FenvoDor
             return JsController.GetControllerIDispatch();
         }
 
-        public HardwareNode AddNode(string strName, int nInsertPos)
+        public HardwareNode AddNode(string strName, int nInsertPos = -1)
         {
             HardwareNode hwNode = new HardwareNode
             {
@@ -391,7 +391,7 @@ namespace FenvoDor
             DeleteNodeImpl(hardwareNode, false);
         }
 
-        public void DeleteNode(HardwareNode hardwareNode, bool notifyConfigChange)
+        public void DeleteNode(HardwareNode hardwareNode, bool notifyConfigChange = true)
         {
             DeleteNodeImpl(hardwareNode, notifyConfigChange);
         }
@@ -538,7 +538,7 @@ namespace FenvoDor
             return bResult;
         }
 
-        public string GenerateDefaultAxisName(string strPrefix, bool bTryAlphaFirst)
+        public string GenerateDefaultAxisName(string strPrefix, bool bTryAlphaFirst = false)
         {
             string strAxisName;
             int nAxisNo = 0;
@@ -995,7 +995,7 @@ namespace FenvoDor
         /// <param name="strHwNodeIndex">index string</param>
         /// <param name="strAxisKey">axis key</param>
         /// <returns> the hardware node with the index.</returns>
-        public HardwareNode GetHwNodeFromIndexString(string strHwNodeIndex, string strAxisKey)
+        public HardwareNode GetHwNodeFromIndexString(string strHwNodeIndex, string strAxisKey = null)
         {
             // Index strings are underscore-separated paths, "2_0_1" picks root 2 and walks down; a
             // non-numeric part throws from Convert.
@@ -1567,7 +1567,7 @@ namespace FenvoDor
         {
             // An invalid identifier throws instead of returning false, so callers must handle the
             // exception.
-            if (!IDHelper.IsIdentifier(newName, out var position, false))
+            if (!Solnolia.Common.IDHelper.IsIdentifier(newName, out var position, false))
                 throw new InvalidIdentifierException("Invalid identifier: " + newName, newName, position);
 
             // A rename that differs only in case is always allowed, before the duplicate check

@@ -150,7 +150,7 @@ namespace FenvoDor
         /// <param name="bRecursive"></param>
         /// <param name="bStartsWith">search for node with name that starts with the string in strFind</param>
         /// <returns></returns>
-        public TreeNode FindTreeNode(string strFind, TreeNodeCollection tnColl, bool bRecursive, bool bStartsWith = false, bool byUserName = false)
+        public TreeNode FindTreeNode(string strFind, TreeNodeCollection tnColl, bool bRecursive = true, bool bStartsWith = false, bool byUserName = false)
         {
             TreeNode tNode = null;
 
@@ -253,7 +253,7 @@ namespace FenvoDor
             return _hardwareManagerView.FindTreeNodeWithHardwareNode(tnColl, bRecursive, hwNode);
         }
 
-        public HardwareNode GetHardwareNode(string strPath, TreeNodeCollection startNodeCollection)
+        public HardwareNode GetHardwareNode(string strPath, TreeNodeCollection startNodeCollection = null)
         {
             var strProject = strPath;
             var pathRest = string.Empty;

@@ -7,6 +7,7 @@ using System.Xml;
 using System.IO;
 using System.Linq;
 using Solnolia.Common.Hardware;
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using static FenvoDor.ViewClasses.HardwareManagerView;
@@ -491,7 +492,7 @@ namespace FenvoDor
             }
         }
         public event SetProjectModifiedDelegate SetProjectModifiedMethod;
-        public void SetProjectModified(string strPrj, bool bModified, bool bAsyncCall)
+        public void SetProjectModified(string strPrj, bool bModified = true, bool bAsyncCall = false)
         {
             if (SetProjectModifiedMethod == null) return;
             // The caller chooses between a queued notification and one that finishes before this

@@ -956,7 +956,7 @@ namespace FenvoDor
             // The matching links are cloned into a list before any are added. Adding to the same
             // collection while still enumerating it would break the enumeration. Only links of the
             // source project and configuration are copied.
-            foreach(var config in _pubSubCommunications.Where(p => p.strPrj == strPrj && p.strConfig == strConfig).Select(p => p.Clone() as PubSubCommunication).ToList())
+            foreach(var config in _pubSubCommunications.Where(p => p.CtrlNodePrj?.ProjectName == strPrj && p.CtrlNodeConfig?.Name == strConfig).Select(p => new PubSubCommunication(p)).ToList())
             {
                 _pubSubCommunications.AddPubSubCommnunication(config);
             }

@@ -220,7 +220,7 @@ namespace FenvoDor
             int nDotIndex = strParentName.IndexOf(".", StringComparison.OrdinalIgnoreCase);
             if (stxSymbol.Type.IsArray() && string.Compare(stxSymbol.Type.GetName(), "Array", StringComparison.OrdinalIgnoreCase) != 0
                 && nDotIndex == -1 /*this is a direct reference on an array*/
-                && stxSymbol.Type.BaseType != null && stxSymbol.Type.BaseType.SymbolType != SymbolType.PTR_IN_SYMBOL && stxSymbol.Type.BaseType.SymbolType != SymbolType.PTR_OUT_SYMBOL
+                && stxSymbol.Type.BaseType != null && stxSymbol.Type.BaseType.SymbolType != SymbolType.otPOINTER && stxSymbol.Type.BaseType.SymbolType != SymbolType.otCONST_POINTER
                 )
             {
                 // provide an index free variable at this level
@@ -826,7 +826,7 @@ namespace FenvoDor
             }
         }
 
-        public void FillBusNodeData(Solnolia.Common.Hardware.XmlHardwareData xmlContData, HardwareConfiguration hwConfig, HardwareNode hwNode, bool bCreateNewGNN)
+        public void FillBusNodeData(Solnolia.Common.Hardware.XmlHardwareData xmlContData, HardwareConfiguration hwConfig, HardwareNode hwNode, bool bCreateNewGNN = false)
         {
             // there can only be 1 controller in root level, so there are more nodes, they must be error nodes, 
             // take the first node, if it is a controller go on with this data otherwise take the original data

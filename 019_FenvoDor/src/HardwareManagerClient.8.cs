@@ -17,6 +17,7 @@ using FenvoDor.ViewClasses.WPF.PublisherSubscriber;
 using Solnolia.Common;
 using Solnolia.Common.DataTypes;
 using Solnolia.Common.Hardware;
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.LibraryManager;
 using Solnolia.Common.Services;
@@ -27,6 +28,8 @@ using Solnolia.Controls;
 using Microsoft.Win32;
 using Message = Solnolia.Controls.Message;
 using IHardwareConfiguration = Solnolia.Common.Hardware.IHardwareConfiguration;
+using IAxis = Solnolia.Common.Hardware.IAxis;
+using JetConnectionParam = Solnolia.Common.Jet32.JetConnectionParam;
 
 namespace FenvoDor
 {
@@ -160,6 +163,25 @@ namespace FenvoDor
       return bRet;
     }
 
+    /// <summary>
+    /// Downloads a bus node's files one after the other and reports each result to the handler.
+    /// </summary>
+    private static void DownloadToBusNode(IBusNode busNode, List<DownloadFileInfo> files, Action<IBusNode, Message> messageHandler)
+    {
+      foreach (var file in files)
+      {
+        try
+        {
+          BusNodeCommand.Download(file);
+          messageHandler(busNode, new Message(MessageType.Info, $"{file.RemotePath}: {BusNodeCommand.StateOk}"));
+        }
+        catch (Exception ex)
+        {
+          messageHandler(busNode, new Message(MessageType.Error, $"{file.RemotePath}: {BusNodeCommand.StateFailed} {ex.Message}"));
+        }
+      }
+    }
+
     private IEnumerable<IBusNode> GetBusNodesWithPubSubConfigured(string strPrjName, string strCfgName, IHardwareConfiguration hardwareConfiguration)
     {
       List<IBusNode> nodes = new List<IBusNode>();
@@ -214,7 +236,7 @@ namespace FenvoDor
       {
         // Errors are prefixed "  !! ", all other messages "  >> ", so the two can be told apart in
         // the collected text.
-        string strPrefix = message.Type == MessageType.msgError ? "  !! " : "  >> ";
+        string strPrefix = message.Type == MessageType.Error ? "  !! " : "  >> ";
         status.AddMessage(busNode, strPrefix + message.Text);
       };
       int nCount = DownloadFiles(strPrjName, strConfigName, fileType, nOPCUASettingsFileVersion, messageHandler);
@@ -285,7 +307,7 @@ namespace FenvoDor
             int total = filesForBusNode.Count;
             downloadMessageHandler = (node, message) =>
             {
-              string strMessage = $"{node.Type} \"{node.Name}\" ({node.OrderNumber}) {total} " + message.Text;
+              string strMessage = $"{node.ModuleType} \"{node.Name}\" ({node.ModuleFamily}) {total} " + message.Text;
               Trace.TraceInformation(strMessage);
             };
           }

@@ -529,19 +529,19 @@ namespace FenvoDor
             // cleared here.
             switch (comType)
             {
-                case (int)ComType.Serial:
+                case (int)Solnolia.Common.Jet32.InterfaceType.Serial:
                     _defaultControllerData.Serial = true;
                     break;
-                case (int)ComType.Jetway:
+                case (int)Solnolia.Common.Jet32.InterfaceType.JetWay:
                     _defaultControllerData.Jetway = true;
                     break;
-                case (int)ComType.Internal_Mem:
+                case (int)Solnolia.Common.Jet32.InterfaceType.PCPPLC:
                     _defaultControllerData.PCPPLC = true;
                     break;
-                case (int)ComType.TCP:
+                case (int)Solnolia.Common.Jet32.InterfaceType.Ethernet:
                     _defaultControllerData.Ethernet = true;
                     break;
-                case (int)ComType.CAN:
+                case (int)Solnolia.Common.Jet32.InterfaceType.JetCAN:
                     _defaultControllerData.CAN = true;
                     break;
             }

@@ -148,7 +148,7 @@ namespace FenvoDor
          _listPubSub = [];
          OnlineInfo = OnlineMode.PrjGU;
          // Logging counts as enabled for any level other than Off.
-         PerformanceLoggingEnabled = LogLevel.Off != SpecialOptions.Eval.LogLevel;
+         PerformanceLoggingEnabled = SourceLevels.Off != SpecialOptions.Eval.LogLevel;
          _stxvm = STXVM.Instance;
          _bInvisible = false;
       }

@@ -30,7 +30,7 @@ namespace FenvoDor
 		/**
 		 * Implementation of IHardwareManagerClient
 		 */
-		public bool GetPossibleControllerData(string strPrj, string strConfig, string strController, IControllerData cData, bool bIgnorePrjType)
+		public bool GetPossibleControllerData(string strPrj, string strConfig, string strController, IControllerData cData, bool bIgnorePrjType = false)
 		{
 			var bReturn = false;
 			var hwConf = GetHardwareConfiguration(strPrj, strConfig);
@@ -74,23 +74,23 @@ namespace FenvoDor
 					// flags keep whatever value cData already had.
 					switch (actualControllerType.DefaultInterfaceType)
 					{
-						case InterfaceType.Ethernet:
+						case Solnolia.Common.Jet32.InterfaceType.Ethernet:
 							cData.Ethernet = true;
 							break;
 
-						case InterfaceType.Can:
+						case Solnolia.Common.Jet32.InterfaceType.JetCAN:
 							cData.CAN = true;
 							break;
 
-						case InterfaceType.Jetway:
+						case Solnolia.Common.Jet32.InterfaceType.JetWay:
 							cData.Jetway = true;
 							break;
 
-						case InterfaceType.PCPPLC:
+						case Solnolia.Common.Jet32.InterfaceType.PCPPLC:
 							cData.PCPPLC = true;
 							break;
 
-						case InterfaceType.Serial:
+						case Solnolia.Common.Jet32.InterfaceType.Serial:
 							cData.Serial = true;
 							break;
 
@@ -743,7 +743,7 @@ namespace FenvoDor
 			}
 		}
 
-		public void HilightTreeNode(string strPath, bool bClear, HardwareNode hwNode, bool bAsync)
+		public void HilightTreeNode(string strPath, bool bClear, HardwareNode hwNode, bool bAsync = false)
 		{
 			if (_hardwareManagerView.IsHandleCreated)
 			{

@@ -223,15 +223,15 @@ namespace FenvoDor
         devEnum.MoveNext();
         if (modCfg != null)
         {
-          string strClassName = EtherCATSTXModuleClassName(busSlave, device);
+          string strModuleClassName = EtherCATSTXModuleClassName(busSlave, device);
 
-          if (!_stxClassSet.Contains(strClassName))
+          if (!_stxClassSet.Contains(strModuleClassName))
           {
-            _stxClassSet.Add(strClassName);
+            _stxClassSet.Add(strModuleClassName);
 
-            writerClasses.WriteLine("    {0} : class(JcEtherCATModule)", strClassName);
+            writerClasses.WriteLine("    {0} : class(JcEtherCATModule)", strModuleClassName);
             writerClasses.WriteLine("        public");
-            writerConstructors.WriteLine("function " + strClassName + "." + strClassName + "(");
+            writerConstructors.WriteLine("function " + strModuleClassName + "." + strModuleClassName + "(");
             writerConstructors.WriteLine("    ref parent : JcEtherCATSlave,");
             writerConstructors.WriteLine("    slot : int,");
             writerConstructors.WriteLine("    ref pdoCatalog : EtherCATPDOCatalog,");
@@ -297,7 +297,7 @@ namespace FenvoDor
             writerConstructors.WriteLine("end_function");
             writerConstructors.WriteLine();
 
-            writerClasses.WriteLine("            function "+strClassName+"(");
+            writerClasses.WriteLine("            function "+strModuleClassName+"(");
             writerClasses.WriteLine("                ref parent     : JcEtherCATSlave,");
             writerClasses.WriteLine("                slot           : int,");
             writerClasses.WriteLine("                ref pdoCatalog : EtherCATPDOCatalog,");
@@ -823,7 +823,7 @@ namespace FenvoDor
     {
       Controller   controller;
       Module       module;
-      string       internalId = ServiceProvider.Get<IHardwareService>().HardwareData.ControllerIdToInternalId(ctrl.ControllerType.ID);
+      string       internalId = ServiceProvider.Get<IHardwareService>().HardwareData.ControllerIdToInternalId((ControllerID)ctrl.ControllerType.ID);
       XmlHardwareData xmlHardwareData = _hwmClient.GetXMLControllerDataFromID(internalId, out controller, out module);
 
       if (xmlHardwareData != null && xmlHardwareData.SetupData != null)

@@ -232,7 +232,7 @@ namespace FenvoDor
         /// reach List.Insert and throw ArgumentOutOfRangeException. This overload raises no change
         /// notification.
         /// </summary>
-        public HardwareNode AddNode(string strName, int nInsertPos)
+        public HardwareNode AddNode(string strName, int nInsertPos = -1)
         {
             HardwareNode newNode = new HardwareNode
             {
@@ -417,7 +417,7 @@ namespace FenvoDor
         /// takes child 0 and then that node's child 2. Each part must be numeric, or
         /// Convert.ToInt32 throws. An out-of-range index returns null.
         /// </summary>
-        public HardwareNode GetHwNodeFromIndexString(string strHwNodeIndex, string strAxisKey)
+        public HardwareNode GetHwNodeFromIndexString(string strHwNodeIndex, string strAxisKey = null)
         {
             int nIndex = strHwNodeIndex.IndexOf("_", StringComparison.Ordinal);
             if (nIndex == -1)
@@ -523,7 +523,7 @@ namespace FenvoDor
         /// both are free. Example: with {Pub1/"1", Pub2/"2"} the result is Pub3/"3". With only
         /// Pub1/"1" and Pub2/"5" it is Pub3/"2".
         /// </summary>
-        public void GeneratePublisherName(Publisher newPub, List<Publisher> pubs)
+        public void GeneratePublisherName(Publisher newPub, List<Publisher> pubs = null)
         {
             int nCount = 1;
 

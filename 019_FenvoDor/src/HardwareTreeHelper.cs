@@ -114,7 +114,7 @@ namespace FenvoDor
             public ControllerType ControllerType { get; protected set; }
         }
 
-        private class MainController : NetworkNodeBase, IMainController
+        private class MainController : NetworkNodeBase, IMainController, IBusMasterHost
         {
             /// <summary>
             /// The labels are loaded once per process from the German and English resources. Any OS
@@ -1548,7 +1548,7 @@ namespace FenvoDor
 
                 private static JetConnectionParam CreateConnectionParameter(IAxis ethAxis)
                 {
-                    var controller = new EthernetController(ethAxis.EthernetType, ethAxis.IPAddress.ToIP(), ethAxis.Timeout);
+                    var controller = new EthernetController(ethAxis.EthernetType, IPHelper.ToIP(ethAxis.IPAddress), ethAxis.Timeout);
                     return controller.ConnectionParam;
                 }
 
@@ -1648,7 +1648,7 @@ namespace FenvoDor
                     {
                         iPort = 0;
                     }
-                    return new JetConnectionParam.Ethernet(cData.ControllerID, cData.EthernetIPAddress.ToIP(), iPort, cData.EthernetTimeout, cData.TryTCP, cData.OldProtocol);
+                    return new JetConnectionParam.Ethernet(cData.ControllerID, IPHelper.ToIP(cData.EthernetIPAddress), iPort, cData.EthernetTimeout, cData.TryTCP, cData.OldProtocol);
                 }
             }
 

@@ -11,5 +11,9 @@ namespace FenvoDor
         Jetway = 2,
         PCPPLC = 3,
         JetCAN = 4,
+        // Names the Hardware Manager (019) uses
+        SERIAL_CAN = 5,
+        CAN = 6,
+        VIRTUAL_CAN = 7
     }
 }

@@ -37,7 +37,7 @@ namespace FenvoDor
             BrandlabelDefines.JX3_COM_EIPA_NAME,
             Properties.Resources.EthernetIPAdapter,
             126,
-            GetMaxNoPubReg(ControllerID.ID_JX3_COM_EIPA, 126),
+            GetMaxNoPubReg(ControllerID.JX3_COM_EIPA, 126),
             0,
             0,
             string.Format(Properties.Resources.EthernetIPAdapterSettingsTitle, 100),
@@ -54,7 +54,7 @@ namespace FenvoDor
             BrandlabelDefines.JX3_COM_PND_NAME,
             Properties.Resources.ProfinetDevice,
             125,
-            GetMaxNoPubReg(ControllerID.ID_JX3_COM_PND, 125),
+            GetMaxNoPubReg(ControllerID.JX3_COM_PND, 125),
             1,
             126,
             Properties.Resources.ProfinetDeviceSettingsTitle,
@@ -87,7 +87,7 @@ namespace FenvoDor
                 // The flag is true only for PND and EIPA. If the count were 8, EIPA would allow
                 // 126 - 8 = 118. No lower bound is applied, so a count above the limit gives a
                 // negative maximum.
-                maxPubReg = userDataLimit - HardwareNode.GetPubStatusAndCommandDataCount(ControllerID.ID_JX3_COM_PND == ctrl || ControllerID.ID_JX3_COM_EIPA == ctrl);
+                maxPubReg = userDataLimit - HardwareNode.GetPubStatusAndCommandDataCount(ControllerID.JX3_COM_PND == ctrl || ControllerID.JX3_COM_EIPA == ctrl);
             }
 
             return maxPubReg;

@@ -1,6 +1,7 @@
 using Solnolia.Common;
 using Solnolia.Common.Connectivity;
 using Solnolia.Common.Hardware;
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Jet32.ErrorHandling;
 using Solnolia.Common.Services;

@@ -21,7 +21,7 @@ namespace FenvoDor
         /// with the main controller. Returns null only when no hardware data exists for the
         /// controller ID.
         /// </summary>
-        public TreeNode AddControllerImpl(Controller cont, string strPrjName, string strConfigName, TreeNode parentNode, bool bSetCData, int nInsertPos, HardwareNode hwSourceNode, bool bCreateNewGNN, string strProductID)
+        public TreeNode AddControllerImpl(Controller cont, string strPrjName, string strConfigName, TreeNode parentNode, bool bSetCData, int nInsertPos, HardwareNode hwSourceNode, bool bCreateNewGNN, string strProductID = null)
         {
             XmlHardwareData hwData = _hwmClient.GetXMLControllerData(null, cont.ID, null, null, out _, out _);
             if (hwData == null)

@@ -371,7 +371,7 @@ namespace FenvoDor
             return newTreeNode;
         }
 
-        public void AddModules(XmlHardwareData xmlControllerData, TreeNode parentNode, HardwareNode hardwareNode, string strProductID)
+        public void AddModules(XmlHardwareData xmlControllerData, TreeNode parentNode, HardwareNode hardwareNode, string strProductID = null)
         {
             // Only the fixed child nodes that the controller's XML data defines are created here.
             // The hardware node itself is marked so it cannot become a child axis.

@@ -543,7 +543,7 @@ namespace FenvoDor
         /// ConfigTag. Returns null when none is found.
         /// </summary>
         public HardwareConfiguration FindConfigNode(TreeNode aTreeNode,
-            out string strPrjName, out string strConfigName, bool bStartWithParent)
+            out string strPrjName, out string strConfigName, bool bStartWithParent = false)
         {
             bool bFound = false;
             TreeNode configNode = bStartWithParent ? aTreeNode.Parent : aTreeNode;
@@ -757,7 +757,7 @@ namespace FenvoDor
             string strPrjName, string strConfigName, TreeNode newModuleNode,
             ref HardwareNode newhardwareNode, Module selectedModule, TreeNode selectedNode,
             int nInsertPos, int nForceSlaveNr, AxisData axisToCopy, bool bAddAxisToHwConfig,
-            bool bAddAxisName, string strNewAxisName, bool isExtensionCpu = false)
+            bool bAddAxisName, string strNewAxisName = null, bool isExtensionCpu = false)
         {
             if (hardwareConfig == null)
             {

@@ -640,9 +640,9 @@ namespace FenvoDor
         ProjectService.AddProjectContext(
           new ProjectContext(
             projectType: (ProjectType)_hwmClient.GetProjectType(strPrj),
-            name: strPrj,
-            directory: new DirectoryInfo(dirProject),
-            hardwareConfiguration: config
+            projectName: strPrj,
+            projectRootDir: new DirectoryInfo(dirProject),
+            hardwareConfig: config
           )
         );
       }

@@ -50,7 +50,7 @@ namespace FenvoDor
         /// <summary>
         /// Both the tree and the node need created handles; reading Handle forces creation.
         /// </summary>
-        public static void HideCheckBox(TreeView treeView, TreeNode node)
+        public static void HideCheckBox(this TreeView treeView, TreeNode node)
         {
             Tvitem tvi = new Tvitem();
             tvi.hItem = node.Handle;

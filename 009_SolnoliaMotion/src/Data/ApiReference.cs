@@ -11,6 +11,7 @@ using Solnolia.Common.Workspace;
 using Solnolia.Common.LibraryManager;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.DataTypes;
+using ProjectType = Solnolia.Common.Workspace.ProjectType;
 using System.Collections;
 
 namespace Solnolia.Motion.Data

@@ -18,5 +18,10 @@ namespace Solnolia.Motion.Data
 		EnabledError = 0x20,
 		DisabledError = 0x40,
 		All = 0x7F,
+		// The names the drive (non-MC) axes use: no known state, enabled and standing, enabled and moving.
+		Unknown = None,
+		Undefined = None,
+		SwitchedOff = Enabled,
+		Moving = Running,
 	}
 }

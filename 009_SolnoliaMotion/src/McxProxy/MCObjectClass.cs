@@ -8,7 +8,8 @@ namespace Solnolia.Motion.McxProxy
         Setup = 0,
         Axis = 1,
         Techno = 2,
-        Geo = 3
+        Geo = 3,
+        Server = 4
     };
 
 }

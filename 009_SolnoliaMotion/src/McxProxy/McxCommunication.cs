@@ -5,6 +5,7 @@ using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Jet32.Rpc;
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 
 namespace Solnolia.Motion.McxProxy;
 

@@ -116,6 +116,11 @@ namespace Solnolia.Motion.McxProxy
         ReadValue3D = 93,
 
         Debug = 98,
+
+        // The names the parameter-file and busy calls use for the same functions.
+        SaveParameterFile = ParameterSaveToFile,
+        LoadParameterFile = ParameterLoadFromFile,
+        ReadGetState = ReadStatus,
     }
 
     public enum AxisHaltMode

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using Solnolia.Common.Hardware;
 using static Solnolia.Common.SpecialOptions;
+using SpecialOptions = Solnolia.Common.SpecialOptions;
 using Solnolia.Motion.Properties;
 
 namespace Solnolia.Motion.McxProxy
@@ -43,19 +44,20 @@ namespace Solnolia.Motion.McxProxy
       // them.
       switch (ctrlId)
       {
-        case ControllerID.Jc400:
-        case ControllerID.Jc400Can:
-        case ControllerID.Jc400_1:
-        case ControllerID.Jc400_2:
+        case ControllerID.JC_440_MC:
+        case ControllerID.JC_440_EXT:
+        case ControllerID.BMC_440_EXT:
+        case ControllerID.JC_440_CN:
+        case ControllerID.JC_420_EXT:
           minOsVersion = McxUtilities.RpcMinOsVersionJC4xx;
           break;
 
-        case ControllerID.Jc950:
-        case ControllerID.Jc940:
-        case ControllerID.Jc940_01:
-        case ControllerID.Jc940_1:
-        case ControllerID.Jc950_1:
-        case ControllerID.Jc940_2:
+        case ControllerID.JC_940_MC:
+        case ControllerID.JC_970_MC:
+        case ControllerID.JC_945_MC:
+        case ControllerID.JC_975_MC:
+        case ControllerID.JC_960_EXT:
+        case ControllerID.JC_965_EXT:
           minOsVersion = McxUtilities.RpcMinOsVersionJC9xx;
           break;
       }

@@ -3,7 +3,7 @@ using System.Drawing.Drawing2D;
 
 namespace Solnolia.Controls.Colors
 {
-    public class JetColors
+    public static class JetColors
     {
         public static readonly Color ColorJx3ComEipa = Color.FromArgb( 243,233,206 );
         /// <summary>
@@ -56,7 +56,7 @@ namespace Solnolia.Controls.Colors
             return Color.FromArgb(color.A, (int) r, (int) g, (int) b);
         }
 
-        public static System.Windows.Media.Color ToMediaColor(Color color)
+        public static System.Windows.Media.Color ToMediaColor(this Color color)
         {
             return System.Windows.Media.Color.FromArgb(color.A, color.R, color.G, color.B);
         }

@@ -16,19 +16,19 @@ namespace Solnolia.Controls.Jet32
             // Every Status value that Convert can receive needs an entry here, or the indexer
             // throws KeyNotFoundException.
             map = new Dictionary<Status, string>();
-            // None and Skipped map to null so that no image is shown.
-            map.Add(Status.None, null);
-            map.Add(Status.Skipped, null);
-            map.Add(Status.Success, CompareAndDownloadDialog.GetResourceUri("Resources/Success.png").ToString());
-            map.Add(Status.Failure, CompareAndDownloadDialog.GetResourceUri("Resources/Failure.png").ToString());
+            // Ready and Running map to null so that no image is shown.
+            map.Add(Status.Ready, null);
+            map.Add(Status.Running, null);
+            map.Add(Status.OK, CompareAndDownloadDialog.GetResourceUri("Resources/Success.png").ToString());
+            map.Add(Status.Failed, CompareAndDownloadDialog.GetResourceUri("Resources/Failure.png").ToString());
         }
 
         private static readonly Dictionary<Status, string> map;
 
         public object Convert(object o, Type type, object parameter, System.Globalization.CultureInfo culture)
         {
-            // A null binding value is treated as None; a non-Status value makes the cast throw.
-            Status lldbModuleStatus = o == null ? Status.None : (Status)o;
+            // A null binding value is treated as Ready; a non-Status value makes the cast throw.
+            Status lldbModuleStatus = o == null ? Status.Ready : (Status)o;
             return map[lldbModuleStatus];
         }
 
@@ -50,9 +50,9 @@ namespace Solnolia.Controls.Jet32
 
         public object Convert(object o, Type type, object parameter, System.Globalization.CultureInfo culture)
         {
-            Status lldbModuleStatus = o == null ? Status.None : (Status)o;
-            // Only Failure is red; None, Skipped and Success all give green.
-            return lldbModuleStatus == Status.Failure ? Brushes.Red : Brushes.Green;
+            Status lldbModuleStatus = o == null ? Status.Ready : (Status)o;
+            // Only Failed is red; Ready, Running and OK all give green.
+            return lldbModuleStatus == Status.Failed ? Brushes.Red : Brushes.Green;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)

@@ -54,7 +54,7 @@ public partial class SystemCommandProgress : WpfUserControl
 		{
 			_busNode = busNode;
 			_message = string.Empty;
-			_status = Status.Undefined;
+			_status = Status.Ready;
 			_progress = 0;
 		}
 

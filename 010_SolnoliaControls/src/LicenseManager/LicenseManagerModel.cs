@@ -1,5 +1,7 @@
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32.LicenseManager;
+using Solnolia.Common.Services;
+using Solnolia.Common.Services.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,7 +29,7 @@ namespace Solnolia.Controls.LicenseManager
             if (_hardwareConfiguration != null)
             {
                 ControllerType ctrlType = _hardwareConfiguration.Controller.ControllerType;
-                XmlControllerData controllerData= XmlHardwareData.GetControllerByPcomID(ctrlType.ID);
+                XmlControllerData controllerData= ServiceProvider.Get<IHardwareService>().HardwareData.GetControllerByPcomID(ctrlType.ID);
                 // Controllers without license manager support, or unknown to the hardware data,
                 // need no licences at all.
                 if(controllerData != null && controllerData.LicenseManager)
@@ -41,27 +43,27 @@ namespace Solnolia.Controls.LicenseManager
                     bool IsOPCUA = controllerData.OPCUAServer;
 
                     LicenseRequest r;
-                    r = new LicenseRequest(LicenseNumbers.Core, MC_SetCount);
+                    r = new LicenseRequest((int)LicenseType.JCFx_M_AX, MC_SetCount);
                     requests.Add(r);
                     // The technology licence is always requested once when licensing applies,
                     // whatever the axis count.
-                    r = new LicenseRequest(LicenseNumbers.TechLib, 1);
+                    r = new LicenseRequest((int)LicenseType.JCFx_M_PTP, 1);
                     requests.Add(r);
-                    r = new LicenseRequest(LicenseNumbers.MC_Techno, MC_Techno_SetCount);
+                    r = new LicenseRequest((int)LicenseType.JCFx_M_TECHNO, MC_Techno_SetCount);
                     requests.Add(r);
-                    r = new LicenseRequest(LicenseNumbers.MC_Geo, MC_Geo_SetCount);
+                    r = new LicenseRequest((int)LicenseType.JCFx_M_PATH, MC_Geo_SetCount);
                     requests.Add(r);
 
                     // Fieldbus and OPC UA licences are single seats, added only when the
                     // controller supports them.
                     if(IsEtherCat)
                     {
-                        r = new LicenseRequest(LicenseNumbers.EtherCat, 1);
+                        r = new LicenseRequest((int)LicenseType.JCFx_C_ETHERCAT_MASTER, 1);
                         requests.Add(r);
                     }
                     if(IsOPCUA)
                     {
-                        r = new LicenseRequest(LicenseNumbers.OPCUA_Server, 1);
+                        r = new LicenseRequest((int)LicenseType.JCFx_C_OPCUA_SERVER, 1);
                         requests.Add(r);
 
                     }

@@ -29,22 +29,7 @@ namespace Solnolia.Controls.Setup
 
         protected bool CanEdit => !IsWriteProtected && (_jetItem == null || _jetItem.CanEdit);
 
-        /// <summary>An open connection shows as connected, a broken one as disconnected, a closed one as offline.</summary>
-        protected Jet32.JetConnectionState ConnectionState
-        {
-            get
-            {
-                switch (_jetItem?.ConnectionState)
-                {
-                    case Common.Jet32.JetConnectionState.Open:
-                        return Jet32.JetConnectionState.Connected;
-                    case Common.Jet32.JetConnectionState.Closed:
-                        return Jet32.JetConnectionState.Offline;
-                    default:
-                        return Jet32.JetConnectionState.Disconnected;
-                }
-            }
-        }
+        protected Common.Jet32.JetConnectionState ConnectionState => _jetItem?.ConnectionState ?? Common.Jet32.JetConnectionState.Disconnected;
 
         protected string ItemName => _jetItem?.Name;
 

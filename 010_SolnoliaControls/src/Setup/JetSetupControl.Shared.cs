@@ -469,26 +469,26 @@ namespace Solnolia.Controls.Setup
         /// controls are disabled when not editable or disconnected. Out-of-range values are shown
         /// in red.
         /// </summary>
-        protected static void UpdateState(Control control, Jet32.JetConnectionState connectionState, bool canEdit, bool valueOutOfRange)
+        protected static void UpdateState(Control control, Common.Jet32.JetConnectionState connectionState, bool canEdit, bool valueOutOfRange)
         {
             if (control is TextBox)
             {
                 var txtBox = (TextBox)control;
                 txtBox.ReadOnly = !canEdit;
-                txtBox.Enabled = connectionState != Jet32.JetConnectionState.Disconnected;
+                txtBox.Enabled = connectionState != Common.Jet32.JetConnectionState.Disconnected;
                 txtBox.TabStop = canEdit;
             }
             else
             {
-                control.Enabled = (canEdit && connectionState != Jet32.JetConnectionState.Disconnected);
+                control.Enabled = (canEdit && connectionState != Common.Jet32.JetConnectionState.Disconnected);
             }
 
             control.ForeColor = valueOutOfRange ? Color.Red : SystemColors.ControlText;
-            if (connectionState == Jet32.JetConnectionState.Connected)
+            if (connectionState == Common.Jet32.JetConnectionState.Connected)
             {
                 control.BackColor = canEdit ? SetupColors.OnlineBackground : SetupColors.OnlineReadOnlyBackground;
             }
-            else if (connectionState == Jet32.JetConnectionState.Disconnected)
+            else if (connectionState == Common.Jet32.JetConnectionState.Disconnected)
             {
                 control.BackColor = SetupColors.DisconnectedBackground;
             }

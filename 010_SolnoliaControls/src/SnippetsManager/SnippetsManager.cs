@@ -262,7 +262,7 @@ namespace Solnolia.Controls.SnippetsManager
             // in case.
             if (_KeywordList.Count == 0)
             {
-                var str = LanguageManager.LanguageInfo(Language.WwwScript).Keywords;
+                var str = LanguageManager.LanguageInfo(Language.Stx).Keywords;
                 foreach (var keyWord in str)
                 {
                     _KeywordList.Add(keyWord.ToLower(), keyWord);

@@ -94,7 +94,7 @@ namespace Solnolia.Controls.SnippetsManager
                 IHighlightingDefinition? customHighlighting = null;
                 // A missing resource stream throws, while a malformed definition is only traced
                 // and the preview then shows plain text.
-                using (var s = typeof(AvalonEditControl).Assembly.GetManifestResourceStream("Solnolia.Controls.AvalonEdit.Views.STX-Mode.xshd"))
+                using (var s = typeof(SnippetsManagerDialog).Assembly.GetManifestResourceStream("Solnolia.Controls.AvalonEdit.Views.STX-Mode.xshd"))
                 {
                     if (s == null)
                         throw new InvalidOperationException("Could not find embedded resource");

@@ -37,11 +37,11 @@ public class LicensingViewModel : ViewModelBase
     {
       // In the grace period a dialog appears only when ShouldShowGracePeriodNotification allows
       // it, not on every Init.
-      case LicenseErrorCodes.RemoteCheckFailed_GracePeriod:
+      case LicenseErrorCodes.InGracePeriod:
         if(checkLicenseResult.ShouldShowGracePeriodNotification())
           ShowFailureDialog(checkLicenseResult, Properties.Resources.Licensing_LicenseWarning);
         break;
-      case LicenseErrorCodes.Available:
+      case LicenseErrorCodes.Success:
       case LicenseErrorCodes.LicenseInactive:
       // We don't display an error when this is the case because that would cause an error when we just opened the program
         break;
@@ -296,7 +296,7 @@ public class LicensingViewModel : ViewModelBase
     // On success everything is refreshed; otherwise the dialog shows an error for the returned
     // code under the activation error caption.
     var licenseResult = Licensing.Instance.ActivateLicense(LicenseKey);
-    if (licenseResult != null && licenseResult.ErrorCode == LicenseErrorCodes.Available)
+    if (licenseResult != null && licenseResult.ErrorCode == LicenseErrorCodes.Success)
     {
       UpdateAll();
       return;
@@ -313,7 +313,7 @@ public class LicensingViewModel : ViewModelBase
       return;
     }
     var licenseResult = Licensing.Instance.DeactivateLicense(false);
-    if (licenseResult != null && licenseResult.ErrorCode == LicenseErrorCodes.Available)
+    if (licenseResult != null && licenseResult.ErrorCode == LicenseErrorCodes.Success)
     {
       UpdateAll();
       return;
@@ -330,7 +330,7 @@ public class LicensingViewModel : ViewModelBase
       return;
     }
     var licenseResult = Licensing.Instance.ActivateTrialLicense();
-    if (licenseResult != null && licenseResult.ErrorCode == LicenseErrorCodes.Available)
+    if (licenseResult != null && licenseResult.ErrorCode == LicenseErrorCodes.Success)
     {
       UpdateAll();
       return;
@@ -339,10 +339,10 @@ public class LicensingViewModel : ViewModelBase
     var messageCaption = string.Empty;
 
     // A missing result (null) is reported like any other failure.
-    if (licenseResult?.ErrorCode == LicenseErrorCodes.TrialNotAvailable)
+    if (licenseResult?.ErrorCode == LicenseErrorCodes.AlreadyUsed)
       messageCaption = Properties.Resources.Licensing_TrialAlreadyUsed;
 
-    // The caption is passed as the message argument, so TrialNotAvailable shows the trial-used
+    // The caption is passed as the message argument, so AlreadyUsed shows the trial-used
     // text; for other codes it is empty and the message is chosen from the error code.
     ShowFailureDialog(licenseResult, message, messageCaption);
   }
@@ -359,7 +359,7 @@ public class LicensingViewModel : ViewModelBase
     {
       var fileName = dialog.FileName;
       var licenseResult = Licensing.Instance.CreateOfflineActivationFile(LicenseKey, ref fileName);
-      if (licenseResult != null && licenseResult.ErrorCode == LicenseErrorCodes.Available)
+      if (licenseResult != null && licenseResult.ErrorCode == LicenseErrorCodes.Success)
       {
         // After the request file is written the typed key is cleared.
         LicenseKey = string.Empty;
@@ -384,7 +384,7 @@ public class LicensingViewModel : ViewModelBase
     {
       var fileName = dialog.FileName;
       var licenseResult = Licensing.Instance.DeactivateLicenseOffline(ref fileName);
-      if (licenseResult != null && licenseResult.ErrorCode == LicenseErrorCodes.Available)
+      if (licenseResult != null && licenseResult.ErrorCode == LicenseErrorCodes.Success)
       {
         LicenseKey = string.Empty;
         UpdateAll();
@@ -413,7 +413,7 @@ public class LicensingViewModel : ViewModelBase
       return;
     }
     var licenseResult = Licensing.Instance.ActivateLicenseOffline(licenseFileDlg.FileName);
-    if (licenseResult != null && licenseResult.ErrorCode == LicenseErrorCodes.Available)
+    if (licenseResult != null && licenseResult.ErrorCode == LicenseErrorCodes.Success)
     {
       UpdateAll();
       return;
@@ -436,10 +436,10 @@ public class LicensingViewModel : ViewModelBase
     {
       switch (resultLicensingInfo?.ErrorCode)
       {
-        case LicenseErrorCodes.RemoteCheckFailed_GracePeriod:
+        case LicenseErrorCodes.InGracePeriod:
           message = string.Format(Properties.Resources.Licensing_GracePeriodWarning, resultLicensingInfo.GetGracePeriodDaysRemaining());
           break;
-        case LicenseErrorCodes.RemoteCheckFailed_GracePeriodExpired:
+        case LicenseErrorCodes.GracePeriodExpired:
           message = Properties.Resources.Licensing_GracePeriodExpired;
           break;
         case LicenseErrorCodes.LicenseDisabled:
@@ -451,19 +451,19 @@ public class LicensingViewModel : ViewModelBase
         case LicenseErrorCodes.LicenseExpired:
           message = CurrentLicense.IsTrial() ? Properties.Resources.Licensing_TrialExpired : Properties.Resources.Licensing_Expired;
           break;
-        case LicenseErrorCodes.LicenseExpired_TrialNotAvailable:
+        case LicenseErrorCodes.TrialLicenseExpired:
           message = Properties.Resources.Licensing_TrialExpired;
           break;
         case LicenseErrorCodes.InvalidLicenseKey:
           message = Properties.Resources.Licensing_InvalidLicenseKey;
           break;
-        case LicenseErrorCodes.TrialNotAvailable:
+        case LicenseErrorCodes.AlreadyUsed:
           message = Properties.Resources.Licensing_AlreadyUsedKey;
           break;
         case LicenseErrorCodes.DeviceNotLicensed:
           message = Properties.Resources.Licensing_DeviceNotLicensed;
           break;
-        case LicenseErrorCodes.NotReady:
+        case LicenseErrorCodes.CannotBeActivatedNow:
           message = Properties.Resources.Licensing_CannotActivateNow;
           break;
         case LicenseErrorCodes.DeviceBlacklisted:
@@ -472,22 +472,22 @@ public class LicensingViewModel : ViewModelBase
         case LicenseErrorCodes.ProductMismatch:
           message = Properties.Resources.Licensing_ProductMismatch;
           break;
-        case LicenseErrorCodes.ProductVersionMismatch:
+        case LicenseErrorCodes.AppVersionNotFound:
           message = Properties.Resources.Licensing_ProductVersionMismatch;
           break;
-        case LicenseErrorCodes.OfflineRequestFileError:
+        case LicenseErrorCodes.OffRequestFileFailure:
           message = Properties.Resources.Licensing_OffRequestFileFailure;
           break;
-        case LicenseErrorCodes.InvalidLicenseFile:
+        case LicenseErrorCodes.InvalidActivationFile:
           message = Properties.Resources.Licensing_InvalidActivationFile;
           break;
-        case LicenseErrorCodes.LicenseSpringError:
+        case LicenseErrorCodes.LocalLicenseError:
           message = Properties.Resources.Licensing_LocalLicenseError;
           break;
-        case LicenseErrorCodes.RemoteCheckFailed_Connection:
+        case LicenseErrorCodes.NetworkError:
           message = Properties.Resources.Licensing_NetworkError;
           break;
-        case LicenseErrorCodes.GeneralError:
+        case LicenseErrorCodes.LicenseSpringUnknown:
           message = Properties.Resources.Licensing_LicenseSpringError;
           break;
         default:

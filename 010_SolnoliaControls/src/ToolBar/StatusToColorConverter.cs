@@ -22,14 +22,14 @@ namespace Solnolia.Controls.ToolBar
                 var st = (JetConnectionState)value;
                 switch (st)
                 {
-                    case JetConnectionState.JetConnectionOnline:
+                    case JetConnectionState.Open:
                         // A new brush is created on every conversion.
                         return new SolidColorBrush(JetColors.FlatUI.OnlineGreen);
 
-                    case JetConnectionState.JetConnectionBroken:
+                    case JetConnectionState.Broken:
                         return new SolidColorBrush(JetColors.FlatUI.ConnectionBrokenRed);
 
-                    case JetConnectionState.JetConnectionOffline:
+                    case JetConnectionState.Closed:
                         return new SolidColorBrush(JetColors.FlatUI.OfflineGray);
                 }
             }

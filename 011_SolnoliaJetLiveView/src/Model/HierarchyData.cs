@@ -12,7 +12,11 @@ public enum HierarchyState
     /// </summary>
     none,
     collapsed,
-    expanded
+    expanded,
+    // Names the view model uses for the same states
+    None = none,
+    Collapsed = collapsed,
+    Expanded = expanded
 }
 
 /// <summary>

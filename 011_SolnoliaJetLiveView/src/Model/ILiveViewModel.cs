@@ -312,4 +312,19 @@ public interface ILiveViewModel : IJetLiveView, INotifyPropertyChanged
     void BreakTask(int taskId);
     void ContinueTask(int taskId);
     void TryOpenFile(string filename);
+
+    // Members of the model whose names the view model handles as notifications
+    JetConnectionState ConnectionState { get; }
+    bool RefreshUpdateItems { set; }
+    bool RefreshPointers { set; }
+    void RefreshResolving();
+    void CheckCheckSums(long dataChecksum, long codeChecksum);
+    void Close();
+    void InsertIdentifier();
+    void ParameterInfo();
+    void CompleteWord();
+    void Undo();
+    void Redo();
+    List<string> RenameIdentifier(string ident, string newIdent, bool findRef, bool justCheckWriteProtection);
+    string SelectWordAtCursorPos();
 }

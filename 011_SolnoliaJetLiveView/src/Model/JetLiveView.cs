@@ -185,7 +185,7 @@ namespace Solnolia.JetLiveView.Model
         public void RefreshMemoryMapping()
         {
             if (_jet32Adapter != null)
-                if (_jet32Adapter.Context.GetMemoryMapping())
+                if (_jet32Adapter.Context.GetMemoryMapping() != 0)
                     if (Resolver is Variables) (Resolver as Variables)._pContext = _jet32Adapter.Context;
         }
         #endregion
@@ -587,7 +587,7 @@ namespace Solnolia.JetLiveView.Model
                 }
                 if (arrayPos > -1)
                 {
-                    Variable iv = new Variable();
+                    Common.VelneNex.Variable iv = new Common.VelneNex.Variable();
                     if ((Resolver as Variables).Resolve(ref iv, varName))
                     {
                         if (iv._pClass != null && iv._pField != null)

@@ -8,6 +8,7 @@ using Solnolia.Common.UndoRedo;
 using Solnolia.Common.Workspace;
 using Solnolia.Controls.Colors;
 using Solnolia.JetLiveView.Model;
+using Variable = Solnolia.Common.VelneNex.Variable;
 using Solnolia.JetLiveView.Properties;
 using Solnolia.JetLiveView.View;
 using System;
@@ -101,11 +102,11 @@ namespace Solnolia.JetLiveView.ViewModel
                         viewModel.ResolveAll(false);
                         break;
                     }
-                case nameof(ILiveViewModel.RestoreCurrentCell):
+                case "RestoreCurrentCell":
                     {
                         break;
                     }
-                case nameof(ILiveViewModel.TransferToModelRequest):
+                case "TransferToModelRequest":
                     {
                         viewModel._observableWatches.TransferToModel(m, viewModel);
                         break;
@@ -118,7 +119,7 @@ namespace Solnolia.JetLiveView.ViewModel
                         }
                         break;
                     }
-                case nameof(ILiveViewModel.ResizeRequest):
+                case "ResizeRequest":
                     {
                         viewModel.Height = m.Height;
                         viewModel.Width = m.Width;
@@ -136,7 +137,7 @@ namespace Solnolia.JetLiveView.ViewModel
                         viewModel.IsFavoriteFilterActive = m.IsFavoriteFilterActive;
                         break;
                     }
-                case nameof(ILiveViewModel.BeforeGoingOnline):
+                case "BeforeGoingOnline":
                     {
                         if (m.Online)
                             viewModel.NotifyPropertyChanged("CalculateVisibleRows");
@@ -166,7 +167,7 @@ namespace Solnolia.JetLiveView.ViewModel
                         viewModel.OnClose();
                         break;
                     }
-                case nameof(ILiveViewModel.ShowSearchPanel):
+                case "ShowSearchPanel":
                     {
                         viewModel.NotifyPropertyChanged("ShowSearchPanel");
                         break;
@@ -220,19 +221,19 @@ namespace Solnolia.JetLiveView.ViewModel
                         viewModel.NotifyPropertyChanged("GotoRow");
                         break;
                     }
-                case nameof(ILiveViewModel.GetRowCount):
+                case "GetRowCount":
                     {
                         // This answers the model's question by writing the row count back into the
                         // model.
                         m.LineCountActual = viewModel._observableWatches.Count;
                         break;
                     }
-                case nameof(ILiveViewModel.CommentOutRows):
+                case "CommentOutRows":
                     {
                         viewModel.NotifyPropertyChanged("CommentOutRows");
                         break;
                     }
-                case nameof(ILiveViewModel.UncommentRows):
+                case "UncommentRows":
                     {
                         viewModel.NotifyPropertyChanged("UncommentRows");
                         break;
@@ -257,7 +258,7 @@ namespace Solnolia.JetLiveView.ViewModel
                         viewModel.SelectWordAtCursorPos();
                         break;
                     }
-                case nameof(ILiveViewModel.SetFocusToEditor):
+                case "SetFocusToEditor":
                     {
                         viewModel.NotifyPropertyChanged("SetFocusToEditor");
                         break;

@@ -920,7 +920,7 @@ namespace Solnolia.JetLiveView.ViewModel
                         //explicit handling for write access to register bit variable
                         symbolType = SymbolType.Bool;
 
-                    Value val = resolvedVar.CreateValue(ConvertValue(value), ref isWrongFormat, ref isOverflow, symbolType, addValue, binaryBit);
+                    Value val = resolvedVar.CreateValue(ConvertValue(value), out isWrongFormat, out isOverflow, symbolType, addValue, binaryBit);
                     // The handler is called only when the text parsed without a format or range
                     // error.
                     if (!isWrongFormat && !isOverflow)

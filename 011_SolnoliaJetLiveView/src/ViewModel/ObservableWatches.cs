@@ -373,7 +373,7 @@ namespace Solnolia.JetLiveView.ViewModel
         /// not complex, and 0 for array properties. elementsExpanded is shared across the
         /// recursion, so MaxStructuralElements caps the whole tree.
         /// </summary>
-        public int ExpandComplexWatch(ObservableWatch observableWatch, ref uint elementsExpanded, int maxRecursionDepth, bool expandStates, int continueOffset, int insertIndex)
+        public int ExpandComplexWatch(ObservableWatch observableWatch, ref uint elementsExpanded, int maxRecursionDepth, bool expandStates, int continueOffset = -1, int insertIndex = -1)
         {
             if (observableWatch == null || observableWatch.UnResolved)
             {

@@ -11,5 +11,7 @@ public enum ValueFormatType
     Hexadecimal,
     Binary,
     IpAddress,
-    DateTime
+    DateTime,
+    // Name the view model uses for the format a row starts with
+    Default = Decimal
 }

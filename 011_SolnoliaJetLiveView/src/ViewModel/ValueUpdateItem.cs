@@ -2,6 +2,7 @@ using System;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.VelneNex;
 using Solnolia.JetLiveView.Model;
+using Variable = Solnolia.Common.VelneNex.Variable;
 
 namespace Solnolia.JetLiveView.ViewModel
 {

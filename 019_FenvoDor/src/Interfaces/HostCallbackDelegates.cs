@@ -1,10 +1,9 @@
-// The five editor-menu/key delegates stand in 010 (Solnolia.Controls.AvalonEdit.Interfaces) with the signatures the
+// Four editor-menu/key delegates stand in 010 (Solnolia.Controls.AvalonEdit.Interfaces) with the signatures the
 // host callbacks below use; the Hardware Manager clients take them from there.
 global using HandleKeyDownDelegate = Solnolia.Controls.AvalonEdit.Interfaces.HandleKeyDownDelegate;
 global using EnableCopyInMenuDelegate = Solnolia.Controls.AvalonEdit.Interfaces.EnableCopyInMenuDelegate;
 global using EnableCutInMenuDelegate = Solnolia.Controls.AvalonEdit.Interfaces.EnableCutInMenuDelegate;
 global using EnablePasteInMenuDelegate = Solnolia.Controls.AvalonEdit.Interfaces.EnablePasteInMenuDelegate;
-global using CloseMFCPopupMenuDelegate = Solnolia.Controls.AvalonEdit.Interfaces.CloseMFCPopupMenuDelegate;
 
 using System;
 
@@ -31,6 +30,7 @@ namespace FenvoDor.Interfaces
     public delegate string GetActiveWindowPathDelegate();
     public delegate void GenerateCodeDelegate(string strPrj, string strConfig);
     public delegate void CheckAxisOrAxisGroupLaterDelegate(string strPrj, string strConfig);
+    public delegate void CloseMFCPopupMenuDelegate(bool bCloseMDIContextMenu);
 
     // IHardwareManagerMDICallback
     public delegate void AdjustWindowTitleDelegate(string strOldName, string strNewName);

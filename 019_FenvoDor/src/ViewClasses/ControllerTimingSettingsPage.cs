@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Windows.Forms;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 using static Solnolia.Common.Hardware.ControllerType;
 using static Solnolia.Common.Hardware.ControllerType.MotionInfo.MCInfo;
 using Solnolia.Common.Workspace;

@@ -1963,25 +1963,25 @@ namespace FenvoDor.ViewClasses
                                     {
                                         _outputsNode = HardwareManagerMDITreeView.Nodes.Add(Resources.Outputs);
                                         _outputsNode.Tag = "AnalogOutput4";
-                                        _ao4AnalogOutputPage = new AO4AnalogOutputPage(_hwNode, hwNodeName, config, hwConfigData, this._mdiClient.GetIOs) { TopLevel = false, Dock = DockStyle.Fill };
+                                        _ao4AnalogOutputPage = new IO.AO4AnalogOutputPage(_hwNode, hwNodeName, config, hwConfigData, this._mdiClient.GetIOs) { TopLevel = false, Dock = DockStyle.Fill };
                                     }
                                     else if (xmlModuleData.LEDPage == "DMSInputs")
                                     {
                                         _inputsNode = HardwareManagerMDITreeView.Nodes.Add(Resources.Inputs);
                                         _inputsNode.Tag = "DMSInputs";
-                                        _dmsAnalogInputPage = new DMSAnalogInputPage(_hwNode, hwNodeName, config, hwConfigData, this._mdiClient.GetIOs) { TopLevel = false, Dock = DockStyle.Fill };
+                                        _dmsAnalogInputPage = new IO.DMSAnalogInputPage(_hwNode, hwNodeName, config, hwConfigData, this._mdiClient.GetIOs) { TopLevel = false, Dock = DockStyle.Fill };
                                     }
                                     else if (xmlModuleData.LEDPage == "THI2-RTDInputs")
                                     {
                                         _inputsNode = HardwareManagerMDITreeView.Nodes.Add(Resources.Inputs);
                                         _inputsNode.Tag = "THI2-RTDInputs";
-                                        _thi2AnalogInputPage = new THI2AnalogInputPage(_hwNode, hwNodeName, config, hwConfigData, this._mdiClient.GetIOs, false) { TopLevel = false, Dock = DockStyle.Fill };
+                                        _thi2AnalogInputPage = new IO.THI2AnalogInputPage(_hwNode, hwNodeName, config, hwConfigData, this._mdiClient.GetIOs, false) { TopLevel = false, Dock = DockStyle.Fill };
                                     }
                                     else if (xmlModuleData.LEDPage == "THI2-TCInputs")
                                     {
                                         _inputsNode = HardwareManagerMDITreeView.Nodes.Add(Resources.Inputs);
                                         _inputsNode.Tag = "THI2-TCInputs";
-                                        _thi2AnalogInputPage = new THI2AnalogInputPage(_hwNode, hwNodeName, config, hwConfigData, this._mdiClient.GetIOs, true) { TopLevel = false, Dock = DockStyle.Fill };
+                                        _thi2AnalogInputPage = new IO.THI2AnalogInputPage(_hwNode, hwNodeName, config, hwConfigData, this._mdiClient.GetIOs, true) { TopLevel = false, Dock = DockStyle.Fill };
                                     }
                                 }
                             }

@@ -101,7 +101,7 @@ namespace FenvoDor.ViewClasses
 										// DivideAddress splits the address into mask fields.
 										// nModuleNumber is -1 when the address has no module
 										// field, and such variables are left alone.
-										xmlBusNode.RegisterNumberMask.DivideAddress(strPubAddress, ref nAddrBusNodeID, ref nAddrField2, ref nModuleNumber, ref nAddrRegNumber, ref nAddrField5, ref nAddrField6, ref nAddrField7);
+										xmlBusNode.RegisterNumberMask.DivideAddress(strPubAddress, out nAddrBusNodeID, out nAddrField2, out nModuleNumber, out nAddrRegNumber, out nAddrField5, out nAddrField6, out nAddrField7);
 										if (nModuleNumber != -1)
 										{
 											// Records the first variable of the module that held
@@ -155,7 +155,7 @@ namespace FenvoDor.ViewClasses
 									{
 										PublisherVariable subVariable = pubContNode.GetVariableAt(nSubVar);
 										string strSubAddress = subVariable.Address.ToString(CultureInfo.InvariantCulture);
-										xmlControllerNode.SubscriberMask.DivideAddress(strSubAddress, ref nAddrBusNodeID, ref nAddrField2, ref nModuleNumber, ref nAddrRegNumber, ref nAddrField5, ref nAddrField6, ref nAddrField7);
+										xmlControllerNode.SubscriberMask.DivideAddress(strSubAddress, out nAddrBusNodeID, out nAddrField2, out nModuleNumber, out nAddrRegNumber, out nAddrField5, out nAddrField6, out nAddrField7);
 										// Same renumbering as for the bus-node publisher, here on
 										// the controller's publisher. It is filtered in one
 										// condition, so variables below the insert number are not
@@ -196,7 +196,7 @@ namespace FenvoDor.ViewClasses
 						{
 							PublisherVariable pubVariable = pubBusNode.GetVariableAt(nPubVar);
 							string strAddress = pubVariable.Address.ToString(CultureInfo.InvariantCulture);
-							xmlBusNode.RegisterNumberMask.DivideAddress(strAddress, ref nAddrBusNodeID, ref nAddrField2, ref nModuleNumber, ref nAddrRegNumber, ref nAddrField5, ref nAddrField6, ref nAddrField7);
+							xmlBusNode.RegisterNumberMask.DivideAddress(strAddress, out nAddrBusNodeID, out nAddrField2, out nModuleNumber, out nAddrRegNumber, out nAddrField5, out nAddrField6, out nAddrField7);
 							if (nModuleNumber != -1)
 							{
 								if (nModuleNumber == nRemoveAtModNumber2)
@@ -219,7 +219,7 @@ namespace FenvoDor.ViewClasses
 						{
 							PublisherVariable subVariable = pubContNode.GetVariableAt(nSubVar);
 							string strAddress = subVariable.Address.ToString(CultureInfo.InvariantCulture);
-							xmlControllerNode.SubscriberMask.DivideAddress(strAddress, ref nAddrBusNodeID, ref nAddrField2, ref nModuleNumber, ref nAddrRegNumber, ref nAddrField5, ref nAddrField6, ref nAddrField7);
+							xmlControllerNode.SubscriberMask.DivideAddress(strAddress, out nAddrBusNodeID, out nAddrField2, out nModuleNumber, out nAddrRegNumber, out nAddrField5, out nAddrField6, out nAddrField7);
 							if (nModuleNumber != -1)
 							{
 								if (nModuleNumber == nRemoveAtModNumber2)
@@ -294,7 +294,7 @@ namespace FenvoDor.ViewClasses
 						{
 							PublisherVariable pubVariable = pubBusNode.GetVariableAt(nPubVar);
 							string strAddress = pubVariable.Address.ToString(CultureInfo.InvariantCulture);
-							xmlBusNode.RegisterNumberMask.DivideAddress(strAddress, ref nAddrBusNodeID, ref nAddrField2, ref nModuleNumber2, ref nAddrRegNumber, ref nAddrField5, ref nAddrField6, ref nAddrField7);
+							xmlBusNode.RegisterNumberMask.DivideAddress(strAddress, out nAddrBusNodeID, out nAddrField2, out nModuleNumber2, out nAddrRegNumber, out nAddrField5, out nAddrField6, out nAddrField7);
 							if (nModuleNumber2 != -1)
 							{
 								// This branch covers numbers at or above the old position. When
@@ -372,7 +372,7 @@ namespace FenvoDor.ViewClasses
 						{
 							PublisherVariable subVariable = pubContNode.GetVariableAt(nSubVar);
 							string strAddress = subVariable.Address.ToString(CultureInfo.InvariantCulture);
-							xmlControllerNode.SubscriberMask.DivideAddress(strAddress, ref nAddrBusNodeID, ref nAddrField2, ref nModuleNumber2, ref nAddrRegNumber, ref nAddrField5, ref nAddrField6, ref nAddrField7);
+							xmlControllerNode.SubscriberMask.DivideAddress(strAddress, out nAddrBusNodeID, out nAddrField2, out nModuleNumber2, out nAddrRegNumber, out nAddrField5, out nAddrField6, out nAddrField7);
 							if (nModuleNumber2 != -1)
 							{
 								if (nModuleNumber2 >= nModIndexRemove)

@@ -254,7 +254,7 @@ namespace FenvoDor.ViewClasses
 			// The group goes into the configuration before its tree node is created and before
 			// listeners are told, so they all see the added group.
 			config.AddAxisGroup(axisGroupData);
-			TreeNode newTreeNode = _treeViewCore.AddMCNode(HardwareManagerTreeView.SelectedNode, axisGroupData, addNotAddTreeNode: true, -1, config);
+			TreeNode newTreeNode = _treeViewCore.AddMCNode(HardwareManagerTreeView.SelectedNode, axisGroupData, bExpand: true, -1, config);
 			_treeViewCore.SortMotionControlNodes(HardwareManagerTreeView.SelectedNode, config);
 			_hwmClient.NotifyAxisGroupAdded(projectName, configName, axisGroupData);
 			_hwmClient.FireAddAxisConfigurationCallback(projectName, configName, null, axisGroupData);
@@ -328,7 +328,7 @@ namespace FenvoDor.ViewClasses
 			}
 
 			config.AddAxisGroup(axisGroupData);
-			_treeViewCore.AddMCNode(HardwareManagerTreeView.SelectedNode, axisGroupData, addNotAddTreeNode: true, -1, config);
+			_treeViewCore.AddMCNode(HardwareManagerTreeView.SelectedNode, axisGroupData, bExpand: true, -1, config);
 			_treeViewCore.SortMotionControlNodes(HardwareManagerTreeView.SelectedNode, config);
 			_hwmClient.NotifyAxisGroupAdded(projectName, configName, axisGroupData);
 			_hwmClient.FireAddAxisConfigurationCallback(projectName, configName, null, axisGroupData);
@@ -560,7 +560,7 @@ namespace FenvoDor.ViewClasses
 				return;
 			}
 
-			HardwareConfiguration hardwareConfiguration = _treeViewCore.FindConfigNode(node2, out string projectName, out string text, useActiveConfig: true);
+			HardwareConfiguration hardwareConfiguration = _treeViewCore.FindConfigNode(node2, out string projectName, out string text, bStartWithParent: true);
 			if (hardwareConfiguration == null)
 			{
 				return;
@@ -604,7 +604,7 @@ namespace FenvoDor.ViewClasses
 					NodeTag nodeTag2 = treeNode2.Tag as NodeTag;
 					if (nodeTag2 != null && nodeTag2.HardwareNode != null)
 					{
-						XmlControllerData xmlHardwareDataFromId = _hwmClient.GetXMLControllerDataFromID(nodeTag2.HardwareNode.ID);
+						XmlControllerData xmlHardwareDataFromId = _hwmClient.GetXMLControllerDataFromID(nodeTag2.HardwareNode.ID) as XmlControllerData;
 						if (xmlHardwareDataFromId != null && xmlHardwareDataFromId.MotionControlAtCPU)
 						{
 							return;

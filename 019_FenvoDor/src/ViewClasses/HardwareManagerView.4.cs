@@ -12,6 +12,7 @@ using Solnolia.Common.Hardware;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Motion.Data.Kinematic;
+using KinematicType = Solnolia.Motion.Data.Kinematic.KinematicType;
 using System.Runtime.Versioning;
 using System.Reflection;
 using FenvoDor.Interfaces;
@@ -842,7 +843,7 @@ namespace FenvoDor.ViewClasses
 				Where(a => !string.IsNullOrEmpty(a.strActiveConfig)).
 				Select(a => new {a, nConfInd = a.a.prjNode.Nodes.IndexOfKey(a.strActiveConfig)}).
 				Where(a => a.nConfInd > -1).
-				Select(a => a.a.prjNode.Nodes[a.nConfInd]))
+				Select(a => a.a.a.prjNode.Nodes[a.nConfInd]))
 				_listActiveConfigNodes.Add(tn);
 			_bActiveNodesSet = true;
 		}

@@ -391,7 +391,7 @@ public partial class HardwareManagerView : Form, IProgressHandler
                 }
             }
         }
-        IController controllerLocalizationData = null;
+        Controller controllerLocalizationData = null;
         if (xmlControllerData != null)
         {
             controllerLocalizationData = _hwmClient.GetController( xmlControllerData.ID );

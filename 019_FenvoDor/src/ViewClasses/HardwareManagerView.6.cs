@@ -735,7 +735,7 @@ namespace FenvoDor.ViewClasses
 
         #region Other Methods
 
-        public void HilightTreeNode(string strPath, bool bClear, HardwareNode hwNode)
+        public void HilightTreeNode(string strPath, bool bClear = false, HardwareNode hwNode = null)
         {
             // Clearing drops the highlight and repaints, whatever path is given.
             if (bClear)

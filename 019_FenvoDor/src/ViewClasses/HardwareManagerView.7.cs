@@ -14,6 +14,7 @@ using System.Collections;
 
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Common.Workspace;
@@ -23,6 +24,7 @@ using Solnolia.Common.Resources;
 using Solnolia.Motion;
 using Solnolia.Motion.Data;
 using Solnolia.Motion.Data.Kinematic;
+using KinematicType = Solnolia.Motion.Data.Kinematic.KinematicType;
 using Solnolia.Motion.Interfaces;
 using Solnolia.Motion.Resources;
 
@@ -692,7 +694,7 @@ namespace FenvoDor.ViewClasses
             foreach (IAxisGroupMemberInfo member in
               axisGroupData.Members.OrderBy(m => m.Coupling).ToList())
             {
-              sb.AppendLine(string.Format("{0} - {1}", member.Name, MotionUtilities.ToString((TechnoCouplingType)member.Coupling)));
+              sb.AppendLine(string.Format("{0} - {1}", member.Name, MotionUtilities.ToString((MotionUtilities.TechnoCouplingType)member.Coupling)));
             }
             break;
 

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using RASClient.Impl;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 using Solnolia.Common.Workspace;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Common.Services;

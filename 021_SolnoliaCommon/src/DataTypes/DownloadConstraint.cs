@@ -18,6 +18,10 @@ namespace Solnolia.Common.DataTypes
         /// <summary>
         /// Restart controller to get into a well-defined state again
         /// </summary>
-        Reboot = 2
+        Reboot = 2,
+        // Names the Hardware Manager (019) uses
+        Optional = 3,
+        Request = 4,
+        RequestAdvisory = 5
     };
 }

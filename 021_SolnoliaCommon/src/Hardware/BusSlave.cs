@@ -35,6 +35,14 @@ namespace Solnolia.Common.Hardware
     {
         NONE = 0, // unknown, e.g. Master-ComExtension and Tools
         ST = 1,
-        STX
+        STX,
+        // Names the Hardware Manager (019) uses
+        Language,
+        GAPPRO,
+        Json,
+        MocoV2,
+        StcMcxAsm,
+        TplEcatZenriLix,
+        jcom
     };
 }

@@ -28,6 +28,18 @@ namespace Solnolia.Common.Hardware
         /// <summary>
         /// Kept well away from the other groups.
         /// </summary>
-        GnnRegister = 999
+        GnnRegister = 999,
+        // Names the Hardware Manager (019) uses
+        Logic = 3,
+        Jet = 4,
+        MotionControl = 22,
+        MotionServer = 23,
+        PublisherSubscriber = PubSub,
+        AutomaticUpdateOS = OSUpdate,
+        Gateway = 50,
+        RemoteMaintenance = 51,
+        SequenceService = 60,
+        Serial = 70,
+        Visualization = 80
     };
 }

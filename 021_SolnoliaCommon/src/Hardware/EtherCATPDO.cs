@@ -49,6 +49,11 @@ namespace Solnolia.Common.Hardware
     public enum EtherCATPDOTypeEnum : int
     {
         TxPdo,
-        RxPdo
+        RxPdo,
+        // Names the Hardware Manager (019) uses
+        tx = TxPdo,
+        rx = RxPdo,
+        Inputs = TxPdo,
+        Outputs = RxPdo
     };
 }

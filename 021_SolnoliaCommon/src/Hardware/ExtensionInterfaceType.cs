@@ -15,7 +15,12 @@ namespace Solnolia.Common.Hardware
 		JetEthernet = 3,// applies to JM-2xx-ETH
 		EtherCat = 4,
 		PCI = 5,
-		CANopen = 6
+		CANopen = 6,
+		// Names the Hardware Manager (019) uses
+		Jx2Compact = 7,
+		Jx2Ec = 8,
+		Jx2Module = 9,
+		Jx2ModuleSlave = 10
 	}
 
 	/// <summary>

@@ -14,7 +14,9 @@ namespace Solnolia.Common.Hardware
     {
         public enum FileTarget
         {
-            Local, LocalTemp, LocalBackup, Controller
+            Local, LocalTemp, LocalBackup, Controller,
+            /// <summary>The controller's name, for the copy kept beside the hardware configuration.</summary>
+            HardwareConfigurationFile
         }
 
         /// <summary>
@@ -72,6 +74,7 @@ namespace Solnolia.Common.Hardware
                     break;
 
                 case FileTarget.Controller:
+                case FileTarget.HardwareConfigurationFile:
                     if (axis.Info.IsMC)
                     {
                         file = String.Format("MCAxis_{0}.{1}", axis.ObjectNumber, fileExtension);
@@ -109,6 +112,7 @@ namespace Solnolia.Common.Hardware
                     break;
 
                 case FileTarget.Controller:
+                case FileTarget.HardwareConfigurationFile:
                     if (HardwareConfigurationUtilities.IsMCGeo(axisGroup))
                     {
                         // File id is the object number relative to the controller type's Geo

@@ -98,6 +98,22 @@ namespace Solnolia.Common.Hardware
         public int SlotBaseAddressLength { get; }
 
         /// <summary>
+        /// The shorter forms the Hardware Manager (019) calls: without the EtherCAT node number, and
+        /// with bus node, module and IO number only. A field left out is passed on as -1.
+        /// </summary>
+        public string FillIOMask(int nBusNodeNumber, int nModuleNumber, int nIONumber, int nBusCarrierNumber, int nBusCarrierModuleNumber, int nSlotBaseAddressNumber)
+            => FillIOMask(nBusNodeNumber, -1, nModuleNumber, nIONumber, nBusCarrierNumber, nBusCarrierModuleNumber, nSlotBaseAddressNumber);
+
+        public string FillIOMask(int nBusNodeNumber, int nModuleNumber, int nIONumber)
+            => FillIOMask(nBusNodeNumber, -1, nModuleNumber, nIONumber, -1, -1, -1);
+
+        public void DivideAddress(string strAddress, out int nBusNodeNumber, out int nModuleNumber, out int nIONumber, out int nBusCarrierNumber, out int nBusCarrierModuleNumber, out int nSlotBaseAddressNumber)
+            => DivideAddress(strAddress, out nBusNodeNumber, out _, out nModuleNumber, out nIONumber, out nBusCarrierNumber, out nBusCarrierModuleNumber, out nSlotBaseAddressNumber);
+
+        public void DivideAddress(string strAddress, out int nBusNodeNumber, out int nModuleNumber, out int nIONumber)
+            => DivideAddress(strAddress, out nBusNodeNumber, out _, out nModuleNumber, out nIONumber, out _, out _, out _);
+
+        /// <summary>
         /// Fill the address with the given values
         /// </summary>
         /// <param name="nBusNodeNumber">From 0 up to 2^BusNodeNumberLength-1</param>

@@ -9,7 +9,11 @@ namespace Solnolia.Common.Hardware
 	public enum CANBusOperatingMode
 	{
 		STX,
-		DM
+		DM,
+		// Names the Hardware Manager (019) uses
+		NMT,
+		DevMgr,
+		CAN_CLIENT
 	};
 
 	public enum BusType
@@ -25,7 +29,36 @@ namespace Solnolia.Common.Hardware
 		JX6 = 5,
 		PCI = 6,            // Internal use only
 		JXH = 7,             // used by cpu module itself (RC-Mode)
-		CANopen = 8
+		CANopen = 8,
+		// Names the Hardware Manager (019) uses
+		NOT_SET = None,
+		Undefined = None,
+		ECAT = EtherCAT,
+		ECat = EtherCAT,
+		Ethernet = JetEth,
+		ETHERNET = JetEth,
+		CAN = CANopen,
+		SystemBus = 20,
+		BT_SYSTEMBUS = SystemBus,
+		System = SystemBus,
+		EtherCAN = 21,
+		IOModule = 22,
+		Slave = 23,
+		BusSlave = Slave,
+		EtherNET_IP = 24,
+		JetNet = 25,
+		Lightbus = 26,
+		Multicast = 27,
+		SYM = 28,
+		SercosASIC = 29,
+		SercosIII = 30,
+		DESTER = 31,
+		jf_can_open = 32,
+		jf_can_open_sync_master = 33,
+		lexium23 = 34,
+		node_bus_master = 35,
+		// The name the options' controller test (010) uses for the controller it tests
+		ION = 36
 	}
 
 	/// <summary>
@@ -126,7 +159,11 @@ namespace Solnolia.Common.Hardware
 		/// <summary>
 		/// RW_PreOP means writable only in the pre-operational state.
 		/// </summary>
-		RW_PreOP
+		RW_PreOP,
+		// Names the Hardware Manager (019) uses
+		Unknown = None,
+		Read = RO,
+		ReadAndWrite = RW
 	};
 
 	public enum Sector

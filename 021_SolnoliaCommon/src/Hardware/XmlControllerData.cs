@@ -8,7 +8,7 @@ namespace Solnolia.Common.Hardware
 {
     public class XmlControllerData : XmlHardwareData
     {
-        public enum ProductKind { undefined, controller, drivecontroller, busnode, display, }
+        public enum ProductKind { undefined, controller, drivecontroller, busnode, display, I_8xAxis, }
         private ProductKind _productKind = ProductKind.undefined;
 
         public List<string> CompatibleTypes { get; set; }

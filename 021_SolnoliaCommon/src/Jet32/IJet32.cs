@@ -135,7 +135,7 @@ namespace Solnolia.Common.Jet32
     {
         T ReadValue<T>(uint registerNo);
         void WriteValue<T>(uint registerNo, T value);
-        bool ReadBoolValue(uint registerNo, int bit);
+        bool ReadBoolValue(uint registerNo, int bit = 0);
         bool ReadOutputValue(uint registerNo);
         void WriteBoolValue(uint registerNo, int bit, bool value);
         void WriteOutputValue(uint registerNo, bool bValue);
@@ -310,7 +310,11 @@ namespace Solnolia.Common.Jet32
         JetWay = 2,
         PCPPLC = 4,
         Ethernet = 8,
-        JetCAN = 0x40
+        JetCAN = 0x40,
+        // Names the Hardware Manager (019) uses
+        Can = JetCAN,
+        CAN = JetCAN,
+        Virtual = 0x80
     }
 
     /// <summary>
@@ -324,7 +328,14 @@ namespace Solnolia.Common.Jet32
         JetWay,
         PCPPLC,
         Ethernet,
-        JetCAN = 6
+        JetCAN = 6,
+        // Names the Hardware Manager (019) uses
+        Can = JetCAN,
+        CAN = JetCAN,
+        Jetway = JetWay,
+        SERIAL_CAN = 7,
+        VIRTUAL_CAN = 8,
+        Undefined = None
     }
 
     /// <summary>
@@ -334,7 +345,11 @@ namespace Solnolia.Common.Jet32
     {
         JET32_SAME_REG,
         JET32_AUTO_INC,
-        JET32_AUTO_DEC
+        JET32_AUTO_DEC,
+        /// <summary>Reads consecutive registers (the motion part's name for auto increment).</summary>
+        Read = JET32_AUTO_INC,
+        // Names the Hardware Manager (019) uses
+        Never = 3
     }
 
     /// <summary>
@@ -354,7 +369,11 @@ namespace Solnolia.Common.Jet32
         NotConnected = Closed,
         Online = Open,
         Connected = Open,
-        Connecting
+        Connecting,
+        /// <summary>The controller restarts (LiveView, 011).</summary>
+        Resetting,
+        // Name the LiveView's host window (011) uses
+        eConnected = Open
     }
 
     /// <summary>
@@ -399,6 +418,10 @@ namespace Solnolia.Common.Jet32
         /// raw PDO protocol - Receive PDO
         /// </summary>
         RAWPI_RX,
+        // Names the LiveView (011) uses for the same protocols, by the address prefix it shows (%qx, %ix, %vl, %xl, %mx, %rl)
+        Memory = QX, InputDevice = IX, OutputDevice = VL, XiC = XL, Marker = MX, Resident = RL,
+        // CANopen-addressed protocols the LiveView names that no symbol file holds
+        DS402Group = 10, NetBuffer,
     }
 
     public enum Status

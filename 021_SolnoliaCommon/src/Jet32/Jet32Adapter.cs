@@ -108,7 +108,20 @@ namespace Solnolia.Common.Jet32
             Const,
             Stack,
             JIT,
-            System
+            System,
+            // Names the Hardware Manager (019) uses
+            eMEM_CODE = Code,
+            eMEM_DATA = Data,
+            eMEM_CONST = Const,
+            eMEM_STACK = Stack,
+            eMEM_JIT = JIT,
+            eMEM_SYS = System,
+            BF_Back,
+            Custom,
+            IO_Buf,
+            Misc,
+            Process_Stack,
+            Prog_Variables
         }
 
         public enum ConnectResult

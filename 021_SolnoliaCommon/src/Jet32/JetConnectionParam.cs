@@ -43,6 +43,15 @@ namespace Solnolia.Common.Jet32
                 ForceSTX = ControllerInfo != null && ControllerInfo.InterpreterLanguage == InterpreterLanguage.STX;
             }
 
+            /// <summary>
+            /// With DelayedInit the caller opens the connection itself (IJet32Adapter.Connect).
+            /// </summary>
+            public Ethernet(int controllerType, IPAddress ip, int port, int timeout, bool? DelayedInit)
+                : this(controllerType, ip, port, timeout)
+            {
+                this.DelayedInit = DelayedInit == true;
+            }
+
             public Ethernet(int controllerType, IPAddress ip, int port, int timeout, bool tryTCP, bool forceSTX, bool oldProtocol)
                 : base(Resources.InterfaceTypeEthernet, controllerType, timeout, oldProtocol)
             {
@@ -62,6 +71,7 @@ namespace Solnolia.Common.Jet32
             public int Port { get; private set; }
             public bool TryTCP { get; private set; }
             public bool ForceSTX { get; private set; }
+            public bool DelayedInit { get; private set; }
 
             public override string ToString()
             {

@@ -12,7 +12,12 @@ namespace Solnolia.Common.LoggerClient
         /// <summary>
         /// Value 4 is unused. Debug is 5, and NULL is -1, below Error.
         /// </summary>
-        Debug = 5
+        Debug = 5,
+        /// <summary>
+        /// The output window (010) shows these two on the Info background.
+        /// </summary>
+        ServerResponse = 6,
+        InternalPacketInfo = 7
     }
 
     public delegate void LoggerEventHandler(object sender, LoggerEventArgs e);

@@ -6,8 +6,8 @@ namespace Solnolia.Common.Setup {
     /// Maps the type names of data items onto .NET types and sizes. Matching is exact and
     /// case-sensitive, so an unlisted name falls through to false, null or 0.
     /// </summary>
-    public class JetDataItemUtilities {
-        public static bool IsIntType(IJetDataItemInfo itemInfo) {
+    public static class JetDataItemUtilities {
+        public static bool IsIntType(this IJetDataItemInfo itemInfo) {
             switch (itemInfo.Type) {
                 case "int8":
                 case "int16":
@@ -24,7 +24,7 @@ namespace Solnolia.Common.Setup {
             return false;
         }
 
-        public static bool IsDoubleType(IJetDataItemInfo itemInfo) {
+        public static bool IsDoubleType(this IJetDataItemInfo itemInfo) {
             switch (itemInfo.Type) {
                 case "float":
                 case "float32":

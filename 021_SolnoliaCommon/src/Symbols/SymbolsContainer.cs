@@ -5,6 +5,11 @@ namespace Solnolia.Common.Symbols
     /// </summary>
     public class SymbolsContainer
     {
+        /// <summary>An empty container (the LiveView, 011, makes one before any project's symbols are loaded).</summary>
+        public SymbolsContainer()
+        {
+        }
+
         public SymbolsContainer(VelneNex.Symbols symbols)
         {
             Symbols = symbols;

@@ -34,7 +34,16 @@ namespace Solnolia.Common.VelneNex
         /// <summary>
         /// Keep this last so it stays one past the highest type code; add new codes above it.
         /// </summary>
-        TYPE_COUNT
+        TYPE_COUNT,
+        // Names the LiveView (011) uses for the same types
+        Void = otVOID, BIT = otBIT, Bool = otBOOL, BOOL = otBOOL, CHAR = otCHAR,
+        Byte = otBYTE, UNSIGNED8 = otBYTE, Word = otWORD, UNSIGNED16 = otWORD, Enum = otENUM, ENUM = otENUM,
+        UDInt = otDWORD, UNSIGNED32 = otDWORD, SInt = otINT8, INTEGER8 = otINT8, Int = otINT16, INTEGER16 = otINT16,
+        DInt = otINT32, DINT = otINT32, Real = otFLOAT, REAL = otFLOAT, LReal = otDOUBLE, LREAL = otDOUBLE,
+        String = otSTRING, I_STRING = otSTRING, R_STRING = otRSTRING, WString = otWSTRING,
+        Pointer = otPOINTER, POINTER = otPOINTER, LWord = otQWORD, UNSIGNED64 = otQWORD, LInt = otINT64, INTEGER64 = otINT64,
+        // Types the LiveView names that no symbol file holds (unsigned IEC integers, forced and automatic types)
+        USInt = 100, UInt, Version, ForcedAny, Auto, Illegal
     }
 
     public enum SymbolScope
@@ -79,7 +88,9 @@ namespace Solnolia.Common.VelneNex
         ocPARSER,
         ocMARK,
         ocSTRING,
-        ocMETHOD
+        ocMETHOD,
+        // Name the LiveView (011) uses
+        Var = ocVAR
     }
 
     public enum AccessMode
@@ -108,6 +119,13 @@ namespace Solnolia.Common.VelneNex
         acDMBIT,
         acDMPTRSPINDEXED,
         acMAPBIT,
-        acVOLATILE
+        acVOLATILE,
+        // Names the LiveView (011) uses for the same modes
+        Default = acDEFAULT, AccessVar = acDEFAULT, Input = acIN, AccessInput = acIN, Output = acOUT, AccessOutput = acOUT,
+        Marker = acFLAG, RegBit = acREGBIT, Resident = acRESIDENT,
+        // Modes the LiveView names that no symbol file holds: object outputs, task and declaration access,
+        // and the access rights it combines (Read | Write), which the controller access takes as the variable's own mode
+        ObjOut = 0x40, AccessInOut, AccessConstant, AccessReadOnly, ReadOnly = AccessReadOnly, AccessPrivate, AccessProtected, All,
+        Read = 0x100, Write = 0x200, ReadWrite = Read | Write, UserToPlc = 0x400
     }
 }

@@ -1195,7 +1195,8 @@ namespace Solnolia.Common.VelneNex
             // Build a list of the JSON entries for each property.
             var entries = new List<string>
                 {
-                    $"\"SymbolType\": \"{SymbolType}\"",
+                    // The "ot" name: the enum also holds other names for the same values (LiveView, 011)
+                    $"\"SymbolType\": \"{Array.Find(Enum.GetNames(typeof(SymbolType)), n => n.StartsWith("ot") && Enum.Parse(typeof(SymbolType), n).Equals(SymbolType)) ?? SymbolType.ToString()}\"",
                     $"\"Flags\": {Flags}",
                     $"\"Name\": \"{Name}\"",
                     $"\"Length\": {Length}",

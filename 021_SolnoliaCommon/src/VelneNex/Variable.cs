@@ -1726,6 +1726,18 @@ namespace Solnolia.Common.VelneNex
             return true;
         }
 
+        /// <summary>
+        /// True when both variables have the same type structure (type and class compared as in
+        /// DeepEquals); values and addresses are not compared.
+        /// </summary>
+        public bool StructureEquals(Variable other)
+        {
+            if (other == null)
+                return false;
+            if (_pType == null || other._pType == null ? _pType != other._pType : !_pType.DeepEquals(other._pType)) return false;
+            return _pClass == null || other._pClass == null ? _pClass == other._pClass : _pClass.DeepEquals(other._pClass);
+        }
+
         public enum JetBoolType
         {
             JET32_BT_IN,

@@ -10,5 +10,11 @@ namespace Solnolia.Common.Workspace
         StxLib,
         STX,
         Transmission,
+        // Names the Hardware Manager (019) uses
+        Program,
+        Motion,
+        SmartX,
+        PacSoftLogicRuntime,
+        JetControllerWithFixedAxes
     }
 }

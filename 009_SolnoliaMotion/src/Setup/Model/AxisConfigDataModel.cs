@@ -12,7 +12,8 @@ using Solnolia.Common.Jet32;
 using Solnolia.Motion.Data;
 using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Setup.Model.DataItems;
-using JetConnectionParam = Solnolia.Common.DataTypes.JetConnectionParam;
+using JetConnectionParam = Solnolia.Common.Jet32.JetConnectionParam;
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 
 namespace Solnolia.Motion.Setup.Model
 {

@@ -13,6 +13,8 @@ using Solnolia.Motion.Data;
 using Solnolia.Common.DataTypes;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.Model.DataItems;
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
+using static Solnolia.Common.Setup.JetDataItemUtilities;
 
 namespace Solnolia.Motion.Setup.Model {
     public class AxisSetupDataModel : IAxisSetupDataModel, ISetupDataModel, IJetDataItemInfoSource, INotifyPropertyChanged {

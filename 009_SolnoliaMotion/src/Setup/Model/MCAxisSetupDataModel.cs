@@ -11,6 +11,7 @@ using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Setup.Model.DataItems;
 using static Solnolia.Motion.Setup.Model.DataItems.JetDataItemManager;
 using Version = System.Version;
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 
 namespace Solnolia.Motion.Setup.Model
 {

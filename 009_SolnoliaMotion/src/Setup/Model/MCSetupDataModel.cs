@@ -18,6 +18,7 @@ using Solnolia.Common.DataTypes;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.Model.DataItems;
 using static Solnolia.Motion.Setup.Model.DataItems.JetDataItemManager;
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 
 #endregion
 

@@ -11,6 +11,7 @@ using System.Diagnostics;
 using System.Threading;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 
 namespace Solnolia.Motion.Setup.ViewModel
 {

@@ -15,6 +15,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows;
 using System.Windows.Forms;
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 
 namespace Solnolia.Motion.Setup.ViewModel {
 

@@ -1042,7 +1042,7 @@ namespace Solnolia.Controls.Options.ViewModel
         {
             Int32.TryParse(PcomId, out int pcomId);
             var ethernetParams = new JetConnectionParam.Ethernet(pcomId != 0 ? pcomId : 254, System.Net.IPAddress.Parse("192.168.10.104"), 52000, 2000, true, false);
-            ethernetParams.SelectedInterface = InterfaceFlagType.ethernetTcp;
+            ethernetParams.SelectedInterface = InterfaceFlagType.Ethernet;
             IJet32Adapter adapter = Jet32Adapter.Get(ethernetParams);
             string version = "--.--.--.--";
             // Connect is expected to report failure through ConnectionState; the code does not

@@ -29,7 +29,7 @@ namespace Solnolia.Controls.OutputWindow.Resources
             }
 
             // ServerResponse, InternalPacketInfo and any other level are drawn in black text.
-            return new SolidColorBrush(Colors.Black);
+            return new SolidColorBrush(System.Windows.Media.Colors.Black);
         }
 
         //---------------------------------------------------------
@@ -63,7 +63,7 @@ namespace Solnolia.Controls.OutputWindow.Resources
                 }
             }
 
-            return new SolidColorBrush(Colors.White);
+            return new SolidColorBrush(System.Windows.Media.Colors.White);
         }
 
         //---------------------------------------------------------

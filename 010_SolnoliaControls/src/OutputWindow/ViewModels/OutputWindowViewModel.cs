@@ -58,9 +58,9 @@ namespace Solnolia.Controls.OutputWindow.ViewModels
         /// Each operator excludes one level; SetFilters combines the ones for unchecked levels with
         /// AND.
         /// </summary>
-        private readonly DevExpress.Data.Filtering.BinaryOperator errorBinaryOperator = new DevExpress.Data.Filtering.BinaryOperator("Level", LogLevel.ERROR, DevExpress.Data.Filtering.BinaryOperatorType.NotEqual);
-        private readonly DevExpress.Data.Filtering.BinaryOperator warningBinaryOperator = new DevExpress.Data.Filtering.BinaryOperator("Level", LogLevel.WARNING, DevExpress.Data.Filtering.BinaryOperatorType.NotEqual);
-        private readonly DevExpress.Data.Filtering.BinaryOperator infoBinaryOperator = new DevExpress.Data.Filtering.BinaryOperator("Level", LogLevel.INFORMATION, DevExpress.Data.Filtering.BinaryOperatorType.NotEqual);
+        private readonly DevExpress.Data.Filtering.BinaryOperator errorBinaryOperator = new DevExpress.Data.Filtering.BinaryOperator("Level", LogLevel.Error, DevExpress.Data.Filtering.BinaryOperatorType.NotEqual);
+        private readonly DevExpress.Data.Filtering.BinaryOperator warningBinaryOperator = new DevExpress.Data.Filtering.BinaryOperator("Level", LogLevel.Warning, DevExpress.Data.Filtering.BinaryOperatorType.NotEqual);
+        private readonly DevExpress.Data.Filtering.BinaryOperator infoBinaryOperator = new DevExpress.Data.Filtering.BinaryOperator("Level", LogLevel.Info, DevExpress.Data.Filtering.BinaryOperatorType.NotEqual);
 
         private static Color _ErrorColorFG = System.Windows.Media.Colors.Black;
         private static Color _ErrorColorBG = System.Windows.Media.Colors.White;
@@ -208,7 +208,7 @@ namespace Solnolia.Controls.OutputWindow.ViewModels
 
             // The comparison starts from the last real row, skipping the placeholder, so a batch
             // can merge into the row shown last.
-            var lastMessage = traceMessages.LastOrDefault(m => m.Level != LogLevel.None);
+            var lastMessage = traceMessages.LastOrDefault(m => m.Level != LogLevel.NULL);
 
             foreach (var message in inputMessages)
             {
@@ -243,7 +243,7 @@ namespace Solnolia.Controls.OutputWindow.ViewModels
                 // Rows already shown, excluding the placeholder; enough oldest rows are dropped so
                 // shown plus new stays at msgLimit. Example: 9998 shown, 5 new, limit 10000, so 3
                 // are removed.
-                int currentCount = traceMessages.Count(m => m.Level != LogLevel.None);
+                int currentCount = traceMessages.Count(m => m.Level != LogLevel.NULL);
                 int removeCount = Math.Max(0, currentCount + newMessages.Count - msgLimit);
 
                 // Counters are lowered before RemoveFirst, while the indices still point at the
@@ -255,7 +255,7 @@ namespace Solnolia.Controls.OutputWindow.ViewModels
 
                 // Ensures the placeholder is last so InsertRange at Count - 1 puts new rows before
                 // it.
-                if (traceMessages.Count == 0 || traceMessages[traceMessages.Count - 1].Level != LogLevel.None)
+                if (traceMessages.Count == 0 || traceMessages[traceMessages.Count - 1].Level != LogLevel.NULL)
                     traceMessages.Add(emptyMessage); 
 
                 traceMessages.InsertRange(traceMessages.Count - 1, newMessages);
@@ -316,13 +316,13 @@ namespace Solnolia.Controls.OutputWindow.ViewModels
         {
             switch (level)
             {
-                case LogLevel.ERROR:
+                case LogLevel.Error:
                     _errorCount++;
                     break;
-                case LogLevel.WARNING:
+                case LogLevel.Warning:
                     _warningCount++;
                     break;
-                case LogLevel.INFORMATION:
+                case LogLevel.Info:
                     _infoCount++;
                     break;
             }
@@ -332,14 +332,14 @@ namespace Solnolia.Controls.OutputWindow.ViewModels
         {
             switch (level)
             {
-                case LogLevel.ERROR:
+                case LogLevel.Error:
                     // Clamped at zero so counters never go negative.
                     _errorCount = Math.Max(0, _errorCount - 1);
                     break;
-                case LogLevel.WARNING:
+                case LogLevel.Warning:
                     _warningCount = Math.Max(0, _warningCount - 1);
                     break;
-                case LogLevel.INFORMATION:
+                case LogLevel.Info:
                     _infoCount = Math.Max(0, _infoCount - 1);
                     break;
             }
@@ -360,7 +360,7 @@ namespace Solnolia.Controls.OutputWindow.ViewModels
         public void setCustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
         {
             // The placeholder row, Level None, shows blank text in every column.
-            if (e.Row != null && e.Row is LoggerMessage message && message.Level == LogLevel.None)
+            if (e.Row != null && e.Row is LoggerMessage message && message.Level == LogLevel.NULL)
             {
                 e.DisplayText = "";
                 return;

@@ -18,11 +18,11 @@ namespace Solnolia.Controls.OutputWindow.Views
     /// </summary>
     private static readonly Dictionary<LogLevel, string> map = new Dictionary<LogLevel, string>()
     {
-      { LogLevel.Error,   Resources.LogLevel_Error   },
-      { LogLevel.Warning, Resources.LogLevel_Warning },
-      { LogLevel.Info,    Resources.LogLevel_Info    },
-      { LogLevel.Verbose, Resources.LogLevel_Verbose },
-      { LogLevel.Debug,    Resources.LogLevel_Debug    }
+      { LogLevel.Error,   Properties.Resources.LogLevel_Error   },
+      { LogLevel.Warning, Properties.Resources.LogLevel_Warning },
+      { LogLevel.Info,    Properties.Resources.LogLevel_Info    },
+      { LogLevel.Verbose, Properties.Resources.LogLevel_Verbose },
+      { LogLevel.Debug,    Properties.Resources.LogLevel_Debug    }
     };
 
     /// <summary>

@@ -11,6 +11,7 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 using Solnolia.Common.Workspace;
 using Solnolia.Controls.WPF;
 using FenvoDor.Properties;

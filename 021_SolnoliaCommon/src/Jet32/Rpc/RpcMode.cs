@@ -17,6 +17,17 @@ namespace Solnolia.Common.Jet32.Rpc
         READ_POSITION_3D,
         WRITE_POSITION_3D,
         READ_ORIENTATION_3D,
-        WRITE_ORIENTATION_3D
+        WRITE_ORIENTATION_3D,
+
+        // The names the motion part (ZenriLix) uses for the same functions.
+        ReadValue = READ_VALUE,
+        WriteValue = WRITE_VALUE,
+        ReadStruct = READ_VALUES,
+        Invoke = INVOKE,
+        InvokeAndEvaluate = INVOKE_EVALUATE,
+        ReadPosition3DValue = READ_POSITION_3D,
+        WritePosition3DValue = WRITE_POSITION_3D,
+        ReadOrientation3DValue = READ_ORIENTATION_3D,
+        WriteOrientation3DValue = WRITE_ORIENTATION_3D
     }
 }

@@ -8,6 +8,7 @@ using System.Threading;
 using Solnolia.Common;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.DataTypes;
+using JetDataItemUtilities = Solnolia.Common.Setup.JetDataItemUtilities;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.ViewModel;
 

@@ -1,7 +1,5 @@
 // The page base of the motion setup: one topic of a SetupContainerBase; it hands the setup context on to the
-// item controls it holds. Topic and label are the ones of JetControls (Solnolia.Controls.Setup).
-global using SetupTopic = Solnolia.Controls.Setup.SetupTopic;
-global using JetLabel = Solnolia.Controls.Setup.JetLabel;
+// item controls it holds.
 using System.Windows.Forms;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 

@@ -1,0 +1,3 @@
+// The setup topic and the label of the motion setup pages are the ones of JetControls (Solnolia.Controls.Setup).
+global using SetupTopic = Solnolia.Controls.Setup.SetupTopic;
+global using JetLabel = Solnolia.Controls.Setup.JetLabel;

@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Threading;
+using Controls.OutputWindow.Clients;
+using Controls.OutputWindow.Interfaces;
+using Solnolia.Controls.SnippetsManager;
+using Solnolia.Controls.SoftwareLicensing;
+using Xunit;
+
+namespace JetControls.Tests
+{
+    /// <summary>
+    /// The non-view logic of the hosted dialogs (H5 licensing, H12 output window and snippets
+    /// manager); their windows are WPF and do not run here.
+    /// </summary>
+    public class HostedJobsTests
+    {
+        [ComVisible(true)]
+        public class OutputSink : IOutputWindowCallback
+        {
+            public int Calls;
+            public void CloseMFCPopupMenu() => Interlocked.Increment(ref Calls);
+        }
+
+        [Fact]
+        public void OutputWindowCallbackReachesTheHostOnlyWhileEnabled()
+        {
+            var sink = new OutputSink();
+            var callback = new OutputWindowCallback();
+            callback.Connect(Marshal.GetIUnknownForObject(sink));
+            callback.CloseMFCPopupMenu();
+            SpinWait.SpinUntil(() => sink.Calls == 1, 2000);
+            callback.SetCallbacksEnabled(false);
+            callback.CloseMFCPopupMenu();
+            Thread.Sleep(200);
+            Assert.Equal(1, sink.Calls);
+        }
+
+        /// <summary>Needs MONO_IOMAP=all under Mono (the user file's path is written with a backslash).</summary>
+        [Fact]
+        public void UserSnippetsAreSavedAndReadBack()
+        {
+            // The installation provides the shared folder of the user snippets.
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "JetSym"));
+            var manager = new SnippetsManager(0);
+            var userFile = manager.GetUserSnippetsPathName();
+            var before = File.Exists(userFile) ? File.ReadAllBytes(userFile) : null;
+            try
+            {
+                var snippet = new Snippet();
+                snippet.SetName("Loop");
+                snippet.SetIntellisenseEntry("loop");
+                snippet.SetInsertBlock("For i := 1 To 10 Do\r\nEnd_For;");
+                snippet.SetLanguageID(4);
+                snippet.SetUserSnippet(true);
+                manager.AddSnippet(snippet);
+                manager.AddSnippet(new Snippet()); // a built-in one is not written to the user file
+                Assert.True(manager.SaveUserSnippets());
+
+                var reread = new SnippetsManager(0);
+                Assert.True(reread.LoadSnippets(userFile));
+                var loaded = Assert.Single(reread.GetSnippetsList());
+                Assert.Equal(new[] { "Loop", "loop", "For i := 1 To 10 Do\nEnd_For;" },
+                    new[] { loaded.GetName(), loaded.GetIntellisenseEntry(), loaded.GetInsertBlock().Replace("\r\n", "\n") });
+                Assert.Equal(4, loaded.GetLanguageID());
+                var found = new System.Collections.Generic.List<Snippet>();
+                reread.FindLanguageSnippets(4 | 1, found);
+                Assert.Same(loaded, Assert.Single(found));
+                reread.FindLanguageSnippets(1, found);
+                Assert.Empty(found);
+            }
+            finally
+            {
+                if (before != null) File.WriteAllBytes(userFile, before); else manager.DeleteUserSnippets();
+            }
+        }
+
+        [Fact]
+        public void APastedLicenceKeyFillsTheFourPartsAndTheLicenceServerRefusesIt()
+        {
+            var vm = new LicensingViewModel();
+            vm.LicenseKey1 = "ABCD-EFGH-IJKL-MNOPQ";
+            Assert.Equal(new[] { "ABCD", "EFGH", "IJKL", "MNOP" }, new[] { vm.LicenseKey1, vm.LicenseKey2, vm.LicenseKey3, vm.LicenseKey4 });
+            Assert.True(vm.CmdActivateLicense.CanExecute(null));
+            // The refusal is shown in a WPF message box, which cannot open here.
+            Record.Exception(() => vm.CmdActivateLicense.Execute(null));
+            Assert.False(vm.ActiveLicense);
+        }
+    }
+}
