@@ -8,7 +8,6 @@ using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using Solnolia.Motion;
 using Solnolia.Motion.Data;
-using Solnolia.Motion.DataTypes;
 
 namespace FenvoDor
 {

@@ -7,6 +7,7 @@ using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Controls.Setup;
 using FenvoDor.Interfaces;
+using SetupColors = Solnolia.Controls.Colors.JetColors;
 
 namespace FenvoDor.ViewClasses
 {

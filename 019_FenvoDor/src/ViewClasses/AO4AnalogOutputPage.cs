@@ -8,6 +8,7 @@ using Solnolia.Common.Hardware;
 using Solnolia.Common.Workspace;
 using Solnolia.Controls.Setup;
 using FenvoDor.Interfaces;
+using SetupColors = Solnolia.Controls.Colors.JetColors;
 
 namespace FenvoDor.ViewClasses
 {

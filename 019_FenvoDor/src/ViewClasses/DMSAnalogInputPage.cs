@@ -15,6 +15,7 @@ using Solnolia.Controls.Setup;
 using FenvoDor.Interfaces;
 using JetConnectionParam = Solnolia.Common.Jet32.JetConnectionParam;
 using ProjectContext = Solnolia.Common.Workspace.ProjectContext;
+using SetupColors = Solnolia.Controls.Colors.JetColors;
 
 namespace FenvoDor.ViewClasses
 {

@@ -13,6 +13,7 @@ using Solnolia.Controls.Setup;
 using FenvoDor.Properties;
 using Color = System.Drawing.Color;
 using SystemColors = System.Drawing.SystemColors;
+using SetupColors = Solnolia.Controls.Colors.JetColors;
 
 namespace FenvoDor.ViewClasses
 {

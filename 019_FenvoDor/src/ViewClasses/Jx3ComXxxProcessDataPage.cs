@@ -10,6 +10,7 @@ using Solnolia.Controls.Drawing;
 using FenvoDor.Properties;
 using Solnolia.Controls.Setup;
 using FenvoDor.ViewClasses.WPF.PublisherSubscriber;
+using SetupColors = Solnolia.Controls.Colors.JetColors;
 
 namespace FenvoDor.ViewClasses
 {

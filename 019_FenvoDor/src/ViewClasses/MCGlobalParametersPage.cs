@@ -9,7 +9,6 @@ using FenvoDor.Interfaces;
 using Solnolia.Common.DataTypes;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Workspace;
-using Solnolia.Motion.Setup.Controls.MC;
 using Solnolia.Common;
 using System.Windows.Forms;
 using System.Diagnostics;

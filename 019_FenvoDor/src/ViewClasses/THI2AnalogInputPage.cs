@@ -13,6 +13,7 @@ using Solnolia.Common.Hardware;
 using Solnolia.Common.Workspace;
 using JetConnectionParam = Solnolia.Common.Jet32.JetConnectionParam;
 using ProjectContext = Solnolia.Common.Workspace.ProjectContext;
+using SetupColors = Solnolia.Controls.Colors.JetColors;
 
 namespace FenvoDor.ViewClasses
 {

@@ -7,6 +7,7 @@ using JetBrains.Annotations;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Hardware;
 using Solnolia.Controls;
+using FenvoDor.ViewClasses.Utilities;
 
 namespace FenvoDor.ViewClasses.IO
 {

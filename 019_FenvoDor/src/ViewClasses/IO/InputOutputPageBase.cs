@@ -20,6 +20,7 @@ using THIAnalogInputItem = FenvoDor.ViewClasses.IO.THIAnalogInputItem;
 using ControllerData = FenvoDor.ControllerData;
 using Win32Utils = Solnolia.Controls.Win32Utils;
 using FenvoDor.Interfaces;
+using FenvoDor.ViewClasses.Utilities;
 
 namespace FenvoDor.ViewClasses.IO
 {

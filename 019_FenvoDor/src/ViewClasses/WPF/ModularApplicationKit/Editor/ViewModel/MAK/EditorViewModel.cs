@@ -280,14 +280,14 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.ViewModel.MAK
                 // An empty machine file is filled with an empty machine list before loading,
                 // because an empty file is not valid XML. A missing file shows an error and leaves
                 // xDoc null.
-                if (IO.File.ReadAllText(machineFilePath).Length == 0)
+                if (System.IO.File.ReadAllText(machineFilePath).Length == 0)
                 {
                     const string productVersion = "6.1.1.11993";
                     SaveData(productVersion); //Create an file with empty list of machines
                 }
                 xDoc = XDocument.Load(machineFilePath);
             }
-            catch (IO.FileNotFoundException e)
+            catch (System.IO.FileNotFoundException e)
             {
                 new ErrorDialogBox("Error", e.GetType().Name + "\n" + e.Message + "\n" + machineFilePath).ShowDialog();
             }
@@ -830,7 +830,7 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.ViewModel.MAK
                 loadModules(modules.Elements("SubModule"), machineModel.SubModules);
                 _Machines.Add(machineModel);
             }
-            catch (IO.FileNotFoundException e)
+            catch (System.IO.FileNotFoundException e)
             {
                 new ErrorDialogBox("Error", e.GetType().Name + "\n" + e.Message + "\n" + machineFilePath).ShowDialog();
             }
