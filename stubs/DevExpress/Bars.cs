@@ -35,6 +35,7 @@ namespace DevExpress.Xpf.Bars
         public static readonly DependencyProperty IsVisibleProperty = DependencyProperty.Register(nameof(IsVisible), typeof(bool), typeof(BarItem), new PropertyMetadata(true));
         public static readonly DependencyProperty AlignmentProperty = DependencyProperty.Register(nameof(Alignment), typeof(BarItemAlignment), typeof(BarItem));
         public static readonly DependencyProperty BarItemDisplayModeProperty = DependencyProperty.Register(nameof(BarItemDisplayMode), typeof(BarItemDisplayMode), typeof(BarItem));
+        public static readonly DependencyProperty MarginProperty = DependencyProperty.Register(nameof(Margin), typeof(Thickness), typeof(BarItem));
 
         public object Content { get => GetValue(ContentProperty); set => SetValue(ContentProperty, value); }
         public GlyphSize GlyphSize { get; set; }
@@ -46,6 +47,7 @@ namespace DevExpress.Xpf.Bars
         public bool IsVisible { get => (bool)GetValue(IsVisibleProperty); set => SetValue(IsVisibleProperty, value); }
         public BarItemAlignment Alignment { get => (BarItemAlignment)GetValue(AlignmentProperty); set => SetValue(AlignmentProperty, value); }
         public BarItemDisplayMode BarItemDisplayMode { get => (BarItemDisplayMode)GetValue(BarItemDisplayModeProperty); set => SetValue(BarItemDisplayModeProperty, value); }
+        public Thickness Margin { get => (Thickness)GetValue(MarginProperty); set => SetValue(MarginProperty, value); }
 
         public event ItemClickEventHandler ItemClick;
     }
@@ -57,6 +59,9 @@ namespace DevExpress.Xpf.Bars
     {
         public static readonly DependencyProperty IsCheckedProperty = DependencyProperty.Register(nameof(IsChecked), typeof(bool?), typeof(BarCheckItem), new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
         public bool? IsChecked { get => (bool?)GetValue(IsCheckedProperty); set => SetValue(IsCheckedProperty, value); }
+        public int GroupIndex { get; set; } = -1;
+        public bool IsThreeState { get; set; }
+        public bool AllowUncheckInGroup { get; set; }
     }
 
     public class BarEditItem : BarItem

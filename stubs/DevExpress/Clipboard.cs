@@ -1,5 +1,5 @@
 // Stand-in for the clipboard paste part of the WPF control suite's grid (DevExpress.XtraExport.Helpers clipboard
-// data, DevExpress.Xpf.Grid paste helper/manager) that 011's live view uses: the clipboard text is read as
+// data, DevExpress.Xpf.Grid.Internal paste helper/manager) that 011's live view uses: the clipboard text is read as
 // tab-separated rows and pasted into the grid rows from the focused one, by column field name.
 using System;
 using System.Collections.Generic;
@@ -61,7 +61,7 @@ namespace DevExpress.Xpf.Grid.Printing
     public class ColumnWrapper { }
 }
 
-namespace DevExpress.Xpf.Grid
+namespace DevExpress.Xpf.Grid.Internal
 {
     /// <summary>Finds where clipboard data goes: the start row and the visible columns from the current one.</summary>
     public class ClipboardPasteHelper
@@ -111,7 +111,10 @@ namespace DevExpress.Xpf.Grid
             }
         }
     }
+}
 
+namespace DevExpress.Xpf.Grid
+{
     public interface ITableView
     {
         bool AllowClipboardPaste { get; }

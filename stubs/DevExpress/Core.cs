@@ -74,6 +74,7 @@ namespace DevExpress.Xpf.Core.Native
     public static class WpfSvgRenderer
     {
         public static ImageSource CreateImageSource(Uri uri, object arg2, object arg3, object arg4, object arg5, object arg6, bool flag1, bool flag2) => null;
+        public static ImageSource CreateImageSource(Uri uri) => null;
     }
 }
 

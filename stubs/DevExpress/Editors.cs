@@ -39,6 +39,8 @@ namespace DevExpress.Xpf.Editors
 
         public object EditValue { get => GetValue(EditValueProperty); set => SetValue(EditValueProperty, value); }
         public bool IsReadOnly { get => (bool)GetValue(IsReadOnlyProperty); set => SetValue(IsReadOnlyProperty, value); }
+        /// <summary>The shown text of the value.</summary>
+        public virtual string DisplayText => EditValue?.ToString() ?? "";
         public static readonly RoutedEvent EditValueChangedEvent = EventManager.RegisterRoutedEvent(nameof(EditValueChanged), RoutingStrategy.Direct, typeof(EditValueChangedEventHandler), typeof(BaseEdit));
         public event EditValueChangedEventHandler EditValueChanged { add => AddHandler(EditValueChangedEvent, value); remove => RemoveHandler(EditValueChangedEvent, value); }
         public event EditValueChangingEventHandler EditValueChanging;
@@ -74,6 +76,8 @@ namespace DevExpress.Xpf.Editors
         public int SelectionLength { get; set; }
         public int CaretIndex { get => SelectionStart + SelectionLength; set { SelectionStart = value; SelectionLength = 0; } }
         public bool SelectAllOnMouseUp { get; set; }
+        public override string DisplayText => Text ?? "";
+        public void Select(int start, int length) { SelectionStart = start; SelectionLength = length; }
         public bool AllowSpinOnMouseWheel { get; set; } = true;
 
         /// <summary>The selected part of Text; setting it replaces that part.</summary>

@@ -12,6 +12,7 @@ using System.Windows.Markup;
 using System.Windows.Media.Animation;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
+using DevExpress.Xpf.Grid.Internal;
 using DevExpress.Xpf.Grid.TreeList;
 
 [assembly: XmlnsDefinition("http://schemas.devexpress.com/winfx/2008/xaml/grid", "DevExpress.Xpf.Grid")]
@@ -71,7 +72,17 @@ namespace DevExpress.Xpf.Grid
         public ColumnSortOrder SortOrder { get => (ColumnSortOrder)GetValue(SortOrderProperty); set => SetValue(SortOrderProperty, value); }
         public double ActualWidth => Width.UnitType == GridColumnUnitType.Pixel ? Width.Value : double.NaN;
         internal DataControlBase Owner { get; set; }
-        public int ActualVisibleIndex => Owner == null ? -1 : Owner.Columns.Where(c => c.Visible).ToList<ColumnBase>().IndexOf(this);
+        /// <summary>Place among the visible columns; setting it moves the column there.</summary>
+        public int ActualVisibleIndex
+        {
+            get => Owner == null ? -1 : Owner.Columns.Where(c => c.Visible).ToList<ColumnBase>().IndexOf(this);
+            set
+            {
+                var visible = Owner?.Columns.Where(c => c.Visible).ToList();
+                if (visible == null || value < 0 || value >= visible.Count || !Visible) return;
+                Owner.Columns.Move(Owner.Columns.IndexOf((GridColumn)this), Owner.Columns.IndexOf(visible[value]));
+            }
+        }
         public override string ToString() => FieldName;
     }
 
@@ -108,7 +119,35 @@ namespace DevExpress.Xpf.Grid
         private void UpdateColumnFilterPopup(bool open) => ColumnFilterPopup = new Editors.PopupBaseEdit();
     }
     public class DefaultDataTemplate : DataTemplate { }
-    public class DataPresenter : Control { }
+
+    /// <summary>The scrolled rows area of a view: plain scroll offsets, one row per line.</summary>
+    public class DataPresenter : Control, System.Windows.Controls.Primitives.IScrollInfo
+    {
+        public bool CanVerticallyScroll { get; set; } = true;
+        public bool CanHorizontallyScroll { get; set; } = true;
+        public double ExtentWidth => ActualWidth;
+        public double ExtentHeight => ActualHeight;
+        public double ViewportWidth => ActualWidth;
+        public double ViewportHeight => ActualHeight;
+        public double HorizontalOffset { get; private set; }
+        public double VerticalOffset { get; private set; }
+        public ScrollViewer ScrollOwner { get; set; }
+        public void LineUp() => SetVerticalOffset(VerticalOffset - 1);
+        public void LineDown() => SetVerticalOffset(VerticalOffset + 1);
+        public void LineLeft() => SetHorizontalOffset(HorizontalOffset - 1);
+        public void LineRight() => SetHorizontalOffset(HorizontalOffset + 1);
+        public void PageUp() => SetVerticalOffset(VerticalOffset - ViewportHeight);
+        public void PageDown() => SetVerticalOffset(VerticalOffset + ViewportHeight);
+        public void PageLeft() => SetHorizontalOffset(HorizontalOffset - ViewportWidth);
+        public void PageRight() => SetHorizontalOffset(HorizontalOffset + ViewportWidth);
+        public void MouseWheelUp() => LineUp();
+        public void MouseWheelDown() => LineDown();
+        public void MouseWheelLeft() => LineLeft();
+        public void MouseWheelRight() => LineRight();
+        public void SetHorizontalOffset(double offset) => HorizontalOffset = Math.Max(0, offset);
+        public void SetVerticalOffset(double offset) => VerticalOffset = Math.Max(0, offset);
+        public Rect MakeVisible(System.Windows.Media.Visual visual, Rect rectangle) => rectangle;
+    }
 
     public class CurrentItemChangedEventArgs : RoutedEventArgs
     {
@@ -305,7 +344,7 @@ namespace DevExpress.Xpf.Grid
         public DataControlBase DataControl { get; internal set; }
         public int FocusedRowHandle { get => (int)GetValue(FocusedRowHandleProperty); set => SetValue(FocusedRowHandleProperty, value); }
         public Style ColumnHeaderStyle { get => (Style)GetValue(ColumnHeaderStyleProperty); set => SetValue(ColumnHeaderStyleProperty, value); }
-        public FrameworkElement ActiveEditor { get; protected set; }
+        public Editors.BaseEdit ActiveEditor { get; protected set; }
         public bool AllowClipboardPaste { get; set; } = true;
         public PasteMode PasteMode { get; set; }
         public bool AllowScrollAnimation { get; set; }

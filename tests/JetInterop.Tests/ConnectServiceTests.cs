@@ -5,6 +5,9 @@ using Solnolia.Interop.Connect;
 using Xunit;
 using static Solnolia.Jet64DotNet.Jet32;
 
+// The adapters share process-wide state (service registry, controller connections): one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace JetInterop.Tests
 {
     /// <summary>The host's controller connection through ConnectService (controller stand-in on 127.0.0.1).</summary>

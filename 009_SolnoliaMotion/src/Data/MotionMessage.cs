@@ -77,6 +77,11 @@ namespace Solnolia.Motion.Data
       MCUserMessage = 7,
       MCLogError = 8,
       MCLogInfo = 9,
+      // Names the MCX view models use: a fault is the error, a warning the message.
+      MCUserErrorFault = MCUserError,
+      MCUserErrorWarning = MCUserMessage,
+      MCProcessFault = MCProcessError,
+      MCProcessWarning = MCProcessMessage,
     }
   };
 }

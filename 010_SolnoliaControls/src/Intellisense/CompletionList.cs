@@ -1114,7 +1114,7 @@ namespace Solnolia.Controls.Intellisense
               // index -1, since cursor is already after "("
               string strFunctionParameterEnumName = null;
               // The parameter index is taken minus one, since the cursor is already past the "(".
-              tokenProperties.FunctionParameterEnumDesc = stxVariable.GetFunctionParameterEnumDescAt(pVars.GetFunctionParameterIndex() - 1, ref strFunctionParameterEnumName);
+              tokenProperties.FunctionParameterEnumDesc = stxVariable.GetFunctionParameterEnumDescAt(pVars.GetFunctionParameterIndex() - 1, out strFunctionParameterEnumName);
               tokenProperties.FunctionParameterEnumName = strFunctionParameterEnumName;
               tokenProperties.FunctionParameters = stxVariable.GetFunctionParameters();
             }

@@ -161,7 +161,7 @@ namespace Solnolia.Controls.Intellisense
                         {
                             // A resident variable's type text is built from the register that its
                             // address maps to. Every other variable passes 0.
-                            var strRet = symbol.GetTextualVarType(symbol.IsResident() ? symbols.RegisterFromResident(symbol.Addr) : 0, null);
+                            var strRet = symbol.GetTextualVarType(symbol.IsResident() ? symbols.RegisterFromResident((uint)symbol.Addr) : 0, null);
                             var strName = symbol.GetName();
                             // "This" and "Base" are recorded as keywords so that
                             // FormatCaseSensitive renders them in keyword case.

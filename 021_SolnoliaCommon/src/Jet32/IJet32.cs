@@ -373,7 +373,9 @@ namespace Solnolia.Common.Jet32
         /// <summary>The controller restarts (LiveView, 011).</summary>
         Resetting,
         // Name the LiveView's host window (011) uses
-        eConnected = Open
+        eConnected = Open,
+        // Name the MCX status view (009) uses
+        Off = Closed
     }
 
     /// <summary>

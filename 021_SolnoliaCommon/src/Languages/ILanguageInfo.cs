@@ -30,6 +30,8 @@ namespace Solnolia.Common.Languages
         /// <summary>
         /// STX-Language
         /// </summary>
-        Stx = 0
+        Stx = 0,
+        // Names the editor (010) asks by; STX is the one language whose lists exist
+        REAL_TIME_STX = Stx, ST_IEC_61131 = Stx, IEC_ST = Stx
     }
 }

@@ -43,7 +43,9 @@ namespace Solnolia.Common.VelneNex
         String = otSTRING, I_STRING = otSTRING, R_STRING = otRSTRING, WString = otWSTRING,
         Pointer = otPOINTER, POINTER = otPOINTER, LWord = otQWORD, UNSIGNED64 = otQWORD, LInt = otINT64, INTEGER64 = otINT64,
         // Types the LiveView names that no symbol file holds (unsigned IEC integers, forced and automatic types)
-        USInt = 100, UInt, Version, ForcedAny, Auto, Illegal
+        USInt = 100, UInt, Version, ForcedAny, Auto, Illegal,
+        // Names the editor's IntelliSense (010) uses
+        NONE = otVOID, sSymbolTypeVoid = otVOID, STRUCT = otSTRUCT, sSymbolTypeObject = otOBJECT
     }
 
     public enum SymbolScope
@@ -54,7 +56,9 @@ namespace Solnolia.Common.VelneNex
         scUNIVERSE = 0,
         scGLOBAL,
         scLOCAL,
-        scTYPE
+        scTYPE,
+        // Name the editor's IntelliSense (010) uses
+        sLocalScope = scLOCAL
     }
 
     public enum SymbolClass
@@ -90,7 +94,12 @@ namespace Solnolia.Common.VelneNex
         ocSTRING,
         ocMETHOD,
         // Name the LiveView (011) uses
-        Var = ocVAR
+        Var = ocVAR,
+        // Names the editor's IntelliSense (010) uses (CompletionList and CompletionStrategy give the same icons to the same classes)
+        NONE = ocNONE, sClassUndefined = ocNONE, Const = ocCONST, sClassConst = ocCONST, Enum = ocENUM, sClassEnum = ocENUM,
+        Type = ocTYPE, sClassType = ocTYPE, Function = ocFUNCTION, sClassFunction = ocFUNCTION, Fb = ocMETHOD, sClassMethod = ocMETHOD,
+        FnFb = ocSUB, sClassSub = ocSUB, Dc = ocFIELD, sClassField = ocFIELD, sClassVar = ocVAR, Property = ocPROPERTY,
+        sClassProperty = ocPROPERTY, Macro = ocMACRO, sClassMacro = ocMACRO
     }
 
     public enum AccessMode
@@ -126,6 +135,8 @@ namespace Solnolia.Common.VelneNex
         // Modes the LiveView names that no symbol file holds: object outputs, task and declaration access,
         // and the access rights it combines (Read | Write), which the controller access takes as the variable's own mode
         ObjOut = 0x40, AccessInOut, AccessConstant, AccessReadOnly, ReadOnly = AccessReadOnly, AccessPrivate, AccessProtected, All,
-        Read = 0x100, Write = 0x200, ReadWrite = Read | Write, UserToPlc = 0x400
+        Read = 0x100, Write = 0x200, ReadWrite = Read | Write, UserToPlc = 0x400,
+        // Modes the editor's IntelliSense (010) qualifies with their scope: locals, parameters and fields
+        sAccessLocal = 0x800, sAccessParam, sAccessField
     }
 }

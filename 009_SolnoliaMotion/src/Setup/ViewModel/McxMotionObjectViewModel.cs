@@ -13,6 +13,8 @@ using Solnolia.Motion.Interfaces;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.Model.DataItems;
 
+using ErrorCategory = Solnolia.Motion.McxProxy.McxErrorDescriptor.ErrorCategory;
+
 namespace Solnolia.Motion.Setup.ViewModel
 {
     /// <summary>

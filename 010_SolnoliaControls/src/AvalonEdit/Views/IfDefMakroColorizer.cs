@@ -5,11 +5,6 @@ using System.Windows.Media;
 namespace Solnolia.Controls.AvalonEdit.Views;
 
 
-public class BoolWrapper(bool value)
-{
-	public bool Value { get; set; } = value;
-}
-
 
 public class IfDefMakroColorizer : ICSharpCode.AvalonEdit.Rendering.DocumentColorizingTransformer
 {

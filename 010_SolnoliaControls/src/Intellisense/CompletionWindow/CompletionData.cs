@@ -15,7 +15,7 @@ namespace Solnolia.Controls.Intellisense.CompletionWindow
     /// One completion-list item. Plain items replace the whole identifier around the caret. Snippet
     /// items are re-indented, keyword-cased, and place the caret at their $end$ marker.
     /// </summary>
-    public class CompletionData : ICompletionData
+    public class CompletionData : ICompletionData, ICSharpCode.AvalonEdit.CodeCompletion.ICompletionData
     {
         private string _strText;
 

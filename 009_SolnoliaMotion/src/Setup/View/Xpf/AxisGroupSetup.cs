@@ -15,7 +15,7 @@ using Solnolia.Motion.Setup.View.Xpf.ViewModels;
 using Solnolia.Motion.Setup.ViewModel;
 using Solnolia.Motion.Setup.ViewModel.McxGeo;
 using Solnolia.Motion.Setup.ViewModel.McxGlobal;
-using Solnolia.Motion.Setup.ViewModel.McxParameterFileCommands;
+using static Solnolia.Motion.Setup.ViewModel.McxParameterFileCommands;
 using Solnolia.Motion.Setup.ViewModel.McxTechno;
 using System;
 using System.Collections;

@@ -4,12 +4,13 @@ using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Interfaces;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.Setup.ViewModel.McxComponent;
 using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Input;
 using Media = System.Windows.Media;
+
+using McxConnectionState = Solnolia.Common.Jet32.JetConnectionState;
 
 namespace Solnolia.Motion.Setup.ViewModel.McxAxis
 {

@@ -6,13 +6,12 @@ using Solnolia.Common.Jet32;
 using Solnolia.Motion.Data;
 using Solnolia.Motion.Data.Kinematic;
 using Solnolia.Common.DataTypes;
-using Solnolia.Motion.Generic.Common;
-using Solnolia.Motion.Generic.Common.ViewModels;
-using Solnolia.Motion.Generic.Common.ViewModels.DataItems;
 using Solnolia.Motion.Interfaces;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Setup.ViewModel.McxGeo;
+
+using KinematicType = Solnolia.Motion.Data.Kinematic.KinematicType;
 
 namespace Solnolia.Motion.Setup.ViewModel.McxGeo
 {

@@ -9,6 +9,8 @@ using Solnolia.Motion.Interfaces;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.Model.DataItems;
 
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
+
 namespace Solnolia.Motion.Setup.ViewModel.McxGeo
 {
     /// <summary>
@@ -33,7 +35,7 @@ namespace Solnolia.Motion.Setup.ViewModel.McxGeo
         public static void LoadParameterFile(McxGeoViewModel viewModel, FileInfo file, bool online)
         {
             List<McxGeoMemberViewModel> members = viewModel.Members.ToList();
-            ParsedParamFile parsed = ReadFile(file);
+            ParamFileContent parsed = ReadFile(file);
             foreach (ParamFileEntry entry in parsed.parameterEntries)
             {
                 // Entries of any other object class are silently ignored, so a file saved for a

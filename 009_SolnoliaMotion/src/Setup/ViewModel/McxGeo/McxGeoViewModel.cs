@@ -9,7 +9,6 @@ using Solnolia.Motion.Interfaces;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.Model;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.Setup.ViewModel.McxObjBase;
 using MathNet.Numerics;
 using System;
 using System.Collections;
@@ -19,6 +18,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Input;
+
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 
 namespace Solnolia.Motion.Setup.ViewModel.McxGeo
 {
@@ -185,7 +186,7 @@ namespace Solnolia.Motion.Setup.ViewModel.McxGeo
       if (File.Exists(_tmpParamFile.FullName))
       {
         // isOnline false forces an offline load whatever the connection state.
-        McxGeoParameterFile.LoadParameterFile(this, _tmpParamFile, isOnline: false);
+        McxGeoParameterFile.LoadParameterFile(this, _tmpParamFile, online: false);
       }
 
       // The settings are applied after the file, so these values override whatever the file set
@@ -219,7 +220,7 @@ namespace Solnolia.Motion.Setup.ViewModel.McxGeo
       try
       {
         // Saved as offline so the temp file keeps only offline values.
-        McxGeoParameterFile.SaveParameterFile(this, _tmpParamFile, isOnline: false);
+        McxGeoParameterFile.SaveParameterFile(this, _tmpParamFile, online: false);
       }
       catch (Exception e)
       {

@@ -20,9 +20,11 @@ using Solnolia.Motion.Setup.ViewModel.McxAxis;
 using Solnolia.Motion.Setup.ViewModel.McxGeo;
 using Solnolia.Motion.Setup.ViewModel.McxGlobal;
 using Solnolia.Motion.Setup.ViewModel.McxTechno;
-using MotionResources;
+using static Solnolia.Motion.MotionResources;
 
 // ReSharper disable InconsistentlySynchronizedField
+
+using ConnectionState = Solnolia.Common.Jet32.JetConnectionState;
 
 namespace Solnolia.Motion.Setup.ViewModel.McxGlobal
 {

@@ -1,12 +1,7 @@
 using Solnolia.Common;
-using Solnolia.Common.DataTypes.Delegates;
 using Solnolia.Common.Jet32;
-using Solnolia.Common.Units;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.Setup.ViewModel.McxAxisCommon;
-using Solnolia.Motion.Setup.ViewModel.McxCommon;
-using Solnolia.ReferenceManager.Types;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using Solnolia.Common.DataTypes.Serialization;
 using Solnolia.Common.Jet32;
-using Solnolia.Motion.Setup.ViewModel.Common;
 using System.ComponentModel;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Xml;
-using Solnolia.Common.ExceptionHandling;
 
 namespace Solnolia.Motion.Setup.ViewModel.McxTechno
 {

@@ -8,13 +8,9 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Windows;
-using Solnolia.Controls.Graphs;
 using System.Windows.Input;
-using Solnolia.Motion.Setup.Resources;
-using Solnolia.Motion.Setup.Mvvm.Commands;
 using Solnolia.Controls;
 using System.Windows.Threading;
-using Solnolia.Motion.Compensation;
 using Solnolia.Common.Jet32;
 
 namespace Solnolia.Motion.Setup.ViewModel.McxTechno
