@@ -1,4 +1,5 @@
 using DevExpress.Xpf.Grid.TreeList;
+using DevExpress.Xpf.Grid;
 
 // ReSharper disable once CheckNamespace
 namespace Solnolia.JetLiveView.View

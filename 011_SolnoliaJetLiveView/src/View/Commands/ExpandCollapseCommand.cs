@@ -1,4 +1,3 @@
-using DevExpress.Data.TreeList;
 using DevExpress.Xpf.Grid;
 using Solnolia.Common.UndoRedo;
 using System.Windows.Threading;

@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using Solnolia.Common.VelneNex;
+using Solnolia.Common.Workspace;
+using Solnolia.Interop;
+using Variable = Solnolia.Common.VelneNex.Variable;
+using Xunit;
+
+namespace JetLiveView.Tests
+{
+    /// <summary>H10: the LiveView document (model; its WPF view does not run here).</summary>
+    public class LiveViewTests
+    {
+        static string Write(string xml)
+        {
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            File.WriteAllText(file, xml);
+            return file;
+        }
+
+        [Fact]
+        public void OpenAndSaveKeepRowsFavoritesCommentsAndSettings()
+        {
+            var file = Write("<WinSym-SetupFile><General><UpdateInterval>250</UpdateInterval></General><Rows><Row><Name>counter</Name></Row>"
+                + "<Row><Name>pt.x</Name></Row></Rows><Favorites><Name>pt.x</Name></Favorites>"
+                + "<Comments><Entry><Name>counter</Name><Text>cycles</Text></Entry></Comments></WinSym-SetupFile>");
+            var model = new Solnolia.JetLiveView.Model.JetLiveView(null, true);
+            Assert.True(model.Load(file));
+            var saved = Path.ChangeExtension(file, ".saved.xml");
+            Assert.True(model.Save(saved));
+
+            var reopened = new Solnolia.JetLiveView.Model.JetLiveView(null, true);
+            Assert.True(reopened.Load(saved));
+            Assert.Equal(new[] { "counter", "pt.x" }, reopened.Watches.Select(w => w.Variable.Name));
+            Assert.Equal(new[] { "pt.x" }, reopened.FavoriteWatchNames);
+            Assert.Equal("cycles", reopened.WatchComments["counter"]);
+            Assert.Equal(250u, reopened.Settings.UpdateInterval);
+            Assert.Equal(Path.GetFileName(saved), reopened.DocName);
+        }
+
+        [Fact]
+        public void ValueWrittenOnTheControllerReadsBack()
+        {
+            var csy = Path.GetFullPath("example.csy");
+            new InteropAdapter().NotificationsAdapter.NotifySymbolsChanged("Machine", "Default", true, csy);
+            var model = new Solnolia.JetLiveView.Model.JetLiveView(null, true);
+            model.SetProjectConfig(new ProjectConfig("Machine", "Default"));
+            model.SetInterfaceParam(new Solnolia.Jet64DotNet.Jet32.INTERFACEPARAMWDotNet
+            {
+                nControllerType = 24,
+                ulIPAddress = BitConverter.ToUInt32(IPAddress.Loopback.GetAddressBytes(), 0),
+                wPortAddress = 50000
+            });
+            model.Online = true;
+            var variable = new Variable();
+            Assert.True((model.Resolver as Variables).Resolve(ref variable, "counter"));
+            var value = variable.CreateValue("4321", out bool wrongFormat, out bool overflow);
+            Assert.True(Solnolia.Common.Jet32.RemoteAccess.Jet32Value.WriteValue(variable, model.Connection.Context, value,
+                AccessMode.ReadWrite | AccessMode.UserToPlc, SymbolType.Auto));
+            var item = new Solnolia.JetLiveView.ViewModel.ValueUpdateItem(variable, "counter", "word", null, null, model);
+            Assert.Equal(4321, Convert.ToInt32(((Solnolia.Common.Jet32.RemoteAccess.VariableAccess.Jet32RemoteAccessVariable)item.RemoteAccess).ReadValue()));
+            model.Close();
+        }
+    }
+}
