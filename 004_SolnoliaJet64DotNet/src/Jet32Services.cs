@@ -32,7 +32,9 @@ namespace Solnolia.Jet64DotNet
 	        /// </summary>
 	        eJet32Control	= 0,		     // control (write) values to BNR2/IO
 	        eJet32Local		= 1,		     // read only values from local file
-	        eJet32Callback	= 2		         // user handles read, write and event processing
+	        eJet32Callback	= 2,		     // user handles read, write and event processing
+	        // Name the source editor (010) uses: its value requests control the controller's memory
+	        JET32SERVICE_PROPRIETARY = eJet32Control
         };
         #endregion
 
@@ -67,6 +69,10 @@ namespace Solnolia.Jet64DotNet
 	        /// still follows the sequence.
 	        /// </summary>
 	        eCheckWindowsAvailability = 10,	// called by Jet32CheckWindowAvailable()
+	        // Names the source editor (010) uses: a value change, the service's status (online: memory bases)
+	        // and its connection info (memory mapping to be read again after a reconnect)
+	        JET32DOT_EVENT_VALUE_CHANGED = eOnChange, JET32DOT_EVENT_SERVICE_STATUS_CHANGED = eOnChangeStatus,
+	        JET32DOT_EVENT_SERVICE_INFO_CHANGED = eOnReconnect,
         };
 
         /// <summary>
@@ -114,7 +120,15 @@ namespace Solnolia.Jet64DotNet
             eJet32StxMemDword = 65,
             eJet32StxMemQword = 66,
 	        eJet32StxMemInt64 = 67,
-            eJet32StxMemUserDefined  = 99
+            eJet32StxMemUserDefined  = 99,
+            // Names the source editor (010) uses for STX memory by width
+            JET32CTRLMEM_RAM8 = eJet32StxMemInt8, JET32CTRLMEM_RAM16 = eJet32StxMemInt16, JET32CTRLMEM_RAM32 = eJet32StxMemLong,
+            JET32CTRLMEM_RAM64 = eJet32StxMemInt64, JET32CTRLMEM_RAMU64 = eJet32StxMemQword, JET32CTRLMEM_RAMFLOAT = eJet32StxMemFloat,
+            JET32CTRLMEM_RAMDOUBLE = eJet32StxMemDouble, JET32CTRLMEM_MIXED_DATA = eJet32StxMemDword, JET32CTRLMEM_IO32 = eJet32IntReg,
+            // Program memory (data, code, info, virtual table, their RAM copies) and parameter memory of the editor (010),
+            // which the numbering above does not hold; the driver's numbers for them are not in this repository
+            JET32CTRLMEM_PRODATA = 100, JET32CTRLMEM_PROCODE, JET32CTRLMEM_PROINFO, JET32CTRLMEM_PROVTAB, JET32CTRLMEM_PROINFO_RAM,
+            JET32CTRLMEM_PROVTAB_RAM, JET32CTRLMEM_PAPDATA, JET32CTRLMEM_PAPDATA64, JET32CTRLMEM_PAPFLOAT
         };
         #endregion //enums
 

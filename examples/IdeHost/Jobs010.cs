@@ -1,9 +1,18 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
+using ICSharpCode.AvalonEdit.Document;
+using ICSharpCode.AvalonEdit.Folding;
+using ICSharpCode.AvalonEdit.Search;
 using Controls.OutputWindow.Clients;
 using Controls.OutputWindow.Interfaces;
 using Solnolia.Controls.AvalonEdit.Clients;
+using Solnolia.Controls.AvalonEdit.Interfaces;
+using Solnolia.Controls.AvalonEdit.Models;
+using Solnolia.Controls.AvalonEdit.Models.STXLanguage;
+using Solnolia.Controls.AvalonEdit.Views;
 using Solnolia.Controls.OutputWindow.Clients;
 using Solnolia.Controls.ProjectWizard;
 using Solnolia.Controls.RenamePreview;
@@ -13,8 +22,44 @@ namespace IdeHost
 {
     // Part 010 (JetControls): the COM clients of the source editor and its dialogs (H11, H12).
     // Their windows are WPF, which does not run here; the host's calls that need no window run.
-    public partial class CallbackSink : IRenamePreviewCallback, IProjectWizardCallback, IOutputWindowCallback, ISnippetsManagerCallback
+    public partial class CallbackSink : IRenamePreviewCallback, IProjectWizardCallback, IOutputWindowCallback, ISnippetsManagerCallback, IAvalonEditCallback
     {
+        // The source editor's calls to the host (IAvalonEditCallback); the debugger is in Break (1).
+        void IAvalonEditCallback.HandleKeyDown(int nKeyCode, bool bAlt, bool bShift, bool bControl) => Print("Editor.HandleKeyDown", nKeyCode, bAlt, bShift, bControl);
+        void IAvalonEditCallback.EnableCopyInMenu(bool bEnable) => Print("Editor.EnableCopyInMenu", bEnable);
+        void IAvalonEditCallback.EnableCutInMenu(bool bEnable) => Print("Editor.EnableCutInMenu", bEnable);
+        void IAvalonEditCallback.EnablePasteInMenu(bool bEnable) => Print("Editor.EnablePasteInMenu", bEnable);
+        void IAvalonEditCallback.SetModified(bool bModified) => Print("Editor.SetModified", bModified);
+        void IAvalonEditCallback.CloseMFCPopupMenu() => Print("Editor.CloseMFCPopupMenu");
+        bool IAvalonEditCallback.IsValidFindSymbol(string strSymbol) { Print("Editor.IsValidFindSymbol", strSymbol); return true; }
+        void IAvalonEditCallback.FindReferences(string strSymbol) => Print("Editor.FindReferences", strSymbol);
+        void IAvalonEditCallback.RenameIdentifier(string strSymbol, bool bIsTask) => Print("Editor.RenameIdentifier", strSymbol, bIsTask);
+        bool IAvalonEditCallback.IsIncludeFile(string strFileName, ref string strCompleteFileName) { Print("Editor.IsIncludeFile", strFileName); return false; }
+        void IAvalonEditCallback.OpenDocument(string strFileName) => Print("Editor.OpenDocument", strFileName);
+        void IAvalonEditCallback.OpenDocumentGotoLine(string strFileName, int nLine, string strSelect) => Print("Editor.OpenDocumentGotoLine", strFileName, nLine, strSelect);
+        bool IAvalonEditCallback.CanRefreshIntellisense(string strPrj) { Print("Editor.CanRefreshIntellisense", strPrj); return true; }
+        void IAvalonEditCallback.RefreshIntellisense(string strPrj, bool bForceUpdate, bool bUpdateDefinesOnly, int nCurrentLine, bool bManualUpdate) =>
+            Print("Editor.RefreshIntellisense", strPrj, bForceUpdate, bUpdateDefinesOnly, nCurrentLine, bManualUpdate);
+        void IAvalonEditCallback.ToggleBreakpoint() => Print("Editor.ToggleBreakpoint");
+        void IAvalonEditCallback.InsertTracepoint() => Print("Editor.InsertTracepoint");
+        void IAvalonEditCallback.EnableBreakpoint() => Print("Editor.EnableBreakpoint");
+        void IAvalonEditCallback.BreakpointSettings() => Print("Editor.BreakpointSettings");
+        void IAvalonEditCallback.MoveBreakpointDebug(int nFromLine, int nToLine) => Print("Editor.MoveBreakpointDebug", nFromLine, nToLine);
+        bool IAvalonEditCallback.IsMenuItemEnabled(int nMenuItem, int nCaretLine, int nBreakpointID) { Print("Editor.IsMenuItemEnabled", nMenuItem, nCaretLine, nBreakpointID); return true; }
+        void IAvalonEditCallback.StepInto() => Print("Editor.StepInto");
+        void IAvalonEditCallback.StepOver() => Print("Editor.StepOver");
+        void IAvalonEditCallback.StepOut() => Print("Editor.StepOut");
+        void IAvalonEditCallback.RunToCursor() => Print("Editor.RunToCursor");
+        void IAvalonEditCallback.Properties() => Print("Editor.Properties");
+        int IAvalonEditCallback.GetDebuggerState() { Print("Editor.GetDebuggerState"); return 1; }
+        void IAvalonEditCallback.AddNavigationEntry(string strFileName, int nRow, int nCol) => Print("Editor.AddNavigationEntry", strFileName, nRow, nCol);
+        bool IAvalonEditCallback.CanShowOnlineValues() { Print("Editor.CanShowOnlineValues"); return false; }
+        void IAvalonEditCallback.SourceLineChanged(int nLine) => Print("Editor.SourceLineChanged", nLine);
+        void IAvalonEditCallback.OnCaretChanged(int nLine, int nCol) => Print("Editor.OnCaretChanged", nLine, nCol);
+        void IAvalonEditCallback.OnHelpKeyword(string strKeyword) => Print("Editor.OnHelpKeyword", strKeyword);
+        void IAvalonEditCallback.OnEditBreakPoints() => Print("Editor.OnEditBreakPoints");
+        void IAvalonEditCallback.OnTryOpenFile(string filename) => Print("Editor.OnTryOpenFile", filename);
+
         void ISnippetsManagerCallback.OnOk(bool bModified) => Print("SnippetsManager.OnOk", bModified);
         void IOutputWindowCallback.CloseMFCPopupMenu() => Print("OutputWindow.CloseMFCPopupMenu");
         void IRenamePreviewCallback.OnOk() => Print("RenamePreview.OnOk");
@@ -95,6 +140,20 @@ namespace IdeHost
         /// </summary>
         public static int UndefinedCode(string[] args)
         {
+            try
+            {
+                UndefinedCodeRanges(args);
+            }
+            catch (TypeLoadException ex)
+            {
+                // The map keeps the WPF brushes of the grey-out colouring (PresentationCore, which Mono does not have).
+                Console.WriteLine("undefined-code map not available here (WPF): " + ex.Message);
+            }
+            return 0;
+        }
+
+        private static void UndefinedCodeRanges(string[] args)
+        {
             var client = new UndefinedCodeMapClient();
             client.AddUndefinedCodeRange(args[0], int.Parse(args[1]), int.Parse(args[2]));
             for (int i = 3; i < args.Length; i++)
@@ -104,7 +163,6 @@ namespace IdeHost
             }
             client.Clear(args[0]);
             Console.WriteLine("after Clear: line " + args[1] + " " + (client.FindUndefinedCode(args[0], int.Parse(args[1])) == null ? "defined" : "undefined"));
-            return 0;
         }
 
         /// <summary>
@@ -189,6 +247,95 @@ namespace IdeHost
             client.OnOk(modified);
             Thread.Sleep(200); // the callback is sent asynchronously
             client.EndSnippetsManager();
+        }
+
+        /// <summary>
+        /// H11: Editor &lt;file&gt; [word] — the host connects the source editor window, opens the file, searches the word,
+        /// sets a breakpoint, edits and reads the text back. Where WPF does not run (Mono has no PresentationFramework),
+        /// the window cannot be made; then the editor's own non-view logic runs on the document: text, find, folding,
+        /// keyword list, breakpoints following an edit, and its callbacks to the host.
+        /// </summary>
+        public static int Editor(string[] args)
+        {
+            var file = Path.GetFullPath(args[0]);
+            var word = args.Length > 1 ? args[1] : "nSpeed";
+            var sink = Marshal.GetIUnknownForObject(new CallbackSink());
+            try
+            {
+                EditorWindow(sink, file, word);
+                return 0;
+            }
+            catch (Exception ex) when (ex is TypeLoadException || ex is FileNotFoundException || ex is MissingMethodException)
+            {
+                // Mono has no PresentationCore/PresentationFramework/WindowsFormsIntegration (and its WindowsBase lacks
+                // Dispatcher.Invoke(Action)), so the editor's WPF view, its undefined-code brushes and its view model do not load.
+                Console.WriteLine("editor window not available here (WPF): " + ex.GetType().Name + ": " + ex.Message);
+            }
+
+            // The document as the editor holds it (its view model works on the same TextDocument).
+            var document = new TextDocument(File.ReadAllText(file));
+            Console.WriteLine($"lines {document.LineCount}, line 1: {document.GetText(document.GetLineByNumber(1))}");
+
+            // Find all, in the form AvalonEditViewModel.FindAll hands to the host (line<°1>column<°2>text<°3>length);
+            // case-insensitive, not whole words (the word-border test needs WPF's LogicalDirection).
+            var search = MySearchStrategyFactory.Create(word, true, false, SearchMode.Normal);
+            foreach (var result in search.FindAll(document, 0, document.TextLength))
+            {
+                var line = document.GetLineByOffset(result.Offset);
+                Console.WriteLine($"found {line.LineNumber}<°1>{result.Offset - line.Offset}<°2>{document.GetText(line).Trim()}<°3>{result.Length}");
+            }
+
+            // Folding of the begin/end blocks, as the editor's folding margin shows them.
+            var foldingManager = new FoldingManager(document);
+            new FoldingStrategy(BeginEndBlocks.BeginEndKeywords).UpdateFoldings(foldingManager, document);
+            foreach (var folding in foldingManager.AllFoldings)
+                Console.WriteLine($"fold lines {document.GetLineByOffset(folding.StartOffset).LineNumber}-{document.GetLineByOffset(folding.EndOffset).LineNumber}");
+
+            // The IntelliSense keyword entries for a typed prefix (the editor's keyword list of the language).
+            var prefix = "end_";
+            var keywords = Solnolia.Common.Languages.LanguageManager.LanguageInfo(Solnolia.Common.Languages.Language.eScript).Keywords;
+            Console.WriteLine($"keywords '{prefix}': " + string.Join(" ", keywords.Where(k => k.StartsWith(prefix, StringComparison.OrdinalIgnoreCase))));
+
+            // Breakpoints as the host adds them (line, id); they keep to their code when lines are inserted above.
+            var breakpoints = new[] { 9, 17 }.Select((line, i) => new Breakpoint { Location = new TextLocation(line, 1), UniqueID = 100 + i, Enabled = true, Document = document }).ToList();
+            document.Insert(0, "#include \"belt.stxp\"\r\n");
+            foreach (var bp in breakpoints)
+                Console.WriteLine($"breakpoint {bp.UniqueID}: line {bp.Location.Line} ({document.GetText(document.GetLineByNumber(bp.Location.Line)).Trim()})");
+
+            // Text set and read back.
+            var firstLine = document.GetLineByNumber(2);
+            document.Replace(firstLine.Offset, firstLine.Length, "// Conveyor belt, edited by the host");
+            Console.WriteLine("line 2 now: " + document.GetText(document.GetLineByNumber(2)));
+
+            // The editor's calls to the host while the user works with breakpoints and the debugger.
+            var callback = new AvalonEditCallback();
+            callback.Connect(sink);
+            callback.ToggleBreakpoint();
+            callback.MoveBreakpointDebug(breakpoints[0].Location.Line, breakpoints[0].Location.Line + 1);
+            Console.WriteLine("debugger state: " + callback.GetDebuggerState());
+            callback.SetModified(true);
+            Thread.Sleep(200); // some callbacks are sent asynchronously
+            callback.Dispose();
+            return 0;
+        }
+
+        /// <summary>The host's calls on the editor window (where WPF runs).</summary>
+        private static void EditorWindow(IntPtr sink, string file, string word)
+        {
+            var client = new AvalonEditClient();
+            var hWnd = client.ConnectToAvalonEditView(sink, true, new UndefinedCodeMapClient(), true);
+            Console.WriteLine("editor window handle: " + hWnd);
+            client.SetSizeAndPos(800, 600, 0, 0);
+            Console.WriteLine("OpenDocument: " + client.OpenDocument(file) + ", lines " + client.GetLineCount());
+            Console.WriteLine("FindAll: " + client.FindAll(word, false, true, false, out var lines) + " " + string.Join(" | ", lines ?? new string[0]));
+            client.AddBreakpoint(9, true, false, false, 100);
+            Console.WriteLine("breakpoint 100: line " + client.GetLineForBreakpointWithID(100));
+            Console.WriteLine("ReplaceTextPart: " + client.ReplaceTextPart(1, 1, "//", "(*") + ", line 1: " + client.GetTextAtLine(1) + ", modified " + client.IsModified());
+            var shot = Environment.GetEnvironmentVariable("EDITOR_SCREENSHOT_WAIT");
+            if (shot != null)
+                Thread.Sleep(int.Parse(shot));
+            client.CloseDocument();
+            client.EndAvalonEditViewConnection();
         }
     }
 }

@@ -32,6 +32,6 @@ namespace Solnolia.Common.Languages
         /// </summary>
         Stx = 0,
         // Names the editor (010) asks by; STX is the one language whose lists exist
-        REAL_TIME_STX = Stx, ST_IEC_61131 = Stx, IEC_ST = Stx
+        REAL_TIME_STX = Stx, ST_IEC_61131 = Stx, IEC_ST = Stx, eScript = Stx
     }
 }

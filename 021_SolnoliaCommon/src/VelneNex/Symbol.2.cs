@@ -45,7 +45,16 @@ namespace Solnolia.Common.VelneNex
         // Types the LiveView names that no symbol file holds (unsigned IEC integers, forced and automatic types)
         USInt = 100, UInt, Version, ForcedAny, Auto, Illegal,
         // Names the editor's IntelliSense (010) uses
-        NONE = otVOID, sSymbolTypeVoid = otVOID, STRUCT = otSTRUCT, sSymbolTypeObject = otOBJECT
+        NONE = otVOID, sSymbolTypeVoid = otVOID, STRUCT = otSTRUCT, sSymbolTypeObject = otOBJECT,
+        // Names the Hardware Manager's Modular Application Kit (019) uses
+        eBOOLEAN = otBOOL, eINT16 = otINT16, eSTRING = otSTRING,
+        // Names the source editor (010) uses; its value request reads them by width (8: Bit/SByte/Char, 16: Byte/Token,
+        // 32: Word (unsigned)/Pointer/Address/VTable, float: PCode16, double: PCode32, 64: CType(Unsigned), registers: Register)
+        eSymbolTypeNone = otVOID, eSymbolTypeCode = otBOOL, eSymbolTypeConstructor = otBIT, eSymbolTypeBit = otBYTE,
+        eSymbolTypeSByte = otINT8, eSymbolTypeChar = otCHAR, eSymbolTypeByte = otINT16, eSymbolTypeToken = otWORD,
+        eSymbolTypeWord = otDWORD, eSymbolTypePointer = otPOINTER, eSymbolTypeAddress = otINT32, eSymbolTypeVTable = otCONST_POINTER,
+        eSymbolTypeLabel = otENUM, eSymbolTypeRegister = otLOCATED, eSymbolTypePCode16 = otFLOAT, eSymbolTypePCode32 = otDOUBLE,
+        eSymbolTypeCType = otINT64, eSymbolTypeCTypeUnsigned = otQWORD, eSymbolTypeString = otSTRING, eSymTypeObject = otOBJECT
     }
 
     public enum SymbolScope
@@ -58,7 +67,9 @@ namespace Solnolia.Common.VelneNex
         scLOCAL,
         scTYPE,
         // Name the editor's IntelliSense (010) uses
-        sLocalScope = scLOCAL
+        sLocalScope = scLOCAL,
+        // Name the source editor (010) uses
+        eScopeGlobal = scGLOBAL
     }
 
     public enum SymbolClass
@@ -99,7 +110,12 @@ namespace Solnolia.Common.VelneNex
         NONE = ocNONE, sClassUndefined = ocNONE, Const = ocCONST, sClassConst = ocCONST, Enum = ocENUM, sClassEnum = ocENUM,
         Type = ocTYPE, sClassType = ocTYPE, Function = ocFUNCTION, sClassFunction = ocFUNCTION, Fb = ocMETHOD, sClassMethod = ocMETHOD,
         FnFb = ocSUB, sClassSub = ocSUB, Dc = ocFIELD, sClassField = ocFIELD, sClassVar = ocVAR, Property = ocPROPERTY,
-        sClassProperty = ocPROPERTY, Macro = ocMACRO, sClassMacro = ocMACRO
+        sClassProperty = ocPROPERTY, Macro = ocMACRO, sClassMacro = ocMACRO,
+        // Name the Hardware Manager's Modular Application Kit (019) uses for an IO variable of a station
+        eStation = ocVAR,
+        // Names the source editor (010) uses (same icons as the IntelliSense names above)
+        CONSTANT = ocCONST, ENUMERATION = ocENUM, TYPEDEF = ocTYPE, EXTERN_FUNCTION = ocMETHOD, SCRIPT_FUNCTION = ocFUNCTION,
+        EXTERN_METHOD = ocSUB, VARIABLE = ocVAR, PARAMETER = ocFIELD, PROPERTY = ocPROPERTY, eClassParserCall = ocPARSER
     }
 
     public enum AccessMode
@@ -137,6 +153,15 @@ namespace Solnolia.Common.VelneNex
         ObjOut = 0x40, AccessInOut, AccessConstant, AccessReadOnly, ReadOnly = AccessReadOnly, AccessPrivate, AccessProtected, All,
         Read = 0x100, Write = 0x200, ReadWrite = Read | Write, UserToPlc = 0x400,
         // Modes the editor's IntelliSense (010) qualifies with their scope: locals, parameters and fields
-        sAccessLocal = 0x800, sAccessParam, sAccessField
+        sAccessLocal = 0x800, sAccessParam, sAccessField,
+        // Names the Hardware Manager (019) uses: Modular Application Kit IO access rights, OPC UA symbols
+        eReadOnly = Read, eWrite = Write, eReadWrite = ReadWrite, NoAccess = acNONE, SegmentOptRW = acRELATIVE,
+        // Names the source editor (010) uses: global (default) and static (resident) RAM as ReadVariable.CalculateAddress
+        // places them, locals (frame-relative), located variables (absolute), parameters (flag-mapped), constants
+        AM_UNKNOWN = acNONE, AM_GLOB = acDEFAULT, AM_STAT = acRESIDENT, eAccGlobal = acDEFAULT, eAccStatic = acRESIDENT,
+        eAccConst = AccessConstant, eAccessGlobalRAM = acDEFAULT, eAccessStaticRAM = acRESIDENT, eAccessLocal = acRELATIVE,
+        eAccessLocatedVar = acABSOLUTE, eAccessVirtual = acFLAG,
+        // Editor (010) modes that no symbol file holds: program data, code, info and virtual-table access, located constants
+        eAccessData = 0x1000, eAccessCode, eAccessID, eAccessVTAB, eAccessLocatedConst, eAccessLocatedConstEEPROM
     }
 }

@@ -558,6 +558,9 @@ namespace Solnolia.Common.VelneNex
             return Name.GetIdent();
         }
 
+        /// <summary>The name the source editor (010) shows for the type (its name).</summary>
+        public string GetDisplayName() => GetName();
+
         public string GetEnumName(long nEnum, out bool notContained)
         {
             notContained = false;

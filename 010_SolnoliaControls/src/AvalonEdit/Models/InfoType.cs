@@ -10,7 +10,9 @@ namespace Solnolia.Controls.AvalonEdit.Models
             typeClass,
             typeInterface,
             typeStruct,
-            typeEnum
+            typeEnum,
+            // Names the editor's view model uses
+            Undefined = typeUndefined, Object = typeClass, Interface = typeInterface, Struct = typeStruct, Enum = typeEnum
         }
 
         //members

@@ -71,8 +71,10 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
             {
                 // The function and type drop-downs are refreshed only when the caret changes line,
                 // not on column moves.
-                SetScopeFunctionName(GetScopeFunctionName(_avalonEditControl.AvalonTextEditor.TextArea.Caret.Line, out _, out _, out _));
-                SetScopeTypeName(GetStructuredTypeName(_avalonEditControl.AvalonTextEditor.TextArea.Caret.Line, out _, out _, out _, out _, out _));
+                GetScopeFunctionName(_avalonEditControl.AvalonTextEditor.TextArea.Caret.Line, out string strScopeFunctionName, out _, out _);
+                SetScopeFunctionName(strScopeFunctionName);
+                GetStructuredTypeName(_avalonEditControl.AvalonTextEditor.TextArea.Caret.Line, out string strScopeTypeName, out _, out _, out _, out _);
+                SetScopeTypeName(strScopeTypeName);
 
                 // Only jumps of more than 10 lines are recorded for navigation. This has to run
                 // before _nCaretLine is overwritten, since the check compares against the previous

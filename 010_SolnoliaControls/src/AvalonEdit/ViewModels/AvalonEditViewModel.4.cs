@@ -324,7 +324,7 @@ private bool ResolveToken(string strToken, out TokenProperties tokenProperties, 
                     tokenProperties.IsFunction = true;
 
                     string strFunctionParameterEnumName = null;
-                    tokenProperties.FunctionParameterEnumDesc = stxVariable.GetFunctionParameterEnumDescAt(stxSymbols.GetFunctionParameterIndex() - 1, ref strFunctionParameterEnumName);
+                    tokenProperties.FunctionParameterEnumDesc = stxVariable.GetFunctionParameterEnumDescAt(stxSymbols.GetFunctionParameterIndex() - 1, out strFunctionParameterEnumName);
                     tokenProperties.FunctionParameterEnumName = strFunctionParameterEnumName;
 
                     tokenProperties.FunctionParameters = stxVariable.GetFunctionParameters();

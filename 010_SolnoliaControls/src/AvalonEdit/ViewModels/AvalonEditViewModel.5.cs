@@ -17,6 +17,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
   using Views;
   using Common.Services.Interfaces;
   using Interfaces;
+  using VelneNex = Solnolia.Common.VelneNex;
 
   using ICSharpCode.AvalonEdit;
   using ICSharpCode.AvalonEdit.Document;

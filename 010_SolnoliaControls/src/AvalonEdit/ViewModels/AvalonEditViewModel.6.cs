@@ -19,7 +19,6 @@ using Solnolia.Controls.AvalonEdit.Models;
 using Solnolia.Controls.AvalonEdit.Views;
 using Solnolia.Controls.WPF;
 using ICSharpCode.AvalonEdit.Document;
-using ICSharpCode.AvalonEdit.Utils;
 
 namespace Solnolia.Controls.AvalonEdit.ViewModels
 {
@@ -682,7 +681,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
 				// Arguments are force update on, defines only off, and manual update on.
 				RefreshIntellisense(true, false, true);
 			}));
-		public void RefreshIntellisense(bool bForceUpdate, bool bUpdateDefinesOnly, bool bManualUpdate)
+		public void RefreshIntellisense(bool bForceUpdate = false, bool bUpdateDefinesOnly = false, bool bManualUpdate = false)
 		{
 			int nActiveLine = _avalonEditControl.AvalonTextEditor.TextArea.Caret.Line;
 			// The caret line always comes from the first view.

@@ -17,6 +17,7 @@ using Solnolia.Controls.AvalonEdit.Views;
 using NUserControl = System.Windows.Controls.UserControl;
 namespace Solnolia.Controls.AvalonEdit.ViewModels
 {
+	using Colors = System.Windows.Media.Colors;
 	public partial class AvalonEditViewModel : INotifyPropertyChanged
 	{
 		#region Public Properties

@@ -20,6 +20,7 @@ using Solnolia.Controls.AvalonEdit.Models;
 using Solnolia.Controls.AvalonEdit.Views;
 using Solnolia.Controls.WPF;
 using static Solnolia.Jet64DotNet.Jet32Services;
+using STXLanguage = Solnolia.Controls.AvalonEdit.Models.STXLanguage;
 
 namespace Solnolia.Controls.AvalonEdit.ViewModels
 {

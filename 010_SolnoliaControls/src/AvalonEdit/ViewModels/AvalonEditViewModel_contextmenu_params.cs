@@ -13,6 +13,7 @@ using Solnolia.Controls.AvalonEdit.Models;
 using Solnolia.Controls.Intellisense;
 using Solnolia.Controls.Intellisense.CompletionWindow;
 using Solnolia.Controls.WPF;
+using Solnolia.Debugger;
 
 namespace Solnolia.Controls.AvalonEdit.ViewModels
 {
