@@ -582,7 +582,7 @@ namespace Solnolia.Motion
 						if (xmlMember.GetValue("@AxisObjNo", -1) < 1 && index == 3 && GeoType == GeoType.Scara)
 							continue;
 
-						GeoMemberRole memberRole = KinematicType.GetMemberRole(GeoType, index);
+						GeoMemberRole memberRole = Data.Kinematic.KinematicType.GetMemberRole(GeoType, index);
 						var mmGroupMember = new McxGeoMemberConfig(ObjectID, memberRole, xmlMember);
 						members.Add(mmGroupMember);
 					}
@@ -615,7 +615,7 @@ namespace Solnolia.Motion
 					if (axis != null)
 					{
 						int axisObjectNumber = axis.ObjectNumber;
-						GeoMemberRole memberRole = KinematicType.GetMemberRole(GeoType, geoMember.Coordinate);
+						GeoMemberRole memberRole = Data.Kinematic.KinematicType.GetMemberRole(GeoType, geoMember.Coordinate);
 						var mmGroupMember = new McxGeoMemberConfig(ObjectID, axisObjectNumber, memberRole, geoMember);
 						members.Add(mmGroupMember);
 					}
@@ -627,7 +627,7 @@ namespace Solnolia.Motion
 
 				Units = new Units() { Position = geo.UnitPosition, Speed = geo.UnitSpeed, Acceleration = geo.UnitAcceleration, Jerk = geo.UnitJerk, SpeedDimension = (SpeedDimension)geo.UnitSpeedSpecifiedIn, AccelerationDimension = (AccelerationDimension)geo.UnitAccelerationSpecifiedIn };
 
-				KinematicType = KinematicType.GetByID(geo.Kinematics);
+				KinematicType = Data.Kinematic.KinematicType.GetByID(geo.Kinematics);
 			}
 		
 			private static IKinematicType GetKinematicType(GeoType geoType, int memberCount)
@@ -640,18 +640,18 @@ namespace Solnolia.Motion
                         switch (memberCount)
                         {
                             case 2:
-                                return KinematicType.GetByID(2001);
+                                return Data.Kinematic.KinematicType.GetByID(2001);
                             case 3:
-                                return KinematicType.GetByID(3001);
+                                return Data.Kinematic.KinematicType.GetByID(3001);
                             default:
                                 return null;
                         }
                     case GeoType.Scara:
-                        return KinematicType.GetByID(4002);
+                        return Data.Kinematic.KinematicType.GetByID(4002);
                     case GeoType.Delta2D:
-                        return KinematicType.GetByID(2006);
+                        return Data.Kinematic.KinematicType.GetByID(2006);
                     case GeoType.Delta3D:
-                        return KinematicType.GetByID(3007);
+                        return Data.Kinematic.KinematicType.GetByID(3007);
                     default: 
                         // A GeoType outside the listed ones throws, which aborts construction of
                         // the whole configuration from the file.

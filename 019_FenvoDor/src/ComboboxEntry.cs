@@ -150,7 +150,7 @@ namespace FenvoDor
         /// <param name="cbToChange"></param>
         /// <param name="cbParent"></param>
         /// <param name="nItem"></param>
-        public static void ChangeComboBoxText(ComboBox cbToChange, ComboBox cbParent, int nItem)
+        public static void ChangeComboBoxText(ComboBox cbToChange, ComboBox cbParent, int nItem = 0)
         {
             if (cbParent.SelectedIndex == -1)
                 return;

@@ -7,7 +7,7 @@ namespace FenvoDor
     public class DOJetUpdateItem : IJetUpdateItem, IComparable<IJetUpdateItem>
     {
         private readonly int _nID;
-        private readonly Jet32RemoteAccessRegister _jet32RemoteAccessRegister;
+        private readonly IJet32RemoteAccess _jet32RemoteAccessRegister;
         private readonly string _dataType;
 
         // Define the function delegate.
@@ -78,6 +78,12 @@ namespace FenvoDor
             get { return _dataType; }
         }
 
+        /// <summary>Raises ValueChanged with the current value (the IO pages send the initial values this way).</summary>
+        public void ForceValueChangedEvent()
+        {
+            NotifyValueChanged();
+        }
+
         protected void NotifyValueChanged()
         {
             DOValueChangedEventHandler handler = ValueChanged;
@@ -94,7 +100,7 @@ namespace FenvoDor
         private readonly object _syncWriteOnlineValue = new object();
         private readonly object _syncWriteOnlineValueDouble = new object();
 
-        public DOJetUpdateItem(Jet32RemoteAccessRegister jet32RemoteAccessRegister, string dataType, int nID)
+        public DOJetUpdateItem(IJet32RemoteAccess jet32RemoteAccessRegister, string dataType, int nID = 0)
         {
             _jet32RemoteAccessRegister = jet32RemoteAccessRegister;
             _dataType = dataType;

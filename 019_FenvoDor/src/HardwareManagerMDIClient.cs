@@ -24,6 +24,8 @@ using Solnolia.Motion.Data.Kinematic;
 using FenvoDor.Interfaces;
 using FenvoDor.Interop;
 using FenvoDor.ViewClasses;
+using IAxis = Solnolia.Common.Hardware.IAxis;
+using KinematicType = Solnolia.Motion.Data.Kinematic.KinematicType;
 
 namespace FenvoDor
 {

@@ -9,6 +9,7 @@ using Solnolia.Common.Services.Interfaces;
 using static Solnolia.Jet64DotNet.Jet32;
 using FenvoDor.Interfaces;
 using FenvoDor.Properties;
+using IConnectionInfo = Solnolia.Common.Connectivity.IConnectionInfo;
 
 using System;
 using System.Collections.Generic;
@@ -353,7 +354,7 @@ namespace FenvoDor
                     var ip = controllerData.EthernetIPAddress;
                     var id = connectionInfo.ControllerId;
 
-                    if (!ProductUtilities.DetermineProductOnline(hInterface, ip, id, ref productCode, ref deviceName) || string.IsNullOrEmpty(deviceName))
+                    if (!ProductUtilities.DetermineProductOnline(hInterface, ip, id, out productCode, out deviceName) || string.IsNullOrEmpty(deviceName))
                     {
                         var ct = ControllerType.Get(id);
                         deviceName = ct?.DisplayName ?? "???";
@@ -450,7 +451,7 @@ namespace FenvoDor
                     }
 
                     // Closes by handle, so it also covers the case where the PCOM handle was used.
-                    connectionService.Disconnect(new ConnectionJet32(new INTERFACEPARAMWDotNet(), hInterface));
+                    connectionService.Disconnect(new ConnectionJet32(new INTERFACEPARAMWDotNet(), hInterface, null));
                     isOnline = true;
                 }
                 else

@@ -90,6 +90,9 @@ namespace Solnolia.Common {
             return GetString(name, (String)null);
         }
 
+        /// <summary>The unit-test diagnostics switch of SpecialOptions, as 009's setup data models read it.</summary>
+        public static bool UNIT_TEST_DIAGNOSTICS => SpecialOptions.UNIT_TEST_DIAGNOSTICS;
+
         /// <summary>
         /// The default is returned when the file or element is missing; an element that exists but
         /// is empty returns an empty string.

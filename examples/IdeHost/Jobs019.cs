@@ -1,15 +1,56 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using FenvoDor;
+using FenvoDor.Interfaces;
 using Microsoft.Win32;
 using Solnolia.Common;
+using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
+using Solnolia.Common.Services;
 
 namespace IdeHost
 {
     // Part 019 (FenvoDor): the Hardware Manager. Its COM clients (HardwareManagerClient, ...MDIClient, ...SetupClient)
     // are not in the build yet (see FenvoDor.csproj, NotYetBuilt); the STX VM the client starts runs through STXVM.
+    public partial class CallbackSink : IHardwareManagerCallback
+    {
+        // The Hardware Manager's calls to the host (IHardwareManagerCallback); the IDE is offline, not in setup mode.
+        void IHardwareManagerCallback.CreateNewMDIWindow(string strPath, IHardwareManagerClient hwClient, IntPtr hwNode, string strMDIWindowID, string strNodeKey, bool bSetup, string strModuleID, string strBusNodeID, bool bIsPubSubModule, bool bSTXVM, bool bMotionSetup) =>
+            Print("HW.CreateNewMDIWindow", strPath, strMDIWindowID, strNodeKey, bSetup, strModuleID, strBusNodeID, bIsPubSubModule, bSTXVM, bMotionSetup);
+        void IHardwareManagerCallback.SetController(string strPrj, string strConfig, IControllerData cData) => Print("HW.SetController", strPrj, strConfig, cData?.Name);
+        void IHardwareManagerCallback.NotifyAxisDeleted(string strPrj, string strConfig, string strPath, bool bGenerateCode) => Print("HW.NotifyAxisDeleted", strPrj, strConfig, strPath, bGenerateCode);
+        void IHardwareManagerCallback.NotifyAxisAdded(string strPrj, string strConfig) => Print("HW.NotifyAxisAdded", strPrj, strConfig);
+        void IHardwareManagerCallback.NotifyAxisGroupDeleted(string strPrj, string strConfig, string strPath) => Print("HW.NotifyAxisGroupDeleted", strPrj, strConfig, strPath);
+        void IHardwareManagerCallback.NotifyAxisGroupAdded(string strPrj, string strConfig) => Print("HW.NotifyAxisGroupAdded", strPrj, strConfig);
+        void IHardwareManagerCallback.HandleKeyDown(int nKeyCode, bool bAlt, bool bShift, bool bControl) => Print("HW.HandleKeyDown", nKeyCode, bAlt, bShift, bControl);
+        void IHardwareManagerCallback.SetActiveProject(string strPrj, int nPrjPosInWorkspace) => Print("HW.SetActiveProject", strPrj, nPrjPosInWorkspace);
+        void IHardwareManagerCallback.SetActiveConfiguration(string strPrj, string strConfig, int nPrjPosInWorkspace) => Print("HW.SetActiveConfiguration", strPrj, strConfig, nPrjPosInWorkspace);
+        bool IHardwareManagerCallback.CanChangeController(string strPrj, string strConfig) { Print("HW.CanChangeController", strPrj, strConfig); return true; }
+        void IHardwareManagerCallback.AdjustMDIWindowTitle(string strPath, string strNewPath, string strWindowID, IntPtr newHwNode) => Print("HW.AdjustMDIWindowTitle", strPath, strNewPath, strWindowID);
+        void IHardwareManagerCallback.AdjustMDIWindowHardwareNode(string strOldTreePath, IntPtr oldHwNode, string strNewTreePath, IntPtr newHwNode) => Print("HW.AdjustMDIWindowHardwareNode", strOldTreePath, strNewTreePath);
+        void IHardwareManagerCallback.SetProjectModified(string strPrj, bool bModified) => Print("HW.SetProjectModified", strPrj, bModified);
+        void IHardwareManagerCallback.SetForceRebuild(string strPrj, string strConfig, bool bForceRebuild) => Print("HW.SetForceRebuild", strPrj, strConfig, bForceRebuild);
+        void IHardwareManagerCallback.CloseMDIWindow(string strPath, bool bCheckSubPathOnly, IntPtr hwNode) => Print("HW.CloseMDIWindow", strPath, bCheckSubPathOnly);
+        string IHardwareManagerCallback.GenerateFormatString(string strSymbol, string strPrjName, string strConfigName) { Print("HW.GenerateFormatString", strSymbol, strPrjName, strConfigName); return string.Empty; }
+        void IHardwareManagerCallback.ChangedAxisData(string strPrj, string strConfig, IAxisData axisData) => Print("HW.ChangedAxisData", strPrj, strConfig);
+        void IHardwareManagerCallback.GetLibraryDescriptorsFromProject(string strPrj, out string[] arrLibDesc) { Print("HW.GetLibraryDescriptorsFromProject", strPrj); arrLibDesc = new string[0]; }
+        void IHardwareManagerCallback.GetProjectFiles(string strPrj, int nFileType, out string[] arrLibDesc) { Print("HW.GetProjectFiles", strPrj, nFileType); arrLibDesc = new string[0]; }
+        int IHardwareManagerCallback.GetWorkspacePaneState() { Print("HW.GetWorkspacePaneState"); return 0; }
+        void IHardwareManagerCallback.SetWorkspacePaneState(int nPaneState) => Print("HW.SetWorkspacePaneState", nPaneState);
+        void IHardwareManagerCallback.GetRegularGlobalFont(ref string strFaceName, ref float fSize) { Print("HW.GetRegularGlobalFont"); strFaceName = "DejaVu Sans"; fSize = 9; }
+        void IHardwareManagerCallback.CloseMFCPopupMenu(bool bCloseMDIContextMenu) => Print("HW.CloseMFCPopupMenu", bCloseMDIContextMenu);
+        void IHardwareManagerCallback.GetMainframeRect(ref int nLeft, ref int nTop, ref int nRight, ref int nBottom) { Print("HW.GetMainframeRect"); nLeft = 0; nTop = 0; nRight = 1024; nBottom = 768; }
+        bool IHardwareManagerCallback.GetSetupMode() => false;
+        bool IHardwareManagerCallback.GetOnlineMode() => false;
+        string IHardwareManagerCallback.GetActiveWindowPath() => string.Empty;
+        void IHardwareManagerCallback.GenerateCode(string strPrj, string strConfig) => Print("HW.GenerateCode", strPrj, strConfig);
+        void IHardwareManagerCallback.CheckAxisOrAxisGroupLater(string strPrj, string strConfig) => Print("HW.CheckAxisOrAxisGroupLater", strPrj, strConfig);
+        void IHardwareManagerCallback.SendRestartEvents() => Print("HW.SendRestartEvents");
+        void IHardwareManagerCallback.SetModifiedFlag(bool isModified) => Print("HW.SetModifiedFlag", isModified);
+    }
+
     public static partial class Jobs
     {
         /// <summary>
@@ -37,6 +78,131 @@ namespace IdeHost
             Console.WriteLine($"after stop: initialized={vm.IsInitialized()}");
             vm.Dispose();
             return vm.IsInitialized() ? 1 : 0;
+        }
+
+        /// <summary>
+        /// H8 (open the hardware window): Hw019Window &lt;projectDir&gt; &lt;project&gt; [seconds] — creates the COM-visible
+        /// HardwareManagerClient the way the IDE creates it (by its class, here by type name), connects the callback sink,
+        /// opens the hardware window, loads the project's hardware file (&lt;projectDir&gt;/&lt;project&gt;.hardware), keeps the
+        /// window up for some seconds (screenshots under xvfb-run), saves the project and closes the connection.
+        /// </summary>
+        public static int Hw019Window(string[] args)
+        {
+            ServiceInitializer.CreateServices();
+            var type = Type.GetType("FenvoDor.HardwareManagerClient, FenvoDor");
+            if (type == null)
+            {
+                Console.WriteLine("HardwareManagerClient is not in FenvoDor's build yet (see FenvoDor.csproj, NotYetBuilt)");
+                return 3;
+            }
+            string dir = Path.GetFullPath(args[0]) + Path.DirectorySeparatorChar, project = args[1];
+            var client = (IHardwareManagerClient)Activator.CreateInstance(type);
+            client.SetApplicationName("IdeHost", "1.0");
+            client.LoadXMLRootData();
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            client.SetSizeAndPos(800, 600, 0, 0);
+            string invalidConfigs = string.Empty, invalidControllers = string.Empty;
+            int loaded = client.LoadProject(project, dir, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers);
+            Console.WriteLine($"LoadProject = {loaded}, invalid configurations '{invalidConfigs}', invalid controllers '{invalidControllers}'");
+            client.SetActiveProjectAndConfiguration(project, "Config1", 0);
+            var main = client.GetMainController(project, "Config1");
+            Console.WriteLine($"main controller: {main?.Name} type {main?.CtrlType} at {main?.EthernetIPAddress}");
+            var until = DateTime.Now.AddSeconds(args.Length > 2 ? int.Parse(args[2]) : 2);
+            while (DateTime.Now < until)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            Console.WriteLine("SaveProject = " + client.SaveProject(project, dir, "1.0"));
+            client.EndHardwareManagerViewConnection();
+            return 0;
+        }
+
+        /// <summary>
+        /// H8 (load/save a project's hardware configuration, generate its configuration files):
+        /// Hw019Config &lt;hardwareFile&gt; &lt;outDir&gt; — reads the project's hardware file the way the
+        /// Hardware Manager loads it (HardwareTree), prints each configuration's controller, nodes and
+        /// hardware structure, runs the consistency check, writes the configuration files through
+        /// ConfigBuilder and saves the hardware file again into outDir.
+        /// </summary>
+        public static int Hw019Config(string[] args)
+        {
+            ServiceInitializer.CreateServices();
+            var outDir = Directory.CreateDirectory(args[1]);
+            var doc = HardwareTree.LoadFromFile(args[0]);
+            var tree = new HardwareTree();
+            tree.LoadFromXml(doc.DocumentElement);
+            Console.WriteLine($"project {tree.ProjectName}, version {tree.VersionNr}, {tree.ArrConfigurations.Count} configuration(s)");
+            foreach (var config in tree.ArrConfigurations)
+            {
+                Console.WriteLine($"configuration {config.Name}: controller {config.CData?.Name} type {config.CData?.CtrlType} at {config.CData?.EthernetIPAddress}");
+                foreach (var node in config.ArrHardwareNodes)
+                    PrintNode(node, "  ");
+                var main = config.MainController;
+                Console.WriteLine($"main controller: {main?.Name}, bus masters: " +
+                    string.Join(", ", main?.BusMasters?.Select(bm => $"{bm.Type}[{bm.Slaves.Count()}]") ?? new string[0]));
+                var report = HardwareConfigCheck.Check(tree.ProjectName, config);
+                Console.WriteLine("consistency check: " + report.ToXmlDocument(System.Globalization.CultureInfo.InvariantCulture).OuterXml);
+                var files = ConfigBuilder.Write(new DirectoryInfo(Path.Combine(outDir.FullName, config.Name)), config, config.Controller,
+                    ConfigBuilder.MC_CONFIGS, (level, msg) => Console.WriteLine($"  {level}: {msg}")).ToList();
+                foreach (var f in files)
+                    Console.WriteLine($"  file {f}");
+            }
+            string saved = Path.Combine(outDir.FullName, tree.ProjectName + ".hardware");
+            tree.SaveToXML(saved);
+            Console.WriteLine("saved " + saved + ", " + new FileInfo(saved).Length + " bytes");
+            return 0;
+        }
+
+        /// <summary>
+        /// H16 (EtherCAT diagnosis, issue 10): Hw019EcDiagnosis &lt;hardwareFile&gt; &lt;eniFile&gt; — starts the EC-Master
+        /// stand-in's simulated master with the slaves of the ENI file on 127.0.0.1 (the controller's address in the
+        /// hardware file, RAS port 6000), builds the diagnosis page's model, data service and view model the way
+        /// EtherCATDiagnosisPage does, switches to setup mode and prints what the view model shows.
+        /// </summary>
+        public static int Hw019EcDiagnosis(string[] args)
+        {
+            ServiceInitializer.CreateServices();
+            var tree = new HardwareTree();
+            tree.LoadFromXml(HardwareTree.LoadFromFile(args[0]).DocumentElement);
+            var hwConfig = tree.ArrConfigurations[0];
+            using (var master = new EcWrapperDotNet.SimulatedMaster(args[1], IPAddress.Loopback, RASClient.Contracts.Constants.PortRasMaster))
+            {
+                var model = new FenvoDor.EtherCat.Diagnosis.Model.Factories.EtherCatDiagnosisModelFactory().Create();
+                var dataService = new FenvoDor.EtherCat.Diagnosis.Services.Factories.EtherCatDiagnosisDataServiceFactory().Create(model,
+                    new FenvoDor.EtherCat.Diagnosis.Services.Factories.Jet32AdapterFactory(), hwConfig, null /* the message box service has WPF-typed members, which Mono cannot load */,
+                    new FenvoDor.EtherCat.Diagnosis.Services.Factories.EtherCATInfoServiceFactory(),
+                    new Solnolia.Common.Wrapper.Implementation.Factories.SystemWrapperFactory(),
+                    new RASClient.Impl.Model.Factories.ECatSubDeviceViewFactory(), new RASClient.Impl.Model.Factories.ECatSubModuleViewFactory(),
+                    new FenvoDor.EtherCat.Diagnosis.Services.Factories.ECatSubModuleViewComparerFactory(),
+                    new FenvoDor.EtherCat.Diagnosis.Services.Factories.ThreadSleepServiceFactory());
+                dataService.EcRasNotification += (o, e) => CallbackSink.Print("EcRasNotification", e.Type, e.Code, e.Message);
+                var viewModel = (FenvoDor.EtherCat.Diagnosis.ViewModel.EtherCatDiagnosisViewModel)
+                    new FenvoDor.EtherCat.Diagnosis.ViewModel.Factories.EtherCatDiagnosisViewModelFactory().Create(model, dataService);
+                dataService.SetSetupMode(true);
+                for (int i = 0; i < 50 && (hwConfig.EtherCATRasClient == null || !hwConfig.EtherCATRasClient.IsConnected); i++)
+                    System.Threading.Thread.Sleep(100);
+                Console.WriteLine($"RAS client connected: {hwConfig.EtherCATRasClient?.IsConnected}");
+                for (int i = 0; i < 3; i++)
+                {
+                    dataService.SetSetupMode(true);   // one update tick
+                    System.Threading.Thread.Sleep(500);
+                }
+                Console.WriteLine($"main device state: {viewModel.SelectedMainDeviceStatus}");
+                Console.WriteLine($"sub devices: configured {viewModel.NumberOfSubDevicesInConfiguration}, connected {viewModel.NumberOfSubDevicesCurrentlyConnected}");
+                foreach (var item in model.SubDeviceViews)
+                    Console.WriteLine($"  {item.StationAddress} {item.Name} vendor 0x{item.VendorId:X} product 0x{item.ProductCode:X} {item.State}");
+                Console.WriteLine("warnings: " + viewModel.Warnings);
+                dataService.Exit();
+            }
+            return 0;
+        }
+
+        private static void PrintNode(HardwareNode node, string indent)
+        {
+            Console.WriteLine($"{indent}{node.ID} {node.Name}");
+            foreach (var child in node.ArrChildNodes)
+                PrintNode(child, indent + "  ");
         }
     }
 }

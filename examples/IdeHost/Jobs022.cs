@@ -223,6 +223,23 @@ namespace IdeHost
         }
 
         /// <summary>
+        /// H6: FindReplace &lt;watch.xml&gt; &lt;what&gt; &lt;by&gt; — FindReplaceAdapter on a LiveView document that no window
+        /// holds: find, where a rename would apply (check only), replace (the document is saved); prints the file.
+        /// </summary>
+        public static int FindReplace(string[] args)
+        {
+            var adapter = new Solnolia.Interop.FindReplace.FindReplaceAdapter();
+            Console.WriteLine($"FindAll({args[1]}) = {adapter.FindAll(args[0], 0, args[1], false, false, false, out string[] lines)}");
+            Array.ForEach(lines, l => Console.WriteLine("  " + l));
+            Console.WriteLine($"RenameIdentifier({args[1]}, check only) = {adapter.RenameIdentifier(args[0], args[1], args[2], true, true, out lines)}");
+            Array.ForEach(lines, l => Console.WriteLine("  " + l));
+            Console.WriteLine($"ReplaceAll({args[1]} -> {args[2]}) = {adapter.ReplaceAll(args[0], 0, args[1], args[2], false, false, false, out lines)}");
+            Array.ForEach(lines, l => Console.WriteLine("  " + l));
+            Console.WriteLine(File.ReadAllText(args[0]));
+            return lines.Length > 0 ? 0 : 1;
+        }
+
+        /// <summary>
         /// H5: LicensingAdapter — the licensing adapter's answers (the licence server stand-in refuses).
         /// </summary>
         public static int LicensingAdapter(string[] args)

@@ -238,6 +238,10 @@ namespace DevExpress.Xpf.Diagram
         public IList<PropertyDescriptorProxy> Properties { get; } = new List<PropertyDescriptorProxy>();
         public PropertyDescriptorProxy CreateProxyProperty<TItem, TValue>(string name, Func<TItem, TValue> getter, Action<TItem, TValue> setter) =>
             new PropertyDescriptorProxy(name, o => getter((TItem)o), (o, v) => setter((TItem)o, (TValue)v));
+
+        /// <summary>The form 019's MAK machine editor calls, with lambdas over the item as object.</summary>
+        public PropertyDescriptorProxy CreateProxyProperty<TValue>(string name, Func<object, TValue> getter, Action<object, TValue> setter) =>
+            CreateProxyProperty<object, TValue>(name, getter, setter);
     }
 
     public class DiagramLayersController

@@ -177,7 +177,12 @@ namespace DevExpress.Xpf.Editors
         }
     }
 
-    public class ToggleSwitch : CheckEdit { }
+    public class ToggleSwitch : CheckEdit
+    {
+        /// <summary>A click toggles IsChecked (CommandToggleSwitch of 009 overrides it).</summary>
+        protected virtual void OnToggle() { IsChecked = IsChecked != true; }
+        protected override void OnMouseLeftButtonUp(System.Windows.Input.MouseButtonEventArgs e) { base.OnMouseLeftButtonUp(e); OnToggle(); }
+    }
 
     public class SearchControl : Control
     {

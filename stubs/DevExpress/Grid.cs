@@ -466,12 +466,6 @@ namespace DevExpress.Xpf.Grid
         public object Row => Node?.Content;
     }
 
-    public class TreeListCustomColumnDisplayTextEventArgs : CustomColumnDisplayTextEventArgs
-    {
-        public TreeListCustomColumnDisplayTextEventArgs(TreeListNode node, ColumnBase column, object value) : base(column, node?.Content, value) { Node = node; }
-        public TreeListNode Node { get; }
-    }
-
     public class TreeListUnboundColumnDataEventArgs : EventArgs
     {
         public TreeListUnboundColumnDataEventArgs(TreeListNode node, ColumnBase column, bool isGetData, object value) { Node = node; Column = column; IsGetData = isGetData; Value = value; }
@@ -489,7 +483,7 @@ namespace DevExpress.Xpf.Grid
     }
 
     public delegate void TreeListNodeEventHandler(object sender, TreeListNodeEventArgs e);
-    public delegate void TreeListCustomColumnDisplayTextEventHandler(object sender, TreeListCustomColumnDisplayTextEventArgs e);
+    public delegate void TreeListCustomColumnDisplayTextEventHandler(object sender, TreeList.TreeListCustomColumnDisplayTextEventArgs e);
 
     /// <summary>A tree list view: nodes (one per row of the items source unless set), expand/collapse and focus.</summary>
     public class TreeListView : DataViewBase
@@ -566,6 +560,12 @@ namespace DevExpress.Xpf.Grid
 
 namespace DevExpress.Xpf.Grid.TreeList
 {
+    public class TreeListCustomColumnDisplayTextEventArgs : CustomColumnDisplayTextEventArgs
+    {
+        public TreeListCustomColumnDisplayTextEventArgs(TreeListNode node, ColumnBase column, object value) : base(column, node?.Content, value) { Node = node; }
+        public TreeListNode Node { get; }
+    }
+
     public class TreeListDataProvider
     {
         public TreeListDataProvider(TreeListView view) { View = view; DataController = CreateDataController(); }

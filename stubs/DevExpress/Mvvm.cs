@@ -135,6 +135,21 @@ namespace DevExpress.Mvvm.Native
     }
 }
 
+namespace DevExpress.Utils
+{
+    public static class EnumExtensions
+    {
+        /// <summary>The text of the value's Description attribute; null when it has none (019's EtherCAT diagnosis shows "???").</summary>
+        public static string GetEnumItemDisplayText(this Enum value)
+        {
+            var field = value.GetType().GetField(value.ToString());
+            if (field == null) return null;
+            var description = (System.ComponentModel.DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(System.ComponentModel.DescriptionAttribute));
+            return description?.Description;
+        }
+    }
+}
+
 namespace DevExpress.Utils.Extensions
 {
     public static class EnumerableExtensions

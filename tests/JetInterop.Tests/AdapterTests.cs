@@ -149,3 +149,55 @@ namespace JetInterop.Tests
         }
     }
 }
+
+namespace JetInterop.Tests
+{
+    public class FindReplaceTests
+    {
+        [Fact]
+        public void FindReplace_OnAClosedLiveViewDocument_FindsRenamesAndReplaces()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "<WinSym-SetupFile><Rows><Row><Name>axis</Name><Comment>of axis</Comment></Row><Row><Name>axis.pos</Name></Row>"
+                + "<Row><Name>counter</Name></Row></Rows></WinSym-SetupFile>");
+            var adapter = new Solnolia.Interop.FindReplace.FindReplaceAdapter();
+
+            Assert.Equal(3, adapter.FindAll(file, 0, "AXIS", false, false, false, out string[] lines));
+            Assert.Equal(new[] { "1<°1>0<°2>axis", "1<°1>3<°2>of axis", "2<°1>0<°2>axis.pos" }, lines);
+            Assert.Equal(0, adapter.FindAll(file, 0, "AXIS", true, false, false, out lines));
+
+            // check only: the rows are named, the file stays as it is
+            Assert.Equal(2, adapter.RenameIdentifier(file, "axis", "drive", true, true, out lines));
+            Assert.Equal(0, adapter.FindAll(file, 0, "drive", false, false, false, out _));
+
+            // the replacement holds the search text: each place is replaced once and the document saved
+            var replace = System.Threading.Tasks.Task.Run(() => adapter.ReplaceAll(file, 0, "axis", "axis1", true, false, false, out lines));
+            Assert.True(replace.Wait(10000));
+            Assert.Equal(3, replace.Result);
+            Assert.Equal(new[] { "axis1", "axis1.pos", "counter" },
+                XDocument.Load(file).Root.Element("Rows").Elements("Row").Select(r => (string)r.Element("Name")).ToArray());
+        }
+    }
+}
+
+namespace JetInterop.Tests
+{
+    public class ReloadSnippetsTests
+    {
+        [Fact]
+        public void NotifyReloadSnippets_ReadsTheSnippetFileAnew()
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(Solnolia.Common.ApplicationInfo.TemplatesDir.FullName, "Snippets")).FullName;
+            void Write(string name) => File.WriteAllText(Path.Combine(dir, "WSSnippets.xml"),
+                $"<WSSnippets><WSSnippet><Intellisense>{name}</Intellisense><InsertBlock>For i := 1 To 10 Do</InsertBlock></WSSnippet></WSSnippets>");
+            var notifications = new NotificationsAdapter();
+
+            Write("loop1");
+            notifications.NotifyReloadSnippets();
+            Assert.Contains("loop1|For i := 1 To 10 Do", Solnolia.Common.Languages.STX.LanguageStx.GetLanguageInfo().Snippets);
+            Write("loop2");
+            notifications.NotifyReloadSnippets();
+            Assert.Contains("loop2|For i := 1 To 10 Do", Solnolia.Common.Languages.STX.LanguageStx.GetLanguageInfo().Snippets);
+        }
+    }
+}

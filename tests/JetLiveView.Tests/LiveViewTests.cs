@@ -41,6 +41,15 @@ namespace JetLiveView.Tests
         }
 
         [Fact]
+        public void ClientWithoutItsViewGoesToNoItem()
+        {
+            var client = new Solnolia.JetLiveView.Clients.LiveViewClient();
+            Assert.False(client.GotoItem(1, 0, 0, 4));
+            Assert.Equal(0, client.FindAll("axis", false, false, false, out string[] lines));
+            Assert.Null(lines);
+        }
+
+        [Fact]
         public void ValueWrittenOnTheControllerReadsBack()
         {
             var csy = Path.GetFullPath("example.csy");

@@ -29,6 +29,7 @@ namespace ZenriLix.Tests
                 axis.Setup(a => a.Name).Returns(name);
                 axis.Setup(a => a.AxisType).Returns(type);
                 axis.Setup(a => a.ModuleFamily).Returns(type);
+                axis.Setup(a => a.Info).Returns(AxisType.GetByName(type));
                 list.Add(axis.Object);
             }
             var controller = new Mock<IController>();

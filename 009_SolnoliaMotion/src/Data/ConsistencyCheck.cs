@@ -7,6 +7,7 @@ using System.Xml;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using MotionOptions = Solnolia.Common.SpecialOptions.Motion;
+using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 
 namespace Solnolia.Motion.Data
 {
@@ -378,7 +379,7 @@ namespace Solnolia.Motion.Data
 
             var mainController = hardwareConfig.MainController;
 
-            var busMasters = mainController.BusMasters.Where(bm => bm.Type == SystemBus.JX4ModbusTcp).ToList();
+            var busMasters = mainController.BusMasters.Where(bm => bm.Type == BusType.JX4ModbusTcp).ToList();
 
             foreach (var busMaster in busMasters)
             {
@@ -386,7 +387,7 @@ namespace Solnolia.Motion.Data
 
                 var jx4Info = motionInfo.JX4;
 
-                var busSlaves = busMaster.Slaves.ToList();
+                var busSlaves = busMaster.Slaves.OfType<ISlaveModule>().ToList();
 
                 foreach (var busSlave in busSlaves)
                 {

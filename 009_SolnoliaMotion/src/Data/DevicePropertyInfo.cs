@@ -227,6 +227,38 @@ namespace Solnolia.Motion.Data
         public const string DM060105 = "DM060105";
         public const string DM060199 = "DM060199";
 
+        // The IDs as the setup data models (Setup/Model) name them.
+        public const string IdDM000101 = "DM000101";
+        public const string IdDM000199 = "DM000199";
+        public const string IdDM030102 = "DM030102";
+        public const string IdDM040107 = "DM040107";
+        public const string IdDM040111 = "DM040111";
+        public const string IdDM040301 = "DM040301";
+        public const string IdDM040501 = "DM040501";
+        public const string IdDM040601 = "DM040601";
+        public const string IdDM040801X01 = "DM040801X01";
+        public const string IdDM040801X02 = "DM040801X02";
+        public const string IdDM041101 = "DM041101";
+        public const string IdDM041102 = "DM041102";
+        public const string IdDM041103 = "DM041103";
+        public const string IdDM041104 = "DM041104";
+        public const string IdDM041105 = "DM041105";
+        public const string IdDM041106 = "DM041106";
+        public const string IdDM041107 = "DM041107";
+        public const string IdDM041108 = "DM041108";
+        public const string IdDM041109 = "DM041109";
+        public const string IdDM041110 = "DM041110";
+        public const string IdDM041115 = "DM041115";
+        public const string IdDM041116 = "DM041116";
+        public const string IdDM041117 = "DM041117";
+        public const string IdDM041118 = "DM041118";
+        public const string IdDM041119 = "DM041119";
+        public const string IdDM060101 = "DM060101";
+        public const string IdDM060199 = "DM060199";
+        public const string IdVirtConfigAxisDriveType = "VIRT.Config.Axis.DriveType";
+        public const string IdVirtConfigAxisOSVersion = "VIRT.Config.Axis.OSVersion";
+        public const string IdVIRTConfigAxisEncoder2AsExternalAxis = "VIRT.Config.Axis.Encoder2AsExternalAxis";
+
         //-----------------------------------------------
         //-----------------------------------------------
         private static volatile IEnumerable<IJetDataItemInfo> _items;

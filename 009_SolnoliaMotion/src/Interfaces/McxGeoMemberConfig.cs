@@ -51,6 +51,22 @@ namespace Solnolia.Motion.Interfaces
         Serial6AxD = 0x49,
         Serial6AxE = 0x4A,
         Serial6AxF = 0x4B,
+
+        // Names the setup views (Setup/View/Xpf) use for the same roles.
+        Cart1 = CartX,
+        Cart2 = CartY,
+        Cart3 = CartZ,
+        DeltaB1 = Delta2DArmLeft,
+        DeltaB2 = Delta2DArmRight,
+        LowerArmJoint = ScaraShoulder,
+        UpperArmJoint = ScaraElbow,
+        RotZAxis = ScaraWristD,
+        // SCARA roles the views name that have no value of their own above (next free numbers of the SCARA block).
+        ScaraWristF = 0x2D,
+        ScaraFlange = 0x2E,
+        ScaraTool = 0x2F,
+        XGeoI = 0x30,
+        YGeoI = 0x31,
     }
 
     /// <summary>

@@ -13,6 +13,7 @@ using Solnolia.Common.DataTypes;
 using Solnolia.Common.Hardware;
 using Solnolia.Interop.Motion;
 using Solnolia.Motion.Setup.Controls;
+using ConsistencyCheck = Solnolia.Motion.Data.ConsistencyCheck;
 
 
 namespace Solnolia.Motion.Interop
@@ -40,7 +41,7 @@ namespace Solnolia.Motion.Interop
                 {
                     // Only "DEU" selects German; any other language code falls back to English.
                     CultureInfo culture = winLanguage.Equals("DEU") ? new CultureInfo("de") : new CultureInfo("en");
-                    ConsistencyCheck.ConsistencyCheckReport report = ConsistencyCheck.Check(projectName, new DataTypesHardwareConfiguration(hardwareConfig));
+                    ConsistencyCheck.ConsistencyCheckReport report = ConsistencyCheck.Check(projectName, hardwareConfig);
                     // An empty string means the check ran and found no issues; it is not a
                     // failure.
                     reportXmlString = report.HasIssues ? report.ToXmlDocument(culture).OuterXml : "";

@@ -492,6 +492,7 @@ namespace Solnolia.Motion.McxProxy
     {
         Absolute = 1,                       // the axis moves to the absoulte position
         Relative = 2,                       // the axis is moved by the relative difference
+        ChangeRelative = Relative,          // the name the manual operation view model uses
 
         AbsOriNormal = 11,                    // the robot keeps the orientation
         //              its position is calculated from the LOCAL UNIT SYSTEM

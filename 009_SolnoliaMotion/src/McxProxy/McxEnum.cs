@@ -141,6 +141,9 @@ namespace Solnolia.Motion.McxProxy
         AbsModuloNeg = 5,
         AbsModuloAuto = 6,
         AbsModuloKeepDirection = 7,
+        // The names the techno commands use: linear axes to an absolute position, modulo axes the shortest way.
+        Absolute = AbsNormal,
+        ShortestWay = AbsModuloAuto,
     }
 
     /// <summary>
@@ -179,7 +182,10 @@ namespace Solnolia.Motion.McxProxy
     {
         Positive,
         Negative,
-        LeaveUnchanged = int.MaxValue
+        LeaveUnchanged = int.MaxValue,
+        // The names the techno member commands use.
+        Positiv = Positive,
+        Negativ = Negative
     }
 
     /// <summary>

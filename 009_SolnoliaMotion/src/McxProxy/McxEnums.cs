@@ -13,7 +13,9 @@ namespace Solnolia.Motion.McxProxy
 		Error = 4,
 		GantryFollower = 5,
 		ActiveInTechno = 6,
-		ActiveInGeo = 7
+		ActiveInGeo = 7,
+		// The name the MC status view model uses (MCMode).
+		MCUserError = Error
 	}
 	public enum OperatingState
 	{
@@ -23,7 +25,13 @@ namespace Solnolia.Motion.McxProxy
 		EnabledRunning = 3,
 		Suspended = 4,
 		EnabledError = 5,
-		DisabledError = 6
+		DisabledError = 6,
+		// Names the MCX views and view models use (GeoOperatingState, TechnoOperatingState, MCState, the status view).
+		Running = EnabledRunning,
+		MCIsError = EnabledError,
+		MCRefOff = DisabledError,
+		emission_or_error = EnabledError,
+		emission_and_error = DisabledError
 	}
 	public enum ModuleOpState
 	{

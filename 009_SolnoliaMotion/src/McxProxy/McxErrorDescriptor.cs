@@ -433,7 +433,11 @@ namespace Solnolia.Motion.McxProxy
             /// Implicitly 1. Inserting a member before it shifts its number, which matters wherever
             /// the category is stored or sent as an integer.
             /// </summary>
-            UserError
+            UserError,
+            /// <summary>
+            /// What the MCX view models name a fault; no descriptor entry has it.
+            /// </summary>
+            Fault
         }
 
 

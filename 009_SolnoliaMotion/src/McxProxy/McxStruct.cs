@@ -414,6 +414,7 @@ namespace Solnolia.Motion.McxProxy
         ValueGeoId = 9228,
         ValueReferenceShift = 9232,
         ValueEncoderPosition = 9233,
+        ValuePrimaryFeedbackPosition = ValueEncoderPosition,
         ValueActualCurrent = 9234,
         ValueActualSpeed = 9243,
         ValueSetPositionDrive = 9250,

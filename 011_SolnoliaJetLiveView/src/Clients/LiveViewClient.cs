@@ -297,9 +297,9 @@ public class LiveViewClient : ILiveViewClient
 
     public bool GotoItem(int nLine, int nCol, int nSelStart, int nSelLength)
     {
-        if (IsHostViewAvailable)
-            _liveViewHostView.Invoke(new Action(() => _liveViewHostView.GotoItem(nLine, nCol, nSelStart, nSelLength)));
-        // Always returns true, even if no view is available.
+        if (!IsHostViewAvailable)
+            return false;
+        _liveViewHostView.Invoke(new Action(() => _liveViewHostView.GotoItem(nLine, nCol, nSelStart, nSelLength)));
         return true;
     }
 

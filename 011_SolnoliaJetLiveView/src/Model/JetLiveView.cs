@@ -345,7 +345,15 @@ namespace Solnolia.JetLiveView.Model
             view.Height = mininumSize.Height;
             view.Width = mininumSize.Width;
             _isViewOpen = true;
+            // The view goes into the native parent window as a child, or into a window of its own.
+            if (standAlone || parent == IntPtr.Zero)
+                new System.Windows.Window { Content = view, Title = DocName, SizeToContent = SizeToContent.WidthAndHeight }.Show();
+            else
+                _viewSource = new System.Windows.Interop.HwndSource(new System.Windows.Interop.HwndSourceParameters(DocName, (int)mininumSize.Width, (int)mininumSize.Height)
+                { ParentWindow = parent, WindowStyle = 0x50000000 /* WS_CHILD | WS_VISIBLE */ }) { RootVisual = view };
         }
+        /// <summary>The HwndSource that holds the view in the parent window (typed loosely: no WPF field type in the model).</summary>
+        private IDisposable _viewSource;
 
         public JetConnectionState ConnectionState => _jet32Adapter.ConnectionState;
         public IJet32CyclicUpdate CyclicUpdater => _jet32Adapter?.CyclicUpdate;
@@ -386,6 +394,7 @@ namespace Solnolia.JetLiveView.Model
             ProjectConfig = null;
             OnModelChanged("Close");
             GoOnline(false);
+            _viewSource?.Dispose();
         }
         public void Cut()
         {
@@ -664,14 +673,16 @@ namespace Solnolia.JetLiveView.Model
                     {
 
                         watch.Variable.Name = watch.Variable.Name.Substring(0, pos) + by + watch.Variable.Name.Substring(pos + what.Length);
-                        pos = FindInString.FindConditional(watch.Variable.Name, what, matchCase, wholeWords, useRegEx, 0);
+                        int next = FindInString.FindConditional(watch.Variable.Name, what, matchCase, wholeWords, useRegEx, pos + by.Length);
+                        pos = next == -1 ? -1 : pos + by.Length + next;
                     }
                     pos = FindInString.FindConditional(watch.Comment, what, matchCase, wholeWords, useRegEx, 0);
                     while (pos != -1)
                     {
 
                         watch.Comment = watch.Comment.Substring(0, pos) + by + watch.Comment.Substring(pos + what.Length);
-                        pos = FindInString.FindConditional(watch.Comment, what, matchCase, wholeWords, useRegEx, 0);
+                        int next = FindInString.FindConditional(watch.Comment, what, matchCase, wholeWords, useRegEx, pos + by.Length);
+                        pos = next == -1 ? -1 : pos + by.Length + next;
                     }
 
                 }

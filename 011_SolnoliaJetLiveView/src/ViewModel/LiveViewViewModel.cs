@@ -517,17 +517,18 @@ namespace Solnolia.JetLiveView.ViewModel
                 int start = FindInString.FindConditional(owi.Name, what, matchCase, wholeWords, useRegEx, 0);
                 while (start != -1)
                 {
-                    // Each pass searches again from position 0. If the replacement itself contains
-                    // the search text, this loop never ends.
+                    // The next search starts behind the replacement, which may itself contain the search text.
                     owi.Name = owi.Name.Substring(0, start) + byThis + owi.Name.Substring(start + what.Length);
-                    start = FindInString.FindConditional(owi.Name, what, matchCase, wholeWords, useRegEx, 0);   // start is updated
+                    int next = FindInString.FindConditional(owi.Name, what, matchCase, wholeWords, useRegEx, start + byThis.Length);
+                    start = next == -1 ? -1 : start + byThis.Length + next;   // start is updated
                 }
 
                 start = FindInString.FindConditional(owi.Comment, what, matchCase, wholeWords, useRegEx, 0);
                 while (start != -1)
                 {
                     owi.Comment = owi.Comment.Substring(0, start) + byThis + owi.Comment.Substring(start + what.Length);
-                    start = FindInString.FindConditional(owi.Comment, what, matchCase, wholeWords, useRegEx, 0);   // start is updated
+                    int next = FindInString.FindConditional(owi.Comment, what, matchCase, wholeWords, useRegEx, start + byThis.Length);
+                    start = next == -1 ? -1 : start + byThis.Length + next;   // start is updated
                 }
             }
 

@@ -28,7 +28,7 @@ namespace FenvoDor.Interop
         public ComJSApplication(HardwareManagerMDIClient hwmdiClient)
         {
             _hwmClient = hwmdiClient.HWMClient;
-            _helpProvider = new HelpProvider();
+            _helpProvider = new HelpProvider(null);
             _projects = new ComProjects(hwmdiClient);
         }
 

@@ -795,7 +795,7 @@ namespace FenvoDor.ViewClasses
                 ReloadAxisData();
             }
 
-            if (Equals(propertyName, nameof(AxisData.SlaveModuleNr))
+            if (Equals(propertyName, nameof(HardwareNode.SlaveModuleNr))
                 || Equals(propertyName, nameof(AxisData.SlaveNumber)))
             {
                 UpdateStationAddress();
@@ -1478,7 +1478,7 @@ namespace FenvoDor.ViewClasses
         /// </summary>
         private void SaveAxisDataX()
         {
-            if (IDHelper.IsIdentifier(AxisName, out _, checkInvalidIdentifiers: false))
+            if (IDHelper.IsIdentifier(AxisName, out _, false))
             {
                 _mdiView.GetProjectConfig(out string projectPath, out string configName);
                 var hwConfig = _hwmdiClient.HWMClient.GetHardwareConfiguration(projectPath, configName);

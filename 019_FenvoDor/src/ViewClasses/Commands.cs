@@ -89,7 +89,7 @@ namespace FenvoDor.ViewClasses {
                         axis.SlaveConnected = n.MultipleAxisParameters.SlaveConnected;
 
                         _hwmClient.CheckSimulationAxisIcon(strPrjName, hwConfig.Name, axis.Name,
-                            axis.Simulation, emergencyFlag: true);
+                            axis.Simulation, true);
                     }
 
                     // This throws if no child axis was found.

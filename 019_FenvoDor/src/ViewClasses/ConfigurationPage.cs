@@ -57,7 +57,7 @@ namespace FenvoDor.ViewClasses
         {
             _mdiView     = mdiView;
             _hwmdiClient = hwmdiClient;
-            _hwConfig    = _hwmdiClient.GetHardwareConfiguration(_mdiView);
+            _hwConfig    = _hwmdiClient.GetHardwareConfiguration();
             _strPath     = strPath;
 
             _bModified                        = false;
@@ -203,6 +203,12 @@ namespace FenvoDor.ViewClasses
             // STX/MCX interpreter.
             var isBusNodeController = ControllerType.BusNodeControllers.Any(c => c.ControllerType.ID == controllerType.ID);
             return isStxMcxController && !isBusNodeController;
+        }
+
+        /// <summary>Only the STX controllers start their program by themselves after a download (the option's checkbox is greyed for the others).</summary>
+        private static bool HasAutorun(int controllerId)
+        {
+            return IsStxController(controllerId);
         }
 
         private void FormGotFocus(object sender, System.EventArgs e)
@@ -2509,13 +2515,13 @@ namespace FenvoDor.ViewClasses
             {
                 var connect = Jet32Adapter.Get(new JetConnectionParam.JetCAN(nControllerHardwareId, nCANNodeId, nCANDeviceId, Baudrate,
                                                                      Timeout, _nCANIOPort, _nCANInterrupt, nCANDeviceNbr, nCANDeviceOffset,
-                                                                     connectJustForOnlineCheck: true, skipOSDetection: false));
+                                                                     forceSTX: false, oldProtocol: false));
                 connect.Connect();
 
                 if (connect.ConnectionState == JetConnectionState.Connected)
                 {
                     string strVnr = null;
-                    if (!ProductUtilities.DetermineProductOnline(0, string.Empty, nControllerHardwareId, ref strVnr, ref controllerName, connect)
+                    if (!ProductUtilities.DetermineProductOnline(0, string.Empty, nControllerHardwareId, out strVnr, out controllerName, connect)
                         || string.IsNullOrEmpty(controllerName))
                     {
                         var temp = ControllerType.Get(nControllerHardwareId);

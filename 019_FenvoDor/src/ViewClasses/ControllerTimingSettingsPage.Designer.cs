@@ -29,25 +29,25 @@ namespace FenvoDor.ViewClasses
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ControllerTimingSettingsPage));
-            this.labelMulticastNumber = new FenvoDor.ViewClasses.MyLabel();
-            this.comboBoxMulticastNumber = new FenvoDor.ViewClasses.MyComboBox();
+            this.labelMulticastNumber = new FenvoDor.MyLabel();
+            this.comboBoxMulticastNumber = new FenvoDor.MyComboBox();
             this.warningPanel = new System.Windows.Forms.Panel();
             this.warningDetails = new System.Windows.Forms.Label();
-            this.warningMessage = new FenvoDor.ViewClasses.MyLabel();
+            this.warningMessage = new FenvoDor.MyLabel();
             this.warningIcon = new System.Windows.Forms.PictureBox();
-            this.labelMs = new FenvoDor.ViewClasses.MyLabel();
-            this.buttonDownload = new FenvoDor.ViewClasses.MyButton();
-            this.comboBoxCyclicTime = new FenvoDor.ViewClasses.MyComboBox();
-            this.labelCyclicTime = new FenvoDor.ViewClasses.MyLabel();
+            this.labelMs = new FenvoDor.MyLabel();
+            this.buttonDownload = new FenvoDor.MyButton();
+            this.comboBoxCyclicTime = new FenvoDor.MyComboBox();
+            this.labelCyclicTime = new FenvoDor.MyLabel();
             this.lblHeader = new System.Windows.Forms.Label();
-            this.comboBoxMulticastMotion1 = new FenvoDor.ViewClasses.MyComboBox();
-            this.lblMulticastMotion1 = new FenvoDor.ViewClasses.MyLabel();
-            this.comboBoxMulticastMotion2 = new FenvoDor.ViewClasses.MyComboBox();
-            this.lblMulticastMotion2 = new FenvoDor.ViewClasses.MyLabel();
+            this.comboBoxMulticastMotion1 = new FenvoDor.MyComboBox();
+            this.lblMulticastMotion1 = new FenvoDor.MyLabel();
+            this.comboBoxMulticastMotion2 = new FenvoDor.MyComboBox();
+            this.lblMulticastMotion2 = new FenvoDor.MyLabel();
             this.cbSyncTimeMaster = new System.Windows.Forms.CheckBox();
-            this.lblBootDelayMulticast = new FenvoDor.ViewClasses.MyLabel();
+            this.lblBootDelayMulticast = new FenvoDor.MyLabel();
             this.txtBootDelayMulticast = new System.Windows.Forms.TextBox();
-            this.lblUnitBootDelayMulticast = new FenvoDor.ViewClasses.MyLabel();
+            this.lblUnitBootDelayMulticast = new FenvoDor.MyLabel();
             this.warningPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.warningIcon)).BeginInit();
             this.SuspendLayout();

@@ -52,7 +52,7 @@ namespace FenvoDor.ViewClasses
                     // 260 is both the buffer capacity and the size passed to the call.
                     System.Text.StringBuilder rootPath = new System.Text.StringBuilder(260);
                     string initialFolder = "/";
-                    uint uCurrentDir = FenvoDor.ViewClasses.WPF.FileExplorer.Model.FileRepository.Jet32GetCurrentDirectoryW(_connection.Jet32Handle, rootPath, 260);
+                    var uCurrentDir = FenvoDor.ViewClasses.WPF.FileExplorer.Model.FileRepository.Jet32GetCurrentDirectoryW(_connection.Jet32Handle, rootPath, 260);
                     // A zero result is taken as failure, and the explorer then starts at "/".
                     if (uCurrentDir != 0)
                         initialFolder = rootPath.ToString();

@@ -26,6 +26,7 @@ using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using IAxis = Solnolia.Common.Hardware.IAxis;
+using SetupTopic = Solnolia.Controls.Setup.SetupTopic;
 
 #endregion
 

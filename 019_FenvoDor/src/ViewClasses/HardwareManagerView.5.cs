@@ -18,6 +18,7 @@ using Solnolia.Common.Workspace;
 using FenvoDor.Interfaces;
 using FenvoDor.Properties;
 using FenvoDor.ViewClasses.WPF.AddModuleDialog.View;
+using FenvoDor.ViewClasses.WPF.AddModuleDialog.ViewModel;
 using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace FenvoDor.ViewClasses;

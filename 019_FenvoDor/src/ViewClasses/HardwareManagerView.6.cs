@@ -217,7 +217,7 @@ namespace FenvoDor.ViewClasses
 
                         // ESI information is loaded even when the copy failed, but updateAxes is
                         // true only after a successful copy.
-                        tmpHardwareNode2.LoadESIFileInformation(context, null, selectOnlyVendorId: true, eniFile: null, updateAxes);
+                        tmpHardwareNode2.LoadESIFileInformation(context, null, true, null, updateAxes);
 
                         // insert LOGO to the other slaves
                         var key = "Icon_ " + tmpHardwareNode2.EtherCATConfig.VendorID + "_" + tmpHardwareNode2.EtherCATConfig.ProductCode;
@@ -248,7 +248,7 @@ namespace FenvoDor.ViewClasses
                             // throws from XmlDocument.Load and stops the rest of the add.
                             xmlDoc.Load(esiPath);
 
-                            tmpHardwareNode2.LoadESIFileInformation(context, xmlDoc, selectOnlyVendorId: true, eniFile: null, updateAxes: false);
+                            tmpHardwareNode2.LoadESIFileInformation(context, xmlDoc, true, null, false);
                         }
                     }
                 }
@@ -379,7 +379,7 @@ namespace FenvoDor.ViewClasses
                     // The subscriber side is adjusted with the controller's subscriber mask and
                     // the bus node's register mask. The call at the controller direction passes
                     // the two masks in swapped order.
-                    contNodeSub.AdjustSubscriberVariables(busNodePublisher, contXmlData.SubscriberMask, busXmlData.RegisterNumberMask, hwBusNode.BusNodeID, iModInstNumber);
+                    contNodeSub.AdjustSubscriberVariables(busNodePublisher, contXmlData.SubscriberMask, busXmlData.RegisterNumberMask, hwBusNode.BusNodeID, iModInstNumber, false, null);
                 }
 
                 var contNodeSubscriber = lstPubSub[0].BusNodeSub;
@@ -409,7 +409,7 @@ namespace FenvoDor.ViewClasses
                         if (pubInterpreterVariables.Count > 0)
                         {
                             controllerNodePublisher.AddVariables(pubInterpreterVariables);
-                            contNodeSubscriber.AdjustSubscriberVariables(controllerNodePublisher, busXmlData.RegisterNumberMask, contXmlData.SubscriberMask, hwBusNode.BusNodeID, iModInstNumber);
+                            contNodeSubscriber.AdjustSubscriberVariables(controllerNodePublisher, busXmlData.RegisterNumberMask, contXmlData.SubscriberMask, hwBusNode.BusNodeID, iModInstNumber, false, null);
                         }
                     }
                 }

@@ -431,7 +431,7 @@ namespace FenvoDor.ViewClasses
             }
 
             //don't open a fresh new GNN Config, Bug 17127
-            _hwmClient.CreateNewMDIWindow(strMachineName, IntPtr.Zero, "GNNConfiguration", "", false, "", "", false);
+            _hwmClient.CreateNewMDIWindow(strMachineName, IntPtr.Zero, "GNNConfiguration", "", false, "", "", false, false, false);
         }
 
         private void CreateVirtualSetupXmlToolStripMenuItemClick(object sender, EventArgs e)

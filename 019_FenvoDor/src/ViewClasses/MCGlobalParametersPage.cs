@@ -13,6 +13,8 @@ using Solnolia.Common;
 using System.Windows.Forms;
 using System.Diagnostics;
 using ProjectContext = Solnolia.Common.Workspace.ProjectContext;
+using IHardwareConfiguration = Solnolia.Common.Hardware.IHardwareConfiguration;
+using Solnolia.Motion.Setup.Controls.MC;
 
 namespace FenvoDor.ViewClasses
 {
@@ -240,7 +242,7 @@ namespace FenvoDor.ViewClasses
             }
             else
             {
-                DirectoryInfo configFolder = projectContext.ProjectConfigDir;
+                DirectoryInfo configFolder = projectContext.ProjectConfigOutputDir;
                 IHardwareConfiguration hwConfig = projectContext.HardwareConfig;
                 var files = ConfigBuilder.Write(configFolder, hwConfig, hwConfig.Controller, ConfigBuilder.MC_CONFIGS, null).ToList();
                 DialogResult result = DownloadConfigDialog.Show(this, hwConfig.Controller, files);

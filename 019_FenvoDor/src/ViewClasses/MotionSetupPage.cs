@@ -53,7 +53,7 @@ namespace FenvoDor.ViewClasses
     /// <summary>
     /// Evaluated once per page, so changing the log level later does not affect an open page.
     /// </summary>
-    private readonly bool PerformanceLoggingEnabled = SpecialOptions.Eval.LogLevel != SpecialOptions.LogLevel.Disabled;
+    private readonly bool PerformanceLoggingEnabled = SpecialOptions.Eval.LogLevel != System.Diagnostics.SourceLevels.Off;
     private IContainer components;
     private MyWebBrowser webBrowserMotionSetup;
 

@@ -1,5 +1,6 @@
 using Solnolia.Common.Hardware;
 using FenvoDor.Interfaces;
+using IAxis = Solnolia.Common.Hardware.IAxis;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -121,7 +121,7 @@ namespace FenvoDor.ViewClasses
             this.tabPageProperties = new System.Windows.Forms.TabPage();
             this.labelMS = new System.Windows.Forms.Label();
             this.labelUpdateInterval = new System.Windows.Forms.Label();
-            this.textBoxUpdateInterval = new FenvoDor.ViewClasses.MyNumericTextBox();
+            this.textBoxUpdateInterval = new FenvoDor.MyNumericTextBox();
             this.tabControlSTXVM.SuspendLayout();
             this.tabPageSimulation.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxInfo)).BeginInit();

@@ -1151,7 +1151,7 @@ namespace FenvoDor.ViewClasses
 			string prodName = null;
 			// The product is set only when it can be determined online. Otherwise the ProductId
 			// and ProductName of the node stay unset.
-			if (ProductUtilities.DetermineProductOnline(nJet32Handle, string.Empty, nControllerID, ref prodID, ref prodName, null))
+			if (ProductUtilities.DetermineProductOnline(nJet32Handle, string.Empty, nControllerID, out prodID, out prodName, null))
 			{
 				hwRootNode.ProductId = prodID;
 				hwRootNode.ProductName = prodName;

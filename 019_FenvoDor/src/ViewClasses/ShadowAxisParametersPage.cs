@@ -741,7 +741,7 @@ namespace FenvoDor.ViewClasses
         // Clearing the list also drops the placeholder entry, which the next reload adds back when
         // needed.
         comboBoxDataSource.Items.Clear();
-        List<MCShadowAxisDataSource> sources = HardwareConfigurationUtilities.GetShadowAxisDataSources(_hwConfig);
+        List<MCShadowAxisDataSource> sources = HardwareConfigurationUtilities.GetShadowAxisDataSources(_hwConfig).ToList();
         foreach (MCShadowAxisDataSource source in sources)
         {
           comboBoxDataSource.Items.Add(source.Name);
@@ -809,30 +809,30 @@ namespace FenvoDor.ViewClasses
     {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ShadowAxisParametersPage));
       this.groupBox1 = new System.Windows.Forms.Panel();
-      this.radioButtonRotatory = new FenvoDor.ViewClasses.MyRadioButton();
-      this.radioButtonLinear = new FenvoDor.ViewClasses.MyRadioButton();
+      this.radioButtonRotatory = new FenvoDor.MyRadioButton();
+      this.radioButtonLinear = new FenvoDor.MyRadioButton();
       this.groupBox2 = new System.Windows.Forms.Panel();
-      this.comboBoxDirection = new FenvoDor.ViewClasses.MyComboBox();
-      this.labelDirection = new FenvoDor.ViewClasses.MyLabel();
-      this.radioButtonModulo = new FenvoDor.ViewClasses.MyRadioButton();
-      this.radioButtonNormal = new FenvoDor.ViewClasses.MyRadioButton();
+      this.comboBoxDirection = new FenvoDor.MyComboBox();
+      this.labelDirection = new FenvoDor.MyLabel();
+      this.radioButtonModulo = new FenvoDor.MyRadioButton();
+      this.radioButtonNormal = new FenvoDor.MyRadioButton();
       this.groupBoxAxis = new System.Windows.Forms.Panel();
-      this.textBoxComment = new FenvoDor.ViewClasses.MyTextBox();
-      this.labelComment = new FenvoDor.ViewClasses.MyLabel();
+      this.textBoxComment = new FenvoDor.MyTextBox();
+      this.labelComment = new FenvoDor.MyLabel();
       this.btnChangeName = new System.Windows.Forms.Button();
       this.lblAxisType = new System.Windows.Forms.Label();
-      this.labelAxisID = new FenvoDor.ViewClasses.MyLabel();
-      this.textBoxAxisID = new FenvoDor.ViewClasses.MyTextBox();
-      this.comboBoxDataSource = new FenvoDor.ViewClasses.MyComboBox();
-      this.textBoxName = new FenvoDor.ViewClasses.MyTextBox();
-      this.label1 = new FenvoDor.ViewClasses.MyLabel();
-      this.labelDataSource = new FenvoDor.ViewClasses.MyLabel();
+      this.labelAxisID = new FenvoDor.MyLabel();
+      this.textBoxAxisID = new FenvoDor.MyTextBox();
+      this.comboBoxDataSource = new FenvoDor.MyComboBox();
+      this.textBoxName = new FenvoDor.MyTextBox();
+      this.label1 = new FenvoDor.MyLabel();
+      this.labelDataSource = new FenvoDor.MyLabel();
       this.lblMechanicalDesign = new System.Windows.Forms.Label();
       this.panelMechanicalDesign = new System.Windows.Forms.Panel();
       this.panelSender = new System.Windows.Forms.Panel();
       this.ipAddress1 = new IPAddressControlLib.IPAddressControl();
       this.lblTargetIP = new System.Windows.Forms.Label();
-      this.lblIP1 = new FenvoDor.ViewClasses.MyLabel();
+      this.lblIP1 = new FenvoDor.MyLabel();
       this.groupBox1.SuspendLayout();
       this.groupBox2.SuspendLayout();
       this.groupBoxAxis.SuspendLayout();

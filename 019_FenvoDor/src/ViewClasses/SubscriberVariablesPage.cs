@@ -722,7 +722,7 @@ namespace FenvoDor.ViewClasses
 		{
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SubscriberVariablesPage));
-            this.dataGridViewVariables = new FenvoDor.DataGridViewRowNumber();
+            this.dataGridViewVariables = new FenvoDor.ViewClasses.DataGridViewRowNumber();
             this.Active = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.LocalName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.RemoteName = new System.Windows.Forms.DataGridViewTextBoxColumn();

@@ -26,6 +26,7 @@ using static Solnolia.Jet64DotNet.Jet32;
 using FenvoDor.Interfaces;
 using FenvoDor.Properties;
 using IAxis = Solnolia.Common.Hardware.IAxis;
+using ISymbols = Solnolia.Common.Symbols.ISymbols;
 
 namespace FenvoDor.ViewClasses
 {
@@ -81,7 +82,7 @@ namespace FenvoDor.ViewClasses
         [DllImport("kernel32.dll")]
         private static extern uint GetCurrentThreadId();
 
-        public UserDefinedSetupPage(HardwareManagerMDIView mdiView, HardwareManagerMDIClient hwmdiClient, HardwareNode hwNode, IControllerData cData, XmlHardwareData xmlControllerData, bool bSTX, bool bChangeContentWithDlg, bool bUsePlusMinusToIncDecContent, IAxis ethernetAxis)
+        public UserDefinedSetupPage(HardwareManagerMDIView mdiView, HardwareManagerMDIClient hwmdiClient, HardwareNode hwNode, IControllerData cData, XmlHardwareData xmlControllerData, bool bSTX, bool bChangeContentWithDlg, bool bUsePlusMinusToIncDecContent, IAxis ethernetAxis = null)
         {
             InitializeComponent();
 

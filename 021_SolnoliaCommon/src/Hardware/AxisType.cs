@@ -148,6 +148,7 @@ namespace Solnolia.Common.Hardware
             CompatibilityJX2 = XmlUtilities.GetValue<bool>(axisNode, "@jx2", false);
             CompatibilityEtherCAT = XmlUtilities.GetValue<bool>(axisNode, "@ethcat", false);
             CompatibilityCANopen = XmlUtilities.GetValue<bool>(axisNode, "@canopen", false);
+            CompatibilityJX4 = XmlUtilities.GetValue<bool>(axisNode, "@jx4", false);
             IsOnlyAxisModule = XmlUtilities.GetValue<bool>(axisNode, "@moduleOnly", false);
             IsMultiAxis = XmlUtilities.GetValue<bool>(axisNode, "@multiAxis", false);
             IsDisabled = XmlUtilities.GetValue<bool>(axisNode, "Disabled", false);
@@ -251,6 +252,9 @@ namespace Solnolia.Common.Hardware
         public bool CompatibilityEtherCAT { get; private set; }
      
         public bool CompatibilityCANopen { get; private set; }
+
+        /// <summary>The axis runs on a JX4 (Modbus TCP) bus ("@jx4" of the catalogue; 009's consistency check).</summary>
+        public bool CompatibilityJX4 { get; private set; }
 
         public bool IsOnlyAxisModule { get; private set; }
     

@@ -29,6 +29,8 @@ namespace Solnolia.Common.Hardware
         /// Kept well away from the other groups.
         /// </summary>
         GnnRegister = 999,
+        /// <summary>Ethernet (split) axes of the motion: 009's consistency check; no controller type declares it yet.</summary>
+        SplitDArmsMotion = 24,
         // Names the Hardware Manager (019) uses
         Logic = 3,
         Jet = 4,

@@ -777,6 +777,7 @@ namespace Solnolia.Common.Hardware
                 // The MC info is built from the motion node only. CANopen axis types are not
                 // merged into AxisTypes below.
                 MC = new MCInfo(motionXml);
+                JX4 = new JX4Info(motionXml);
 
                 HashSet<AxisType> listAxTypes = new HashSet<AxisType>();
                 listAxTypes.UnionWith(JX2.AxisTypes);
@@ -827,6 +828,27 @@ namespace Solnolia.Common.Hardware
             public JX3EthInfo JX3Eth { get; private set; }
 
             public EtherCatInfo EtherCAT { get; private set; }
+
+            public JX4Info JX4 { get; private set; }
+
+            /// <summary>
+            /// The slave numbers of a JX4 (Modbus TCP) bus ("./JX4/Hardware/Slaves/From|To" of the motion catalogue);
+            /// without a range no slave number is required.
+            /// </summary>
+            public class JX4Info
+            {
+                internal JX4Info(XmlNode motionXml)
+                {
+                    int slave_from = XmlUtilities.GetValue(motionXml, "./JX4/Hardware/Slaves/From", -1);
+                    int slave_to = XmlUtilities.GetValue(motionXml, "./JX4/Hardware/Slaves/To", -1);
+                    Slave = new ValueRange(slave_from, slave_to);
+                    IsSlaveRequired = slave_from >= 0;
+                }
+
+                public bool IsSlaveRequired { get; }
+
+                public ValueRange Slave { get; }
+            }
 
             public CANopenInfo CANopen { get; private set; }
 

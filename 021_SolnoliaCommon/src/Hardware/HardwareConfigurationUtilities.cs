@@ -301,7 +301,7 @@ namespace Solnolia.Common.Hardware
         /// verwendet werden koennen.</para>
         /// <para>Ausserdem weitere Einschraenkungen für die externe Achse bzw. wie Modul-Geber auch verwendet werden koennen</para>
         /// </summary>
-        public static IEnumerable<MCExternalAxisDataSource> GetExternalAxisDataSources(IHardwareConfiguration hwConfig)
+        public static IEnumerable<MCExternalAxisDataSource> GetExternalAxisDataSources(this IHardwareConfiguration hwConfig)
         {
             Func<IAxis, bool> filter = new Func<IAxis, bool>(delegate(IAxis ax)
             {
@@ -378,6 +378,11 @@ namespace Solnolia.Common.Hardware
         {
             return group != null && Object.Equals(group.AxisGroupType, "MC-Global");
         }
+
+        /// <summary>
+        /// The MC slot code of an axis (MCAxisConfigData's rule; 009's consistency check).
+        /// </summary>
+        public static int GetMCSlot(IController mainController, IAxis axis) => MCAxisConfigData.GetMCSlot(mainController, axis);
 
         /// <summary>
         /// Liefert eine Liste Mitgliedern der IAxisGroup

@@ -22,7 +22,12 @@ namespace Solnolia.Common.Hardware
             ShadowMode = 5,
             TimingDrumMode = 6,
             SenderMode = 7,
-            ReceiverMode = 8
+            ReceiverMode = 8,
+            // The names 009's McxConfig reads the hardware file's axis mode with
+            Normal = InternalMode,
+            External = ExternalMode,
+            Virtual = VirtualMode,
+            Shadow = ShadowMode
         }
 
         public enum MCAxisType
@@ -37,7 +42,16 @@ namespace Solnolia.Common.Hardware
             RotatoryModuloUniPos = 22,
             RotatoryModuloUniNeg = 23,
             Crank = 3,
-            Piston = 31
+            Piston = 31,
+            // The names 009's McxConfig uses (modulo types on a linear mechanism, modulo types on a rotatory one)
+            BiDirectionalModuloRotatory = LinearModulo,
+            UniDirectionalModuloPositivRotatory = LinearModuloUniPos,
+            UniDirectionalModuloNegativRotatory = LinearModuloUniNeg,
+            BiDirectionalRotatory = RotatoryModulo,
+            UniDirectionalRotatoryPositiv = RotatoryModuloUniPos,
+            UniDirectionalRotatoryNegativ = RotatoryModuloUniNeg,
+            // Named by McxConfig only; no value above stands for it
+            UniDirectionalLinear = 10
         }
 
         public enum MCDriveType
@@ -202,7 +216,7 @@ namespace Solnolia.Common.Hardware
         /// slave for CAN/JX2. The negative markers -999, -777 and -888 stand for external/skipped,
         /// EtherCAT and CANopen. Unlisted controller types stay at -1.
         /// </summary>
-        private static int GetMCSlot(IController mainController, IAxis axis)
+        internal static int GetMCSlot(IController mainController, IAxis axis)
         {
             int slot = -1;
 

@@ -58,7 +58,9 @@ namespace Solnolia.Common.Hardware
 		lexium23 = 34,
 		node_bus_master = 35,
 		// The name the options' controller test (010) uses for the controller it tests
-		ION = 36
+		ION = 36,
+		// The JX4 bus master (Modbus TCP) whose slaves 009's consistency check tests
+		JX4ModbusTcp = 37
 	}
 
 	/// <summary>

@@ -368,10 +368,18 @@ namespace Solnolia.Common.Jet32
         Disconnected = Closed,
         NotConnected = Closed,
         Online = Open,
+        Port = Open,
+        // Names 009's setup data models and item controls use
+        Unknown = Closed,
+        On = Open,
         Connected = Open,
         Connecting,
         /// <summary>The controller restarts (LiveView, 011).</summary>
         Resetting,
+        /// <summary>The controller has no EtherCAT configuration (019's EtherCAT diagnosis).</summary>
+        EthercatConfigMissing,
+        // Names the Hardware Manager's IO pages (019) use
+        Ready = Open, Running = Open, Stopped = Closed, ReConnecting = Broken, ListeningError = Broken, Defective = Broken,
         // Name the LiveView's host window (011) uses
         eConnected = Open,
         // Name the MCX status view (009) uses

@@ -13,13 +13,19 @@ namespace Solnolia.Common.Jet32
         private readonly int _bitNo;
         private readonly bool _isDefault;
 
+        /// <summary>The form the Hardware Manager's IO pages (019) call; no parameter info (null) means the whole register.</summary>
+        public Jet32RemoteAccessRegister(IJet32Connection jet32, bool isMainController, IParameterInfo paramInfo, uint registerNo, bool isDefault = false)
+            : this(jet32, isMainController, registerNo, paramInfo, isDefault)
+        {
+        }
+
         public Jet32RemoteAccessRegister(IJet32Connection jet32, bool isMainController, uint registerNo, IParameterInfo paramInfo, bool isDefault)
         {
             _jet32 = jet32;
             _registerNo = registerNo;
             // BitNo is only taken when IsBitInfo is set, so -1 is the sentinel that ReadValue and
             // WriteValue test for.
-            _bitNo = paramInfo.IsBitInfo ? paramInfo.BitNo : -1;
+            _bitNo = paramInfo?.IsBitInfo == true ? paramInfo.BitNo : -1;
             _isDefault = isDefault;
 
             var sb = new StringBuilder();
@@ -31,15 +37,15 @@ namespace Solnolia.Common.Jet32
                 sb.Append($"IP: {con.IP} - ");
             }
             sb.Append($"Register: {registerNo}");
-            if (paramInfo.IsBitInfo)
+            if (paramInfo?.IsBitInfo == true)
             {
                 sb.Append($" Bit: {paramInfo.BitNo}");
             }
-            else if (paramInfo.IsStatusInfo)
+            else if (paramInfo?.IsStatusInfo == true)
             {
                 sb.Append(" = " + paramInfo.StatusValue.ToString());
             }
-            if (paramInfo.IsReadOnly)
+            if (paramInfo?.IsReadOnly == true)
             {
                 sb.Append(" (read-only)");
             }

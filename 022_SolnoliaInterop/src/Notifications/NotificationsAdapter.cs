@@ -41,9 +41,12 @@ namespace Solnolia.Interop.Notifications
             ServiceInitializer.CreateServices();
         }
 
+        /// <summary>
+        /// The snippet files changed: the language tables (with their snippets) are read anew on next use.
+        /// </summary>
         public void NotifyReloadSnippets()
         {
-            // TODO: the snippet lists live in 010's LanguageManager (not yet in the build).
+            Solnolia.Common.Languages.STX.LanguageStx.ResetLanguageInfo();
         }
     }
 }

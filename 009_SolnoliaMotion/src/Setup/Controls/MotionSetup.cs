@@ -17,6 +17,7 @@ using Solnolia.Motion.Setup.ViewModel;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Setup.View.WinForms;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
+using ProjectContext = Solnolia.Common.Workspace.ProjectContext;
 
 namespace Solnolia.Motion.Setup.Controls
 {

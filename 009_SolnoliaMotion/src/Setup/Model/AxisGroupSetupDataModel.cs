@@ -2,6 +2,7 @@ using Solnolia.Common;
 using Solnolia.Common.DataTypes;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
+using JetDataItemUtilities = Solnolia.Common.Setup.JetDataItemUtilities;
 using Solnolia.Motion.Setup.Model.DataItems;
 using static Solnolia.Common.SpecialOptions;
 using Solnolia.Motion.Data;
@@ -13,6 +14,8 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using BetaSwitches = Solnolia.Common.BetaSwitches;
+using JetConnectionParam = Solnolia.Common.Jet32.JetConnectionParam;
 
 namespace Solnolia.Motion.Setup.Model
 {

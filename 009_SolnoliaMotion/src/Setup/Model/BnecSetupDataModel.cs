@@ -7,6 +7,7 @@ using System.Linq;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Jet32.Rpc;
+using JetDataItemUtilities = Solnolia.Common.Setup.JetDataItemUtilities;
 using Solnolia.Motion.Data;
 using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Setup.Model.DataItems;

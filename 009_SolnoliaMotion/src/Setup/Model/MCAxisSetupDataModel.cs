@@ -10,6 +10,7 @@ using Solnolia.Motion.Data;
 using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Setup.Model.DataItems;
 using static Solnolia.Motion.Setup.Model.DataItems.JetDataItemManager;
+using static Solnolia.Motion.MotionResources;
 using Version = System.Version;
 using HardwareConfigurationUtilities = Solnolia.Common.Hardware.HardwareConfigurationUtilities;
 

@@ -344,7 +344,7 @@ namespace Solnolia.Motion.Setup.Model {
             // Items already held by the configuration model are reused instead of being created
             // again.
             if (ConfigModel.Exists(itemInfo.ID)) {
-                return ConfigModel.GetItem(itemInfo.ID);
+                return (JetDataItemBase)ConfigModel.GetItem(itemInfo.ID);
             }
 
             JetDataItemBase jetDataItem = null;

@@ -258,7 +258,7 @@ namespace Solnolia.Motion.Setup.Model
         if (_updateSet.Any(i => i.Equals(baseItem)) == false)
         {
           // get required items for setup
-          IEnumerable<IJetUpdateItem> requiredItems = _dataModel.GetRequiredUpdateDataItems(item);
+          IEnumerable<IJetUpdateItem> requiredItems = _dataModel.GetRequiredUpdateDataItems(item).Cast<IJetUpdateItem>();
           foreach (IJetUpdateItem requiredItem in requiredItems)
           {
             if (requiredItem.RemoteAccess != null)

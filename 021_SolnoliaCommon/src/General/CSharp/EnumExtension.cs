@@ -2,9 +2,9 @@ using System;
 
 namespace Solnolia.Common.General.CSharp;
 
-public class EnumExtension
+public static class EnumExtension
 {
-    public static TEnum GetEnum<TEnum>(string type, TEnum defaultValue) where TEnum : struct
+    public static TEnum GetEnum<TEnum>(this string type, TEnum defaultValue) where TEnum : struct
     {
         return Enum.TryParse<TEnum>(type, true, out var currentParmType)
             ? currentParmType

@@ -621,7 +621,7 @@ namespace Solnolia.Motion.Setup.Model.DataItems
         /// Typed data item that keeps separate online and offline values. Value reads and writes
         /// the online value while connected and the offline value otherwise.
         /// </summary>
-        protected class JetDataItem<T> : JetDataItemBase, IJetDataItem<T>
+        protected class JetDataItem<T> : JetDataItemBase, IJetDataItem<T>, IJetUpdateItem
         {
             private readonly object _syncWriteOnlineValue = new object();
             private readonly bool _isVirtual;

@@ -19,7 +19,7 @@ namespace Solnolia.Motion.Setup.View.Wpf
         /// <summary>
         /// The filter offers .ini files first, then all files.
         /// </summary>
-        private static readonly string IniFileFilter = MotionResources.Strings.GetString(72001) + " (.ini)|*.ini|" + Resources.FileFilter_AllFiles + "|*.*";
+        private static readonly string IniFileFilter = MotionResources.Strings.GetString(72001) + " (.ini)|*.ini|" + Properties.Resources.FileFilter_AllFiles + "|*.*";
         public static readonly McxLoadSaveHandler Instance = new McxLoadSaveHandler();
 
         /// <summary>

@@ -41,7 +41,7 @@ namespace Solnolia.Motion.Setup.View.Wpf
                 UpdateDivider = 0;
             }
 
-            public void SetItems(string name, IEnumerable<MotionSetup.View.Wpf.DataItem.ValueEditorBase> items)
+            public void SetItems(string name, IEnumerable<DataItem.ValueEditorBase> items)
             {
                 // Editors without a UID are skipped; only editors whose DataContext is an
                 // IJetUpdateItem contribute.

@@ -4,6 +4,7 @@ using Solnolia.Common.Jet32;
 using Solnolia.Common.Workspace;
 using Solnolia.Controls.EditorToolbar;
 using Solnolia.Motion.Data.Kinematic;
+using KinematicType = Solnolia.Motion.Data.Kinematic.KinematicType;
 using Solnolia.Motion.Interfaces;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Properties;

@@ -25,6 +25,8 @@ using static Solnolia.Motion.MotionResources;
 // ReSharper disable InconsistentlySynchronizedField
 
 using ConnectionState = Solnolia.Common.Jet32.JetConnectionState;
+using MCState = Solnolia.Motion.McxProxy.OperatingState;
+using MCMode = Solnolia.Motion.McxProxy.OperatingMode;
 
 namespace Solnolia.Motion.Setup.ViewModel.McxGlobal
 {

@@ -384,7 +384,7 @@ namespace Solnolia.Motion.Setup.ViewModel.McxTechno
                     // use their own status.
                     var operatingState = model.IsMaster
                         ? (OperatingState) _cmdContext.TechnoUserApi.ReadParameter<int>(1, TechnoParameter.StatusSlopeState)
-                        : model.Status.OperatingState.Value;
+                        : (OperatingState) model.Status.OperatingState.Value;
 
                     // A member counts as arrived once it reads Enabled again after being Running.
                     // Stopped members are left as they are.

@@ -215,7 +215,7 @@ namespace Solnolia.Motion.Setup.ViewModel.McxTechno
             AxisMovePtpParam = new AxisMovePtp(_itemProvider);
 
             IsExternallyControlled = axisConfig.AxisType.IsExternallyControlled;
-            IsModulo = (axisConfig.ModuloType != ModuloType.None);
+            IsModulo = (axisConfig.ModuloType != AxisModuloType.None);
             IsRotatory = (axisConfig.Mechanism == AxisMechanism.Rotatory);
 
             // The commands receive the modulo type and the external-control flag, so this call

@@ -165,7 +165,7 @@ namespace Solnolia.Motion.Setup.ViewModel.McxTechno
 		/// Online status is taken from the connection state of one status item; Detached counts as
 		/// offline.
 		/// </summary>
-		private bool IsOnline => Status.OperatingState.ConnectionState != System.Windows.Controls.ConnectionState.Detached;
+		private bool IsOnline => Status.OperatingState.ConnectionState != JetConnectionState.Disconnected;
 
 		protected override void LoadFromFile(FileInfo parameterFile)
 		{

@@ -197,7 +197,7 @@ namespace FenvoDor.EtherCat.Diagnosis.Services
                     foreach (var item in fusedItems)
                         _model.SubDeviceViews.Add(item);
                     _model.OnPropertyChanged(nameof(IEtherCatDiagnosisModel.SubDeviceViews));
-                    _model.OnPropertyChanged(nameof(IEtherCatDiagnosisModel.Warnings));
+                    _model.OnPropertyChanged(nameof(ViewModel.EtherCatDiagnosisViewModel.Warnings));
                 }
             });
         }
@@ -518,7 +518,7 @@ namespace FenvoDor.EtherCat.Diagnosis.Services
                 {
                     // RevisionNo, WKC and CRC are not part of the scan result. They are filled
                     // with fixed placeholders here: 0, 0 and -1.
-                    var item = _ecatSubDeviceViewFactory.Create(null, _ecatSubModulViewComparerFactory);
+                    var item = _ecatSubDeviceViewFactory.Create((IList<IECatSubModuleView>)null, _ecatSubModulViewComparerFactory);
                     item.Name = subDeviceItem.Name;
                     item.VendorId = subDeviceItem.VendorId;
                     item.ProductCode = subDeviceItem.ProductCode;
@@ -619,7 +619,7 @@ namespace FenvoDor.EtherCat.Diagnosis.Services
             int maxIndex = Math.Max(configSubDeviceViews?.Count ?? 0, busSubDeviceViews?.Count ?? 0);
             for (int idxSubDeviceItem = 0; idxSubDeviceItem < maxIndex; idxSubDeviceItem++)
             {
-                var composedItem = _ecatSubDeviceViewFactory.Create(null, _ecatSubModulViewComparerFactory);
+                var composedItem = _ecatSubDeviceViewFactory.Create((IList<IECatSubModuleView>)null, _ecatSubModulViewComparerFactory);
 
                 if (idxSubDeviceItem < configSubDeviceViews?.Count)
                 {

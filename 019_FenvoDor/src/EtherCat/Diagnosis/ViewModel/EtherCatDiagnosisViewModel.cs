@@ -178,7 +178,7 @@ namespace FenvoDor.EtherCat.Diagnosis.ViewModel
             {
                 OnPropertyChanged(nameof(NumberOfTopologyChangesWithError));
             }
-            else if (e.PropertyName == nameof(IEtherCatDiagnosisModel.Warnings))
+            else if (e.PropertyName == nameof(Warnings))
             {
                 OnPropertyChanged(nameof(Warnings));
             }

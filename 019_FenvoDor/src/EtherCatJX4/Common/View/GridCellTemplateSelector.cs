@@ -42,7 +42,7 @@ namespace FenvoDor.EtherCatJX4.Common.View
 
                     // Checked by STX type rather than EtherCAT type; types not listed here, and
                     // any with no template assigned, fall back to the default.
-                    if (NumericCellTemplate != null && (type?.StxType == StxType.UINT8 || type?.StxType == StxType.UINT16 || type?.StxType == StxType.INT8 || type?.StxType == StxType.INT16 || type?.StxType == StxType.INT32 || type?.StxType == StxType.BOOL || type?.StxType == StxType.REAL || type?.StxType == StxType.BIT8))
+                    if (NumericCellTemplate != null && (type?.StxType == StxType.BYTE || type?.StxType == StxType.WORD || type?.StxType == StxType.INT8 || type?.StxType == StxType.INT16 || type?.StxType == StxType.INT32 || type?.StxType == StxType.BOOL || type?.StxType == StxType.FLOAT || type?.StxType == StxType.BIT))
                     {
                         return NumericCellTemplate;
                     }

@@ -195,12 +195,12 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
 
                 // Allow UI edit and be notify by list changes
 
-                BindingOperations.EnableCollectionSynchronization(_listBnEthPsc[0].CtrlNodeSub.GetVariables(), _listBnEthPsc[0].CtrlNodeSub.GetVariables().SyncRoot);
+                BindingOperations.EnableCollectionSynchronization(_listBnEthPsc[0].CtrlNodeSub.GetVariables(), ((System.Collections.ICollection)_listBnEthPsc[0].CtrlNodeSub.GetVariables()).SyncRoot);
                 // Lets WPF bindings accept changes to these lists from other threads by locking on
                 // each list's SyncRoot.
-                BindingOperations.EnableCollectionSynchronization(_listBnEthPsc[0].BusNodeSub.GetVariables(), _listBnEthPsc[0].BusNodeSub.GetVariables().SyncRoot);
-                BindingOperations.EnableCollectionSynchronization(_listBnEthPsc[0].CtrlNodePub.GetVariables(), _listBnEthPsc[0].CtrlNodePub.GetVariables().SyncRoot);
-                BindingOperations.EnableCollectionSynchronization(_listBnEthPsc[0].BusNodePub.GetVariables(), _listBnEthPsc[0].BusNodePub.GetVariables().SyncRoot);
+                BindingOperations.EnableCollectionSynchronization(_listBnEthPsc[0].BusNodeSub.GetVariables(), ((System.Collections.ICollection)_listBnEthPsc[0].BusNodeSub.GetVariables()).SyncRoot);
+                BindingOperations.EnableCollectionSynchronization(_listBnEthPsc[0].CtrlNodePub.GetVariables(), ((System.Collections.ICollection)_listBnEthPsc[0].CtrlNodePub.GetVariables()).SyncRoot);
+                BindingOperations.EnableCollectionSynchronization(_listBnEthPsc[0].BusNodePub.GetVariables(), ((System.Collections.ICollection)_listBnEthPsc[0].BusNodePub.GetVariables()).SyncRoot);
 
                 UpdateVariableCountTitle();
                 // These handlers are added on every compatible UpdateValues call and never

@@ -398,8 +398,8 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
                         // Splits the publisher address into its parts with the publisher mask and
                         // rebuilds it with the subscriber mask; the bus node ID always comes from
                         // strBusNodeID.
-                        publisherMask.DivideAddress(strPubAddress, ref nFoundBusNodeID, ref nFoundNodeNumber,
-                            ref nFoundModuleNumber, ref nFoundRegOffset, ref nFoundBitNumber, ref nFoundBitByteOffset, ref nFoundBitMask);
+                        publisherMask.DivideAddress(strPubAddress, out nFoundBusNodeID, out nFoundNodeNumber,
+                            out nFoundModuleNumber, out nFoundRegOffset, out nFoundBitNumber, out nFoundBitByteOffset, out nFoundBitMask);
 
                         string strAddress = subscriberMask.FillIOMask(Convert.ToInt32(strBusNodeID), nFoundNodeNumber,
                             nFoundModuleNumber, nFoundRegOffset, nFoundBitNumber, nFoundBitByteOffset, nFoundBitMask);

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Controls;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.Setup.View.Wpf.Framework;
 using Solnolia.Motion.Setup.ViewModel;
 
 namespace Solnolia.Motion.Setup.View.Wpf.DataItem

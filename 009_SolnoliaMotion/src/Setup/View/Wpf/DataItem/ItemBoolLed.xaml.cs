@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Data;
 using System.Windows.Media;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.Setup.View.Wpf.Framework;
 
 namespace Solnolia.Motion.Setup.View.Wpf.DataItem
 {

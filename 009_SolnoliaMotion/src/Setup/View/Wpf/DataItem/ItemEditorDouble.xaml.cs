@@ -2,8 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using Solnolia.Common;
-using Solnolia.Motion.Common.Options;
-using Solnolia.Motion.Setup.Common;
 using Solnolia.Motion.Setup.Model;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Setup.View.Wpf.Resources;

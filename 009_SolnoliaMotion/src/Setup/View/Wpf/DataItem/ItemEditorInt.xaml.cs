@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Solnolia.Motion.Common.Options;
-using Solnolia.Motion.Setup.Common;
 using Solnolia.Motion.Setup.Model;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Setup.ViewModel;

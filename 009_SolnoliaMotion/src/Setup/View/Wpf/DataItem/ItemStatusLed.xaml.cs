@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.Setup.View.Wpf.Framework;
 
 namespace Solnolia.Motion.Setup.View.Wpf.DataItem
 {
@@ -98,7 +97,7 @@ namespace Solnolia.Motion.Setup.View.Wpf.DataItem
 
         #region Membervariablen
         IJetIntEnumDataItem _dataItem;
-        Solnolia.Motion.DataTypes.IJetEnumItem _enumItem;
+        Solnolia.Common.DataTypes.IJetEnumItem _enumItem;
         #endregion Membervariablen
     }
 }

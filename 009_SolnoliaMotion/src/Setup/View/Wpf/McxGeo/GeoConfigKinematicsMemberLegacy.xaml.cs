@@ -7,8 +7,6 @@ namespace Solnolia.Motion.Setup.View.Wpf.McxGeo
     using System.Windows.Data;
     using Solnolia.Motion.Data;
     using Solnolia.Motion.Interfaces;
-    using Solnolia.Motion.Setup.Interfaces;
-    using Solnolia.Motion.Setup.View.Wpf.Interfaces;
     using Solnolia.Motion.Setup.ViewModel.McxGeo;
 
     /// <summary>

@@ -1,6 +1,5 @@
 namespace Solnolia.Motion.Setup.View.Wpf.McxGeo
 {
-    using Solnolia.Motion.Setup.View.Wpf.Interfaces;
 
     /// <summary>
     ///     Interaction logic for GeoUnitsConfig.xaml

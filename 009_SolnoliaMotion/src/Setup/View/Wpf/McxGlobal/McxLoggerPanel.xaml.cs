@@ -13,8 +13,6 @@ using Solnolia.Controls.Logger;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.LoggerClient;
-using Solnolia.Common.Server.ServiceAgent;
-using Solnolia.Controls.Buttons;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.ViewModel.McxGlobal;
 using CheckBox = System.Windows.Controls.CheckBox;
@@ -118,7 +116,7 @@ namespace Solnolia.Motion.Setup.View.Wpf.McxGlobal
                 // Each lambda captures its own loop variable (C# 5 and later), so every rule
                 // matches only its own object.
                 LoggerFilterRule rule = new LoggerFilterRule(
-                    filterName: knownObjects[mcxObject],
+                    name: knownObjects[mcxObject],
                     filter: (loggerMessage) =>
                     {
                         var mcxMessage = loggerMessage as McxLoggerMessage;

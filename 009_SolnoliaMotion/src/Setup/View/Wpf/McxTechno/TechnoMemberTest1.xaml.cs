@@ -1,5 +1,4 @@
 using System.Windows;
-using Solnolia.Motion.Setup.View.Wpf.TypeEditors.Spline;
 using Solnolia.Motion.Setup.ViewModel;
 
 namespace Solnolia.Motion.Setup.View.Wpf.McxTechno

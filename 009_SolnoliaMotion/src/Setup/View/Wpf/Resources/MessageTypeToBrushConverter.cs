@@ -1,4 +1,4 @@
-using Solnolia.Motion.Data.MotionMessage;
+using static Solnolia.Motion.Data.MotionMessage;
 using System;
 using System.Windows.Data;
 using System.Windows.Media;

@@ -13,8 +13,8 @@ namespace Solnolia.Motion.Setup.View.Xpf.Controls
         {
             // Both the register address and the API action are bound to the data item's Value, so
             // the two copy commands put the same text on the clipboard.
-            SetBinding(RegisterAddressProperty, new Binding(nameof(IMcxDataItem.Value)));
-            SetBinding(MotionApiActionProperty, new Binding(nameof(IMcxDataItem.Value)));
+            SetBinding(RegisterAddressProperty, new Binding(nameof(IJetDataItem<object>.Value)));
+            SetBinding(MotionApiActionProperty, new Binding(nameof(IJetDataItem<object>.Value)));
         }
 
         public string RegisterAddress

@@ -7,7 +7,6 @@ using DevExpress.Xpf.Charts;
 using Solnolia.Motion.Data.Kinematic;
 using Solnolia.Motion.Interfaces;
 using Solnolia.Motion.Setup.ViewModel;
-using Solnolia.Motion.Setup.ViewModel.Interfaces;
 using Solnolia.Motion.Setup.ViewModel.McxGeo;
 
 namespace Solnolia.Motion.Setup.View.Xpf.ViewModels

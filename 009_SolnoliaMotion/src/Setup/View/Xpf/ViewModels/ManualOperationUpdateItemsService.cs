@@ -4,15 +4,10 @@ using System.Linq;
 using System.Windows.Input;
 using Solnolia.Common.Jet32;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.Setup.Model.Kinematics;
 using Solnolia.Motion.Setup.ViewModel;
-using Solnolia.Motion.Setup.ViewModel.McxMotion;
 using Solnolia.Motion.Setup.View.Xpf.ViewModels.Techno;
 using Solnolia.Motion.Setup.ViewModel.McxGeo;
 using Solnolia.Motion.Setup.ViewModel.McxTechno;
-using JetCommon.Extensions;
-using Solnolia.Motion.Setup.Model.Geometric;
-using Solnolia.Motion.Setup.ViewModel.McxGeo.KinematicModel;
 using DevExpress.Xpf.Charts;
 
 namespace Solnolia.Motion.Setup.View.Xpf.ViewModels

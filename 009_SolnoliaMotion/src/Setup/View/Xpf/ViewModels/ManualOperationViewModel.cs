@@ -26,6 +26,9 @@ using Solnolia.Motion.Setup.ViewModel;
 using Solnolia.Motion.Setup.ViewModel.McxGeo;
 using Solnolia.Motion.Setup.ViewModel.McxTechno;
 using ZenriLix.Setup.View.Xpf;
+using GeoOperatingState = Solnolia.Motion.McxProxy.OperatingState;
+using TechnoOperatingState = Solnolia.Motion.McxProxy.OperatingState;
+using GeoPositioningModeEnum = Solnolia.Motion.McxProxy.GeoPositioningMode;
 
 namespace Solnolia.Motion.Setup.View.Xpf.ViewModels
 {

@@ -51,7 +51,7 @@ namespace FenvoDor.EtherCatJX4.Master.Model.Services
             var Ecc_DetectedModuleCounter = _jx4DataService.SdoPdoDataService.ReadSdoValue<int>(
                     0xF050,
                     0u,
-                    EtherCatDataType.U16,
+                    EtherCatDataType.UNSIGNED16,
                     _masterModel.CommDeviceId);
             // Subindex 0 of object 0xF050 holds the count and subindices 1 to count hold one
             // module type each; a count of 0 leaves the list empty.
@@ -60,7 +60,7 @@ namespace FenvoDor.EtherCatJX4.Master.Model.Services
                 var moduleType = _jx4DataService.SdoPdoDataService.ReadSdoValue<int>(
                     0xF050,
                     (uint)(1 + counter),
-                    EtherCatDataType.U32,
+                    EtherCatDataType.UNSIGNED32,
                     _masterModel.CommDeviceId);
 
                 // The module type read from the device is mapped to its module info, and only its

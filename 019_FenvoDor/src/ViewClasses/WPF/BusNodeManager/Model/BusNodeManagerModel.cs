@@ -14,6 +14,7 @@ using Solnolia.Controls;
 using Solnolia.Controls.WPF;
 using FenvoDor.Properties;
 using FenvoDor.ViewClasses.WPF.BusNodeManager.ViewModel;
+using HardwareConfigCheck = Solnolia.Common.Hardware.HardwareConfigCheck;
 
 namespace FenvoDor.ViewClasses.WPF.BusNodeManager.Model
 {

@@ -233,7 +233,7 @@ namespace FenvoDor.ViewClasses.WPF.BusNodeManager.View
         /// </summary>
         class HeaderMessage : Message
         {
-            public HeaderMessage(string text) : base(MessageType.Text, text)
+            public HeaderMessage(string text) : base(MessageType.Info, text)
             {
             }
         }

@@ -520,7 +520,7 @@ namespace FenvoDor.ViewClasses.WPF.BusNodeManager.ViewModel
             {
                 case "GNN":
                     int gnn = Convert.ToInt32(value);
-                    if (Model.CheckGNN(gnn))
+                    if (Model.CheckGNN(gnn, -1))
                     {
                         return true;
                     }
@@ -747,7 +747,7 @@ namespace FenvoDor.ViewClasses.WPF.BusNodeManager.ViewModel
                     var dataGridRow = _dataGrid.ItemContainerGenerator.ContainerFromIndex(row) as DataGridRow;
                     if (!(dataGridRow is null) && dataGridRow.Visibility == Visibility.Visible)
                     {
-                        DataGridCell cell = _dataGrid.GetCell(row, _lostFocusColumn);
+                        DataGridCell cell = VisualTreeHelpers.GetCell(_dataGrid, row, _lostFocusColumn);
 
                         if (cell is null)
                         {
@@ -873,7 +873,7 @@ namespace FenvoDor.ViewClasses.WPF.BusNodeManager.ViewModel
                 return;
             }
 
-            DataGridRow dataGridRow = (e.OriginalSource as UIElement).FindAncestor<DataGridRow>();
+            DataGridRow dataGridRow = VisualTreeHelpers.FindAncestor<DataGridRow>(e.OriginalSource as UIElement);
             if (dataGridRow is null)
             {
                 return;
@@ -1052,7 +1052,7 @@ namespace FenvoDor.ViewClasses.WPF.BusNodeManager.ViewModel
         public void OnDropGrid(object sender, DragEventArgs e)
         {
             // the drag target IS the cell that is dragged on
-            DataGridRow dataGridRow = (e.OriginalSource as UIElement).FindAncestor<DataGridRow>();
+            DataGridRow dataGridRow = VisualTreeHelpers.FindAncestor<DataGridRow>(e.OriginalSource as UIElement);
 
             if (!(dataGridRow is null))
             {

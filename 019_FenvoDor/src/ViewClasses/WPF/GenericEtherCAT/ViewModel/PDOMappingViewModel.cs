@@ -186,7 +186,7 @@ namespace FenvoDor.ViewClasses.WPF.GenericEtherCAT.ViewModel
       {
         var symbolServe = ServiceProvider.Get<ISymbolService>();
         var syncObj = symbolServe.SyncObject;
-        var pdoSymbols = symbolServe.CurrentSymbols.Where(symbol => symbol.PDOProtocol != Solnolia.Common.VelneNex.Symbol.PDOProtocols.Undefined);
+        var pdoSymbols = symbolServe.CurrentSymbols.Where(symbol => symbol.PDOProtocol != 0 /* no PDO protocol (SPDOProtocolType starts at 1) */);
         // The symbol enumeration runs under the symbol service's sync object, so the query is
         // evaluated inside the lock.
         lock (syncObj)

@@ -13,7 +13,6 @@ using System.Windows.Controls;
 using System.Windows.Media.Imaging;
 using Solnolia.Motion.Setup.View.Xpf.ViewModels;
 using Solnolia.Motion.Data.Kinematic;
-using Solnolia.Motion.Setup.ViewModel.McxGeo.ScaraConfig;
 
 namespace Solnolia.Motion.Setup.View.Xpf.DataTemplates.Configuration
 {

@@ -1,5 +1,4 @@
 using System.Windows;
- using Solnolia.Motion.Setup.View.Xpf.Behaviors;
 
  namespace Solnolia.Motion.Setup.View.Xpf.DataTemplates.ManualOperation
 {

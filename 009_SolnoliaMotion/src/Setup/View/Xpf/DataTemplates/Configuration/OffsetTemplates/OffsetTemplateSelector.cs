@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using DevExpress.Xpf.Grid;
 using Solnolia.Motion.Interfaces;
 using Solnolia.Motion.Setup.ViewModel.McxGeo;
-using Solnolia.Motion.Setup.ViewModel.McxGeo.ScaraConfig;
 
 namespace Solnolia.Motion.Setup.View.Xpf.DataTemplates.Configuration.OffsetTemplates
 {

@@ -6,11 +6,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Threading;
-using Solnolia.Motion.Setup.View.Xpf.Configs;
-using Solnolia.Motion.Setup.View.Xpf.Configs.AxisConfigs;
-using Solnolia.Motion.Setup.View.Xpf.Configs.Axis.LeadFollower;
-using Solnolia.Motion.Setup.View.Xpf.Extensions;
-using RASClient.Techno;
 
 namespace Solnolia.Motion.Setup.View.Xpf.ViewModels.Techno.LeadFollower
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows;
-using Solnolia.Common.Commands;
 using Solnolia.Motion.Setup.Model.DataItems;
 using System.Windows.Input;
 using System.Windows.Media;

@@ -85,7 +85,7 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.View.MAK
                 Position = new Point(0, 0),
             };
             // The hint text is taken through a binding to InformationText on the data context.
-            informationDiagramShape.SetBinding(DiagramShape.ContentProperty, new Binding(nameof(MachineModel.InformationText)));
+            informationDiagramShape.SetBinding(DiagramShape.ContentProperty, new Binding(nameof(EditorViewModel.InformationText)));
 
             return informationDiagramShape;
         }
@@ -108,7 +108,7 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.View.MAK
                 // The zoom factor is bound to the view model, so it is stored with the rest of the
                 // editor state.
                 _DiagramControl.CustomGetSerializableItemProperties += DiagramControlOnCustomGetSerializableItemProperties;
-                _DiagramControl.SetBinding(DiagramControl.ZoomFactorProperty, new Binding(nameof(MAKViewModel.DiagramZoomFactor)));
+                _DiagramControl.SetBinding(DiagramControl.ZoomFactorProperty, new Binding(nameof(EditorViewModel.DiagramZoomFactor)));
                 #endregion
 
                 // With no machines the hint is shown. Otherwise one item is created per machine at

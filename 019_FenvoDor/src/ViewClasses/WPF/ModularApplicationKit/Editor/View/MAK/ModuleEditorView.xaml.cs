@@ -1,5 +1,4 @@
 using DevExpress.Diagram.Core;
-using DevExpress.Xpf.Layout.Core;
 using FenvoDor.Properties;
 using FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.ViewModel.MAK;
 using FenvoDor.ViewClasses.WPF.ModularApplicationKit.Models;

@@ -1,0 +1,14 @@
+using System.Windows.Controls;
+using Solnolia.Common.Hardware.EtherCAT.Generic.View;
+
+namespace FenvoDor.ViewClasses.WPF.GenericEtherCAT.View
+{
+    /// <summary>The overview the PDO mapping page shows for a generic EtherCAT module (GenericEtherCATOverviewViewFactory).</summary>
+    public partial class GenericEtherCatModuleOverviewView : UserControl, IGenericEtherCATDeviceOverviewView
+    {
+        public GenericEtherCatModuleOverviewView()
+        {
+            InitializeComponent();
+        }
+    }
+}

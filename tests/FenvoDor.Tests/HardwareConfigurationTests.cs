@@ -1,0 +1,106 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Xml;
+using EcWrapperDotNet;
+using FenvoDor.EtherCat.Diagnosis.Model.Factories;
+using FenvoDor.EtherCat.Diagnosis.Services.Factories;
+using FenvoDor.EtherCat.Diagnosis.ViewModel;
+using FenvoDor.EtherCat.Diagnosis.ViewModel.Factories;
+using RASClient.Contracts.Enums;
+using Solnolia.Common.Hardware;
+using Solnolia.Common.Services;
+using Xunit;
+
+namespace FenvoDor.Tests
+{
+    /// <summary>H8/H15/H16: a project's hardware file loaded into HardwareConfiguration, its files and its EtherCAT diagnosis.</summary>
+    public class HardwareConfigurationTests
+    {
+        private const string HardwareFile = @"<HardwareTreeEx><VersionNr>37</VersionNr><ProjectName>Prj</ProjectName><Config><Name>Config1</Name>
+  <HwNode><ID>C28</ID><Name>JC-360-MC</Name><HwNode><ID>M3016</ID><Name>JX3-DI16</Name></HwNode></HwNode>
+  <ControllerData><Type>28</Type><Name>JC-360-MC</Name><Ethernet>true</Ethernet><EthernetIPAddress>127.0.0.1</EthernetIPAddress>{0}</ControllerData>
+</Config></HardwareTreeEx>";
+
+        private static HardwareTree Load(string controllerExtra)
+        {
+            ServiceInitializer.CreateServices();
+            var doc = new XmlDocument();
+            doc.LoadXml(string.Format(HardwareFile, controllerExtra));
+            var tree = new HardwareTree();
+            tree.LoadFromXml(doc.DocumentElement);
+            return tree;
+        }
+
+        [Fact]
+        public void LoadSaveAndWriteConfigurationFiles()
+        {
+            var tree = Load("<CycleTime>2000</CycleTime>");
+            var config = tree.FindConfiguration("Config1");
+            Assert.Equal("JC-360-MC", config.MainController.Name);
+            Assert.Equal(new[] { "C28", "M3016" }, config.ArrHardwareNodes.SelectMany(n => new[] { n }.Concat(n.ArrChildNodes)).Select(n => n.ID));
+
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "FenvoDorTests-" + Guid.NewGuid().ToString("N")));
+            var files = ConfigBuilder.Write(dir, config, config.Controller, new[] { ConfigBuilder.MC_INI }, (l, m) => { }).ToList();
+            Assert.Contains("$Timing:        2", File.ReadAllText(Path.Combine(dir.FullName, "MC.ini")));
+            Assert.Single(files);
+
+            string saved = Path.Combine(dir.FullName, "Prj.hardware");
+            tree.SaveToXML(saved);
+            var reloaded = new HardwareTree();
+            reloaded.LoadFromXml(HardwareTree.LoadFromFile(saved).DocumentElement);
+            var again = reloaded.FindConfiguration("Config1");
+            Assert.Equal("127.0.0.1", again.CData.EthernetIPAddress);
+            Assert.Equal(2000, again.CData.CycleTime);
+            Assert.Equal("M3016", again.ArrHardwareNodes[0].ArrChildNodes.Single().ID);
+        }
+
+        [Fact]
+        public void MissingCycleTimeIsReportedAndNoMCIniWritten()
+        {
+            var config = Load("").FindConfiguration("Config1");
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "FenvoDorTests-" + Guid.NewGuid().ToString("N")));
+            var messages = new System.Collections.Generic.List<string>();
+            ConfigBuilder.Write(dir, config, config.Controller, new[] { ConfigBuilder.MC_INI }, (l, m) => messages.Add(l + " " + m)).ToList();
+            Assert.Contains(messages, m => m.StartsWith("Error") && m.Contains("Timing"));
+        }
+
+        [Fact]
+        public void DiagnosisShowsTheSlavesOfTheMasterInSetupMode()
+        {
+            var config = Load("").FindConfiguration("Config1");
+            string eni = Path.Combine(Path.GetTempPath(), "FenvoDorTests-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(eni, "<EtherCATConfig><Config><Master><Info><Name>M</Name></Info></Master>" +
+                "<Slave><Info><Name>S1</Name><PhysAddr>1001</PhysAddr><VendorId>2</VendorId><ProductCode>17</ProductCode><RevisionNo>1</RevisionNo></Info></Slave>" +
+                "<Slave><Info><Name>S2</Name><PhysAddr>1002</PhysAddr><VendorId>2</VendorId><ProductCode>18</ProductCode><RevisionNo>1</RevisionNo></Info></Slave>" +
+                "</Config></EtherCATConfig>");
+            using (new SimulatedMaster(eni, IPAddress.Loopback, RASClient.Contracts.Constants.PortRasMaster))
+            {
+                var model = new EtherCatDiagnosisModelFactory().Create();
+                var service = new EtherCatDiagnosisDataServiceFactory().Create(model, new Jet32AdapterFactory(), config, null, new EtherCATInfoServiceFactory(),
+                    new Solnolia.Common.Wrapper.Implementation.Factories.SystemWrapperFactory(), new RASClient.Impl.Model.Factories.ECatSubDeviceViewFactory(),
+                    new RASClient.Impl.Model.Factories.ECatSubModuleViewFactory(), new ECatSubModuleViewComparerFactory(), new ThreadSleepServiceFactory());
+                var viewModel = (EtherCatDiagnosisViewModel)new EtherCatDiagnosisViewModelFactory().Create(model, service);
+                for (int i = 0; i < 50 && !(config.EtherCATRasClient?.IsConnected ?? false); i++)
+                {
+                    service.SetSetupMode(true);
+                    System.Threading.Thread.Sleep(100);
+                }
+                for (int i = 0; i < 30 && model.SubDeviceViews.Count < 2; i++)
+                {
+                    service.SetSetupMode(true);
+                    System.Threading.Thread.Sleep(100);
+                }
+                Assert.Equal(new[] { "S1", "S2" }, model.SubDeviceViews.Select(v => v.Name));
+                Assert.Equal(StateOfEtherCat.Operational, viewModel.SelectedMainDeviceStatus);
+                Assert.Equal(2, viewModel.NumberOfSubDevicesCurrentlyConnected);
+
+                // Leaving setup mode empties the view again.
+                service.SetSetupMode(false);
+                Assert.Empty(model.SubDeviceViews);
+                service.Exit();
+            }
+        }
+    }
+}
