@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Solnolia.Common.Workspace;
 using Solnolia.Interop.Motion;
 using Solnolia.Motion.Interop;
 
@@ -100,6 +103,48 @@ namespace IdeHost
             Console.WriteLine("OpenMotionOsciWizard: " + ok);
             Console.WriteLine(newXml);
             return ok ? 0 : 1;
+        }
+
+        /// <summary>
+        /// H8 motion setup (WinForms, the Hardware Manager's axis window): MotionSetup &lt;hardwareFile&gt; &lt;axis&gt; [seconds]
+        /// — loads the project's hardware file as the Hardware Manager does (019 HardwareTree), creates the axis setup
+        /// container (MotionSetup.Create), hands it the axis and the project, shows its form, prints its topics, opens
+        /// the last topic and closes the window after the given seconds (default 5).
+        /// </summary>
+        public static int MotionSetup(string[] args)
+        {
+            Solnolia.Common.Services.ServiceInitializer.CreateServices();
+            var tree = new FenvoDor.HardwareTree();
+            tree.LoadFromXml(FenvoDor.HardwareTree.LoadFromFile(args[0]).DocumentElement);
+            var config = tree.ArrConfigurations[0];
+            var axis = config.GetAxisList().First(a => a.Name == args[1]);
+            var projectDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "IdeHost009", tree.ProjectName));
+            var project = new ProjectContext(ProjectType.JetSym, tree.ProjectName, projectDir, config);
+            Directory.CreateDirectory(project.ProjectConfigMotionTempDir.FullName);
+
+            var setup = Solnolia.Motion.Setup.Controls.MotionSetup.Create(Solnolia.Motion.Setup.Controls.MotionSetup.Category.Axis);
+            setup.SetupTopicChanged += (s, e) => CallbackSink.Print("SetupTopicChanged", setup.CurrentTopic?.ID);
+            setup.SetHardware(axis, project);
+            setup.SetupForm.TopLevel = false;
+            setup.SetupForm.Dock = DockStyle.Fill;
+            setup.SetSetupMode(false);
+
+            var form = new Form { Text = "Motion Setup - " + axis.Name, Width = 1000, Height = 650, StartPosition = FormStartPosition.Manual };
+            form.Controls.Add(setup.SetupForm);
+            setup.SetupForm.Show();
+            form.Shown += (s, e) =>
+            {
+                foreach (var topic in setup.Topics)
+                    Console.WriteLine($"topic {topic.ID}");
+                var last = setup.Topics.LastOrDefault();
+                if (last != null)
+                    Console.WriteLine($"ShowTopicById({last.ID}): {setup.ShowTopicById(last.ID)}");
+                var timer = new Timer { Interval = 1000 * (args.Length > 2 ? int.Parse(args[2]) : 5) };
+                timer.Tick += (t, a) => { timer.Stop(); form.Close(); };
+                timer.Start();
+            };
+            Application.Run(form);
+            return setup.Topics.Count > 0 ? 0 : 1;
         }
     }
 }

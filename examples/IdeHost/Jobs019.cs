@@ -83,8 +83,8 @@ namespace IdeHost
         /// <summary>
         /// H8 (open the hardware window): Hw019Window &lt;projectDir&gt; &lt;project&gt; [seconds] — creates the COM-visible
         /// HardwareManagerClient the way the IDE creates it (by its class, here by type name), connects the callback sink,
-        /// opens the hardware window, loads the project's hardware file (&lt;projectDir&gt;/&lt;project&gt;.hardware), keeps the
-        /// window up for some seconds (screenshots under xvfb-run), saves the project and closes the connection.
+        /// opens the hardware window, loads the project's hardware file (&lt;projectDir&gt;/&lt;project&gt;.hardware; MONO_IOMAP=all), keeps the
+        /// window up for some seconds (screenshots under xvfb-run), generates the configuration files and the hardware code, saves the project and closes the connection.
         /// </summary>
         public static int Hw019Window(string[] args)
         {
@@ -95,14 +95,16 @@ namespace IdeHost
                 Console.WriteLine("HardwareManagerClient is not in FenvoDor's build yet (see FenvoDor.csproj, NotYetBuilt)");
                 return 3;
             }
-            string dir = Path.GetFullPath(args[0]) + Path.DirectorySeparatorChar, project = args[1];
+            // The IDE hands in the project file's path in Windows form; run with MONO_IOMAP=all.
+            string project = args[1], prjFile = Path.GetFullPath(args[0]) + "\\" + project + ".stxp";
+            Directory.CreateDirectory(Path.Combine(Path.GetFullPath(args[0]), "Config1"));   // the project's configuration folder, which the IDE makes with the project
             var client = (IHardwareManagerClient)Activator.CreateInstance(type);
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
             client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
             client.SetSizeAndPos(800, 600, 0, 0);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
-            int loaded = client.LoadProject(project, dir, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers);
+            int loaded = client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers);
             Console.WriteLine($"LoadProject = {loaded}, invalid configurations '{invalidConfigs}', invalid controllers '{invalidControllers}'");
             client.SetActiveProjectAndConfiguration(project, "Config1", 0);
             var main = client.GetMainController(project, "Config1");
@@ -113,7 +115,10 @@ namespace IdeHost
                 System.Windows.Forms.Application.DoEvents();
                 System.Threading.Thread.Sleep(50);
             }
-            Console.WriteLine("SaveProject = " + client.SaveProject(project, dir, "1.0"));
+            Console.WriteLine("GenerateConfigFiles = " + client.GenerateConfigFiles(project, "Config1"));
+            client.GenerateCode(project, "Config1", new string[0], out string[] generated);
+            Console.WriteLine("GenerateCode: " + string.Join(", ", generated ?? new string[0]));
+            Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
             client.EndHardwareManagerViewConnection();
             return 0;
         }

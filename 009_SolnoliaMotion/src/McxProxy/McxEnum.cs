@@ -33,6 +33,9 @@ namespace Solnolia.Motion.McxProxy
     {
         Deactivate = 1,
         Activate = 2,
+        // The names the axis setup uses (AxisSetupDataSource.SetMotionControlInactive).
+        UserInactive = Deactivate,
+        UserActive = Activate,
     }
 
     /// <summary>

@@ -15,7 +15,10 @@ namespace Solnolia.Motion.McxProxy
 		ActiveInTechno = 6,
 		ActiveInGeo = 7,
 		// The name the MC status view model uses (MCMode).
-		MCUserError = Error
+		MCUserError = Error,
+		// The names the axis setup uses for the continuous modes (AxisSetupDataSource, MoveSpeed).
+		Continuous = Normal,
+		ContinuousBufferd = Buffered
 	}
 	public enum OperatingState
 	{

@@ -3,6 +3,7 @@ using Solnolia.Common.Workspace;
 using FenvoDor.MotionSetup.View.Xpf;
 using FenvoDor.MotionSetup.ViewModel;
 using FenvoDor.ViewClasses;
+using MotionSetupPage = FenvoDor.MotionSetup.View.Xpf.MotionSetupPage;
 using System;
 using System.ComponentModel;
 using System.Drawing;

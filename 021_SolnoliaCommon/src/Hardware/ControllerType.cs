@@ -15,6 +15,8 @@ namespace Solnolia.Common.Hardware
     public class ControllerType
     {
         #region Variables
+        // Controller codes (JetConnectionParam.ControllerType) the JM2xx setup reads the OEM version for.
+        public const int JC3 = 3, JCE_10000 = 100, JCG_10000 = 101;
         static readonly Dictionary<int, ControllerType> map;
         static readonly List<ControllerInfo> oemControllerList;
         static readonly List<ControllerInfo> busNodeList;

@@ -13,6 +13,7 @@ namespace Solnolia.Common.Hardware
 		JX3 = 1,
 		JX2 = 2,
 		JetEthernet = 3,// applies to JM-2xx-ETH
+		ETHERNET = JetEthernet,
 		EtherCat = 4,
 		PCI = 5,
 		CANopen = 6,

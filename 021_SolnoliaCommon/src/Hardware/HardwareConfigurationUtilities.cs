@@ -332,7 +332,7 @@ namespace Solnolia.Common.Hardware
         /// <summary>
         /// Prueft, ob die Gruppe eine Achsengruppe von Typ MC-Geo, und Delta2D ist.
         /// </summary>
-        public static bool IsDelta2D(IAxisGroup group)
+        public static bool IsDelta2D(this IAxisGroup group)
         {
             // Only the remainder modulo 1000 is compared, so a value such as 1000 + Delta2D still
             // matches. The same rule applies to the other kinematics checks.
@@ -342,7 +342,7 @@ namespace Solnolia.Common.Hardware
         /// <summary>
         /// Prueft, ob die Gruppe eine Achsengruppe von Typ MC-Geo, und Delta3D ist.
         /// </summary>
-        public static bool IsDelta3D(IAxisGroup group)
+        public static bool IsDelta3D(this IAxisGroup group)
         {
             return IsMCGeo(group) && (group.Kinematics % 1000 == (int)SolnoliaAxisKinematics.Delta3D);
         }
@@ -350,7 +350,7 @@ namespace Solnolia.Common.Hardware
         /// <summary>
         /// Prueft, ob die Gruppe eine Achsengruppe von Typ MC-Geo, und Scara ist.
         /// </summary>
-        public static bool IsScara(IAxisGroup group)
+        public static bool IsScara(this IAxisGroup group)
         {
             return IsMCGeo(group) && (group.Kinematics % 1000 == (int)SolnoliaAxisKinematics.SCARA);
         }
@@ -358,7 +358,7 @@ namespace Solnolia.Common.Hardware
         /// <summary>
         /// Prueft, ob die Gruppe eine Achsengruppe von Typ MC-Geo, und Carthesian ist.
         /// </summary>
-        public static bool IsCartesian(IAxisGroup group)
+        public static bool IsCartesian(this IAxisGroup group)
         {
             return IsMCGeo(group) && (group.Kinematics % 1000 == (int)SolnoliaAxisKinematics.Cartesian);
         }

@@ -23,6 +23,8 @@ namespace Solnolia.Common.Hardware
             TimingDrumMode = 6,
             SenderMode = 7,
             ReceiverMode = 8,
+            // An axis the Motion API drives (009 AxisUtilities: a mode the controller reports outside the MC modes).
+            MotionAPI = 9,
             // The names 009's McxConfig reads the hardware file's axis mode with
             Normal = InternalMode,
             External = ExternalMode,

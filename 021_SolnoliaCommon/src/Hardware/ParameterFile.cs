@@ -16,7 +16,10 @@ namespace Solnolia.Common.Hardware
         {
             Local, LocalTemp, LocalBackup, Controller,
             /// <summary>The controller's name, for the copy kept beside the hardware configuration.</summary>
-            HardwareConfigurationFile
+            HardwareConfigurationFile,
+            // Names the motion setup (009) uses for the same files: the offline copy in the temp directory,
+            // the backup written after loading a file, the copy of what was saved to the controller, the ini file.
+            OfflineParameterData = LocalTemp, TempBackup = LocalTemp, LastSavedToController = LocalBackup, IniFile = Controller
         }
 
         /// <summary>
@@ -35,7 +38,7 @@ namespace Solnolia.Common.Hardware
         /// <param name="module">Either an axis or axes group.</param>
         /// <param name="target">When set to <see cref="FileTarget.Controller"/> a name valid for the remote device storage is returned, otherwise a local filename is returned.</param>
         /// <returns>Valid file name.</returns>
-        public static string GetFileName(int controllerType, IJetModule module, FileTarget target)
+        public static string GetFileName(int controllerType, IJetModule module, FileTarget target = FileTarget.Local)
         {
             if (module is IAxis)
             {

@@ -127,7 +127,8 @@ namespace Solnolia.Common.Hardware
 		JM10xx = 5,
 		JM5xx = 6,
 		JMX15xxx = 7,
-		BVANG = 8
+		BVANG = 8,
+		IndraDrive = 9
 	}
 
 	/// <summary>

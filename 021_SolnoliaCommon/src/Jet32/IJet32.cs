@@ -383,7 +383,9 @@ namespace Solnolia.Common.Jet32
         // Name the LiveView's host window (011) uses
         eConnected = Open,
         // Name the MCX status view (009) uses
-        Off = Closed
+        Off = Closed,
+        // Names the motion setup header (009) uses: not online, and the state while being checked
+        Relaxed = Closed, Checking = Connecting
     }
 
     /// <summary>

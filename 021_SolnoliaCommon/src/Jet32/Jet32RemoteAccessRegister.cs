@@ -19,7 +19,7 @@ namespace Solnolia.Common.Jet32
         {
         }
 
-        public Jet32RemoteAccessRegister(IJet32Connection jet32, bool isMainController, uint registerNo, IParameterInfo paramInfo, bool isDefault)
+        public Jet32RemoteAccessRegister(IJet32Connection jet32, bool isMainController, uint registerNo, IParameterInfo paramInfo, bool isDefault = false)
         {
             _jet32 = jet32;
             _registerNo = registerNo;

@@ -5,7 +5,7 @@ namespace Solnolia.Common.Jet32
     /// </summary>
     public class Jet32RemoteAccessRegisterGnn : Jet32RemoteAccessRegister
     {
-        public Jet32RemoteAccessRegisterGnn(IJet32Connection jet32, uint registerNo, IParameterInfo paramInfo, bool isDefault)
+        public Jet32RemoteAccessRegisterGnn(IJet32Connection jet32, uint registerNo, IParameterInfo paramInfo, bool isDefault = false)
             : base(jet32, true, registerNo, paramInfo, isDefault)
         { }
 

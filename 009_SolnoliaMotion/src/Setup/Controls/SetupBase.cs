@@ -274,7 +274,7 @@ namespace Solnolia.Motion.Setup.Controls
             {
                 // Only modules that get this setup dialog are handled here. For others, module,
                 // context and watcher stay as they were.
-                if( !Solnolia.Motion.Setup.View.WinForms.SetupFactory.ShowMotionSetupDotNet( setupObject ) )
+                if( !SetupFactory.ShowMotionSetupDotNet( setupObject ) )
                     return;
 
                 // save formattable

@@ -447,7 +447,7 @@ namespace Solnolia.Motion.Setup.Model {
                         if (string.IsNullOrEmpty(Axis.IPAddress) || !System.Net.IPAddress.TryParse(Axis.IPAddress, out ipAddress)) {
                             ipAddress = new System.Net.IPAddress(new byte[] { 0, 0, 0, 0 });
                         }
-                        ethCtrl = new EthernetController(Axis.EthernetType, ipAddress, Axis.Timeout);
+                        ethCtrl = new Solnolia.Common.Hardware.EthernetController(Axis.EthernetType, ipAddress, Axis.Timeout);
                     }
 
                     var deviceConnectable = IsDeviceConnectable(controller, axis);

@@ -12,6 +12,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
+using DriveType = Solnolia.Common.Hardware.DriveType;
 
 namespace Solnolia.Motion.Setup.Model
 {
@@ -2113,7 +2114,7 @@ namespace Solnolia.Motion.Setup.Model
             // duplicated, so both models see the same instance and its events.
             if (ConfigModel.Exists(itemInfo.ID))
             {
-                return (ConfigModel.GetItem(itemInfo.ID));
+                return (JetDataItemBase)(ConfigModel.GetItem(itemInfo.ID));
             }
 
             JetDataItemManager.JetDataItemBase result;

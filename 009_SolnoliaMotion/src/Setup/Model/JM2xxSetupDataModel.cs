@@ -306,7 +306,7 @@ namespace Solnolia.Motion.Setup.Model
 			// setup and config views share one object.
 			if (ConfigModel.Exists(itemInfo.ID))
 			{
-				return ConfigModel.GetItem(itemInfo.ID);
+				return (JetDataItemBase)ConfigModel.GetItem(itemInfo.ID);
 			}
 
 			JetDataItemBase item;
@@ -421,7 +421,7 @@ namespace Solnolia.Motion.Setup.Model
 				}
 				else
 				{
-					var deviceIs400V = driveType.Is400VDevice();
+					var deviceIs400V = MotionUtilities.Is400VDevice(driveType);
 					var currentMotor = Motor;
 
 					// The ID is not in the motor catalog, so the current value is kept by pinning
@@ -1532,12 +1532,12 @@ namespace Solnolia.Motion.Setup.Model
 				{
 					// JetMove 2xx and EtherCAT drives use the same single option: 560 for 400 V
 					// devices, otherwise 325.
-					var nominalDCLinkVoltage = driveType.Is400VDevice() ? 560 : 325;
+					var nominalDCLinkVoltage = MotionUtilities.Is400VDevice(driveType) ? 560 : 325;
 					options.Add(enm.GetOption(nominalDCLinkVoltage));
 				}
 				else if (driveType.IsEthetCAT)
 				{
-					var nominalDCLinkVoltage = driveType.Is400VDevice() ? 560 : 325;
+					var nominalDCLinkVoltage = MotionUtilities.Is400VDevice(driveType) ? 560 : 325;
 					options.Add(enm.GetOption(nominalDCLinkVoltage));
 				}
 
@@ -2788,7 +2788,7 @@ namespace Solnolia.Motion.Setup.Model
 				{
 					var driveType = DriveType.Get(GetItem<string>(DI.VIRT_Config_Axis_DriveType).Value);
 
-					OfflineValue  = driveType.GetDeviceVoltage();
+					OfflineValue  = MotionUtilities.GetDeviceVoltage(driveType);
 				}
 				catch
 				{
@@ -3075,7 +3075,7 @@ namespace Solnolia.Motion.Setup.Model
 
 				// 400 V devices may pick any PWM frequency option. All others are restricted to
 				// the single option matching 16, and offline the value is forced to it.
-				if (driveTypeParsed.Is400VDevice())
+				if (MotionUtilities.Is400VDevice(driveTypeParsed))
 				{
 					Is400V = true;
 					DefaultValue = IPM_PWM_FREQUENCIES_400V;

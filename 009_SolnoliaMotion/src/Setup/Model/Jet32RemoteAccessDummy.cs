@@ -14,7 +14,7 @@ namespace Solnolia.Motion.Setup.Model
     private readonly IJetDataItemInfo _itemInfo;
     private readonly bool _isReadonly;
 
-    public Jet32RemoteAccessDummy (JetDataItemManager itemMgr, IJetDataItemInfo itemInfo, bool isReadonly, bool isDefault)
+    public Jet32RemoteAccessDummy (JetDataItemManager itemMgr, IJetDataItemInfo itemInfo, bool isReadonly = false, bool isDefault = false)
     {
       _itemMgr = itemMgr;
       _itemInfo = itemInfo;

@@ -117,7 +117,7 @@ namespace Solnolia.Motion.Setup.ViewModel
             try
             {
                 IJetDataItemInfo diInfo = DataSource.GetDataItemInfo(jetId);
-                msg = string.Format(Resources.ErrMsgTpl_NumValueExpected,
+                msg = string.Format(Properties.Resources.ErrMsgTpl_NumValueExpected,
                                     diInfo.Name, errorText);
             }
             catch (Exception ex)

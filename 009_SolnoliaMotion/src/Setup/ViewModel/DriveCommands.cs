@@ -13,6 +13,7 @@ using Solnolia.Common.DataTypes;
 using Solnolia.Motion.Properties;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Setup.View.WinForms;
+using Solnolia.Motion.Setup.Controls.MC.JM1xxx;
 
 namespace Solnolia.Motion.Setup.ViewModel
 {
@@ -619,7 +620,7 @@ namespace Solnolia.Motion.Setup.ViewModel
                 dlgSize.Width = (int) (dlgSize.Width * dpiFactor);
                 dlgSize.Height = (int) (dlgSize.Height * dpiFactor);
 
-                var msgStartOperation = Resources.Msg_MeasuringCommOffset;      // please wait while measuring
+                var msgStartOperation = Properties.Resources.Msg_MeasuringCommOffset;      // please wait while measuring
                 var progressDialog = new DriveCommandProgressDialog
                 {
                     StartPosition = FormStartPosition.CenterParent,

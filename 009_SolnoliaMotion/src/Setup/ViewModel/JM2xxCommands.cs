@@ -280,8 +280,8 @@ namespace Solnolia.Motion.Setup.ViewModel
 
             protected override void ExecuteCommand(ICommandContext cmdContext)
             {
-                string Caption = Strings.GetString(8600);
-                string warning = Strings.GetString(8603);
+                string Caption = MotionResources.Strings.GetString(8600);
+                string warning = MotionResources.Strings.GetString(8603);
                 if (ShowDialog(warning, Caption, MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     // The write runs on a worker task, so the up to 1000 ms busy wait does not

@@ -6,6 +6,7 @@ using Solnolia.Common.DataTypes;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Setup.View.WinForms;
+using Solnolia.Motion.Setup.Controls.MC.JM1xxx;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

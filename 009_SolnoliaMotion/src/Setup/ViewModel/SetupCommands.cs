@@ -456,7 +456,7 @@ namespace Solnolia.Motion.Setup.ViewModel
                 }
                 catch (Jet32Exception e)
                 {
-                    string msg = string.Format(Resources.Msg_FailedToSaveParamFile, fileInfo.Name);
+                    string msg = string.Format(Properties.Resources.Msg_FailedToSaveParamFile, fileInfo.Name);
                     msg = string.Format("{0}\n\n{1}", msg, e.LastErrorAsString);
                     Trace.WriteLine(string.Format("{0}\n{1}", msg, e));
                     ShowMessage(msg, MessageBoxButtons.OK);
@@ -464,7 +464,7 @@ namespace Solnolia.Motion.Setup.ViewModel
                 }
                 catch (IOException e)
                 {
-                    string msg = string.Format(Resources.Msg_FailedToSaveParamFile, fileInfo.Name);
+                    string msg = string.Format(Properties.Resources.Msg_FailedToSaveParamFile, fileInfo.Name);
                     msg = string.Format("{0}\n\n{1}", msg, e.Message);
                     Trace.WriteLine(string.Format("{0}\n{1}", msg, e));
                     ShowMessage(msg, MessageBoxButtons.OK);
@@ -472,7 +472,7 @@ namespace Solnolia.Motion.Setup.ViewModel
                 }
                 catch (Exception e)
                 {
-                    string msg = string.Format(Resources.Msg_FailedToSaveParamFile, fileInfo.Name);
+                    string msg = string.Format(Properties.Resources.Msg_FailedToSaveParamFile, fileInfo.Name);
                     Trace.WriteLine(string.Format("{0}\n{1}", msg, e));
                     ShowMessage(msg, MessageBoxButtons.OK);
                     return;
@@ -794,7 +794,7 @@ namespace Solnolia.Motion.Setup.ViewModel
 
             public override string Name
             {
-                get { return Resources.Cmd_CopyAsStx; }
+                get { return Properties.Resources.Cmd_CopyAsStx; }
                 protected set { base.Name = value; }
             }
             protected override void UpdateState()

@@ -26,6 +26,9 @@ using Solnolia.Motion.Setup.View.Xpf;
 using Solnolia.Motion.Setup.View.Xpf.ViewModels;
 using Solnolia.Motion.Setup.ViewModel.McxGlobal;
 using FenvoDor.MotionSetup.View.Xpf;
+using KinematicType = Solnolia.Motion.Data.Kinematic.KinematicType;
+using ChangeNameDialog = FenvoDor.ViewClasses.WPF.ChangeNameDialog.ChangeNameDialog;
+using HardwareConfigCheck = FenvoDor.Properties.HardwareConfigCheck;
 
 namespace FenvoDor.MotionSetup.ViewModel
 {

@@ -313,7 +313,7 @@ namespace Solnolia.Motion.Setup.Model.DataItems
             }
         }
 
-        protected void SetValue<T>(IJetDataItemInfo parameter, T value, bool online)
+        protected void SetValue<T>(IJetDataItemInfo parameter, T value, bool online = false)
         {
             var dataItem = (JetDataItem<T>)CreateJetDataItem(parameter.ID);
             if (online && dataItem.IsConnectable)

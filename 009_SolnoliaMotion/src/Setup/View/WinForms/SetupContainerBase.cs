@@ -383,7 +383,7 @@ namespace Solnolia.Motion.Setup.View.WinForms
     {
       this._setupMode = false;
       this._isHidden = false;
-      this.PerformanceLoggingEnabled = SpecialOptions.Eval.LogLevel != DiagnosticsLogLevel.None;
+      this.PerformanceLoggingEnabled = SpecialOptions.Eval.LogLevel != System.Diagnostics.SourceLevels.Off;
 
       this.SetStyle(System.Windows.Forms.ControlStyles.DoubleBuffer, true);
       this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
@@ -782,7 +782,7 @@ namespace Solnolia.Motion.Setup.View.WinForms
 
         if (this.IsValid(out ErrorPageInfo errorInfo))
         {
-          var setupGroup = module.GetSetupGroup();
+          var setupGroup = Solnolia.Common.Hardware.HardwareConfigurationUtilities.GetSetupGroup(module);
           if (SETUP_CONFIG.ContainsKey(setupGroup))
           {
             var setupInfo = SETUP_CONFIG[setupGroup];

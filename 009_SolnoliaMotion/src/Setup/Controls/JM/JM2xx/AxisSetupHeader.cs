@@ -1,6 +1,5 @@
 using Solnolia.Motion.Setup.View.WinForms;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
-using MotionResources;
 
 namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
 {

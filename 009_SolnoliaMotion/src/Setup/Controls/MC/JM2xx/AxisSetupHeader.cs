@@ -1,4 +1,3 @@
-using Solnolia.Common.AxisGroups;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 
 namespace Solnolia.Motion.Setup.Controls.MC.JM2xx

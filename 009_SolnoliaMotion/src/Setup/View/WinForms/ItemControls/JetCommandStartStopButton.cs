@@ -95,7 +95,7 @@ namespace Solnolia.Motion.Setup.View.WinForms.ItemControls {
                     // Stop is sent even after a failed start. A stop failure is shown only if a
                     // start had succeeded, so a failed start shows one error.
                     stopMotion();
-                    string errMsg = Resources.ErrorMsg_CommandExecutionFailed;
+                    string errMsg = Properties.Resources.ErrorMsg_CommandExecutionFailed;
                     Trace.TraceError(errMsg + " - " + e.ToString());
                     CustomDialog.Instance.ShowError(this, errMsg);
                 }
@@ -108,7 +108,7 @@ namespace Solnolia.Motion.Setup.View.WinForms.ItemControls {
                 try {
                     _cmdStop.Execute();
                 }catch(Exception e) {
-                    string errMsg = Resources.ErrorMsg_CommandExecutionFailed;
+                    string errMsg = Properties.Resources.ErrorMsg_CommandExecutionFailed;
                     Trace.TraceError(errMsg + " - " + e.ToString());
                     if (_isExecuting) {
                         CustomDialog.Instance.ShowError(this, errMsg);

@@ -50,7 +50,7 @@ namespace Solnolia.Motion.Setup.View.WinForms.ItemControls {
                     string txt = "";
                     try {
                         if (_parameter.ValueInfo != null && _parameter.ValueInfo.EnumItem != null) {
-                            Motion.DataTypes.IJetEnumItem axisEnum = _parameter.ValueInfo.EnumItem;
+                            Solnolia.Common.DataTypes.IJetEnumItem axisEnum = _parameter.ValueInfo.EnumItem;
                             if (axisEnum == null) {
                                 MessageBox.Show("Unknown enum item " + this.EnumName);
                             }

@@ -203,9 +203,9 @@ namespace Solnolia.Motion.Setup.View.WinForms.ItemControls
             if (!retVal)
             {
                 // Shows the item name together with the expected-number message to the user.
-                string msg = String.Format(Resources.ErrMsgTpl_NumValueExpected, 
+                string msg = String.Format(Properties.Resources.ErrMsgTpl_NumValueExpected, 
                                            ItemName, 
-                                           Resources.ErrorTextNumericValueExpected);
+                                           Properties.Resources.ErrorTextNumericValueExpected);
 
                 CustomDialog.Instance.ShowError(this, msg);
             }
