@@ -12,15 +12,15 @@ namespace Solnolia.Motion
     internal class Jet32Dummy : IJet32Adapter, IJet32Connection, IJet32CyclicUpdate, IJet32Register
     {
         /// <summary>
-        /// Singleton instance of the Jet32Dummy class
-        /// </summary>
-        public static readonly IJet32Adapter Instance = new Jet32Dummy();
-
-        /// <summary>
         /// Loopback address with connection number -1, used only to fill ConnectionParameter.
         /// </summary>
         private static readonly JetConnectionParam.Ethernet DummyConnectionParam =
             new JetConnectionParam.Ethernet(-1, IPAddress.Loopback, 0, 2000, true, false, false);
+
+        /// <summary>
+        /// Singleton instance of the Jet32Dummy class (after DummyConnectionParam, which its constructor reads)
+        /// </summary>
+        public static readonly IJet32Adapter Instance = new Jet32Dummy();
 
         private readonly JetConnectionParam _connectionParam;
 

@@ -14,11 +14,44 @@ namespace IdeHost
 {
     // Part 019 (FenvoDor): the Hardware Manager. Its COM clients (HardwareManagerClient, ...MDIClient, ...SetupClient)
     // are not in the build yet (see FenvoDor.csproj, NotYetBuilt); the STX VM the client starts runs through STXVM.
-    public partial class CallbackSink : IHardwareManagerCallback
+    public partial class CallbackSink : IHardwareManagerCallback, IHardwareManagerMDICallback
     {
+        /// <summary>The last node window the hardware window asked the host to open (CreateNewMDIWindow's arguments).</summary>
+        public static object[] PendingMDIWindow;
+
+        // The MDI windows' calls to the host (IHardwareManagerMDICallback).
+        bool IHardwareManagerMDICallback.GetSetupMode() => false;
+        void IHardwareManagerMDICallback.HandleKeyDown(int nKeyCode, bool bAlt, bool bShift, bool bControl) => Print("MDI.HandleKeyDown", nKeyCode, bAlt, bShift, bControl);
+        void IHardwareManagerMDICallback.AdjustWindowTitle(string strOldName, string strNewName) => Print("MDI.AdjustWindowTitle", strOldName, strNewName);
+        void IHardwareManagerMDICallback.SaveDocument() => Print("MDI.SaveDocument");
+        void IHardwareManagerMDICallback.ChangedControllerData(IControllerData cData) => Print("MDI.ChangedControllerData", cData?.Name);
+        void IHardwareManagerMDICallback.ChangedAxisData(IAxisData axisData, bool bAskToRenameIdentifier, bool bAxisTypeChanged) => Print("MDI.ChangedAxisData", bAskToRenameIdentifier, bAxisTypeChanged);
+        void IHardwareManagerMDICallback.ChangedModuleData(IModuleData moduleData) => Print("MDI.ChangedModuleData");
+        void IHardwareManagerMDICallback.ChangedAxisGroupData(IAxisGroupData axisGroupData, string strOldName, bool bRefreshMotionCommands) => Print("MDI.ChangedAxisGroupData", strOldName, bRefreshMotionCommands);
+        void IHardwareManagerMDICallback.NotifyLastError(uint nLastError) => Print("MDI.NotifyLastError", nLastError);
+        void IHardwareManagerMDICallback.SetMotionSetupActive(bool bActive) => Print("MDI.SetMotionSetupActive", bActive);
+        void IHardwareManagerMDICallback.ActivateMDIWindow() => Print("MDI.ActivateMDIWindow");
+        void IHardwareManagerMDICallback.PopulateIntellisense() => Print("MDI.PopulateIntellisense");
+        void IHardwareManagerMDICallback.PopulateDotPressed(string strSymbol) => Print("MDI.PopulateDotPressed", strSymbol);
+        void IHardwareManagerMDICallback.AdjustDocumentHwNode(IntPtr hwNode, string strModuleID) => Print("MDI.AdjustDocumentHwNode", strModuleID);
+        void IHardwareManagerMDICallback.SetHelpID(string strHelpID, IntPtr hwndControl, string strFormName, string strControlName) => Print("MDI.SetHelpID", strHelpID, strFormName, strControlName);
+        void IHardwareManagerMDICallback.EnableCopyInMenu(bool bEnable) => Print("MDI.EnableCopyInMenu", bEnable);
+        void IHardwareManagerMDICallback.EnableCutInMenu(bool bEnable) => Print("MDI.EnableCutInMenu", bEnable);
+        void IHardwareManagerMDICallback.EnablePasteInMenu(bool bEnable) => Print("MDI.EnablePasteInMenu", bEnable);
+        bool IHardwareManagerMDICallback.IsOSUpdateActive() => false;
+        bool IHardwareManagerMDICallback.GetMotionAPIUsed() => false;
+        void IHardwareManagerMDICallback.AddSTXPToWorkspace(string path) => Print("MDI.AddSTXPToWorkspace", path);
+        void IHardwareManagerMDICallback.AddReadonlySTXPToWorkspace(string path, string folderName) => Print("MDI.AddReadonlySTXPToWorkspace", path, folderName);
+        void IHardwareManagerMDICallback.RemoveSTXPFromWorkspace(string path) => Print("MDI.RemoveSTXPFromWorkspace", path);
+        void IHardwareManagerMDICallback.RenameSTXPInWorkspace(string path, string newName) => Print("MDI.RenameSTXPInWorkspace", path, newName);
+        void IHardwareManagerMDICallback.TryOpenFile(string pathFile) => Print("MDI.TryOpenFile", pathFile);
+
         // The Hardware Manager's calls to the host (IHardwareManagerCallback); the IDE is offline, not in setup mode.
-        void IHardwareManagerCallback.CreateNewMDIWindow(string strPath, IHardwareManagerClient hwClient, IntPtr hwNode, string strMDIWindowID, string strNodeKey, bool bSetup, string strModuleID, string strBusNodeID, bool bIsPubSubModule, bool bSTXVM, bool bMotionSetup) =>
+        void IHardwareManagerCallback.CreateNewMDIWindow(string strPath, IHardwareManagerClient hwClient, IntPtr hwNode, string strMDIWindowID, string strNodeKey, bool bSetup, string strModuleID, string strBusNodeID, bool bIsPubSubModule, bool bSTXVM, bool bMotionSetup)
+        {
             Print("HW.CreateNewMDIWindow", strPath, strMDIWindowID, strNodeKey, bSetup, strModuleID, strBusNodeID, bIsPubSubModule, bSTXVM, bMotionSetup);
+            PendingMDIWindow = new object[] { strPath, hwClient, hwNode, strMDIWindowID, strNodeKey, bSetup, strModuleID, strBusNodeID, bIsPubSubModule, bSTXVM };
+        }
         void IHardwareManagerCallback.SetController(string strPrj, string strConfig, IControllerData cData) => Print("HW.SetController", strPrj, strConfig, cData?.Name);
         void IHardwareManagerCallback.NotifyAxisDeleted(string strPrj, string strConfig, string strPath, bool bGenerateCode) => Print("HW.NotifyAxisDeleted", strPrj, strConfig, strPath, bGenerateCode);
         void IHardwareManagerCallback.NotifyAxisAdded(string strPrj, string strConfig) => Print("HW.NotifyAxisAdded", strPrj, strConfig);
@@ -109,6 +142,21 @@ namespace IdeHost
             client.SetActiveProjectAndConfiguration(project, "Config1", 0);
             var main = client.GetMainController(project, "Config1");
             Console.WriteLine($"main controller: {main?.Name} type {main?.CtrlType} at {main?.EthernetIPAddress}");
+            // The user opens the first module's node (the controller's page hosts WPF, which Mono cannot load): the hardware
+            // window asks the host for an MDI window, which the host makes with a HardwareManagerMDIClient showing the node's pages.
+            dynamic hwm = client;
+            hwm.OpenMDIWindow(hwm.GetHardwareConfiguration(project, "Config1").ArrHardwareNodes[0].ArrChildNodes[0], false, false);
+            IHardwareManagerMDIClient mdiClient = null;
+            if (CallbackSink.PendingMDIWindow is object[] w)
+            {
+                mdiClient = (IHardwareManagerMDIClient)Activator.CreateInstance(Type.GetType("FenvoDor.HardwareManagerMDIClient, FenvoDor"));
+                mdiClient.ConnectToHardwareManagerMDIView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), IntPtr.Zero, IntPtr.Zero, true);
+                mdiClient.SetHardwareManagerClient((IHardwareManagerClient)w[1], null, (string)w[0], (IntPtr)w[2], "0", (string)w[3], (string)w[4], (bool)w[5],
+                    (string)w[6], (string)w[7], (bool)w[8], 200, (bool)w[9], false, false, string.Empty);
+                mdiClient.SetProjectConfig(project, "Config1", true);
+                mdiClient.SetSizeAndPos(600, 400, 200, 100);
+                Console.WriteLine($"MDI window {w[3]} for {w[0]}: connected {mdiClient.IsConnected()}");
+            }
             var until = DateTime.Now.AddSeconds(args.Length > 2 ? int.Parse(args[2]) : 2);
             while (DateTime.Now < until)
             {
@@ -119,6 +167,8 @@ namespace IdeHost
             client.GenerateCode(project, "Config1", new string[0], out string[] generated);
             Console.WriteLine("GenerateCode: " + string.Join(", ", generated ?? new string[0]));
             Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
+            mdiClient?.BeforeEndHardwareManagerMDIViewConnection();
+            mdiClient?.EndHardwareManagerMDIViewConnection();
             client.EndHardwareManagerViewConnection();
             return 0;
         }

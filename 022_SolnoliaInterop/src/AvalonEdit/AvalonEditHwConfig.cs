@@ -26,13 +26,13 @@ namespace Solnolia.Interop.AvalonEdit
             // evaluate HardwareManager.HardwareConfiguration config
             if (oHwConfig is HardwareConfiguration config)
             {
-                // Both structs start zeroed and are filled by FillInterfaceParam through ref.
+                // Both structs start zeroed and are filled by FillInterfaceParam (out).
                 Jet32.INTERFACEPARAMWDotNet iface = default(Jet32.INTERFACEPARAMWDotNet);
                 Jet32.CONNECTINFODotNet connectInfo = default(Jet32.CONNECTINFODotNet);
                 // The native check returns an int flag, so any nonzero value counts as an STX
                 // controller.
                 int isSTX = Jet32.Jet32IsSTXController(config.CData.CtrlType);
-                ConnectionHelper.FillInterfaceParam(config.CData, isSTX != 0, ref iface, ref connectInfo);
+                ConnectionHelper.FillInterfaceParam(config.CData, isSTX != 0, out iface, out connectInfo);
 
                 // The editor client arrives as a raw IUnknown pointer and must wrap a managed
                 // AvalonEditClient for the cast to succeed.

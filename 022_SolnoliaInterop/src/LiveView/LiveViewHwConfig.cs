@@ -22,7 +22,7 @@ namespace Solnolia.Interop.LiveView
                 Jet32.INTERFACEPARAMWDotNet iface = default(Jet32.INTERFACEPARAMWDotNet);
                 Jet32.CONNECTINFODotNet connectInfo = default(Jet32.CONNECTINFODotNet);
                 int isSTX = Jet32.Jet32IsSTXController(config.CData.CtrlType);
-                ConnectionHelper.FillInterfaceParam(config.CData, isSTX != 0, ref iface, ref connectInfo);
+                ConnectionHelper.FillInterfaceParam(config.CData, isSTX != 0, out iface, out connectInfo);
 
                 if (Marshal.GetObjectForIUnknown(liveViewClient) is LiveViewClient client)
                     client.SetInterfaceParam(iface);
