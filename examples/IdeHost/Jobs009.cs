@@ -106,10 +106,10 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H8 motion setup (WinForms, the Hardware Manager's axis window): MotionSetup &lt;hardwareFile&gt; &lt;axis&gt; [seconds]
+        /// H8 motion setup (WinForms, the Hardware Manager's axis window): MotionSetup &lt;hardwareFile&gt; &lt;axis&gt; [seconds] [topicIndex]
         /// — loads the project's hardware file as the Hardware Manager does (019 HardwareTree), creates the axis setup
         /// container (MotionSetup.Create), hands it the axis and the project, shows its form, prints its topics, opens
-        /// the last topic and closes the window after the given seconds (default 5).
+        /// the topic of the given index (default the last) and closes the window after the given seconds (default 5).
         /// </summary>
         public static int MotionSetup(string[] args)
         {
@@ -132,19 +132,23 @@ namespace IdeHost
             var form = new Form { Text = "Motion Setup - " + axis.Name, Width = 1000, Height = 650, StartPosition = FormStartPosition.Manual };
             form.Controls.Add(setup.SetupForm);
             setup.SetupForm.Show();
+            bool topicShown = false;
             form.Shown += (s, e) =>
             {
                 foreach (var topic in setup.Topics)
                     Console.WriteLine($"topic {topic.ID}");
-                var last = setup.Topics.LastOrDefault();
+                var last = setup.Topics.Skip(args.Length > 3 ? int.Parse(args[3]) : setup.Topics.Count - 1).FirstOrDefault();
                 if (last != null)
-                    Console.WriteLine($"ShowTopicById({last.ID}): {setup.ShowTopicById(last.ID)}");
+                {
+                    topicShown = setup.ShowTopicById(last.ID);
+                    Console.WriteLine($"ShowTopicById({last.ID}): {topicShown}");
+                }
                 var timer = new Timer { Interval = 1000 * (args.Length > 2 ? int.Parse(args[2]) : 5) };
                 timer.Tick += (t, a) => { timer.Stop(); form.Close(); };
                 timer.Start();
             };
             Application.Run(form);
-            return setup.Topics.Count > 0 ? 0 : 1;
+            return topicShown ? 0 : 1;
         }
     }
 }

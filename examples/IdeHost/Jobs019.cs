@@ -136,12 +136,37 @@ namespace IdeHost
             client.LoadXMLRootData();
             client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
             client.SetSizeAndPos(800, 600, 0, 0);
+            // The workspace options the IDE keeps: which nodes of the hardware tree are expanded.
+            string workspace = Path.Combine(Path.GetFullPath(args[0]), project + ".workspace.xml");
+            File.WriteAllText(workspace, "<WORKSPACE_OPTIONS><ExpandedTreenodesHWM>" + string.Concat(new[] { "", "/Config1", "/Config1/Hardware", "/Config1/Hardware/JC-360-MC", "/Config1/Hardware/Network", "/Config1/Hardware/Network/JC-360-MC", "/Config2", "/Config2/Hardware", "/Config2/Hardware/Network" }
+                .Select(n => "<Location>" + project + " System" + n + "</Location>")) + "</ExpandedTreenodesHWM></WORKSPACE_OPTIONS>");
+            client.LoadWorkspaceData(workspace);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
             int loaded = client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers);
             Console.WriteLine($"LoadProject = {loaded}, invalid configurations '{invalidConfigs}', invalid controllers '{invalidControllers}'");
             client.SetActiveProjectAndConfiguration(project, "Config1", 0);
             var main = client.GetMainController(project, "Config1");
             Console.WriteLine($"main controller: {main?.Name} type {main?.CtrlType} at {main?.EthernetIPAddress}");
+            // The user adds a configuration with another controller (the IDE's "new configuration").
+            var cData = client.CreateControllerData();
+            cData.CtrlType = (int)Solnolia.Common.Hardware.ControllerID.JC_940_MC;
+            cData.Name = "JC-940-MC";
+            cData.Ethernet = true;
+            cData.EthernetIPAddress = "127.0.0.1";
+            client.CreateNewHardwareConfig(project, "Config2", "main.stxp", cData, project, "Config1", false, false, 0, Path.GetFullPath(args[0]) + "\\");
+            var main2 = client.GetMainController(project, "Config2");
+            Console.WriteLine($"Config2 controller: {main2?.Name} type {main2?.CtrlType}");
+            // The IDE hands the axes of Config1 back with one more (AdjustControllerAndAxisData), filled in as its axis dialog does.
+            var axis = (AxisData)client.CreateAxisData();
+            axis.Name = "Axis1";
+            axis.AxisType = "MC-JM204";
+            axis.Ethernet = true;
+            axis.IPAddress = "127.0.0.1";
+            client.AdjustControllerAndAxisData(project, "Config1", null, new[] { System.Runtime.InteropServices.Marshal.GetIUnknownForObject(axis) }, null);
+            int axes, mcAxes, groups;
+            client.GetNumberOfAxes(project, "Config1", out axes, out mcAxes, out groups);
+            Console.WriteLine($"Config1 axes: {axes} ({mcAxes} MC), tree path of Axis1: {client.GetAxisTreePath(project, "Config1", "Axis1")}");
+            client.LoadWorkspaceCompleted();
             // The user opens the first module's node (the controller's page hosts WPF, which Mono cannot load): the hardware
             // window asks the host for an MDI window, which the host makes with a HardwareManagerMDIClient showing the node's pages.
             dynamic hwm = client;
@@ -174,11 +199,86 @@ namespace IdeHost
         }
 
         /// <summary>
+        /// H8 (scan the network): Hw019Scan &lt;projectDir&gt; &lt;project&gt; [seconds] — opens the hardware window with the
+        /// project (MONO_IOMAP=all, xvfb-run) and plays the user: selects the project's node, picks "Scan hardware", and in the
+        /// dialog chooses the JetIP scan from the local address (127.0.0.1, the controller stand-in answers) and presses Scan;
+        /// prints what the dialog found, keeps it up for some seconds (screenshots) and closes it.
+        /// </summary>
+        public static int Hw019Scan(string[] args)
+        {
+            ServiceInitializer.CreateServices();
+            string project = args[1], prjFile = Path.GetFullPath(args[0]) + "\\" + project + ".stxp";
+            IHardwareManagerClient client = new HardwareManagerClient();
+            client.SetApplicationName("IdeHost", "1.0");
+            client.LoadXMLRootData();
+            client.SetEnableHardwareScan(true);
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            client.SetSizeAndPos(800, 600, 0, 0);
+            string invalidConfigs = string.Empty, invalidControllers = string.Empty;
+            Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            string[] controllers = { "JC-340", "JC-360-MC", "JC-940-MC" };   // the controllers the IDE offers for the project
+            client.AddControllers(project, controllers, controllers);
+
+            const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var view = System.Windows.Forms.Application.OpenForms.OfType<FenvoDor.ViewClasses.HardwareManagerView>().Single();
+            var tree = (System.Windows.Forms.TreeView)view.GetType().GetField("HardwareManagerTreeView", Private).GetValue(view);
+            tree.SelectedNode = tree.Nodes[0];   // the user selects the project's node
+            int found = 0, state = 0;
+            DateTime until = DateTime.MaxValue;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.OfType<FenvoDor.ViewClasses.ScanHardwareDialog>().FirstOrDefault();
+                if (dialog == null)
+                    return;
+                var scanButton = (System.Windows.Forms.Button)FindControl(dialog, "buttonScan");
+                if (state == 0)
+                {
+                    ((System.Windows.Forms.RadioButton)FindControl(dialog, "radioButtonJetIPScan")).Checked = true;
+                    Console.WriteLine("scan from " + ((System.Windows.Forms.ComboBox)FindControl(dialog, "comboBoxJetIPScanLocal")).SelectedItem);
+                    scanButton.PerformClick();
+                    state = 1;
+                    until = DateTime.Now.AddSeconds(20);
+                }
+                else if (state == 1 && (scanButton.Enabled || DateTime.Now > until))
+                {
+                    var scanned = (System.Windows.Forms.TreeView)FindControl(dialog, "treeViewScannedHardware");
+                    Console.WriteLine("scan result: " + FindControl(dialog, "labelScanning").Text + " DEBUG ips=" + ((System.Collections.IList)dialog.GetType().GetField("_listIPAddresses", Private).GetValue(dialog)).Count + " roots=" + ((System.Collections.IList)dialog.GetType().GetField("_listHwRootNodes", Private).GetValue(dialog)).Count);
+                    foreach (System.Windows.Forms.TreeNode node in scanned.Nodes)
+                        PrintTreeNode(node, "  ");
+                    found = scanned.Nodes.Count;
+                    state = 2;
+                    until = DateTime.Now.AddSeconds(args.Length > 2 ? int.Parse(args[2]) : 1);
+                }
+                else if (state == 2 && DateTime.Now > until)
+                {
+                    timer.Stop();
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            view.GetType().GetMethod("ScanHardwareToolStripMenuItemClick", Private).Invoke(view, new object[] { null, EventArgs.Empty });
+            client.EndHardwareManagerViewConnection();
+            return found > 0 ? 0 : 1;
+        }
+
+        private static System.Windows.Forms.Control FindControl(System.Windows.Forms.Control parent, string name) =>
+            parent.Controls.Find(name, true).FirstOrDefault();
+
+        private static void PrintTreeNode(System.Windows.Forms.TreeNode node, string indent)
+        {
+            Console.WriteLine(indent + node.Text);
+            foreach (System.Windows.Forms.TreeNode child in node.Nodes)
+                PrintTreeNode(child, indent + "  ");
+        }
+
+        /// <summary>
         /// H8 (load/save a project's hardware configuration, generate its configuration files):
         /// Hw019Config &lt;hardwareFile&gt; &lt;outDir&gt; — reads the project's hardware file the way the
         /// Hardware Manager loads it (HardwareTree), prints each configuration's controller, nodes and
         /// hardware structure, runs the consistency check, writes the configuration files through
-        /// ConfigBuilder and saves the hardware file again into outDir.
+        /// ConfigBuilder and saves the hardware file again into outDir. With [esiDir], its ESI files are first copied into
+        /// each configuration's Resources/EtherCAT folder (the project resources the ENI builder reads).
         /// </summary>
         public static int Hw019Config(string[] args)
         {
@@ -193,6 +293,12 @@ namespace IdeHost
                 Console.WriteLine($"configuration {config.Name}: controller {config.CData?.Name} type {config.CData?.CtrlType} at {config.CData?.EthernetIPAddress}");
                 foreach (var node in config.ArrHardwareNodes)
                     PrintNode(node, "  ");
+                if (args.Length > 2)
+                {
+                    var esiDir = Directory.CreateDirectory(Path.Combine(outDir.FullName, config.Name, "Resources", "EtherCAT"));
+                    foreach (var esi in Directory.GetFiles(args[2], "*.xml"))
+                        File.Copy(esi, Path.Combine(esiDir.FullName, Path.GetFileName(esi)), true);
+                }
                 var main = config.MainController;
                 Console.WriteLine($"main controller: {main?.Name}, bus masters: " +
                     string.Join(", ", main?.BusMasters?.Select(bm => $"{bm.Type}[{bm.Slaves.Count()}]") ?? new string[0]));

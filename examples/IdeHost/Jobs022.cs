@@ -240,6 +240,42 @@ namespace IdeHost
         }
 
         /// <summary>
+        /// H6/H11: HwConfig &lt;projectDir&gt; &lt;project&gt; — a HardwareManagerClient (019) loads the project's hardware file
+        /// (its window under Xvfb; MONO_IOMAP=all), then LiveViewHwConfig and AvalonEditHwConfig take the IDE's pointers
+        /// to that client and to a LiveView / editor client and hand Config1's controller connection to the client
+        /// (which keeps it for its view: WPF, not shown here).
+        /// </summary>
+        public static int HwConfig(string[] args)
+        {
+            Solnolia.Common.Services.ServiceInitializer.CreateServices();
+            string project = args[1], prjFile = Path.GetFullPath(args[0]) + "\\" + project + ".stxp";
+            var hwm = new FenvoDor.HardwareManagerClient();
+            hwm.SetApplicationName("IdeHost", "1.0");
+            hwm.LoadXMLRootData();
+            hwm.ConnectToHardwareManagerView(Marshal.GetIUnknownForObject(new CallbackSink()), false, IntPtr.Zero, false);
+            string invalidConfigs = string.Empty, invalidControllers = string.Empty;
+            Console.WriteLine("LoadProject = " + hwm.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            IntPtr pHwm = Marshal.GetIUnknownForObject(hwm);
+            new Solnolia.Interop.AvalonEdit.AvalonEditHwConfig().SetHwConfig(project, "Config1", Marshal.GetIUnknownForObject(new object()), pHwm);
+            Console.WriteLine("AvalonEditHwConfig.SetHwConfig done (no editor client behind the pointer: nothing handed on)");
+            int result = 0;
+            try
+            {
+                var liveView = new Solnolia.JetLiveView.Clients.LiveViewClient();
+                new Solnolia.Interop.LiveView.LiveViewHwConfig().SetHwConfig(project, "Config1", Marshal.GetIUnknownForObject(liveView), pHwm);
+                Console.WriteLine("LiveViewHwConfig.SetHwConfig done");
+            }
+            catch (TypeLoadException e)
+            {
+                // The connection reached the LiveView client, whose host view (an ElementHost) Mono cannot load.
+                Console.WriteLine("LiveViewHwConfig reached LiveViewClient.SetInterfaceParam; its WPF host view cannot load here: " + e.Message);
+                result = 2;
+            }
+            hwm.EndHardwareManagerViewConnection();
+            return result;
+        }
+
+        /// <summary>
         /// H5: LicensingAdapter — the licensing adapter's answers (the licence server stand-in refuses).
         /// </summary>
         public static int LicensingAdapter(string[] args)

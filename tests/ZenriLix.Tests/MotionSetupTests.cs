@@ -53,10 +53,13 @@ namespace ZenriLix.Tests
             var setup = MotionSetup.Create(MotionSetup.Category.Axis);
             setup.SetHardware(axis, project);
 
-            Assert.Equal(new[] { @"\Motion Setup", @"\Motion Setup\PCOM-Test" }, setup.Topics.Select(t => t.ID));
-            Assert.True(setup.ShowTopicById(@"\Motion Setup\PCOM-Test"));
-            Assert.Equal(@"\Motion Setup\PCOM-Test", setup.CurrentTopic.ID);
-            Assert.Contains(All(setup.SetupForm), c => c is XTestPage);
+            Assert.Equal(new[] { @"\Motion Setup", @"\Motion Setup\Parameter File", @"\Motion Setup\PCOM-Test" }, setup.Topics.Select(t => t.ID));
+            Assert.True(setup.ShowTopicById(@"\Motion Setup\Parameter File"));
+            Assert.Equal(@"\Motion Setup\Parameter File", setup.CurrentTopic.ID);
+            // The parameter file page shows one generic control per register of the JM2xx parameter file.
+            var rows = All(setup.SetupForm).OfType<ZenriLixGenericControl>().Select(c => c.JetID).ToList();
+            Assert.Contains("DR115", rows);
+            Assert.Equal(27, rows.Count);
             Assert.Null(MotionSetup.Create(MotionSetup.Category.Geo));
         }
 

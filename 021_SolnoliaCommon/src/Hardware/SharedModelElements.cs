@@ -114,7 +114,10 @@ namespace Solnolia.Common.Hardware
 		CamTargetValue = 3,
 		CamActualValue = 31,
 		ElGearNewTargetValue = 4,
-		ElGearNewActualValue = 41
+		ElGearNewActualValue = 41,
+		// The names 019's motion setup page uses: the first axis is the master (0), the others follow it by an electronic gear.
+		None = MasterAxis,
+		Master = ElGearTargetValue
 	}
 
 	public enum DriveFamily

@@ -38,8 +38,9 @@ namespace Solnolia.Interop.Hardware
 
         public void ResetActiveConfigController(IntPtr hwmClient)
         {
-            // TODO: FenvoDor's HardwareManagerClient (019) is not in the build yet, and no member of it
-            // resets the active configuration's controller under this or another name.
+            // TODO: no member of FenvoDor's HardwareManagerClient (019) resets the active configuration's
+            // controller under this or another name, and whether a controller reset or the client forgetting
+            // that controller is meant is not settled by any file.
         }
 
         /// <summary>

@@ -18,6 +18,9 @@ namespace Solnolia.Motion.Data.Kinematic
 		GEO_DELTA_2D = 2006,
 		GEO_DELTA_3D = 3007,
 		GEO_SERIAL_6AX = 6008,
+		// The names 019's motion setup page uses.
+		NoValidKinematics = UNDEFINED,
+		Technology = TECHNO_MASTER_FOLLOWER,
 	}
 
 	public enum GeoMemberFeature
@@ -25,6 +28,10 @@ namespace Solnolia.Motion.Data.Kinematic
 		LinearNormal = 1,
 		RotatoryNormal = 2,
 		NotExternallyControlled = 3,
+		// The names 019's axis input uses (a linear/rotatory axis must also be normal; an externally controlled one is rejected).
+		LinearAxis = LinearNormal,
+		RotatoryAxis = RotatoryNormal,
+		ExternallyControlledAxis = NotExternallyControlled,
 	}
 
 	/// <summary>

@@ -32,13 +32,13 @@ namespace Solnolia.Motion.Setup.Controls
         /// </summary>
         private void InitializeComponent()
         {
-            this.btnWarning = new global::Solnolia.Controls.Setup.JetCommandButton();
-            this.btnLoad = new global::Solnolia.Controls.Setup.JetCommandButton();
-            this.btnDownload = new global::Solnolia.Controls.Setup.JetCommandButton();
-            this.btnUpload = new global::Solnolia.Controls.Setup.JetCommandButton();
-            this.btnEditSettings = new global::Solnolia.Controls.Setup.JetCommandButton();
-            this.btnSave = new global::Solnolia.Controls.Setup.JetCommandButton();
-            this.btnShowHelp = new global::Solnolia.Controls.Setup.JetCommandButton();
+            this.btnWarning = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
+            this.btnLoad = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
+            this.btnDownload = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
+            this.btnUpload = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
+            this.btnEditSettings = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
+            this.btnSave = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
+            this.btnShowHelp = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
             this.picOnline = new global::System.Windows.Forms.PictureBox();
             this.lblTitle = new global::System.Windows.Forms.Label();
             ((global::System.ComponentModel.ISupportInitialize)(this.picOnline)).BeginInit();
@@ -189,13 +189,13 @@ namespace Solnolia.Motion.Setup.Controls
         }
  #endregion
 
-        private global::Solnolia.Controls.Setup.JetCommandButton btnWarning;
-        private global::Solnolia.Controls.Setup.JetCommandButton btnLoad;
-        private global::Solnolia.Controls.Setup.JetCommandButton btnDownload;
-        private global::Solnolia.Controls.Setup.JetCommandButton btnUpload;
-        private global::Solnolia.Controls.Setup.JetCommandButton btnEditSettings;
-        private global::Solnolia.Controls.Setup.JetCommandButton btnSave;
-        private global::Solnolia.Controls.Setup.JetCommandButton btnShowHelp;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton btnWarning;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton btnLoad;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton btnDownload;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton btnUpload;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton btnEditSettings;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton btnSave;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton btnShowHelp;
         private global::System.Windows.Forms.PictureBox picOnline;
         private global::System.Windows.Forms.Label lblTitle;
     }

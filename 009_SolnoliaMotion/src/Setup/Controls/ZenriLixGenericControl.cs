@@ -82,11 +82,11 @@ namespace Solnolia.Motion.Setup.Controls
                 // All bits of DR170 and DR581 light yellow, all bits of DR585 and DR586 light red;
                 // other IDs keep the default image unless they are listed below.
                 if (result.JetID.StartsWith("DR170."))
-                    jetLed.ImageTrue = Resources.LED_Yellow;
+                    jetLed.ImageTrue = Properties.Resources.LED_Yellow;
                 else if (result.JetID.StartsWith("DR581."))
-                    jetLed.ImageTrue = Resources.LED_Yellow;
+                    jetLed.ImageTrue = Properties.Resources.LED_Yellow;
                 else if (result.JetID.StartsWith("DR585.") || result.JetID.StartsWith("DR586."))
-                    jetLed.ImageTrue = Resources.LED_Red;
+                    jetLed.ImageTrue = Properties.Resources.LED_Red;
                 else
                 {
                     // Only these DR100 bits get a coloured LED; every other bit keeps the default
@@ -99,10 +99,10 @@ namespace Solnolia.Motion.Setup.Controls
                         case "DR100.8":
                         case "DR100.18":
                         case "DR100.20":
-                            jetLed.ImageTrue = Resources.LED_Yellow;
+                            jetLed.ImageTrue = Properties.Resources.LED_Yellow;
                             break;
                         case "DR100.19":
-                            jetLed.ImageTrue = Resources.LED_Red;
+                            jetLed.ImageTrue = Properties.Resources.LED_Red;
                             break;
                     }
                 }

@@ -1,3 +1,4 @@
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC
 {
     partial class MCGlobalFiles
@@ -28,7 +29,7 @@ namespace Solnolia.Motion.Setup.Controls.MC
         /// </summary>
         private void InitializeComponent()
         {
-            this.zenriLixLabelFiles = new Solnolia.Motion.Setup.Controls.MC.ZenriLixLabel();
+            this.zenriLixLabelFiles = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.SuspendLayout();
             // 
             // zenriLixLabelFiles

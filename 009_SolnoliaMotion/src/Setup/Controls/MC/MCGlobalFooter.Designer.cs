@@ -28,17 +28,17 @@ namespace Solnolia.Motion.Setup.Controls.MC
         /// </summary>
         private void InitializeComponent()
         {
-            this.jetMcInitState = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.jetMcVersion = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.jetMcFaultyObjectCount = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.jetMcHasFaultyObjects = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
+            this.jetMcInitState = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetMcVersion = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetMcFaultyObjectCount = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetMcHasFaultyObjects = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.SuspendLayout();
             // 
             // jetMcInitState
             // 
             this.jetMcInitState.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.jetMcInitState.JetID = "MC.InitState";
-            this.jetMcInitState.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.NameUnit;
+            this.jetMcInitState.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.NameUnit;
             this.jetMcInitState.Location = new System.Drawing.Point(553, 3);
             this.jetMcInitState.Name = "jetMcInitState";
             this.jetMcInitState.NameWidth = 100;
@@ -51,7 +51,7 @@ namespace Solnolia.Motion.Setup.Controls.MC
             // 
             this.jetMcVersion.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.jetMcVersion.JetID = "VIRT.MC.Version";
-            this.jetMcVersion.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.NameUnit;
+            this.jetMcVersion.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.NameUnit;
             this.jetMcVersion.Location = new System.Drawing.Point(553, 30);
             this.jetMcVersion.Name = "jetMcVersion";
             this.jetMcVersion.NameWidth = 100;
@@ -63,7 +63,7 @@ namespace Solnolia.Motion.Setup.Controls.MC
             // jetMcFaultyObjectCount
             // 
             this.jetMcFaultyObjectCount.JetID = "MC009101";
-            this.jetMcFaultyObjectCount.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.NameUnit;
+            this.jetMcFaultyObjectCount.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.NameUnit;
             this.jetMcFaultyObjectCount.Location = new System.Drawing.Point(0, 30);
             this.jetMcFaultyObjectCount.Margin = new System.Windows.Forms.Padding(4);
             this.jetMcFaultyObjectCount.Name = "jetMcFaultyObjectCount";
@@ -77,7 +77,7 @@ namespace Solnolia.Motion.Setup.Controls.MC
             // jetMcHasFaultyObjects
             // 
             this.jetMcHasFaultyObjects.JetID = "VIRT.MC.HasFaultyObjects";
-            this.jetMcHasFaultyObjects.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.NameUnit;
+            this.jetMcHasFaultyObjects.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.NameUnit;
             this.jetMcHasFaultyObjects.Location = new System.Drawing.Point(3, 3);
             this.jetMcHasFaultyObjects.Name = "jetMcHasFaultyObjects";
             this.jetMcHasFaultyObjects.NameWidth = 100;

@@ -1,3 +1,4 @@
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC
 {
     partial class MCGlobalMain
@@ -29,10 +30,10 @@ namespace Solnolia.Motion.Setup.Controls.MC
         private void InitializeComponent()
         {
             this.picManualOperations = new System.Windows.Forms.PictureBox();
-            this.boxLogger = new Solnolia.Controls.Setup.RoundRectangle();
-            this.zenriLixLabel5 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixLabel();
-            this.boxErrors = new Solnolia.Controls.Setup.RoundRectangle();
-            this.boxFiles = new Solnolia.Controls.Setup.RoundRectangle();
+            this.boxLogger = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
+            this.zenriLixLabel5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.boxErrors = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
+            this.boxFiles = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
             this.picMechanism = new System.Windows.Forms.PictureBox();
             this.picDrive = new System.Windows.Forms.PictureBox();
             this.linkErrors = new System.Windows.Forms.LinkLabel();
@@ -190,10 +191,10 @@ namespace Solnolia.Motion.Setup.Controls.MC
         #endregion
 
         private System.Windows.Forms.PictureBox picManualOperations;
-        private Solnolia.Controls.Setup.RoundRectangle boxLogger;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle boxLogger;
         private ZenriLixLabel zenriLixLabel5;
-        private Solnolia.Controls.Setup.RoundRectangle boxErrors;
-        private Solnolia.Controls.Setup.RoundRectangle boxFiles;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle boxErrors;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle boxFiles;
         private System.Windows.Forms.PictureBox picMechanism;
         private System.Windows.Forms.PictureBox picDrive;
         private System.Windows.Forms.LinkLabel linkErrors;

@@ -1,3 +1,4 @@
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
 {
     partial class AxisSetupControl
@@ -6,7 +7,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
         /// Erforderliche Designervariable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private View.WinForms.ItemControls.RoundRectangle roundRectangle1;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle roundRectangle1;
         private System.Windows.Forms.LinkLabel linkCurrentController;
         private System.Windows.Forms.LinkLabel linkVelocityController;
         private System.Windows.Forms.LinkLabel linkPositionController;
@@ -41,10 +42,10 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             this.roundRectangle1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
             this.roundRectangle2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
             this.roundRectangle3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
-            this.zenriLixLabel5 = new Solnolia.Motion.Setup.Controls.JM.ZenriLixLabel();
-            this.symbolLimitation6 = new Solnolia.Motion.Setup.Controls.JM.JM2xx.SymbolLimitation();
-            this.symbolLimitation5 = new Solnolia.Motion.Setup.Controls.JM.JM2xx.SymbolLimitation();
-            this.symbolLimitation4 = new Solnolia.Motion.Setup.Controls.JM.JM2xx.SymbolLimitation();
+            this.zenriLixLabel5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.symbolLimitation6 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.symbolLimitation5 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.symbolLimitation4 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
             this.linkCurrentController = new System.Windows.Forms.LinkLabel();
             this.linkVelocityController = new System.Windows.Forms.LinkLabel();
             this.linkPositionController = new System.Windows.Forms.LinkLabel();
@@ -103,7 +104,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             this.symbolLimitation6.Location = new System.Drawing.Point(23, 267);
             this.symbolLimitation6.Name = "symbolLimitation6";
             this.symbolLimitation6.Size = new System.Drawing.Size(24, 24);
-            this.symbolLimitation6.Symbol = Solnolia.Motion.Setup.Controls.JM.JM2xx.SymbolLimitation.SymbolType.DiagramLinearFlat;
+            this.symbolLimitation6.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.DiagramLinearFlat;
             this.symbolLimitation6.TabIndex = 8;
             this.symbolLimitation6.Visible = false;
             // 
@@ -113,7 +114,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             this.symbolLimitation5.Location = new System.Drawing.Point(23, 165);
             this.symbolLimitation5.Name = "symbolLimitation5";
             this.symbolLimitation5.Size = new System.Drawing.Size(24, 24);
-            this.symbolLimitation5.Symbol = Solnolia.Motion.Setup.Controls.JM.JM2xx.SymbolLimitation.SymbolType.DiagramLinear;
+            this.symbolLimitation5.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.DiagramLinear;
             this.symbolLimitation5.TabIndex = 7;
             this.symbolLimitation5.Visible = false;
             // 
@@ -123,7 +124,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             this.symbolLimitation4.Location = new System.Drawing.Point(23, 62);
             this.symbolLimitation4.Name = "symbolLimitation4";
             this.symbolLimitation4.Size = new System.Drawing.Size(24, 24);
-            this.symbolLimitation4.Symbol = Solnolia.Motion.Setup.Controls.JM.JM2xx.SymbolLimitation.SymbolType.DiagramLinear;
+            this.symbolLimitation4.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.DiagramLinear;
             this.symbolLimitation4.TabIndex = 6;
             this.symbolLimitation4.Visible = false;
             // 

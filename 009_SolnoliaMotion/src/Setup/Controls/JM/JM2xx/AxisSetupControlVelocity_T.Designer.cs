@@ -1,3 +1,4 @@
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
 {
     partial class AxisSetupControlVelocity
@@ -57,7 +58,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             this.jetUnitLabel3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetUnitLabel();
             this.jetDoubleBox1 = new ZenriLixDoubleBox();
             this.jetNameLabel4 = new ZenriLixNameLabel();
-            this.symbolLine7 = new JetControls.SymbolLine();
+            this.symbolLine7 = new Solnolia.Motion.Setup.Controls.SymbolLine();
             this.SuspendLayout();
             //
             // jetGenericControl5
@@ -522,6 +523,6 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
         private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetUnitLabel jetUnitLabel3;
         private ZenriLixDoubleBox jetDoubleBox1;
         private ZenriLixNameLabel jetNameLabel4;
-        private JetControls.SymbolLine symbolLine7;
+        private Solnolia.Motion.Setup.Controls.SymbolLine symbolLine7;
     }
 }

@@ -1,3 +1,4 @@
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
 {
     partial class AxisSetupDrive
@@ -28,7 +29,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
         /// </summary>
         private void InitializeComponent()
         {
-            this.zenriLixLabel5 = new Solnolia.Motion.ZenriLixLabel();
+            this.zenriLixLabel5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.roundRectangle1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
             this.roundRectangle2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
             this.roundRectangle3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
@@ -319,12 +320,12 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
         #endregion
 
         private ZenriLixLabel zenriLixLabel5;
-        private View.WinForms.ItemControls.RoundRectangle roundRectangle1;
-        private View.WinForms.ItemControls.RoundRectangle roundRectangle2;
-        private View.WinForms.ItemControls.RoundRectangle roundRectangle3;
-        private View.WinForms.ItemControls.RoundRectangle roundRectangle4;
-        private View.WinForms.ItemControls.RoundRectangle roundRectangle5;
-        private View.WinForms.ItemControls.RoundRectangle roundRectangle6;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle roundRectangle1;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle roundRectangle2;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle roundRectangle3;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle roundRectangle4;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle roundRectangle5;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle roundRectangle6;
         private System.Windows.Forms.PictureBox picFeedback;
         private System.Windows.Forms.PictureBox picControl;
         private System.Windows.Forms.PictureBox picAmplifier;

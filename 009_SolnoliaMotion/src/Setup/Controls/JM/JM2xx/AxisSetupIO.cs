@@ -1,5 +1,6 @@
 using System.Drawing;
 
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
 {
     /// <summary>
@@ -20,10 +21,10 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
         /// The lamps read single bits of DR510 inverted, so each one shows the opposite of the
         /// polarity bit that the control beside it edits.
         /// </summary>
-        private Setup.View.WinForms.ItemControls.JetBitLed jetBitLed1;
-        private Setup.View.WinForms.ItemControls.JetBitLed jetBitLed2;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetBitLed jetBitLed1;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetBitLed jetBitLed2;
         private ZenriLixGenericControl jetGenericControl7;
-        private Setup.View.WinForms.ItemControls.JetBitLed jetBitLed3;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetBitLed jetBitLed3;
         private ZenriLixGenericControl zenriLixGenericControl1;
         private ZenriLixGenericControl zenriLixGenericControl2;
         private ZenriLixGenericControl zenriLixGenericControl3;
@@ -66,9 +67,9 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
         /// </summary>
         private void InitializeComponent()
         {
-            this.jetBitLed1 = new Setup.View.WinForms.ItemControls.JetBitLed();
-            this.jetBitLed2 = new Setup.View.WinForms.ItemControls.JetBitLed();
-            this.jetBitLed3 = new Setup.View.WinForms.ItemControls.JetBitLed();
+            this.jetBitLed1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetBitLed();
+            this.jetBitLed2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetBitLed();
+            this.jetBitLed3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetBitLed();
             this.zenriLixLabel4 = new ZenriLixLabel();
             this.zenriLixLabel2 = new ZenriLixLabel();
             this.zenriLixLabel1 = new ZenriLixLabel();
@@ -179,7 +180,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             // jetGenericControl7
             // 
             this.jetGenericControl7.JetID = "DR510.3";
-            this.jetGenericControl7.JetLayout = Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.jetGenericControl7.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.jetGenericControl7.Location = new System.Drawing.Point(12, 38);
             this.jetGenericControl7.Name = "jetGenericControl7";
             this.jetGenericControl7.NameWidth = 190;
@@ -191,7 +192,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             // jetGenericControl6
             // 
             this.jetGenericControl6.JetID = "DR510.1";
-            this.jetGenericControl6.JetLayout = Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.jetGenericControl6.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.jetGenericControl6.Location = new System.Drawing.Point(12, 168);
             this.jetGenericControl6.Name = "jetGenericControl6";
             this.jetGenericControl6.NameWidth = 190;
@@ -203,7 +204,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             // jetGenericControl13
             // 
             this.jetGenericControl13.JetID = "DR100.8";
-            this.jetGenericControl13.JetLayout = Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.jetGenericControl13.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.jetGenericControl13.Location = new System.Drawing.Point(386, 298);
             this.jetGenericControl13.Name = "jetGenericControl13";
             this.jetGenericControl13.NameWidth = 330;
@@ -217,7 +218,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             // jetGenericControl5
             // 
             this.jetGenericControl5.JetID = "DR510.2";
-            this.jetGenericControl5.JetLayout = Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.jetGenericControl5.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.jetGenericControl5.Location = new System.Drawing.Point(12, 142);
             this.jetGenericControl5.Name = "jetGenericControl5";
             this.jetGenericControl5.NameWidth = 190;
@@ -229,7 +230,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             // jetGenericControl12
             // 
             this.jetGenericControl12.JetID = "DR100.7";
-            this.jetGenericControl12.JetLayout = Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.jetGenericControl12.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.jetGenericControl12.Location = new System.Drawing.Point(386, 272);
             this.jetGenericControl12.Name = "jetGenericControl12";
             this.jetGenericControl12.NameWidth = 330;
@@ -243,7 +244,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             // zenriLixGenericControl1
             // 
             this.zenriLixGenericControl1.JetID = "DR115";
-            this.zenriLixGenericControl1.JetLayout = Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl1.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl1.Location = new System.Drawing.Point(12, 272);
             this.zenriLixGenericControl1.Name = "zenriLixGenericControl1";
             this.zenriLixGenericControl1.NameWidth = 190;
@@ -255,7 +256,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             // jetGenericControl11
             // 
             this.jetGenericControl11.JetID = "DR100.6";
-            this.jetGenericControl11.JetLayout = Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.jetGenericControl11.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.jetGenericControl11.Location = new System.Drawing.Point(386, 38);
             this.jetGenericControl11.Name = "jetGenericControl11";
             this.jetGenericControl11.NameWidth = 330;
@@ -269,7 +270,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             // zenriLixGenericControl2
             // 
             this.zenriLixGenericControl2.JetID = "DR114";
-            this.zenriLixGenericControl2.JetLayout = Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl2.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl2.Location = new System.Drawing.Point(12, 298);
             this.zenriLixGenericControl2.Name = "zenriLixGenericControl2";
             this.zenriLixGenericControl2.NameWidth = 190;
@@ -281,7 +282,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             // zenriLixGenericControl6
             // 
             this.zenriLixGenericControl6.JetID = "DR100.5";
-            this.zenriLixGenericControl6.JetLayout = Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl6.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl6.Location = new System.Drawing.Point(386, 168);
             this.zenriLixGenericControl6.Name = "zenriLixGenericControl6";
             this.zenriLixGenericControl6.NameWidth = 330;
@@ -295,7 +296,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             // zenriLixGenericControl3
             // 
             this.zenriLixGenericControl3.JetID = "DR540.6";
-            this.zenriLixGenericControl3.JetLayout = Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl3.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl3.Location = new System.Drawing.Point(12, 246);
             this.zenriLixGenericControl3.Name = "zenriLixGenericControl3";
             this.zenriLixGenericControl3.NameWidth = 190;
@@ -307,7 +308,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             // zenriLixGenericControl5
             // 
             this.zenriLixGenericControl5.JetID = "DR100.4";
-            this.zenriLixGenericControl5.JetLayout = Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl5.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl5.Location = new System.Drawing.Point(386, 142);
             this.zenriLixGenericControl5.Name = "zenriLixGenericControl5";
             this.zenriLixGenericControl5.NameWidth = 330;
@@ -321,7 +322,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             // zenriLixGenericControl4
             // 
             this.zenriLixGenericControl4.JetID = "DR540.7";
-            this.zenriLixGenericControl4.JetLayout = Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl4.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl4.Location = new System.Drawing.Point(12, 116);
             this.zenriLixGenericControl4.Name = "zenriLixGenericControl4";
             this.zenriLixGenericControl4.NameWidth = 190;

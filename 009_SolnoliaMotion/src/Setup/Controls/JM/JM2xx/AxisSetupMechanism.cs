@@ -73,17 +73,17 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
         {
             this.lblMessage = new System.Windows.Forms.Label();
             this.linkFeedback = new System.Windows.Forms.LinkLabel();
-            this.zenriLixGenericControl10 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl9 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl8 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
+            this.zenriLixGenericControl10 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl9 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl8 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixLabel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.zenriLixLabel4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
-            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
+            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixLabel2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
-            this.jetGenericControl14 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.jetGenericControl13 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.jetGenericControl12 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
+            this.jetGenericControl14 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl13 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl12 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.panel1 = new System.Windows.Forms.Panel();
             this.panel1.SuspendLayout();
             this.SuspendLayout();

@@ -1,3 +1,4 @@
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
 {
     partial class AxisSetupMonitoringIO
@@ -28,14 +29,14 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
         /// </summary>
         private void InitializeComponent()
         {
-            this.zenriLixLabel2 = new Solnolia.Motion.ZenriLixLabel();
-            this.jetGenericControl13 = new Solnolia.Motion.ZenriLixGenericControl();
-            this.jetGenericControl12 = new Solnolia.Motion.ZenriLixGenericControl();
-            this.jetGenericControl11 = new Solnolia.Motion.ZenriLixGenericControl();
-            this.jetGenericControl10 = new Solnolia.Motion.ZenriLixGenericControl();
-            this.jetGenericControl9 = new Solnolia.Motion.ZenriLixGenericControl();
-            this.zenriLixLabel4 = new Solnolia.Motion.ZenriLixLabel();
-            this.zenriLixGenericControl14 = new Solnolia.Motion.ZenriLixGenericControl();
+            this.zenriLixLabel2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.jetGenericControl13 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl12 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl11 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl10 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl9 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixLabel4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixGenericControl14 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.SuspendLayout();
             // 
             // zenriLixLabel2

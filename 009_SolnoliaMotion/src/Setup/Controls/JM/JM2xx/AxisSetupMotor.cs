@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Solnolia.Motion.Setup.Model.DataItems;
 
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
 {
 	/// <summary>

@@ -1,3 +1,4 @@
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
 {
     /// <summary>
@@ -44,30 +45,30 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
         /// </summary>
         private void InitializeComponent()
         {
-            this.zenriLixLabel1 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+            this.zenriLixLabel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
-            this.zenriLixLabel4 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+            this.zenriLixLabel4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.jetGenericControl13 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.jetGenericControl12 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.jetGenericControl11 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl6 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl5 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
-            this.zenriLixLabel2 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+            this.zenriLixLabel2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.jetGenericControl5 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl10 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl9 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl8 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
-            this.zenriLixLabel3 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+            this.zenriLixLabel3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl7 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl11 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl12 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl13 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl14 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
-            this.zenriLixLabel5 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
-            this.zenriLixLabel6 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+            this.zenriLixLabel5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixLabel6 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.zenriLixGenericControl15 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl16 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl17 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();

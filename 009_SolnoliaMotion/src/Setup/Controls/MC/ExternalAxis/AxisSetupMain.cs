@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.ExternalAxis
 {
     /// <summary>
@@ -83,7 +84,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.ExternalAxis
 		private void InitializeComponent()
 		{
 			this.boxStatus = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
-			this.zenriLixLabel5 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+			this.zenriLixLabel5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
 			this.boxMechanism = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
 			this.picMechanism = new System.Windows.Forms.PictureBox();
 			this.picStatus = new System.Windows.Forms.PictureBox();

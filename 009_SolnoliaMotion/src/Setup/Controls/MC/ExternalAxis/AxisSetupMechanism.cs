@@ -68,7 +68,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.ExternalAxis
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.zenriLixLabel5 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+			this.zenriLixLabel5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
 			this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
 			this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
 			this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();

@@ -3,6 +3,7 @@ using Solnolia.Motion.Setup.View;
 using JetMCLib;
 using System;
 
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.ExternalAxis
 {
 	/// <summary>
@@ -64,9 +65,9 @@ namespace Solnolia.Motion.Setup.Controls.MC.ExternalAxis
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.zenriLixLabel3 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+			this.zenriLixLabel3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
 			this.zenriLixGenericControl22 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
-			this.zenriLixLabel4 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+			this.zenriLixLabel4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
 			this.axisPanel1 = new Solnolia.Motion.Setup.Controls.JetAxisAnimation();
 			this.jetMC019208 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
 			

@@ -12,13 +12,13 @@ namespace Solnolia.Motion.Setup.Controls.MC.Geo
     public class GeoSetupMovePtp : Solnolia.Controls.Setup.SetupPage
     {
         private System.ComponentModel.IContainer components = null;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl jetGenericControl1;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl1;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl2;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl3;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl4;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixLabel zenriLixLabel1;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl10;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl1;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl1;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl2;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl3;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl4;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel zenriLixLabel1;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl10;
 
         public GeoSetupMovePtp()
         {
@@ -40,13 +40,13 @@ namespace Solnolia.Motion.Setup.Controls.MC.Geo
         /// </summary>
         private void InitializeComponent()
         {
-            this.jetGenericControl1 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixLabel1 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixLabel();
-            this.zenriLixGenericControl10 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
+            this.jetGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixLabel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixGenericControl10 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.SuspendLayout();
             // 
             // jetGenericControl1

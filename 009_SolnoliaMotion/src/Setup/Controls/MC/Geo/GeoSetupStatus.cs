@@ -12,25 +12,25 @@ namespace Solnolia.Motion.Setup.Controls.MC.Geo
     public class GeoSetupStatus : Solnolia.Controls.Setup.SetupPage
     {
         private System.ComponentModel.IContainer components = null;
-        private Solnolia.Controls.Setup.JetIntegerLed jetStatusLed1;
-        private Solnolia.Controls.Setup.JetIntegerLed jetStatusLed2;
-        private Solnolia.Controls.Setup.JetIntegerLed jetStatusLed3;
-        private Solnolia.Controls.Setup.JetIntegerLed jetStatusLed4;
-        private Solnolia.Controls.Setup.JetIntegerLed jetStatusLed5;
-        private Solnolia.Controls.Setup.JetIntegerLed jetStatusLed6;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed jetStatusLed1;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed jetStatusLed2;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed jetStatusLed3;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed jetStatusLed4;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed jetStatusLed5;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed jetStatusLed6;
         private System.Windows.Forms.Panel pnlEnable;
-        private Solnolia.Controls.Setup.JetCommandButton jetCommandButton1;
-        private Solnolia.Controls.Setup.JetCommandButton jetCommandButton3;
-        private Solnolia.Controls.Setup.JetCommandButton jetCommandButton2;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl jetGenericControl1;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl jetGenericControl4;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl jetGenericControl3;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl jetGenericControl2;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton jetCommandButton1;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton jetCommandButton3;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton jetCommandButton2;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl1;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl4;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl3;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl2;
         private MCErrorPanel jetErrorPanel;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl jetGenericControl6;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl jetGenericControl7;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl1;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl2;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl6;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl7;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl1;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl2;
 
         public GeoSetupStatus()
         {
@@ -65,24 +65,24 @@ namespace Solnolia.Motion.Setup.Controls.MC.Geo
         private void InitializeComponent()
         {
             this.pnlEnable = new System.Windows.Forms.Panel();
-            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.jetCommandButton2 = new Solnolia.Controls.Setup.JetCommandButton();
-            this.jetCommandButton3 = new Solnolia.Controls.Setup.JetCommandButton();
-            this.jetGenericControl4 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.jetGenericControl3 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.jetGenericControl2 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.jetGenericControl1 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
+            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetCommandButton2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
+            this.jetCommandButton3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
+            this.jetGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.jetErrorPanel = new Solnolia.Motion.Setup.Controls.MC.MCErrorPanel();
-            this.jetCommandButton1 = new Solnolia.Controls.Setup.JetCommandButton();
-            this.jetStatusLed1 = new Solnolia.Controls.Setup.JetIntegerLed();
-            this.jetStatusLed2 = new Solnolia.Controls.Setup.JetIntegerLed();
-            this.jetStatusLed3 = new Solnolia.Controls.Setup.JetIntegerLed();
-            this.jetStatusLed4 = new Solnolia.Controls.Setup.JetIntegerLed();
-            this.jetStatusLed5 = new Solnolia.Controls.Setup.JetIntegerLed();
-            this.jetStatusLed6 = new Solnolia.Controls.Setup.JetIntegerLed();
-            this.jetGenericControl6 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.jetGenericControl7 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
+            this.jetCommandButton1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
+            this.jetStatusLed1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();
+            this.jetStatusLed2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();
+            this.jetStatusLed3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();
+            this.jetStatusLed4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();
+            this.jetStatusLed5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();
+            this.jetStatusLed6 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();
+            this.jetGenericControl6 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl7 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.pnlEnable.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -1,5 +1,6 @@
 using Solnolia.Controls.Setup;
 using System.Windows.Forms;
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 {
 	/// <summary>

@@ -54,19 +54,19 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 
         private void InitializeComponent()
         {
-            this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
+            this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixLabel2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.zenriLixLabel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
-            this.jetGenericControl3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.jetGenericControl15 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.jetGenericControl12 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.jetGenericControl11 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.jetGenericControl10 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.jetGenericControl9 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.jetGenericControl5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.jetGenericControl4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.jetGenericControl2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
+            this.jetGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl15 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl12 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl11 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl10 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl9 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl5 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.SuspendLayout();
             // 
             // zenriLixGenericControl3

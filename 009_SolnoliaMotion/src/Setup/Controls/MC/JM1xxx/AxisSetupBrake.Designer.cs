@@ -50,11 +50,11 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 
         private void InitializeComponent()
         {
-            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
+            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixLabel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
-            this.jetGenericControl3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.jetGenericControl2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.jetGenericControl1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
+            this.jetGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixLabel2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.btnBrakeApply = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
             this.btnBrakeRelease = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();

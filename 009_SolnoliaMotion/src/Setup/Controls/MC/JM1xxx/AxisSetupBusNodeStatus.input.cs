@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Solnolia.Controls.Setup;
 using Solnolia.Motion;
 
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 {
     /// <summary>
@@ -63,14 +64,14 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
         /// </summary>
         private void InitializeComponent()
         {
-            this.zenriLixLabel3 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+            this.zenriLixLabel3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl7 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl8 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
-            this.zenriLixLabel1 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
-            this.zenriLixLabel4 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+            this.zenriLixLabel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixLabel4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.zenriLixGenericControl6 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl9 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl12 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
@@ -79,10 +80,10 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.zenriLixGenericControl15 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl17 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl18 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
-            this.zenriLixLabel2 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+            this.zenriLixLabel2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.zenriLixGenericControl5 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl19 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
-            this.zenriLixLabel5 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+            this.zenriLixLabel5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.SuspendLayout();
             // 
             // zenriLixLabel3
@@ -100,7 +101,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl1
             // 
             this.zenriLixGenericControl1.JetID = "DM020002";
-            this.zenriLixGenericControl1.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.DoubleWidthContentMode;
+            this.zenriLixGenericControl1.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.DoubleWidthContentMode;
             this.zenriLixGenericControl1.Location = new System.Drawing.Point(12, 179);
             this.zenriLixGenericControl1.Name = "zenriLixGenericControl1";
             this.zenriLixGenericControl1.NameWidth = 170;
@@ -111,7 +112,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl2
             // 
             this.zenriLixGenericControl2.JetID = "DM020003";
-            this.zenriLixGenericControl2.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.DoubleWidthContentMode;
+            this.zenriLixGenericControl2.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.DoubleWidthContentMode;
             this.zenriLixGenericControl2.Location = new System.Drawing.Point(12, 205);
             this.zenriLixGenericControl2.Name = "zenriLixGenericControl2";
             this.zenriLixGenericControl2.NameWidth = 180;
@@ -123,7 +124,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl4
             // 
             this.zenriLixGenericControl4.JetID = "DM020005";
-            this.zenriLixGenericControl4.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.DoubleWidthContentMode;
+            this.zenriLixGenericControl4.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.DoubleWidthContentMode;
             this.zenriLixGenericControl4.Location = new System.Drawing.Point(12, 235);
             this.zenriLixGenericControl4.Name = "zenriLixGenericControl4";
             this.zenriLixGenericControl4.NameWidth = 180;
@@ -135,7 +136,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl7
             // 
             this.zenriLixGenericControl7.JetID = "DM020009";
-            this.zenriLixGenericControl7.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.DoubleWidthContentMode;
+            this.zenriLixGenericControl7.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.DoubleWidthContentMode;
             this.zenriLixGenericControl7.Location = new System.Drawing.Point(386, 64);
             this.zenriLixGenericControl7.Name = "zenriLixGenericControl7";
             this.zenriLixGenericControl7.NameWidth = 170;
@@ -146,7 +147,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl8
             // 
             this.zenriLixGenericControl8.JetID = "DM020008";
-            this.zenriLixGenericControl8.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.DoubleWidthContentMode;
+            this.zenriLixGenericControl8.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.DoubleWidthContentMode;
             this.zenriLixGenericControl8.Location = new System.Drawing.Point(386, 38);
             this.zenriLixGenericControl8.Name = "zenriLixGenericControl8";
             this.zenriLixGenericControl8.NameWidth = 170;
@@ -181,7 +182,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl6
             // 
             this.zenriLixGenericControl6.JetID = "DM020007";
-            this.zenriLixGenericControl6.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.DoubleWidthContentMode;
+            this.zenriLixGenericControl6.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.DoubleWidthContentMode;
             this.zenriLixGenericControl6.Location = new System.Drawing.Point(12, 64);
             this.zenriLixGenericControl6.Name = "zenriLixGenericControl6";
             this.zenriLixGenericControl6.NameWidth = 180;
@@ -193,7 +194,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl9
             // 
             this.zenriLixGenericControl9.JetID = "DM020006";
-            this.zenriLixGenericControl9.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.DoubleWidthContentMode;
+            this.zenriLixGenericControl9.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.DoubleWidthContentMode;
             this.zenriLixGenericControl9.Location = new System.Drawing.Point(12, 38);
             this.zenriLixGenericControl9.Name = "zenriLixGenericControl9";
             this.zenriLixGenericControl9.NameWidth = 180;
@@ -205,7 +206,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl12
             // 
             this.zenriLixGenericControl12.JetID = "DM020010";
-            this.zenriLixGenericControl12.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.DoubleWidthContentMode;
+            this.zenriLixGenericControl12.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.DoubleWidthContentMode;
             this.zenriLixGenericControl12.Location = new System.Drawing.Point(386, 90);
             this.zenriLixGenericControl12.Name = "zenriLixGenericControl12";
             this.zenriLixGenericControl12.NameWidth = 170;
@@ -217,7 +218,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl13
             // 
             this.zenriLixGenericControl13.JetID = "DM020011";
-            this.zenriLixGenericControl13.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.DoubleWidthContentMode;
+            this.zenriLixGenericControl13.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.DoubleWidthContentMode;
             this.zenriLixGenericControl13.Location = new System.Drawing.Point(386, 116);
             this.zenriLixGenericControl13.Name = "zenriLixGenericControl13";
             this.zenriLixGenericControl13.NameWidth = 170;
@@ -228,7 +229,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl14
             // 
             this.zenriLixGenericControl14.JetID = "DM020015";
-            this.zenriLixGenericControl14.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.DoubleWidthContentMode;
+            this.zenriLixGenericControl14.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.DoubleWidthContentMode;
             this.zenriLixGenericControl14.Location = new System.Drawing.Point(386, 261);
             this.zenriLixGenericControl14.Name = "zenriLixGenericControl14";
             this.zenriLixGenericControl14.NameWidth = 170;
@@ -239,7 +240,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl15
             // 
             this.zenriLixGenericControl15.JetID = "DM020014";
-            this.zenriLixGenericControl15.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.DoubleWidthContentMode;
+            this.zenriLixGenericControl15.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.DoubleWidthContentMode;
             this.zenriLixGenericControl15.Location = new System.Drawing.Point(386, 235);
             this.zenriLixGenericControl15.Name = "zenriLixGenericControl15";
             this.zenriLixGenericControl15.NameWidth = 170;
@@ -251,7 +252,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl17
             // 
             this.zenriLixGenericControl17.JetID = "DM020013";
-            this.zenriLixGenericControl17.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.DoubleWidthContentMode;
+            this.zenriLixGenericControl17.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.DoubleWidthContentMode;
             this.zenriLixGenericControl17.Location = new System.Drawing.Point(386, 209);
             this.zenriLixGenericControl17.Name = "zenriLixGenericControl17";
             this.zenriLixGenericControl17.NameWidth = 170;
@@ -262,7 +263,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl18
             // 
             this.zenriLixGenericControl18.JetID = "DM020012";
-            this.zenriLixGenericControl18.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.DoubleWidthContentMode;
+            this.zenriLixGenericControl18.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.DoubleWidthContentMode;
             this.zenriLixGenericControl18.Location = new System.Drawing.Point(386, 183);
             this.zenriLixGenericControl18.Name = "zenriLixGenericControl18";
             this.zenriLixGenericControl18.NameWidth = 170;
@@ -285,7 +286,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl5
             // 
             this.zenriLixGenericControl5.JetID = "CO101804";
-            this.zenriLixGenericControl5.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.DoubleWidthContentMode;
+            this.zenriLixGenericControl5.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.DoubleWidthContentMode;
             this.zenriLixGenericControl5.Location = new System.Drawing.Point(12, 91);
             this.zenriLixGenericControl5.Margin = new System.Windows.Forms.Padding(4);
             this.zenriLixGenericControl5.Name = "zenriLixGenericControl5";
@@ -299,7 +300,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl19
             // 
             this.zenriLixGenericControl19.JetID = "MC.CycleTime";
-            this.zenriLixGenericControl19.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.DoubleWidthContentMode;
+            this.zenriLixGenericControl19.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.DoubleWidthContentMode;
             this.zenriLixGenericControl19.Location = new System.Drawing.Point(12, 319);
             this.zenriLixGenericControl19.Name = "zenriLixGenericControl19";
             this.zenriLixGenericControl19.NameWidth = 170;

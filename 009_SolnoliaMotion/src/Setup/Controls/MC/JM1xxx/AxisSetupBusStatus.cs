@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 {
     /// <summary>
@@ -74,7 +75,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl25
             // 
             this.zenriLixGenericControl25.JetID = "DM010006.0";
-            this.zenriLixGenericControl25.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.WithUnit;
+            this.zenriLixGenericControl25.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.WithUnit;
             this.zenriLixGenericControl25.Location = new System.Drawing.Point(579, 58);
             this.zenriLixGenericControl25.Margin = new System.Windows.Forms.Padding(9, 12, 9, 12);
             this.zenriLixGenericControl25.Name = "zenriLixGenericControl25";
@@ -87,7 +88,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl6
             // 
             this.zenriLixGenericControl6.JetID = "DM010005";
-            this.zenriLixGenericControl6.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.WithUnit;
+            this.zenriLixGenericControl6.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.WithUnit;
             this.zenriLixGenericControl6.Location = new System.Drawing.Point(18, 178);
             this.zenriLixGenericControl6.Margin = new System.Windows.Forms.Padding(9, 12, 9, 12);
             this.zenriLixGenericControl6.Name = "zenriLixGenericControl6";
@@ -100,7 +101,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl5
             // 
             this.zenriLixGenericControl5.JetID = "DM010004";
-            this.zenriLixGenericControl5.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.WithUnit;
+            this.zenriLixGenericControl5.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.WithUnit;
             this.zenriLixGenericControl5.Location = new System.Drawing.Point(18, 138);
             this.zenriLixGenericControl5.Margin = new System.Windows.Forms.Padding(9, 12, 9, 12);
             this.zenriLixGenericControl5.Name = "zenriLixGenericControl5";
@@ -113,7 +114,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl12
             // 
             this.zenriLixGenericControl12.JetID = "DM010003";
-            this.zenriLixGenericControl12.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.WithUnit;
+            this.zenriLixGenericControl12.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.WithUnit;
             this.zenriLixGenericControl12.Location = new System.Drawing.Point(18, 98);
             this.zenriLixGenericControl12.Margin = new System.Windows.Forms.Padding(9, 12, 9, 12);
             this.zenriLixGenericControl12.Name = "zenriLixGenericControl12";
@@ -126,7 +127,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl13
             // 
             this.zenriLixGenericControl13.JetID = "DM010002";
-            this.zenriLixGenericControl13.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.WithUnit;
+            this.zenriLixGenericControl13.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.WithUnit;
             this.zenriLixGenericControl13.Location = new System.Drawing.Point(18, 58);
             this.zenriLixGenericControl13.Margin = new System.Windows.Forms.Padding(9, 12, 9, 12);
             this.zenriLixGenericControl13.Name = "zenriLixGenericControl13";
@@ -152,7 +153,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl14
             // 
             this.zenriLixGenericControl14.JetID = "DM010007";
-            this.zenriLixGenericControl14.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.WithUnit;
+            this.zenriLixGenericControl14.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.WithUnit;
             this.zenriLixGenericControl14.Location = new System.Drawing.Point(579, 98);
             this.zenriLixGenericControl14.Margin = new System.Windows.Forms.Padding(9, 12, 9, 12);
             this.zenriLixGenericControl14.Name = "zenriLixGenericControl14";
@@ -178,7 +179,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl1
             // 
             this.zenriLixGenericControl1.JetID = "DM010009";
-            this.zenriLixGenericControl1.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.WithUnit;
+            this.zenriLixGenericControl1.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.WithUnit;
             this.zenriLixGenericControl1.Location = new System.Drawing.Point(579, 258);
             this.zenriLixGenericControl1.Margin = new System.Windows.Forms.Padding(9, 12, 9, 12);
             this.zenriLixGenericControl1.Name = "zenriLixGenericControl1";
@@ -191,7 +192,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl2
             // 
             this.zenriLixGenericControl2.JetID = "DM010008";
-            this.zenriLixGenericControl2.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.WithUnit;
+            this.zenriLixGenericControl2.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.WithUnit;
             this.zenriLixGenericControl2.Location = new System.Drawing.Point(579, 218);
             this.zenriLixGenericControl2.Margin = new System.Windows.Forms.Padding(9, 12, 9, 12);
             this.zenriLixGenericControl2.Name = "zenriLixGenericControl2";
@@ -217,7 +218,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl3
             // 
             this.zenriLixGenericControl3.JetID = "DM010010";
-            this.zenriLixGenericControl3.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.WithUnit;
+            this.zenriLixGenericControl3.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.WithUnit;
             this.zenriLixGenericControl3.Location = new System.Drawing.Point(579, 298);
             this.zenriLixGenericControl3.Margin = new System.Windows.Forms.Padding(9, 12, 9, 12);
             this.zenriLixGenericControl3.Name = "zenriLixGenericControl3";
@@ -230,7 +231,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl4
             // 
             this.zenriLixGenericControl4.JetID = "DM010011";
-            this.zenriLixGenericControl4.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.WithUnit;
+            this.zenriLixGenericControl4.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.WithUnit;
             this.zenriLixGenericControl4.Location = new System.Drawing.Point(579, 338);
             this.zenriLixGenericControl4.Margin = new System.Windows.Forms.Padding(9, 12, 9, 12);
             this.zenriLixGenericControl4.Name = "zenriLixGenericControl4";

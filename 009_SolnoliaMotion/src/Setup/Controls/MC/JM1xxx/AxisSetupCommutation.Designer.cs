@@ -1,3 +1,4 @@
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 {
     partial class AxisSetupCommutation
@@ -35,7 +36,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             jetGenericControl3 = new ZenriLixGenericControl();
             zenriLixLabel2 = new ZenriLixLabel();
             zenriLixLabel3 = new ZenriLixLabel();
-            btnStart = new Setup.View.WinForms.ItemControls.JetCommandButton();
+            btnStart = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
             SuspendLayout();
             // 
             // zenriLixLabel1
@@ -61,7 +62,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // jetGenericControl5
             // 
             jetGenericControl5.JetID = "DM040301";
-            jetGenericControl5.JetLayout = Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            jetGenericControl5.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             jetGenericControl5.Location = new System.Drawing.Point(386, 64);
             jetGenericControl5.Name = "jetGenericControl5";
             jetGenericControl5.NameWidth = 180;
@@ -74,7 +75,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // jetGenericControl4
             // 
             jetGenericControl4.JetID = "DM040307";
-            jetGenericControl4.JetLayout = Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            jetGenericControl4.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             jetGenericControl4.Location = new System.Drawing.Point(386, 242);
             jetGenericControl4.Name = "jetGenericControl4";
             jetGenericControl4.NameWidth = 140;
@@ -86,7 +87,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // jetGenericControl3
             // 
             jetGenericControl3.JetID = "DM041114";
-            jetGenericControl3.JetLayout = Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            jetGenericControl3.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             jetGenericControl3.Location = new System.Drawing.Point(386, 38);
             jetGenericControl3.Name = "jetGenericControl3";
             jetGenericControl3.NameWidth = 180;
@@ -158,6 +159,6 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
         private ZenriLixLabel zenriLixLabel1;
         private ZenriLixLabel zenriLixLabel2;
         private ZenriLixLabel zenriLixLabel3;
-        private Setup.View.WinForms.ItemControls.JetCommandButton btnStart;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton btnStart;
     }
 }

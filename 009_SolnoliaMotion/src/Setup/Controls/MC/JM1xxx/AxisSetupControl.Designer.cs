@@ -1,4 +1,5 @@
 using Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls;
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 {
     partial class AxisSetupControl
@@ -21,7 +22,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 		private System.Windows.Forms.LinkLabel linkCurrentControl;
 		private System.Windows.Forms.LinkLabel linkSpeedControl;
 		private System.Windows.Forms.LinkLabel linkPositionControl;
-		private View.WinForms.ItemControls.ColorPanel colorPanel1;
+		private Solnolia.Motion.Setup.View.WinForms.ItemControls.ColorPanel colorPanel1;
 		private System.Windows.Forms.LinkLabel linkLimitations;
 		private ZenriLixLabel zenriLixLabel4;
         private SymbolLine symbolLine8;
@@ -49,29 +50,29 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
         /// </summary>
 		private void InitializeComponent()
 		{
-			this.symbolLimitation7 = new Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLimitation();
-			this.symbolLine7 = new Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLine();
-			this.symbolLine6 = new Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLine();
-			this.symbolLine2 = new Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLine();
-			this.symbolLimitation3 = new Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLimitation();
-			this.symbolLimitation2 = new Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLimitation();
-			this.symbolLimitation1 = new Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLimitation();
-			this.symbolLine1 = new Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLine();
-			this.symbolLine5 = new Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLine();
-			this.symbolLine4 = new Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLine();
-			this.symbolLine3 = new Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLine();
-			this.symbolLimitation6 = new Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLimitation();
-			this.symbolLimitation5 = new Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLimitation();
-			this.symbolLimitation4 = new Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLimitation();
+			this.symbolLimitation7 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+			this.symbolLine7 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+			this.symbolLine6 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+			this.symbolLine2 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+			this.symbolLimitation3 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+			this.symbolLimitation2 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+			this.symbolLimitation1 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+			this.symbolLine1 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+			this.symbolLine5 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+			this.symbolLine4 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+			this.symbolLine3 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+			this.symbolLimitation6 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+			this.symbolLimitation5 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+			this.symbolLimitation4 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
 			this.linkCurrentControl = new System.Windows.Forms.LinkLabel();
 			this.linkSpeedControl = new System.Windows.Forms.LinkLabel();
 			this.linkPositionControl = new System.Windows.Forms.LinkLabel();
 			this.colorPanel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ColorPanel();
 			this.linkLimitations = new System.Windows.Forms.LinkLabel();
-			this.zenriLixLabel4 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixLabel();
-			this.symbolLine8 = new Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLine();
-			this.symbolLine9 = new Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLine();
-			this.symbolLine10 = new Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLine();
+			this.zenriLixLabel4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+			this.symbolLine8 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+			this.symbolLine9 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+			this.symbolLine10 = new Solnolia.Motion.Setup.Controls.SymbolLine();
 			this.SuspendLayout();
 			// 
 			// symbolLimitation7
@@ -81,7 +82,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			this.symbolLimitation7.Location = new System.Drawing.Point(340, 218);
 			this.symbolLimitation7.Name = "symbolLimitation7";
 			this.symbolLimitation7.Size = new System.Drawing.Size(50, 50);
-			this.symbolLimitation7.Symbol = Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLimitation.SymbolType.DiagramFilter;
+			this.symbolLimitation7.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.DiagramFilter;
 			this.symbolLimitation7.TabIndex = 109;
 			// 
 			// symbolLine7
@@ -130,7 +131,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			this.symbolLimitation3.Location = new System.Drawing.Point(458, 118);
 			this.symbolLimitation3.Name = "symbolLimitation3";
 			this.symbolLimitation3.Size = new System.Drawing.Size(20, 20);
-			this.symbolLimitation3.Symbol = Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLimitation.SymbolType.Ellipse;
+			this.symbolLimitation3.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.Ellipse;
 			this.symbolLimitation3.TabIndex = 105;
 			this.symbolLimitation3.TabStop = false;
 			// 
@@ -141,7 +142,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			this.symbolLimitation2.Location = new System.Drawing.Point(255, 118);
 			this.symbolLimitation2.Name = "symbolLimitation2";
 			this.symbolLimitation2.Size = new System.Drawing.Size(20, 20);
-			this.symbolLimitation2.Symbol = Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLimitation.SymbolType.Ellipse;
+			this.symbolLimitation2.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.Ellipse;
 			this.symbolLimitation2.TabIndex = 104;
 			this.symbolLimitation2.TabStop = false;
 			// 
@@ -152,7 +153,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			this.symbolLimitation1.Location = new System.Drawing.Point(61, 118);
 			this.symbolLimitation1.Name = "symbolLimitation1";
 			this.symbolLimitation1.Size = new System.Drawing.Size(20, 20);
-			this.symbolLimitation1.Symbol = Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLimitation.SymbolType.Ellipse;
+			this.symbolLimitation1.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.Ellipse;
 			this.symbolLimitation1.TabIndex = 103;
 			this.symbolLimitation1.TabStop = false;
 			// 
@@ -215,7 +216,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			this.symbolLimitation6.Location = new System.Drawing.Point(140, 100);
 			this.symbolLimitation6.Name = "symbolLimitation6";
 			this.symbolLimitation6.Size = new System.Drawing.Size(50, 50);
-			this.symbolLimitation6.Symbol = Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLimitation.SymbolType.DiagramLinearFlat;
+			this.symbolLimitation6.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.DiagramLinearFlat;
 			this.symbolLimitation6.TabIndex = 8;
 			// 
 			// symbolLimitation5
@@ -225,7 +226,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			this.symbolLimitation5.Location = new System.Drawing.Point(540, 100);
 			this.symbolLimitation5.Name = "symbolLimitation5";
 			this.symbolLimitation5.Size = new System.Drawing.Size(50, 50);
-			this.symbolLimitation5.Symbol = Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLimitation.SymbolType.DiagramLinear;
+			this.symbolLimitation5.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.DiagramLinear;
 			this.symbolLimitation5.TabIndex = 7;
 			// 
 			// symbolLimitation4
@@ -235,7 +236,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			this.symbolLimitation4.Location = new System.Drawing.Point(340, 100);
 			this.symbolLimitation4.Name = "symbolLimitation4";
 			this.symbolLimitation4.Size = new System.Drawing.Size(50, 50);
-			this.symbolLimitation4.Symbol = Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls.SymbolLimitation.SymbolType.DiagramLinear;
+			this.symbolLimitation4.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.DiagramLinear;
 			this.symbolLimitation4.TabIndex = 6;
 			// 
 			// linkCurrentControl

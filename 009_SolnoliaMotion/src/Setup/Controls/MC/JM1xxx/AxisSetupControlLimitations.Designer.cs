@@ -1,5 +1,6 @@
 using Solnolia.Motion.Setup.View.WinForms.ItemControls.WF_Integration;
 
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 {
     partial class AxisSetupControlLimitations
@@ -30,53 +31,53 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
         /// </summary>
         private void InitializeComponent()
         {
-            this.jetGenericControl14 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.jetGenericControl13 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.jetGenericControl12 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
+            this.jetGenericControl14 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl13 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl12 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixLabel2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
-            this.zenriLixGenericControl5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl7 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl8 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.symbolLimitation1 = new Solnolia.Motion.Setup.Controls.MC.SymbolLimitation();
-            this.symbolLimitation2 = new Solnolia.Motion.Setup.Controls.MC.SymbolLimitation();
-            this.symbolLimitation6 = new Solnolia.Motion.Setup.Controls.MC.SymbolLimitation();
+            this.zenriLixGenericControl5 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl7 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl8 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.symbolLimitation1 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.symbolLimitation2 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.symbolLimitation6 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
             this.linkPositionControl = new System.Windows.Forms.LinkLabel();
-            this.symbolLimitation4 = new Solnolia.Motion.Setup.Controls.MC.SymbolLimitation();
+            this.symbolLimitation4 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
             this.linkSpeedControl = new System.Windows.Forms.LinkLabel();
-            this.symbolLine1 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLine5 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLimitation5 = new Solnolia.Motion.Setup.Controls.MC.SymbolLimitation();
+            this.symbolLine1 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine5 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLimitation5 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
             this.linkCurrentControl = new System.Windows.Forms.LinkLabel();
-            this.symbolLine3 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLine4 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLine6 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLine7 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLine8 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLine9 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLine10 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLine16 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLine17 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLimitation8 = new Solnolia.Motion.Setup.Controls.MC.SymbolLimitation();
-            this.symbolLimitation3 = new Solnolia.Motion.Setup.Controls.MC.SymbolLimitation();
-            this.symbolLine23 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLine24 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLine28 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLine29 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLine30 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLine31 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLine32 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLine33 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLimitation10 = new Solnolia.Motion.Setup.Controls.MC.SymbolLimitation();
-            this.symbolLimitation11 = new Solnolia.Motion.Setup.Controls.MC.SymbolLimitation();
-            this.zenriLixGenericControl9 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl10 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl11 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl12 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.symbolLine34 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
+            this.symbolLine3 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine4 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine6 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine7 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine8 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine9 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine10 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine16 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine17 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLimitation8 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.symbolLimitation3 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.symbolLine23 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine24 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine28 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine29 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine30 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine31 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine32 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine33 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLimitation10 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.symbolLimitation11 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.zenriLixGenericControl9 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl10 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl11 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl12 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.symbolLine34 = new Solnolia.Motion.Setup.Controls.SymbolLine();
             this.colorPanel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ColorPanel();
-            this.symbolLine11 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
-            this.symbolLine2 = new Solnolia.Motion.Setup.Controls.MC.SymbolLine();
+            this.symbolLine11 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine2 = new Solnolia.Motion.Setup.Controls.SymbolLine();
             this.SuspendLayout();
             // 
             // jetGenericControl14
@@ -199,7 +200,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation1.Location = new System.Drawing.Point(104, 102);
             this.symbolLimitation1.Name = "symbolLimitation1";
             this.symbolLimitation1.Size = new System.Drawing.Size(15, 16);
-            this.symbolLimitation1.Symbol = Solnolia.Motion.Setup.Controls.MC.SymbolLimitation.SymbolType.EllipseMultiply;
+            this.symbolLimitation1.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.EllipseMultiply;
             this.symbolLimitation1.TabIndex = 129;
             // 
             // symbolLimitation2
@@ -209,7 +210,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation2.Location = new System.Drawing.Point(169, 276);
             this.symbolLimitation2.Name = "symbolLimitation2";
             this.symbolLimitation2.Size = new System.Drawing.Size(53, 62);
-            this.symbolLimitation2.Symbol = Solnolia.Motion.Setup.Controls.MC.SymbolLimitation.SymbolType.Limitation;
+            this.symbolLimitation2.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.Limitation;
             this.symbolLimitation2.TabIndex = 130;
             // 
             // symbolLimitation6
@@ -219,7 +220,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation6.Location = new System.Drawing.Point(26, 280);
             this.symbolLimitation6.Name = "symbolLimitation6";
             this.symbolLimitation6.Size = new System.Drawing.Size(50, 50);
-            this.symbolLimitation6.Symbol = Solnolia.Motion.Setup.Controls.MC.SymbolLimitation.SymbolType.DiagramLinearFlat;
+            this.symbolLimitation6.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.DiagramLinearFlat;
             this.symbolLimitation6.TabIndex = 131;
             // 
             // linkPositionControl
@@ -242,7 +243,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation4.Location = new System.Drawing.Point(337, 280);
             this.symbolLimitation4.Name = "symbolLimitation4";
             this.symbolLimitation4.Size = new System.Drawing.Size(50, 50);
-            this.symbolLimitation4.Symbol = Solnolia.Motion.Setup.Controls.MC.SymbolLimitation.SymbolType.DiagramLinear;
+            this.symbolLimitation4.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.DiagramLinear;
             this.symbolLimitation4.TabIndex = 133;
             // 
             // linkSpeedControl
@@ -291,7 +292,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation5.Location = new System.Drawing.Point(652, 280);
             this.symbolLimitation5.Name = "symbolLimitation5";
             this.symbolLimitation5.Size = new System.Drawing.Size(50, 50);
-            this.symbolLimitation5.Symbol = Solnolia.Motion.Setup.Controls.MC.SymbolLimitation.SymbolType.DiagramLinear;
+            this.symbolLimitation5.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.DiagramLinear;
             this.symbolLimitation5.TabIndex = 138;
             // 
             // linkCurrentControl
@@ -430,7 +431,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation8.Location = new System.Drawing.Point(104, 207);
             this.symbolLimitation8.Name = "symbolLimitation8";
             this.symbolLimitation8.Size = new System.Drawing.Size(15, 16);
-            this.symbolLimitation8.Symbol = Solnolia.Motion.Setup.Controls.MC.SymbolLimitation.SymbolType.EllipseMultiply;
+            this.symbolLimitation8.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.EllipseMultiply;
             this.symbolLimitation8.TabIndex = 160;
             // 
             // symbolLimitation3
@@ -440,7 +441,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation3.Location = new System.Drawing.Point(418, 204);
             this.symbolLimitation3.Name = "symbolLimitation3";
             this.symbolLimitation3.Size = new System.Drawing.Size(15, 16);
-            this.symbolLimitation3.Symbol = Solnolia.Motion.Setup.Controls.MC.SymbolLimitation.SymbolType.EllipseMultiply;
+            this.symbolLimitation3.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.EllipseMultiply;
             this.symbolLimitation3.TabIndex = 188;
             // 
             // symbolLine23
@@ -554,7 +555,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation10.Location = new System.Drawing.Point(483, 276);
             this.symbolLimitation10.Name = "symbolLimitation10";
             this.symbolLimitation10.Size = new System.Drawing.Size(53, 62);
-            this.symbolLimitation10.Symbol = Solnolia.Motion.Setup.Controls.MC.SymbolLimitation.SymbolType.Limitation;
+            this.symbolLimitation10.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.Limitation;
             this.symbolLimitation10.TabIndex = 170;
             // 
             // symbolLimitation11
@@ -564,7 +565,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation11.Location = new System.Drawing.Point(418, 102);
             this.symbolLimitation11.Name = "symbolLimitation11";
             this.symbolLimitation11.Size = new System.Drawing.Size(15, 16);
-            this.symbolLimitation11.Symbol = Solnolia.Motion.Setup.Controls.MC.SymbolLimitation.SymbolType.EllipseMultiply;
+            this.symbolLimitation11.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.EllipseMultiply;
             this.symbolLimitation11.TabIndex = 169;
             // 
             // zenriLixGenericControl9

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 
 using Solnolia.Controls.Setup;
 
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 {
     /// <summary>
@@ -55,13 +56,13 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
         /// </summary>
         private void InitializeComponent()
         {
-            this.btnControlOptimization = new Solnolia.Controls.Setup.JetCommandButton();
-            this.zenriLixLabel1 = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixLabel();
+            this.btnControlOptimization = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
+            this.zenriLixLabel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.jetAxisCommOffset1 = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.JetAxisCommOffset();
-            this.jetGenericControl5 = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixGenericControl();
-            this.jetGenericControl3 = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixGenericControl();
-            this.zenriLixLabel2 = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixLabel();
-            this.zenriLixLabel3 = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixLabel();
+            this.jetGenericControl5 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixLabel2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixLabel3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.SuspendLayout();
             // 
             // btnControlOptimization

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 {
     /// <summary>

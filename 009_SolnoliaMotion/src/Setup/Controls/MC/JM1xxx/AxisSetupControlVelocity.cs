@@ -51,23 +51,23 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.jetUnitLabel2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetUnitLabel();
             this.colorPanel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ColorPanel();
             this.velocityControlOptimization = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.VelocityControlOptimization();
-            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.symbolLimitation3 = new Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLimitation();
-            this.symbolLine4 = new Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLine();
-            this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.symbolLimitation1 = new Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLimitation();
-            this.symbolLine7 = new Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLine();
-            this.symbolLimitation2 = new Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLimitation();
-            this.symbolLine5 = new Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLine();
-            this.symbolLine2 = new Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLine();
-            this.symbolLine1 = new Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLine();
+            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.symbolLimitation3 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.symbolLine4 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.symbolLimitation1 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.symbolLine7 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLimitation2 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.symbolLine5 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine2 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine1 = new Solnolia.Motion.Setup.Controls.SymbolLine();
             this.zenriLixLabel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.zenriLixLabel4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
-            this.jetGenericControl1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.jetGenericControl8 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.jetGenericControl5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
+            this.jetGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl8 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl5 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.SuspendLayout();
             // 
             // jetUnitLabel1
@@ -141,7 +141,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation3.Location = new System.Drawing.Point(244, 125);
             this.symbolLimitation3.Name = "symbolLimitation3";
             this.symbolLimitation3.Size = new System.Drawing.Size(50, 50);
-            this.symbolLimitation3.Symbol = Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLimitation.SymbolType.DiagramFilter;
+            this.symbolLimitation3.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.DiagramFilter;
             this.symbolLimitation3.TabIndex = 65;
             this.symbolLimitation3.TabStop = false;
             // 
@@ -193,7 +193,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation1.Location = new System.Drawing.Point(195, 37);
             this.symbolLimitation1.Name = "symbolLimitation1";
             this.symbolLimitation1.Size = new System.Drawing.Size(20, 20);
-            this.symbolLimitation1.Symbol = Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLimitation.SymbolType.Ellipse;
+            this.symbolLimitation1.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.Ellipse;
             this.symbolLimitation1.TabIndex = 52;
             this.symbolLimitation1.TabStop = false;
             // 
@@ -218,7 +218,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation2.Location = new System.Drawing.Point(368, 24);
             this.symbolLimitation2.Name = "symbolLimitation2";
             this.symbolLimitation2.Size = new System.Drawing.Size(50, 50);
-            this.symbolLimitation2.Symbol = Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLimitation.SymbolType.DiagramLinear;
+            this.symbolLimitation2.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.DiagramLinear;
             this.symbolLimitation2.TabIndex = 57;
             this.symbolLimitation2.TabStop = false;
             // 
@@ -366,26 +366,26 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
         /// check in Dispose is required and skips straight to the base call.
         /// </summary>
         private System.ComponentModel.IContainer components;
-        private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl jetGenericControl5;
-        private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl jetGenericControl8;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl5;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl8;
         private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetUnitLabel jetUnitLabel1;
         private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetUnitLabel jetUnitLabel2;
-        private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl jetGenericControl1;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl1;
         private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel zenriLixLabel4;
         private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel zenriLixLabel1;
         private Solnolia.Motion.Setup.View.WinForms.ItemControls.ColorPanel colorPanel1;
-        private Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLine symbolLine5;
-        private Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLine symbolLine4;
-        private Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLine symbolLine2;
-        private Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLimitation symbolLimitation1;
-        private Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLine symbolLine1;
-        private Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLimitation symbolLimitation2;
-        private Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLine symbolLine7;
-        private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl zenriLixGenericControl1;
-        private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl zenriLixGenericControl2;
-        private Solnolia.Motion.Setup.View.WinForms.GraphicsControls.SymbolLimitation symbolLimitation3;
-        private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl zenriLixGenericControl3;
-        private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl zenriLixGenericControl4;
+        private Solnolia.Motion.Setup.Controls.SymbolLine symbolLine5;
+        private Solnolia.Motion.Setup.Controls.SymbolLine symbolLine4;
+        private Solnolia.Motion.Setup.Controls.SymbolLine symbolLine2;
+        private Solnolia.Motion.Setup.Controls.SymbolLimitation symbolLimitation1;
+        private Solnolia.Motion.Setup.Controls.SymbolLine symbolLine1;
+        private Solnolia.Motion.Setup.Controls.SymbolLimitation symbolLimitation2;
+        private Solnolia.Motion.Setup.Controls.SymbolLine symbolLine7;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl1;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl2;
+        private Solnolia.Motion.Setup.Controls.SymbolLimitation symbolLimitation3;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl3;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl4;
         /// <summary>
         /// Starts hidden below the diagram, so code that shows it must keep the page height at 428
         /// or more for it to fit.

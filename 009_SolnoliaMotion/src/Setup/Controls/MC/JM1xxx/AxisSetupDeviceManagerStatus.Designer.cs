@@ -1,3 +1,4 @@
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 {
     partial class AxisSetupDeviceManagerStatus
@@ -50,7 +51,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl23
             // 
             this.zenriLixGenericControl23.JetID = "DM000006";
-            this.zenriLixGenericControl23.JetLayout = global::Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Horizontal;
+            this.zenriLixGenericControl23.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Horizontal;
             this.zenriLixGenericControl23.Location = new System.Drawing.Point(386, 64);
             this.zenriLixGenericControl23.Name = "zenriLixGenericControl23";
             this.zenriLixGenericControl23.NameWidth = 170;
@@ -61,7 +62,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl24
             // 
             this.zenriLixGenericControl24.JetID = "DM000005";
-            this.zenriLixGenericControl24.JetLayout = global::Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Horizontal;
+            this.zenriLixGenericControl24.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Horizontal;
             this.zenriLixGenericControl24.Location = new System.Drawing.Point(386, 38);
             this.zenriLixGenericControl24.Name = "zenriLixGenericControl24";
             this.zenriLixGenericControl24.NameWidth = 170;
@@ -84,7 +85,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl12
             // 
             this.zenriLixGenericControl12.JetID = "DM000102";
-            this.zenriLixGenericControl12.JetLayout = global::Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Horizontal;
+            this.zenriLixGenericControl12.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Horizontal;
             this.zenriLixGenericControl12.Location = new System.Drawing.Point(12, 64);
             this.zenriLixGenericControl12.Name = "zenriLixGenericControl12";
             this.zenriLixGenericControl12.NameWidth = 180;
@@ -96,7 +97,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl13
             // 
             this.zenriLixGenericControl13.JetID = "DM000103";
-            this.zenriLixGenericControl13.JetLayout = global::Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Horizontal;
+            this.zenriLixGenericControl13.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Horizontal;
             this.zenriLixGenericControl13.Location = new System.Drawing.Point(12, 90);
             this.zenriLixGenericControl13.Name = "zenriLixGenericControl13";
             this.zenriLixGenericControl13.NameWidth = 180;
@@ -120,7 +121,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl1
             // 
             this.zenriLixGenericControl1.JetID = "VIRT.DevMgr.VersionString";
-            this.zenriLixGenericControl1.JetLayout = global::Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Horizontal;
+            this.zenriLixGenericControl1.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Horizontal;
             this.zenriLixGenericControl1.Location = new System.Drawing.Point(12, 38);
             this.zenriLixGenericControl1.Name = "zenriLixGenericControl1";
             this.zenriLixGenericControl1.NameWidth = 180;
@@ -132,7 +133,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl3
             // 
             this.zenriLixGenericControl3.JetID = "DM000008";
-            this.zenriLixGenericControl3.JetLayout = global::Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Horizontal;
+            this.zenriLixGenericControl3.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Horizontal;
             this.zenriLixGenericControl3.Location = new System.Drawing.Point(386, 146);
             this.zenriLixGenericControl3.Name = "zenriLixGenericControl3";
             this.zenriLixGenericControl3.NameWidth = 170;
@@ -143,7 +144,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl4
             // 
             this.zenriLixGenericControl4.JetID = "DM000007";
-            this.zenriLixGenericControl4.JetLayout = global::Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Horizontal;
+            this.zenriLixGenericControl4.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Horizontal;
             this.zenriLixGenericControl4.Location = new System.Drawing.Point(386, 120);
             this.zenriLixGenericControl4.Name = "zenriLixGenericControl4";
             this.zenriLixGenericControl4.NameWidth = 170;
@@ -166,7 +167,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl6
             // 
             this.zenriLixGenericControl6.JetID = "DM000010";
-            this.zenriLixGenericControl6.JetLayout = global::Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Horizontal;
+            this.zenriLixGenericControl6.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Horizontal;
             this.zenriLixGenericControl6.Location = new System.Drawing.Point(386, 229);
             this.zenriLixGenericControl6.Name = "zenriLixGenericControl6";
             this.zenriLixGenericControl6.NameWidth = 170;
@@ -177,7 +178,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl7
             // 
             this.zenriLixGenericControl7.JetID = "DM000009";
-            this.zenriLixGenericControl7.JetLayout = global::Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Horizontal;
+            this.zenriLixGenericControl7.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Horizontal;
             this.zenriLixGenericControl7.Location = new System.Drawing.Point(386, 203);
             this.zenriLixGenericControl7.Name = "zenriLixGenericControl7";
             this.zenriLixGenericControl7.NameWidth = 170;
@@ -200,7 +201,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl2
             // 
             this.zenriLixGenericControl2.JetID = "DM000104";
-            this.zenriLixGenericControl2.JetLayout = global::Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Horizontal;
+            this.zenriLixGenericControl2.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Horizontal;
             this.zenriLixGenericControl2.Location = new System.Drawing.Point(12, 116);
             this.zenriLixGenericControl2.Name = "zenriLixGenericControl2";
             this.zenriLixGenericControl2.NameWidth = 180;
@@ -212,7 +213,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl8
             // 
             this.zenriLixGenericControl8.JetID = "VIRT.BusSystems.VersionString";
-            this.zenriLixGenericControl8.JetLayout = global::Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Horizontal;
+            this.zenriLixGenericControl8.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Horizontal;
             this.zenriLixGenericControl8.Location = new System.Drawing.Point(12, 203);
             this.zenriLixGenericControl8.Name = "zenriLixGenericControl8";
             this.zenriLixGenericControl8.NameWidth = 180;
@@ -224,7 +225,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl9
             // 
             this.zenriLixGenericControl9.JetID = "DM060002";
-            this.zenriLixGenericControl9.JetLayout = global::Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Horizontal;
+            this.zenriLixGenericControl9.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Horizontal;
             this.zenriLixGenericControl9.Location = new System.Drawing.Point(12, 229);
             this.zenriLixGenericControl9.Name = "zenriLixGenericControl9";
             this.zenriLixGenericControl9.NameWidth = 180;

@@ -1,3 +1,4 @@
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 {
     partial class AxisSetupDeviceStatistics
@@ -48,7 +49,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl1
             // 
             this.zenriLixGenericControl1.JetID = "DM030018";
-            this.zenriLixGenericControl1.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.NameRight;
+            this.zenriLixGenericControl1.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.NameRight;
             this.zenriLixGenericControl1.Location = new System.Drawing.Point(12, 258);
             this.zenriLixGenericControl1.Name = "zenriLixGenericControl1";
             this.zenriLixGenericControl1.NameWidth = 170;
@@ -59,7 +60,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl2
             // 
             this.zenriLixGenericControl2.JetID = "DM030017";
-            this.zenriLixGenericControl2.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.NameRight;
+            this.zenriLixGenericControl2.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.NameRight;
             this.zenriLixGenericControl2.Location = new System.Drawing.Point(12, 232);
             this.zenriLixGenericControl2.Name = "zenriLixGenericControl2";
             this.zenriLixGenericControl2.NameWidth = 170;
@@ -70,7 +71,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl4
             // 
             this.zenriLixGenericControl4.JetID = "DM030016";
-            this.zenriLixGenericControl4.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.NameRight;
+            this.zenriLixGenericControl4.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.NameRight;
             this.zenriLixGenericControl4.Location = new System.Drawing.Point(12, 206);
             this.zenriLixGenericControl4.Name = "zenriLixGenericControl4";
             this.zenriLixGenericControl4.NameWidth = 170;
@@ -81,7 +82,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl19
             // 
             this.zenriLixGenericControl19.JetID = "DM030015";
-            this.zenriLixGenericControl19.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.NameRight;
+            this.zenriLixGenericControl19.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.NameRight;
             this.zenriLixGenericControl19.Location = new System.Drawing.Point(12, 180);
             this.zenriLixGenericControl19.Name = "zenriLixGenericControl19";
             this.zenriLixGenericControl19.NameWidth = 170;
@@ -104,7 +105,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl20
             // 
             this.zenriLixGenericControl20.JetID = "DM030014";
-            this.zenriLixGenericControl20.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.NameRight;
+            this.zenriLixGenericControl20.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.NameRight;
             this.zenriLixGenericControl20.Location = new System.Drawing.Point(12, 118);
             this.zenriLixGenericControl20.Name = "zenriLixGenericControl20";
             this.zenriLixGenericControl20.NameWidth = 170;
@@ -115,7 +116,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl21
             // 
             this.zenriLixGenericControl21.JetID = "DM030013";
-            this.zenriLixGenericControl21.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.NameRight;
+            this.zenriLixGenericControl21.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.NameRight;
             this.zenriLixGenericControl21.Location = new System.Drawing.Point(12, 92);
             this.zenriLixGenericControl21.Name = "zenriLixGenericControl21";
             this.zenriLixGenericControl21.NameWidth = 170;
@@ -126,7 +127,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl23
             // 
             this.zenriLixGenericControl23.JetID = "DM030012";
-            this.zenriLixGenericControl23.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.NameRight;
+            this.zenriLixGenericControl23.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.NameRight;
             this.zenriLixGenericControl23.Location = new System.Drawing.Point(12, 66);
             this.zenriLixGenericControl23.Name = "zenriLixGenericControl23";
             this.zenriLixGenericControl23.NameWidth = 170;
@@ -137,7 +138,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl24
             // 
             this.zenriLixGenericControl24.JetID = "DM030011";
-            this.zenriLixGenericControl24.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.NameRight;
+            this.zenriLixGenericControl24.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.NameRight;
             this.zenriLixGenericControl24.Location = new System.Drawing.Point(12, 40);
             this.zenriLixGenericControl24.Name = "zenriLixGenericControl24";
             this.zenriLixGenericControl24.NameWidth = 170;
@@ -160,7 +161,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl7
             // 
             this.zenriLixGenericControl7.JetID = "DM030022";
-            this.zenriLixGenericControl7.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.NameRight;
+            this.zenriLixGenericControl7.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.NameRight;
             this.zenriLixGenericControl7.Location = new System.Drawing.Point(386, 118);
             this.zenriLixGenericControl7.Name = "zenriLixGenericControl7";
             this.zenriLixGenericControl7.NameWidth = 170;
@@ -171,7 +172,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl8
             // 
             this.zenriLixGenericControl8.JetID = "DM030021";
-            this.zenriLixGenericControl8.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.NameRight;
+            this.zenriLixGenericControl8.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.NameRight;
             this.zenriLixGenericControl8.Location = new System.Drawing.Point(386, 92);
             this.zenriLixGenericControl8.Name = "zenriLixGenericControl8";
             this.zenriLixGenericControl8.NameWidth = 170;
@@ -182,7 +183,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl10
             // 
             this.zenriLixGenericControl10.JetID = "DM030020";
-            this.zenriLixGenericControl10.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.NameRight;
+            this.zenriLixGenericControl10.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.NameRight;
             this.zenriLixGenericControl10.Location = new System.Drawing.Point(386, 66);
             this.zenriLixGenericControl10.Name = "zenriLixGenericControl10";
             this.zenriLixGenericControl10.NameWidth = 170;
@@ -193,7 +194,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl14
             // 
             this.zenriLixGenericControl14.JetID = "DM030019";
-            this.zenriLixGenericControl14.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.NameRight;
+            this.zenriLixGenericControl14.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.NameRight;
             this.zenriLixGenericControl14.Location = new System.Drawing.Point(386, 40);
             this.zenriLixGenericControl14.Name = "zenriLixGenericControl14";
             this.zenriLixGenericControl14.NameWidth = 170;

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Solnolia.Controls.Setup;
 
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 {
 	/// <summary>
@@ -31,21 +32,21 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 
 		private void InitializeComponent()
 		{
-			this.zenriLixLabel2 = new Solnolia.Motion.Setup.ZenriLixLabel();
-			this.zenriLixGenericControl6 = new Solnolia.Motion.Setup.ZenriLixGenericControl();
-			this.zenriLixGenericControl5 = new Solnolia.Motion.Setup.ZenriLixGenericControl();
-			this.zenriLixGenericControl11 = new Solnolia.Motion.Setup.ZenriLixGenericControl();
-			this.zenriLixGenericControl12 = new Solnolia.Motion.Setup.ZenriLixGenericControl();
-			this.zenriLixGenericControl13 = new Solnolia.Motion.Setup.ZenriLixGenericControl();
-			this.zenriLixLabel3 = new Solnolia.Motion.Setup.ZenriLixLabel();
-			this.zenriLixGenericControl15 = new Solnolia.Motion.Setup.ZenriLixGenericControl();
-			this.zenriLixGenericControl16 = new Solnolia.Motion.Setup.ZenriLixGenericControl();
-			this.zenriLixGenericControl17 = new Solnolia.Motion.Setup.ZenriLixGenericControl();
-			this.zenriLixGenericControl18 = new Solnolia.Motion.Setup.ZenriLixGenericControl();
-			this.zenriLixGenericControl26 = new Solnolia.Motion.Setup.ZenriLixGenericControl();
-			this.zenriLixGenericControl27 = new Solnolia.Motion.Setup.ZenriLixGenericControl();
-			this.zenriLixGenericControl9 = new Solnolia.Motion.Setup.ZenriLixGenericControl();
-			this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.ZenriLixGenericControl();
+			this.zenriLixLabel2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+			this.zenriLixGenericControl6 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+			this.zenriLixGenericControl5 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+			this.zenriLixGenericControl11 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+			this.zenriLixGenericControl12 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+			this.zenriLixGenericControl13 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+			this.zenriLixLabel3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+			this.zenriLixGenericControl15 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+			this.zenriLixGenericControl16 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+			this.zenriLixGenericControl17 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+			this.zenriLixGenericControl18 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+			this.zenriLixGenericControl26 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+			this.zenriLixGenericControl27 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+			this.zenriLixGenericControl9 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+			this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
 			this.SuspendLayout();
 			// 
 			// zenriLixLabel2
@@ -63,7 +64,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			// zenriLixGenericControl6
 			// 
 			this.zenriLixGenericControl6.JetID = "DM020007";
-			this.zenriLixGenericControl6.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Generic;
+			this.zenriLixGenericControl6.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Generic;
 			this.zenriLixGenericControl6.Location = new System.Drawing.Point(12, 116);
 			this.zenriLixGenericControl6.Name = "zenriLixGenericControl6";
 			this.zenriLixGenericControl6.NameWidth = 180;
@@ -75,7 +76,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			// zenriLixGenericControl5
 			// 
 			this.zenriLixGenericControl5.JetID = "DM020006";
-			this.zenriLixGenericControl5.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Generic;
+			this.zenriLixGenericControl5.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Generic;
 			this.zenriLixGenericControl5.Location = new System.Drawing.Point(12, 90);
 			this.zenriLixGenericControl5.Name = "zenriLixGenericControl5";
 			this.zenriLixGenericControl5.NameWidth = 180;
@@ -87,7 +88,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			// zenriLixGenericControl11
 			// 
 			this.zenriLixGenericControl11.JetID = "DM030103.0";
-			this.zenriLixGenericControl11.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Generic;
+			this.zenriLixGenericControl11.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Generic;
 			this.zenriLixGenericControl11.Location = new System.Drawing.Point(192, 194);
 			this.zenriLixGenericControl11.Name = "zenriLixGenericControl11";
 			this.zenriLixGenericControl11.NameWidth = 200;
@@ -99,7 +100,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			// zenriLixGenericControl12
 			// 
 			this.zenriLixGenericControl12.JetID = "DM030003";
-			this.zenriLixGenericControl12.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Generic;
+			this.zenriLixGenericControl12.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Generic;
 			this.zenriLixGenericControl12.Location = new System.Drawing.Point(12, 64);
 			this.zenriLixGenericControl12.Name = "zenriLixGenericControl12";
 			this.zenriLixGenericControl12.NameWidth = 180;
@@ -111,7 +112,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			// zenriLixGenericControl13
 			// 
 			this.zenriLixGenericControl13.JetID = "DM030002";
-			this.zenriLixGenericControl13.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Generic;
+			this.zenriLixGenericControl13.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Generic;
 			this.zenriLixGenericControl13.Location = new System.Drawing.Point(12, 38);
 			this.zenriLixGenericControl13.Name = "zenriLixGenericControl13";
 			this.zenriLixGenericControl13.NameWidth = 180;
@@ -135,7 +136,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			// zenriLixGenericControl15
 			// 
 			this.zenriLixGenericControl15.JetID = "DM030006.0";
-			this.zenriLixGenericControl15.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Generic;
+			this.zenriLixGenericControl15.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Generic;
 			this.zenriLixGenericControl15.Location = new System.Drawing.Point(386, 38);
 			this.zenriLixGenericControl15.Name = "zenriLixGenericControl15";
 			this.zenriLixGenericControl15.NameWidth = 152;
@@ -147,7 +148,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			// zenriLixGenericControl16
 			// 
 			this.zenriLixGenericControl16.JetID = "DM030006.1";
-			this.zenriLixGenericControl16.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Generic;
+			this.zenriLixGenericControl16.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Generic;
 			this.zenriLixGenericControl16.Location = new System.Drawing.Point(386, 67);
 			this.zenriLixGenericControl16.Name = "zenriLixGenericControl16";
 			this.zenriLixGenericControl16.NameWidth = 152;
@@ -159,7 +160,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			// zenriLixGenericControl17
 			// 
 			this.zenriLixGenericControl17.JetID = "DM030006.2";
-			this.zenriLixGenericControl17.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Generic;
+			this.zenriLixGenericControl17.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Generic;
 			this.zenriLixGenericControl17.Location = new System.Drawing.Point(386, 96);
 			this.zenriLixGenericControl17.Name = "zenriLixGenericControl17";
 			this.zenriLixGenericControl17.NameWidth = 152;
@@ -171,7 +172,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			// zenriLixGenericControl18
 			// 
 			this.zenriLixGenericControl18.JetID = "DM030006.3";
-			this.zenriLixGenericControl18.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Generic;
+			this.zenriLixGenericControl18.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Generic;
 			this.zenriLixGenericControl18.Location = new System.Drawing.Point(564, 38);
 			this.zenriLixGenericControl18.Name = "zenriLixGenericControl18";
 			this.zenriLixGenericControl18.NameWidth = 152;
@@ -183,7 +184,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			// zenriLixGenericControl26
 			// 
 			this.zenriLixGenericControl26.JetID = "DM030006.4";
-			this.zenriLixGenericControl26.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Generic;
+			this.zenriLixGenericControl26.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Generic;
 			this.zenriLixGenericControl26.Location = new System.Drawing.Point(564, 67);
 			this.zenriLixGenericControl26.Name = "zenriLixGenericControl26";
 			this.zenriLixGenericControl26.NameWidth = 152;
@@ -195,7 +196,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			// zenriLixGenericControl27
 			// 
 			this.zenriLixGenericControl27.JetID = "DM030006.5";
-			this.zenriLixGenericControl27.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Generic;
+			this.zenriLixGenericControl27.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Generic;
 			this.zenriLixGenericControl27.Location = new System.Drawing.Point(564, 96);
 			this.zenriLixGenericControl27.Name = "zenriLixGenericControl27";
 			this.zenriLixGenericControl27.NameWidth = 152;
@@ -207,7 +208,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			// zenriLixGenericControl9
 			// 
 			this.zenriLixGenericControl9.JetID = "DM030104.0";
-			this.zenriLixGenericControl9.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Generic;
+			this.zenriLixGenericControl9.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Generic;
 			this.zenriLixGenericControl9.Location = new System.Drawing.Point(12, 194);
 			this.zenriLixGenericControl9.Name = "zenriLixGenericControl9";
 			this.zenriLixGenericControl9.NameWidth = 200;
@@ -219,7 +220,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			// zenriLixGenericControl1
 			// 
 			this.zenriLixGenericControl1.JetID = "DM030105";
-			this.zenriLixGenericControl1.JetLayout = Solnolia.Controls.Setup.JetGenericControl.ControlLayout.Generic;
+			this.zenriLixGenericControl1.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Generic;
 			this.zenriLixGenericControl1.Location = new System.Drawing.Point(12, 168);
 			this.zenriLixGenericControl1.Name = "zenriLixGenericControl1";
 			this.zenriLixGenericControl1.NameWidth = 180;

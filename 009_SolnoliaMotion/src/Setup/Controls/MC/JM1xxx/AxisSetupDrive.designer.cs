@@ -31,10 +31,10 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
         private void InitializeComponent()
         {
             this.zenriLixLabel5 = new ZenriLixLabel();
-            this.roundRectangle1 = new View.WinForms.ItemControls.RoundRectangle();
-            this.roundRectangle2 = new View.WinForms.ItemControls.RoundRectangle();
-            this.roundRectangle3 = new View.WinForms.ItemControls.RoundRectangle();
-            this.roundRectangle4 = new View.WinForms.ItemControls.RoundRectangle();
+            this.roundRectangle1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
+            this.roundRectangle2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
+            this.roundRectangle3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
+            this.roundRectangle4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
             this.picFeedback = new System.Windows.Forms.PictureBox();
             this.picControl = new System.Windows.Forms.PictureBox();
             this.picAmplifier = new System.Windows.Forms.PictureBox();
@@ -45,13 +45,13 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.linkMotor = new System.Windows.Forms.LinkLabel();
             this.linkBrake = new System.Windows.Forms.LinkLabel();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.roundRectangle5 = new View.WinForms.ItemControls.RoundRectangle();
+            this.roundRectangle5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
             this.linkFeedForward = new System.Windows.Forms.LinkLabel();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
-            this.roundRectangle6 = new View.WinForms.ItemControls.RoundRectangle();
+            this.roundRectangle6 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
             this.linkEncoder = new System.Windows.Forms.LinkLabel();
             this.pictureBox3 = new System.Windows.Forms.PictureBox();
-            this.roundRectangle7 = new View.WinForms.ItemControls.RoundRectangle();
+            this.roundRectangle7 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
             ((System.ComponentModel.ISupportInitialize)(this.picFeedback)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picAmplifier)).BeginInit();

@@ -1,3 +1,4 @@
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 {
     #region using
@@ -103,32 +104,32 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.linkCurrentControl = new global::System.Windows.Forms.LinkLabel();
             this.linkSpeedControl = new global::System.Windows.Forms.LinkLabel();
             this.linkPositionControl = new global::System.Windows.Forms.LinkLabel();
-            this.symbolLimitation4 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLimitation();
-            this.symbolLimitation2 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLimitation();
-            this.symbolLimitation1 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLimitation();
-            this.zenriLixGenericControl4 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixGenericControl();
-            this.symbolLine13 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLine();
-            this.symbolLine4 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLine();
-            this.symbolLine12 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLine();
-            this.symbolLine10 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLine();
-            this.symbolLine11 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLine();
-            this.symbolLine9 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLine();
-            this.symbolLine8 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLine();
-            this.symbolLine7 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLine();
-            this.symbolLine6 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLine();
-            this.symbolLine5 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLine();
-            this.symbolLimitation3 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLimitation();
-            this.symbolLimitation7 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLimitation();
-            this.symbolLimitation8 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLimitation();
-            this.symbolLimitation9 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLimitation();
-            this.symbolLimitation5 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLimitation();
-            this.symbolLine2 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLine();
-            this.zenriLixGenericControl1 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixGenericControl();
-            this.zenriLixGenericControl2 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixGenericControl();
-            this.symbolLine3 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLine();
-            this.symbolLimitation6 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLimitation();
-            this.colorPanel1 = new global::Solnolia.Motion.Setup.View.WinForms.ItemControls.ColorPanel();
-            this.zenriLixLabel4 = new global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixLabel();
+            this.symbolLimitation4 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.symbolLimitation2 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.symbolLimitation1 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.symbolLine13 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine4 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine12 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine10 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine11 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine9 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine8 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine7 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine6 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLine5 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLimitation3 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.symbolLimitation7 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.symbolLimitation8 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.symbolLimitation9 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.symbolLimitation5 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.symbolLine2 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.symbolLine3 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+            this.symbolLimitation6 = new Solnolia.Motion.Setup.Controls.SymbolLimitation();
+            this.colorPanel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ColorPanel();
+            this.zenriLixLabel4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.SuspendLayout();
             // 
             // linkCurrentControl
@@ -177,7 +178,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation4.Location = new global::System.Drawing.Point(360, 90);
             this.symbolLimitation4.Name = "symbolLimitation4";
             this.symbolLimitation4.Size = new global::System.Drawing.Size(50, 50);
-            this.symbolLimitation4.Symbol = global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLimitation.SymbolType.DiagramLinearFlat;
+            this.symbolLimitation4.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.DiagramLinearFlat;
             this.symbolLimitation4.TabIndex = 122;
             // 
             // symbolLimitation2
@@ -187,7 +188,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation2.Location = new global::System.Drawing.Point(160, 90);
             this.symbolLimitation2.Name = "symbolLimitation2";
             this.symbolLimitation2.Size = new global::System.Drawing.Size(50, 50);
-            this.symbolLimitation2.Symbol = global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLimitation.SymbolType.DiagramLinearFlat;
+            this.symbolLimitation2.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.DiagramLinearFlat;
             this.symbolLimitation2.TabIndex = 99;
             // 
             // symbolLimitation1
@@ -197,7 +198,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation1.Location = new global::System.Drawing.Point(24, 59);
             this.symbolLimitation1.Name = "symbolLimitation1";
             this.symbolLimitation1.Size = new global::System.Drawing.Size(36, 342);
-            this.symbolLimitation1.Symbol = global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLimitation.SymbolType.Box;
+            this.symbolLimitation1.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.Box;
             this.symbolLimitation1.TabIndex = 97;
             this.symbolLimitation1.TabStop = false;
             // 
@@ -205,7 +206,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // 
             this.zenriLixGenericControl4.BackColor = global::System.Drawing.Color.Azure;
             this.zenriLixGenericControl4.JetID = "DM041004";
-            this.zenriLixGenericControl4.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl4.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl4.Location = new global::System.Drawing.Point(361, 63);
             this.zenriLixGenericControl4.Margin = new global::System.Windows.Forms.Padding(4);
             this.zenriLixGenericControl4.Name = "zenriLixGenericControl4";
@@ -353,7 +354,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation3.Location = new global::System.Drawing.Point(275, 347);
             this.symbolLimitation3.Name = "symbolLimitation3";
             this.symbolLimitation3.Size = new global::System.Drawing.Size(20, 20);
-            this.symbolLimitation3.Symbol = global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLimitation.SymbolType.Ellipse;
+            this.symbolLimitation3.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.Ellipse;
             this.symbolLimitation3.TabIndex = 109;
             this.symbolLimitation3.TabStop = false;
             // 
@@ -364,7 +365,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation7.Location = new global::System.Drawing.Point(160, 330);
             this.symbolLimitation7.Name = "symbolLimitation7";
             this.symbolLimitation7.Size = new global::System.Drawing.Size(50, 50);
-            this.symbolLimitation7.Symbol = global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLimitation.SymbolType.DiagramLinearFlat;
+            this.symbolLimitation7.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.DiagramLinearFlat;
             this.symbolLimitation7.TabIndex = 105;
             // 
             // symbolLimitation8
@@ -374,7 +375,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation8.Location = new global::System.Drawing.Point(560, 330);
             this.symbolLimitation8.Name = "symbolLimitation8";
             this.symbolLimitation8.Size = new global::System.Drawing.Size(50, 50);
-            this.symbolLimitation8.Symbol = global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLimitation.SymbolType.DiagramLinear;
+            this.symbolLimitation8.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.DiagramLinear;
             this.symbolLimitation8.TabIndex = 104;
             // 
             // symbolLimitation9
@@ -384,7 +385,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation9.Location = new global::System.Drawing.Point(360, 330);
             this.symbolLimitation9.Name = "symbolLimitation9";
             this.symbolLimitation9.Size = new global::System.Drawing.Size(50, 50);
-            this.symbolLimitation9.Symbol = global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLimitation.SymbolType.DiagramLinear;
+            this.symbolLimitation9.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.DiagramLinear;
             this.symbolLimitation9.TabIndex = 103;
             // 
             // symbolLimitation5
@@ -394,7 +395,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation5.Location = new global::System.Drawing.Point(478, 348);
             this.symbolLimitation5.Name = "symbolLimitation5";
             this.symbolLimitation5.Size = new global::System.Drawing.Size(20, 20);
-            this.symbolLimitation5.Symbol = global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLimitation.SymbolType.Ellipse;
+            this.symbolLimitation5.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.Ellipse;
             this.symbolLimitation5.TabIndex = 102;
             this.symbolLimitation5.TabStop = false;
             // 
@@ -415,7 +416,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // 
             this.zenriLixGenericControl1.BackColor = global::System.Drawing.Color.Azure;
             this.zenriLixGenericControl1.JetID = "DM040901";
-            this.zenriLixGenericControl1.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl1.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl1.Location = new global::System.Drawing.Point(70, 180);
             this.zenriLixGenericControl1.Name = "zenriLixGenericControl1";
             this.zenriLixGenericControl1.NameWidth = 180;
@@ -429,7 +430,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // 
             this.zenriLixGenericControl2.BackColor = global::System.Drawing.Color.Azure;
             this.zenriLixGenericControl2.JetID = "DM040902";
-            this.zenriLixGenericControl2.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl2.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl2.Location = new global::System.Drawing.Point(70, 59);
             this.zenriLixGenericControl2.Name = "zenriLixGenericControl2";
             this.zenriLixGenericControl2.NameWidth = 180;
@@ -459,7 +460,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             this.symbolLimitation6.Location = new global::System.Drawing.Point(160, 210);
             this.symbolLimitation6.Name = "symbolLimitation6";
             this.symbolLimitation6.Size = new global::System.Drawing.Size(50, 50);
-            this.symbolLimitation6.Symbol = global::Solnolia.Motion.Setup.Controls.MC.JM1xxx.SymbolLimitation.SymbolType.DiagramLinearFlat;
+            this.symbolLimitation6.Symbol = Solnolia.Motion.Setup.Controls.SymbolLimitation.SymbolType.DiagramLinearFlat;
             this.symbolLimitation6.TabIndex = 8;
             // 
             // colorPanel1

@@ -53,15 +53,15 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 		{
             this.pnlStatus = new System.Windows.Forms.Panel();
             this.warningIconMechanismMotorMismatch1 = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.AxisSettingsCheck();
-            this.ledActiveGroup = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixGenericControl();
+            this.ledActiveGroup = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.btnEnable = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
             this.btnDisable = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
-            this.ledUserError = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixGenericControl();
-            this.ledAxisError = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixGenericControl();
-            this.ledSuspended = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixGenericControl();
-            this.ledRunning = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixGenericControl();
-            this.ledDisabled = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixGenericControl();
-            this.ledEnabled = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixGenericControl();
+            this.ledUserError = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.ledAxisError = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.ledSuspended = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.ledRunning = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.ledDisabled = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.ledEnabled = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.btnClearErrors = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
             this.jetStatusLed1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();
             this.jetStatusLed2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();

@@ -1,3 +1,4 @@
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 {
     partial class AxisSetupMechanism
@@ -58,7 +59,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // jetGenericControl14
             // 
             this.jetGenericControl14.JetID = "MC013009";
-            this.jetGenericControl14.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.jetGenericControl14.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.jetGenericControl14.Location = new System.Drawing.Point(12, 90);
             this.jetGenericControl14.Name = "jetGenericControl14";
             this.jetGenericControl14.NameWidth = 175;
@@ -70,7 +71,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // jetGenericControl13
             // 
             this.jetGenericControl13.JetID = "MC013008";
-            this.jetGenericControl13.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.jetGenericControl13.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.jetGenericControl13.Location = new System.Drawing.Point(12, 64);
             this.jetGenericControl13.Name = "jetGenericControl13";
             this.jetGenericControl13.NameWidth = 175;
@@ -82,7 +83,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // jetGenericControl12
             // 
             this.jetGenericControl12.JetID = "MC013007";
-            this.jetGenericControl12.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.jetGenericControl12.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.jetGenericControl12.Location = new System.Drawing.Point(12, 38);
             this.jetGenericControl12.Name = "jetGenericControl12";
             this.jetGenericControl12.NameWidth = 175;
@@ -106,7 +107,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl4
             // 
             this.zenriLixGenericControl4.JetID = "DM041002";
-            this.zenriLixGenericControl4.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl4.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl4.Location = new System.Drawing.Point(386, 224);
             this.zenriLixGenericControl4.Name = "zenriLixGenericControl4";
             this.zenriLixGenericControl4.NameWidth = 180;
@@ -142,7 +143,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl15
             // 
             this.zenriLixGenericControl15.JetID = "MC019206";
-            this.zenriLixGenericControl15.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl15.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl15.Location = new System.Drawing.Point(386, 116);
             this.zenriLixGenericControl15.Name = "zenriLixGenericControl15";
             this.zenriLixGenericControl15.NameWidth = 200;
@@ -155,7 +156,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl14
             // 
             this.zenriLixGenericControl14.JetID = "MC019207";
-            this.zenriLixGenericControl14.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl14.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl14.Location = new System.Drawing.Point(386, 142);
             this.zenriLixGenericControl14.Name = "zenriLixGenericControl14";
             this.zenriLixGenericControl14.NameWidth = 200;
@@ -168,7 +169,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl13
             // 
             this.zenriLixGenericControl13.JetID = "MC019204";
-            this.zenriLixGenericControl13.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl13.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl13.Location = new System.Drawing.Point(386, 64);
             this.zenriLixGenericControl13.Name = "zenriLixGenericControl13";
             this.zenriLixGenericControl13.NameWidth = 200;
@@ -181,7 +182,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl12
             // 
             this.zenriLixGenericControl12.JetID = "MC019202";
-            this.zenriLixGenericControl12.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl12.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl12.Location = new System.Drawing.Point(386, 90);
             this.zenriLixGenericControl12.Name = "zenriLixGenericControl12";
             this.zenriLixGenericControl12.NameWidth = 200;
@@ -194,7 +195,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl11
             // 
             this.zenriLixGenericControl11.JetID = "MC019203";
-            this.zenriLixGenericControl11.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl11.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl11.Location = new System.Drawing.Point(386, 38);
             this.zenriLixGenericControl11.Name = "zenriLixGenericControl11";
             this.zenriLixGenericControl11.NameWidth = 200;
@@ -207,7 +208,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl10
             // 
             this.zenriLixGenericControl10.JetID = "MC019005=1";
-            this.zenriLixGenericControl10.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl10.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl10.Location = new System.Drawing.Point(556, 302);
             this.zenriLixGenericControl10.Name = "zenriLixGenericControl10";
             this.zenriLixGenericControl10.NameWidth = 160;
@@ -221,7 +222,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl9
             // 
             this.zenriLixGenericControl9.JetID = "MC019005=2";
-            this.zenriLixGenericControl9.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl9.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl9.Location = new System.Drawing.Point(556, 328);
             this.zenriLixGenericControl9.Name = "zenriLixGenericControl9";
             this.zenriLixGenericControl9.NameWidth = 160;
@@ -235,7 +236,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl8
             // 
             this.zenriLixGenericControl8.JetID = "MC019005=3";
-            this.zenriLixGenericControl8.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl8.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl8.Location = new System.Drawing.Point(386, 328);
             this.zenriLixGenericControl8.Name = "zenriLixGenericControl8";
             this.zenriLixGenericControl8.NameWidth = 144;
@@ -249,7 +250,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl1
             // 
             this.zenriLixGenericControl1.JetID = "MC019005=0";
-            this.zenriLixGenericControl1.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl1.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl1.Location = new System.Drawing.Point(386, 302);
             this.zenriLixGenericControl1.Name = "zenriLixGenericControl1";
             this.zenriLixGenericControl1.NameWidth = 144;
@@ -263,7 +264,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl2
             // 
             this.zenriLixGenericControl2.JetID = "VIRT.MCAxis.TravelRange";
-            this.zenriLixGenericControl2.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl2.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl2.Location = new System.Drawing.Point(12, 276);
             this.zenriLixGenericControl2.Name = "zenriLixGenericControl2";
             this.zenriLixGenericControl2.NameWidth = 175;
@@ -276,7 +277,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // jetGenericControl9
             // 
             this.jetGenericControl9.JetID = "MC013005";
-            this.jetGenericControl9.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.jetGenericControl9.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.jetGenericControl9.Location = new System.Drawing.Point(12, 328);
             this.jetGenericControl9.Name = "jetGenericControl9";
             this.jetGenericControl9.NameWidth = 175;
@@ -288,7 +289,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // jetGenericControl8
             // 
             this.jetGenericControl8.JetID = "MC013006";
-            this.jetGenericControl8.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.jetGenericControl8.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.jetGenericControl8.Location = new System.Drawing.Point(12, 302);
             this.jetGenericControl8.Name = "jetGenericControl8";
             this.jetGenericControl8.NameWidth = 175;
@@ -300,7 +301,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // jetGenericControl4
             // 
             this.jetGenericControl4.JetID = "MC013002";
-            this.jetGenericControl4.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.jetGenericControl4.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.jetGenericControl4.Location = new System.Drawing.Point(12, 250);
             this.jetGenericControl4.Name = "jetGenericControl4";
             this.jetGenericControl4.NameWidth = 175;
@@ -312,7 +313,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // jetGenericControl3
             // 
             this.jetGenericControl3.JetID = "MC013004";
-            this.jetGenericControl3.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.jetGenericControl3.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.jetGenericControl3.Location = new System.Drawing.Point(12, 224);
             this.jetGenericControl3.Name = "jetGenericControl3";
             this.jetGenericControl3.NameWidth = 175;
@@ -324,7 +325,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // jetGenericControl2
             // 
             this.jetGenericControl2.JetID = "MC013003";
-            this.jetGenericControl2.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.jetGenericControl2.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.jetGenericControl2.Location = new System.Drawing.Point(12, 198);
             this.jetGenericControl2.Name = "jetGenericControl2";
             this.jetGenericControl2.NameWidth = 175;
@@ -348,7 +349,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // zenriLixGenericControl3
             // 
             this.zenriLixGenericControl3.JetID = "DM041001";
-            this.zenriLixGenericControl3.JetLayout = global::Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+            this.zenriLixGenericControl3.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
             this.zenriLixGenericControl3.Location = new System.Drawing.Point(12, 170);
             this.zenriLixGenericControl3.Name = "zenriLixGenericControl3";
             this.zenriLixGenericControl3.NameWidth = 175;

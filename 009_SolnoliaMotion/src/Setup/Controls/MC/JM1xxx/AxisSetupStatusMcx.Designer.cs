@@ -3,6 +3,7 @@ using System.Windows;
 using Solnolia.Motion.Setup.View.WinForms;
 using ItemControls = Solnolia.Motion.Setup.View.WinForms.ItemControls;
 
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 {
     partial class AxisSetupStatusMcx
@@ -33,38 +34,38 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
         /// </summary>
         private void InitializeComponent()
         {
-            this.zenriLixGenericControl10 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl9 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl8 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixLabel2 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixLabel();
-            this.zenriLixGenericControl12 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl13 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl11 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl14 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl15 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl17 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl18 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl19 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixLabel3 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixLabel();
-            this.zenriLixGenericControl20 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl21 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl22 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl23 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixLabel4 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixLabel();
-            this.zenriLixGenericControl24 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl25 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl6 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl7 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl16 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl26 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl27 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl28 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
-            this.zenriLixGenericControl29 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixGenericControl();
+            this.zenriLixGenericControl10 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl9 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl8 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixLabel2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixGenericControl12 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl13 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl11 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl14 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl15 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl17 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl18 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl19 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixLabel3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixGenericControl20 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl21 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl22 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl23 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixLabel4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixGenericControl24 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl25 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl5 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl6 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl7 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl16 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl26 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl27 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl28 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl29 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.SuspendLayout();
             // 
             // zenriLixGenericControl10

@@ -29,10 +29,10 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
         private void InitializeComponent()
         {
             this.btnStartOptimization = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
-            this.zenriLixLabel4 = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixLabel();
-            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixGenericControl();
-            this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixGenericControl();
-            this.jetGenericControl5 = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.ZenriLixGenericControl();
+            this.zenriLixLabel4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl5 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.SuspendLayout();
             // 
             // btnStartOptimization
@@ -115,10 +115,10 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 
         #endregion
 
-        private View.WinForms.ItemControls.JetCommandButton btnStartOptimization;
-        private MC.JM1xxx.ZenriLixLabel zenriLixLabel4;
-        private MC.JM1xxx.ZenriLixGenericControl zenriLixGenericControl4;
-        private MC.JM1xxx.ZenriLixGenericControl zenriLixGenericControl3;
-        private MC.JM1xxx.ZenriLixGenericControl jetGenericControl5;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton btnStartOptimization;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel zenriLixLabel4;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl4;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl3;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl5;
     }
 }

@@ -1,5 +1,6 @@
 using Solnolia.Motion.Setup.View.WinForms;
 
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
 {
     partial class AxisSetupKinematics
@@ -30,15 +31,15 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
         /// </summary>
         private void InitializeComponent()
         {
-            this.zenriLixGenericControl6 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixGenericControl();
-            this.zenriLixLabel4 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixLabel();
-            this.zenriLixGenericControl7 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixGenericControl();
-            this.zenriLixGenericControl8 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixGenericControl();
-            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixGenericControl();
-            this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixGenericControl();
-            this.zenriLixLabel1 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixLabel();
-            this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixGenericControl();
-            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixGenericControl();
+            this.zenriLixGenericControl6 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixLabel4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixGenericControl7 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl8 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixLabel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.SuspendLayout();
             // 
             // zenriLixGenericControl6

@@ -1,3 +1,4 @@
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
 {
     partial class AxisSetupMain
@@ -232,11 +233,11 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
         #endregion
 
         private System.Windows.Forms.PictureBox picManualOperations;
-        private View.WinForms.ItemControls.RoundRectangle boxManualOperations;
-        private View.WinForms.ItemControls.RoundRectangle boxStatus;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle boxManualOperations;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle boxStatus;
         private ZenriLixLabel zenriLixLabel5;
-        private View.WinForms.ItemControls.RoundRectangle boxMechanism;
-        private View.WinForms.ItemControls.RoundRectangle boxDrive;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle boxMechanism;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle boxDrive;
         private System.Windows.Forms.PictureBox picMechanism;
         private System.Windows.Forms.PictureBox picDrive;
         private System.Windows.Forms.PictureBox picStatus;

@@ -28,27 +28,27 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
         /// </summary>
         private void InitializeComponent()
         {
-            this.jetGenericControl1 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl2 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl3 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl4 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl5 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl6 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl7 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl8 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl9 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl10 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl11 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl12 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl13 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl14 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl15 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl16 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl17 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl18 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl19 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl20 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
-            this.jetGenericControl21 = new Solnolia.Motion.Setup.Controls.Generic.ZenriLixGenericControl();
+            this.jetGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl5 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl6 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl7 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl8 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl9 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl10 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl11 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl12 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl13 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl14 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl15 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl16 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl17 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl18 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl19 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl20 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl21 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.SuspendLayout();
             // 
             // jetGenericControl1
@@ -273,26 +273,26 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
 
         #endregion
 
-        private Generic.ZenriLixGenericControl jetGenericControl1;
-        private Generic.ZenriLixGenericControl jetGenericControl2;
-        private Generic.ZenriLixGenericControl jetGenericControl3;
-        private Generic.ZenriLixGenericControl jetGenericControl4;
-        private Generic.ZenriLixGenericControl jetGenericControl5;
-        private Generic.ZenriLixGenericControl jetGenericControl6;
-        private Generic.ZenriLixGenericControl jetGenericControl7;
-        private Generic.ZenriLixGenericControl jetGenericControl8;
-        private Generic.ZenriLixGenericControl jetGenericControl9;
-        private Generic.ZenriLixGenericControl jetGenericControl10;
-        private Generic.ZenriLixGenericControl jetGenericControl11;
-        private Generic.ZenriLixGenericControl jetGenericControl12;
-        private Generic.ZenriLixGenericControl jetGenericControl13;
-        private Generic.ZenriLixGenericControl jetGenericControl14;
-        private Generic.ZenriLixGenericControl jetGenericControl15;
-        private Generic.ZenriLixGenericControl jetGenericControl16;
-        private Generic.ZenriLixGenericControl jetGenericControl17;
-        private Generic.ZenriLixGenericControl jetGenericControl18;
-        private Generic.ZenriLixGenericControl jetGenericControl19;
-        private Generic.ZenriLixGenericControl jetGenericControl20;
-        private Generic.ZenriLixGenericControl jetGenericControl21;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl1;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl2;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl3;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl4;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl5;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl6;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl7;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl8;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl9;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl10;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl11;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl12;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl13;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl14;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl15;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl16;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl17;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl18;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl19;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl20;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl21;
     }
 }

@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Solnolia.Motion.Setup.View.WinForms;
 
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
 {
 	/// <summary>
@@ -71,9 +72,9 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
             this.jetGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.jetGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.jetGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
-            this.zenriLixLabel1 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+            this.zenriLixLabel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.axisPanel1 = new Solnolia.Motion.Setup.Controls.JetAxisAnimation();
-            this.zenriLixLabel4 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+            this.zenriLixLabel4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.jetSlopeState = new Solnolia.Motion.Setup.Controls.JetSlopeState();
             this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();

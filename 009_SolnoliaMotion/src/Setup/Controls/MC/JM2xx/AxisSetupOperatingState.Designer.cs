@@ -28,13 +28,13 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
         /// </summary>
         private void InitializeComponent()
         {
-            this.zenriLixLabel1 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+            this.zenriLixLabel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl5 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl6 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl7 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
-            this.zenriLixLabel2 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+            this.zenriLixLabel2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl8 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl9 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
@@ -43,14 +43,14 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
             this.zenriLixGenericControl16 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl12 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl13 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
-            this.zenriLixLabel3 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
-            this.zenriLixLabel5 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+            this.zenriLixLabel3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixLabel5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.zenriLixGenericControl14 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl15 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl17 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl18 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl19 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
-            this.zenriLixLabel4 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+            this.zenriLixLabel4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.jetGenericControl11 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl20 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixGenericControl21 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
@@ -386,13 +386,13 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
         }
 
         #endregion
-        private Solnolia.Motion.Setup.Controls.ZenriLixLabel zenriLixLabel1;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel zenriLixLabel1;
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl2;
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl3;
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl5;
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl6;
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl7;
-        private Solnolia.Motion.Setup.Controls.ZenriLixLabel zenriLixLabel2;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel zenriLixLabel2;
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl4;
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl8;
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl9;
@@ -401,14 +401,14 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl16;
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl12;
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl13;
-        private Solnolia.Motion.Setup.Controls.ZenriLixLabel zenriLixLabel3;
-        private Solnolia.Motion.Setup.Controls.ZenriLixLabel zenriLixLabel5;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel zenriLixLabel3;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel zenriLixLabel5;
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl14;
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl15;
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl17;
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl18;
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl19;
-        private Solnolia.Motion.Setup.Controls.ZenriLixLabel zenriLixLabel4;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel zenriLixLabel4;
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl jetGenericControl11;
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl20;
         private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl21;

@@ -1,3 +1,4 @@
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM2xx 
 { 
     /// <summary>
@@ -36,8 +37,8 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
         /// </summary> 
         private void InitializeComponent() 
         { 
-            this.jetCommandButton2 = new Solnolia.Controls.Setup.JetCommandButton(); 
-            this.jetCommandButton1 = new Solnolia.Controls.Setup.JetCommandButton(); 
+            this.jetCommandButton2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton(); 
+            this.jetCommandButton1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton(); 
             this.jetGenericControl16 = new ZenriLixGenericControl(); 
             this.jetGenericControl15 = new ZenriLixGenericControl(); 
             this.jetGenericControl14 = new ZenriLixGenericControl(); 
@@ -282,8 +283,8 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
         private ZenriLixGenericControl jetGenericControl14; 
         private ZenriLixGenericControl jetGenericControl15; 
         private ZenriLixGenericControl jetGenericControl16; 
-        private Solnolia.Controls.Setup.JetCommandButton jetCommandButton1; 
-        private Solnolia.Controls.Setup.JetCommandButton jetCommandButton2; 
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton jetCommandButton1; 
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton jetCommandButton2; 
         private ZenriLixLabel zenriLixLabel1; 
         private JetAxisAnimation axisPanel1; 
         private ZenriLixLabel zenriLixLabel4; 

@@ -28,23 +28,23 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
         /// </summary>
         private void InitializeComponent()
         {
-            this.zenriLixLabel1 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixLabel();
-            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixGenericControl5 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixGenericControl6 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixGenericControl7 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixLabel2 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixLabel();
-            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixGenericControl8 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixGenericControl9 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixGenericControl10 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixGenericControl11 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixGenericControl12 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixGenericControl13 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixGenericControl14 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
-            this.zenriLixGenericControl15 = new Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl();
+            this.zenriLixLabel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl5 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl6 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl7 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixLabel2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl8 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl9 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl10 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl11 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl12 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl13 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl14 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl15 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.SuspendLayout();
             // 
             // zenriLixLabel1
@@ -276,22 +276,22 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
 
         #endregion
 
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixLabel zenriLixLabel1;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl1;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl2;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl3;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl5;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl6;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl7;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixLabel zenriLixLabel2;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl4;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl8;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl9;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl10;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl11;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl12;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl13;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl14;
-        private Solnolia.Motion.Setup.Controls.MC.ZenriLixGenericControl zenriLixGenericControl15;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel zenriLixLabel1;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl1;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl2;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl3;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl5;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl6;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl7;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel zenriLixLabel2;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl4;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl8;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl9;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl10;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl11;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl12;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl13;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl14;
+        private Solnolia.Motion.Setup.Controls.ZenriLixGenericControl zenriLixGenericControl15;
     }
 }

@@ -33,7 +33,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
             this.jetGenericControl4 = new ZenriLixGenericControl();
             this.jetGenericControl5 = new ZenriLixGenericControl();
             this.jetGenericControl6 = new ZenriLixGenericControl();
-            this.jetIntegerBox1 = new Solnolia.Controls.Setup.JetIntegerBox();
+            this.jetIntegerBox1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerBox();
             this.jetGenericControl2 = new ZenriLixGenericControl();
             this.SuspendLayout();
             // 
@@ -132,7 +132,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
         private ZenriLixGenericControl jetGenericControl4;
         private ZenriLixGenericControl jetGenericControl5;
         private ZenriLixGenericControl jetGenericControl6;
-        private Solnolia.Controls.Setup.JetIntegerBox jetIntegerBox1;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerBox jetIntegerBox1;
         private ZenriLixGenericControl jetGenericControl2;
     }
 }

@@ -13,6 +13,7 @@ using Solnolia.Common.Jet32;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.View.WinForms;
 
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
 {
     public class AxisSetupTestRPC : SetupPage

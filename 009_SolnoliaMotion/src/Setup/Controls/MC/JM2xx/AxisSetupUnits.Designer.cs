@@ -1,5 +1,6 @@
 using Solnolia.Motion.Setup.View.WinForms;
 
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
 {
     partial class AxisSetupUnits
@@ -30,20 +31,20 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
         /// </summary>
         private void InitializeComponent()
         {
-            this.zenriLixLabel5 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixLabel();
-            this.zenriLixGenericControl14 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixGenericControl();
-            this.zenriLixGenericControl13 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixGenericControl();
-            this.zenriLixGenericControl12 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixGenericControl();
-            this.zenriLixGenericControl11 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixGenericControl();
-            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixGenericControl();
-            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixGenericControl();
-            this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixGenericControl();
-            this.zenriLixLabel1 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixLabel();
-            this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixGenericControl();
-            this.zenriLixGenericControl8 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixGenericControl();
-            this.zenriLixGenericControl7 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixGenericControl();
-            this.zenriLixLabel4 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixLabel();
-            this.zenriLixGenericControl6 = new Solnolia.Motion.Setup.View.WinForms.ZenriLixGenericControl();
+            this.zenriLixLabel5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixGenericControl14 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl13 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl12 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl11 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixLabel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl8 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl7 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixLabel4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixGenericControl6 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.SuspendLayout();
             // 
             // zenriLixLabel5

@@ -1,5 +1,6 @@
 using JetCommon;
 
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
 {
     partial class XAxisSetupDebugInfo
@@ -31,35 +32,35 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
         private void InitializeComponent()
         {
             this.lblRemoteAccessDrive = new System.Windows.Forms.Label();
-            this.zenriLixLabel6 = new JetCommon.ZenriLixLabel();
-            this.zenriLixGenericControl4 = new JetCommon.ZenriLixGenericControl();
-            this.zenriLixGenericControl3 = new JetCommon.ZenriLixGenericControl();
-            this.zenriLixLabel5 = new JetCommon.ZenriLixLabel();
-            this.zenriLixLabel4 = new JetCommon.ZenriLixLabel();
-            this.zenriLixGenericControl22 = new JetCommon.ZenriLixGenericControl();
-            this.jetGenericControl11 = new JetCommon.ZenriLixGenericControl();
-            this.zenriLixGenericControl20 = new JetCommon.ZenriLixGenericControl();
-            this.zenriLixGenericControl21 = new JetCommon.ZenriLixGenericControl();
-            this.zenriLixGenericControl14 = new JetCommon.ZenriLixGenericControl();
-            this.zenriLixGenericControl15 = new JetCommon.ZenriLixGenericControl();
-            this.zenriLixGenericControl17 = new JetCommon.ZenriLixGenericControl();
-            this.zenriLixGenericControl12 = new JetCommon.ZenriLixGenericControl();
-            this.zenriLixGenericControl13 = new JetCommon.ZenriLixGenericControl();
-            this.zenriLixLabel3 = new JetCommon.ZenriLixLabel();
-            this.zenriLixGenericControl1 = new JetCommon.ZenriLixGenericControl();
-            this.zenriLixGenericControl2 = new JetCommon.ZenriLixGenericControl();
-            this.zenriLixLabel1 = new JetCommon.ZenriLixLabel();
+            this.zenriLixLabel6 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixLabel5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixLabel4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixGenericControl22 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.jetGenericControl11 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl20 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl21 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl14 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl15 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl17 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl12 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl13 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixLabel3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixLabel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.lblRemoteAccessMC = new System.Windows.Forms.Label();
-            this.zenriLixGenericControl5 = new JetCommon.ZenriLixGenericControl();
-            this.zenriLixGenericControl6 = new JetCommon.ZenriLixGenericControl();
-            this.zenriLixGenericControl7 = new JetCommon.ZenriLixGenericControl();
-            this.zenriLixGenericControl8 = new JetCommon.ZenriLixGenericControl();
-            this.zenriLixGenericControl9 = new JetCommon.ZenriLixGenericControl();
-            this.zenriLixLabel2 = new JetCommon.ZenriLixLabel();
-            this.zenriLixGenericControl10 = new JetCommon.ZenriLixGenericControl();
-            this.zenriLixGenericControl11 = new JetCommon.ZenriLixGenericControl();
+            this.zenriLixGenericControl5 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl6 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl7 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl8 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl9 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixLabel2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
+            this.zenriLixGenericControl10 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+            this.zenriLixGenericControl11 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.SuspendLayout();
             // 
             // lblRemoteAccessDrive

@@ -316,12 +316,12 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xxExternalAxis
 
         #endregion
 
-        private View.WinForms.ItemControls.JetIntegerLed jetStatusLed1;
-        private View.WinForms.ItemControls.JetIntegerLed jetStatusLed2;
-        private View.WinForms.ItemControls.JetIntegerLed jetStatusLed3;
-        private View.WinForms.ItemControls.JetIntegerLed jetStatusLed4;
-        private View.WinForms.ItemControls.JetIntegerLed jetStatusLed5;
-        private View.WinForms.ItemControls.JetIntegerLed jetStatusLed6;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed jetStatusLed1;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed jetStatusLed2;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed jetStatusLed3;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed jetStatusLed4;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed jetStatusLed5;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed jetStatusLed6;
         private System.Windows.Forms.Panel pnlStatus;
         private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton btnClearErrors;
         private Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton btnDisable;

@@ -29,7 +29,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xxExternalAxis
         private void InitializeComponent()
         {
             this.boxStatus = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
-            this.zenriLixLabel5 = new Solnolia.Motion.Setup.Controls.ZenriLixLabel();
+            this.zenriLixLabel5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
             this.boxMechanism = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
             this.picMechanism = new System.Windows.Forms.PictureBox();
             this.picStatus = new System.Windows.Forms.PictureBox();
@@ -142,9 +142,9 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xxExternalAxis
         }
 
         #endregion
-        private View.WinForms.ItemControls.RoundRectangle boxStatus;
-        private Controls.ZenriLixLabel zenriLixLabel5;
-        private Setup.View.WinForms.ItemControls.RoundRectangle boxMechanism;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle boxStatus;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel zenriLixLabel5;
+        private Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle boxMechanism;
         private System.Windows.Forms.PictureBox picMechanism;
         private System.Windows.Forms.PictureBox picStatus;
         private System.Windows.Forms.LinkLabel linkMechanism;

@@ -49,10 +49,10 @@ namespace Solnolia.Motion.Setup.Controls.MC.JX3SV1
 			this.jetGenericControl1 = new ZenriLixGenericControl();
 			this.jetUnitLabel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetUnitLabel();
 			this.jetNameLabel3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetNameLabel();
-			this.symbolLine5 = new Solnolia.NG.WinFormControls.SymbolLine();
-			this.symbolLine4 = new Solnolia.NG.WinFormControls.SymbolLine();
+			this.symbolLine5 = new Solnolia.Motion.Setup.Controls.SymbolLine();
+			this.symbolLine4 = new Solnolia.Motion.Setup.Controls.SymbolLine();
 			this.symbolLimitation1 = new SymbolLimitation();
-			this.symbolLine1 = new Solnolia.NG.WinFormControls.SymbolLine();
+			this.symbolLine1 = new Solnolia.Motion.Setup.Controls.SymbolLine();
 			this.zenriLixLabel1 = new ZenriLixLabel();
 			this.zenriLixLabel4 = new ZenriLixLabel();
 			this.jetUnitLabel2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetUnitLabel();

@@ -1,3 +1,4 @@
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.Techno
 {
     using Solnolia.Controls.Setup;
@@ -20,20 +21,20 @@ namespace Solnolia.Motion.Setup.Controls.MC.Techno
             this.pnlEnable = new System.Windows.Forms.Panel();
             this.zenriLixGenericControl1 = new ZenriLixGenericControl();
             this.zenriLixGenericControl2 = new ZenriLixGenericControl();
-            this.jetCommandButton2 = new Solnolia.Controls.Setup.JetCommandButton();
-            this.jetCommandButton3 = new Solnolia.Controls.Setup.JetCommandButton();
+            this.jetCommandButton2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
+            this.jetCommandButton3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
             this.jetGenericControl4 = new ZenriLixGenericControl();
             this.jetGenericControl3 = new ZenriLixGenericControl();
             this.jetGenericControl2 = new ZenriLixGenericControl();
             this.jetGenericControl1 = new ZenriLixGenericControl();
             this.jetErrorPanel = new MCErrorPanel();
-            this.jetCommandButton1 = new Solnolia.Controls.Setup.JetCommandButton();
-            this.jetStatusLed1 = new Solnolia.Controls.Setup.JetIntegerLed();
-            this.jetStatusLed2 = new Solnolia.Controls.Setup.JetIntegerLed();
-            this.jetStatusLed3 = new Solnolia.Controls.Setup.JetIntegerLed();
-            this.jetStatusLed4 = new Solnolia.Controls.Setup.JetIntegerLed();
-            this.jetStatusLed5 = new Solnolia.Controls.Setup.JetIntegerLed();
-            this.jetStatusLed6 = new Solnolia.Controls.Setup.JetIntegerLed();
+            this.jetCommandButton1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
+            this.jetStatusLed1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();
+            this.jetStatusLed2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();
+            this.jetStatusLed3 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();
+            this.jetStatusLed4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();
+            this.jetStatusLed5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();
+            this.jetStatusLed6 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();
             this.jetGenericControl6 = new ZenriLixGenericControl();
             this.jetGenericControl7 = new ZenriLixGenericControl();
             this.pnlEnable.SuspendLayout();

@@ -1,5 +1,6 @@
 using Solnolia.Motion.Setup.View.WinForms;
 
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.VirtualAxis
 {
     partial class AxisSetupAxis : SetupPage

@@ -72,15 +72,15 @@ namespace Solnolia.Motion.Setup.Controls.MC.VirtualAxis
 		private void InitializeComponent()
 		{
 			this.pnlEnable = new System.Windows.Forms.Panel();
-			this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.MC.VirtualAxis.ZenriLixGenericControl();
+			this.zenriLixGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
 			this.btnEnable = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
 			this.btnDisable = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
-			this.jetGenericControl7 = new Solnolia.Motion.Setup.Controls.MC.VirtualAxis.ZenriLixGenericControl();
-			this.jetGenericControl4 = new Solnolia.Motion.Setup.Controls.MC.VirtualAxis.ZenriLixGenericControl();
-			this.jetGenericControl3 = new Solnolia.Motion.Setup.Controls.MC.VirtualAxis.ZenriLixGenericControl();
-			this.jetGenericControl2 = new Solnolia.Motion.Setup.Controls.MC.VirtualAxis.ZenriLixGenericControl();
-			this.jetGenericControl6 = new Solnolia.Motion.Setup.Controls.MC.VirtualAxis.ZenriLixGenericControl();
-			this.jetGenericControl1 = new Solnolia.Motion.Setup.Controls.MC.VirtualAxis.ZenriLixGenericControl();
+			this.jetGenericControl7 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+			this.jetGenericControl4 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+			this.jetGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+			this.jetGenericControl2 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+			this.jetGenericControl6 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
+			this.jetGenericControl1 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
 			this.btnClearErrors = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
 			this.jetStatusLed1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();
 			this.jetStatusLed2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();

@@ -66,7 +66,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.VirtualAxis
 			this.picManualOperations = new System.Windows.Forms.PictureBox();
 			this.boxManualOperations = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
 			this.boxStatus = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
-			this.zenriLixLabel5 = new Solnolia.Motion.Setup.Controls.MC.VirtualAxis.ZenriLixLabel();
+			this.zenriLixLabel5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
 			this.boxMechanism = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
 			this.picMechanism = new System.Windows.Forms.PictureBox();
 			this.picStatus = new System.Windows.Forms.PictureBox();

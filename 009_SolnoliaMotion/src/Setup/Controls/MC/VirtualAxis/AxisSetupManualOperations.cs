@@ -45,7 +45,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.VirtualAxis
 		{
 			this.picPointToPoint = new System.Windows.Forms.PictureBox();
 			this.roundRectangle4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.RoundRectangle();
-			this.zenriLixLabel5 = new Solnolia.Motion.Setup.Controls.MC.VirtualAxis.ZenriLixLabel();
+			this.zenriLixLabel5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
 			this.linkPointToPoint = new System.Windows.Forms.LinkLabel();
 			((System.ComponentModel.ISupportInitialize)this.picPointToPoint).BeginInit();
 			base.SuspendLayout();

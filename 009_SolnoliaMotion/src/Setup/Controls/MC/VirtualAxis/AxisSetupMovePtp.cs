@@ -248,7 +248,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.VirtualAxis
       // zenriLixGenericControl1
       // 
       this.zenriLixGenericControl1.JetID = "MC010502";
-      this.zenriLixGenericControl1.JetLayout = View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+      this.zenriLixGenericControl1.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
       this.zenriLixGenericControl1.Location = new System.Drawing.Point(3, 12);
       this.zenriLixGenericControl1.Name = "zenriLixGenericControl1";
       this.zenriLixGenericControl1.NameWidth = 100;
@@ -309,7 +309,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.VirtualAxis
       // zenriLixGenericControl2
       // 
       this.zenriLixGenericControl2.JetID = "MC011001";
-      this.zenriLixGenericControl2.JetLayout = View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+      this.zenriLixGenericControl2.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
       this.zenriLixGenericControl2.Location = new System.Drawing.Point(386, 224);
       this.zenriLixGenericControl2.Name = "zenriLixGenericControl2";
       this.zenriLixGenericControl2.NameWidth = 200;
@@ -321,7 +321,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.VirtualAxis
       // zenriLixGenericControl3
       // 
       this.zenriLixGenericControl3.JetID = "MC011101";
-      this.zenriLixGenericControl3.JetLayout = View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+      this.zenriLixGenericControl3.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
       this.zenriLixGenericControl3.Location = new System.Drawing.Point(386, 250);
       this.zenriLixGenericControl3.Name = "zenriLixGenericControl3";
       this.zenriLixGenericControl3.NameWidth = 200;
@@ -333,7 +333,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.VirtualAxis
       // zenriLixGenericControl6
       // 
       this.zenriLixGenericControl6.JetID = "MC011201";
-      this.zenriLixGenericControl6.JetLayout = View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+      this.zenriLixGenericControl6.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
       this.zenriLixGenericControl6.Location = new System.Drawing.Point(386, 276);
       this.zenriLixGenericControl6.Name = "zenriLixGenericControl6";
       this.zenriLixGenericControl6.NameWidth = 200;
@@ -345,7 +345,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.VirtualAxis
       // zenriLixGenericControl7
       // 
       this.zenriLixGenericControl7.JetID = "MC010506";
-      this.zenriLixGenericControl7.JetLayout = View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+      this.zenriLixGenericControl7.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
       this.zenriLixGenericControl7.Location = new System.Drawing.Point(386, 302);
       this.zenriLixGenericControl7.Name = "zenriLixGenericControl7";
       this.zenriLixGenericControl7.NameWidth = 200;
@@ -357,7 +357,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.VirtualAxis
       // zenriLixGenericControl8
       // 
       this.zenriLixGenericControl8.JetID = "MC014001";
-      this.zenriLixGenericControl8.JetLayout = View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+      this.zenriLixGenericControl8.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
       this.zenriLixGenericControl8.Location = new System.Drawing.Point(386, 328);
       this.zenriLixGenericControl8.Name = "zenriLixGenericControl8";
       this.zenriLixGenericControl8.NameWidth = 200;
@@ -369,7 +369,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.VirtualAxis
       // zenriLixGenericControl9
       // 
       this.zenriLixGenericControl9.JetID = "MC019208";
-      this.zenriLixGenericControl9.JetLayout = View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+      this.zenriLixGenericControl9.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
       this.zenriLixGenericControl9.Location = new System.Drawing.Point(386, 38);
       this.zenriLixGenericControl9.Name = "zenriLixGenericControl9";
       this.zenriLixGenericControl9.NameWidth = 200;
@@ -381,7 +381,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.VirtualAxis
       // zenriLixGenericControl11
       // 
       this.zenriLixGenericControl11.JetID = "MC019206";
-      this.zenriLixGenericControl11.JetLayout = View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+      this.zenriLixGenericControl11.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
       this.zenriLixGenericControl11.Location = new System.Drawing.Point(386, 64);
       this.zenriLixGenericControl11.Name = "zenriLixGenericControl11";
       this.zenriLixGenericControl11.NameWidth = 200;
@@ -393,7 +393,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.VirtualAxis
       // jetGenericControl13
       // 
       this.jetGenericControl13.JetID = "MC019006=4";
-      this.jetGenericControl13.JetLayout = View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+      this.jetGenericControl13.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
       this.jetGenericControl13.Location = new System.Drawing.Point(386, 162);
       this.jetGenericControl13.Name = "jetGenericControl13";
       this.jetGenericControl13.NameWidth = 194;
@@ -406,7 +406,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.VirtualAxis
       // zenriLixGenericControl12
       // 
       this.zenriLixGenericControl12.JetID = "MC019209";
-      this.zenriLixGenericControl12.JetLayout = View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
+      this.zenriLixGenericControl12.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.OneLine;
       this.zenriLixGenericControl12.Location = new System.Drawing.Point(386, 98);
       this.zenriLixGenericControl12.Name = "zenriLixGenericControl12";
       this.zenriLixGenericControl12.NameWidth = 200;

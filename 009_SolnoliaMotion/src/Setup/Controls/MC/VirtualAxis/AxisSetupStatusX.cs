@@ -2,6 +2,7 @@ using Solnolia.Motion.Setup.View.WinForms;
 using System.ComponentModel;
 using System.Windows.Forms;
 
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.VirtualAxis;
 
 /// <summary>
