@@ -16,9 +16,6 @@ namespace IdeHost
     // are not in the build yet (see FenvoDor.csproj, NotYetBuilt); the STX VM the client starts runs through STXVM.
     public partial class CallbackSink : IHardwareManagerCallback, IHardwareManagerMDICallback
     {
-        /// <summary>The last node window the hardware window asked the host to open (CreateNewMDIWindow's arguments).</summary>
-        public static object[] PendingMDIWindow;
-
         // The MDI windows' calls to the host (IHardwareManagerMDICallback).
         bool IHardwareManagerMDICallback.GetSetupMode() => false;
         void IHardwareManagerMDICallback.HandleKeyDown(int nKeyCode, bool bAlt, bool bShift, bool bControl) => Print("MDI.HandleKeyDown", nKeyCode, bAlt, bShift, bControl);
@@ -48,10 +45,7 @@ namespace IdeHost
 
         // The Hardware Manager's calls to the host (IHardwareManagerCallback); the IDE is offline, not in setup mode.
         void IHardwareManagerCallback.CreateNewMDIWindow(string strPath, IHardwareManagerClient hwClient, IntPtr hwNode, string strMDIWindowID, string strNodeKey, bool bSetup, string strModuleID, string strBusNodeID, bool bIsPubSubModule, bool bSTXVM, bool bMotionSetup)
-        {
-            Print("HW.CreateNewMDIWindow", strPath, strMDIWindowID, strNodeKey, bSetup, strModuleID, strBusNodeID, bIsPubSubModule, bSTXVM, bMotionSetup);
-            PendingMDIWindow = new object[] { strPath, hwClient, hwNode, strMDIWindowID, strNodeKey, bSetup, strModuleID, strBusNodeID, bIsPubSubModule, bSTXVM };
-        }
+            => Print("HW.CreateNewMDIWindow", strPath, strMDIWindowID, strNodeKey, bSetup, strModuleID, strBusNodeID, bIsPubSubModule, bSTXVM, bMotionSetup);
         void IHardwareManagerCallback.SetController(string strPrj, string strConfig, IControllerData cData) => Print("HW.SetController", strPrj, strConfig, cData?.Name);
         void IHardwareManagerCallback.NotifyAxisDeleted(string strPrj, string strConfig, string strPath, bool bGenerateCode) => Print("HW.NotifyAxisDeleted", strPrj, strConfig, strPath, bGenerateCode);
         void IHardwareManagerCallback.NotifyAxisAdded(string strPrj, string strConfig) => Print("HW.NotifyAxisAdded", strPrj, strConfig);
@@ -116,8 +110,10 @@ namespace IdeHost
         /// <summary>
         /// H8 (open the hardware window): Hw019Window &lt;projectDir&gt; &lt;project&gt; [seconds] — creates the COM-visible
         /// HardwareManagerClient the way the IDE creates it (by its class, here by type name), connects the callback sink,
-        /// opens the hardware window, loads the project's hardware file (&lt;projectDir&gt;/&lt;project&gt;.hardware; MONO_IOMAP=all), keeps the
-        /// window up for some seconds (screenshots under xvfb-run), generates the configuration files and the hardware code, saves the project and closes the connection.
+        /// opens the hardware window, loads the project's hardware file (&lt;projectDir&gt;/&lt;project&gt;.hardware; MONO_IOMAP=all) with the
+        /// workspace's expanded nodes, adds a configuration Config2 with a JC-940-MC and an axis Axis1 to Config1, asks for the axis' node
+        /// window, keeps the window up for some seconds (screenshots under xvfb-run), generates the configuration files and the
+        /// hardware code, saves the project and closes the connection.
         /// </summary>
         public static int Hw019Window(string[] args)
         {
@@ -167,21 +163,11 @@ namespace IdeHost
             client.GetNumberOfAxes(project, "Config1", out axes, out mcAxes, out groups);
             Console.WriteLine($"Config1 axes: {axes} ({mcAxes} MC), tree path of Axis1: {client.GetAxisTreePath(project, "Config1", "Axis1")}");
             client.LoadWorkspaceCompleted();
-            // The user opens the first module's node (the controller's page hosts WPF, which Mono cannot load): the hardware
-            // window asks the host for an MDI window, which the host makes with a HardwareManagerMDIClient showing the node's pages.
+            // The user opens the new axis' node: the hardware window asks the host for an MDI window (CreateNewMDIWindow). The host
+            // would show it with a HardwareManagerMDIClient; its view holds pages with WPF parts (ConfigurationPage's ElementHost),
+            // which Mono cannot load, so the host prints the request only.
             dynamic hwm = client;
-            hwm.OpenMDIWindow(hwm.GetHardwareConfiguration(project, "Config1").ArrHardwareNodes[0].ArrChildNodes[0], false, false);
-            IHardwareManagerMDIClient mdiClient = null;
-            if (CallbackSink.PendingMDIWindow is object[] w)
-            {
-                mdiClient = (IHardwareManagerMDIClient)Activator.CreateInstance(Type.GetType("FenvoDor.HardwareManagerMDIClient, FenvoDor"));
-                mdiClient.ConnectToHardwareManagerMDIView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), IntPtr.Zero, IntPtr.Zero, true);
-                mdiClient.SetHardwareManagerClient((IHardwareManagerClient)w[1], null, (string)w[0], (IntPtr)w[2], "0", (string)w[3], (string)w[4], (bool)w[5],
-                    (string)w[6], (string)w[7], (bool)w[8], 200, (bool)w[9], false, false, string.Empty);
-                mdiClient.SetProjectConfig(project, "Config1", true);
-                mdiClient.SetSizeAndPos(600, 400, 200, 100);
-                Console.WriteLine($"MDI window {w[3]} for {w[0]}: connected {mdiClient.IsConnected()}");
-            }
+            hwm.OpenMDIWindow(((HardwareConfiguration)hwm.GetHardwareConfiguration(project, "Config1")).ArrHardwareNodes.First(n => n.Key == "Axis1"), false, false);
             var until = DateTime.Now.AddSeconds(args.Length > 2 ? int.Parse(args[2]) : 2);
             while (DateTime.Now < until)
             {
@@ -192,15 +178,13 @@ namespace IdeHost
             client.GenerateCode(project, "Config1", new string[0], out string[] generated);
             Console.WriteLine("GenerateCode: " + string.Join(", ", generated ?? new string[0]));
             Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
-            mdiClient?.BeforeEndHardwareManagerMDIViewConnection();
-            mdiClient?.EndHardwareManagerMDIViewConnection();
             client.EndHardwareManagerViewConnection();
             return 0;
         }
 
         /// <summary>
         /// H8 (scan the network): Hw019Scan &lt;projectDir&gt; &lt;project&gt; [seconds] — opens the hardware window with the
-        /// project (MONO_IOMAP=all, xvfb-run) and plays the user: selects the project's node, picks "Scan hardware", and in the
+        /// project (MONO_IOMAP=all, xvfb-run) and plays the user: selects the configuration's Hardware node, picks "Scan hardware", and in the
         /// dialog chooses the JetIP scan from the local address (127.0.0.1, the controller stand-in answers) and presses Scan;
         /// prints what the dialog found, keeps it up for some seconds (screenshots) and closes it.
         /// </summary>
@@ -208,7 +192,13 @@ namespace IdeHost
         {
             ServiceInitializer.CreateServices();
             string project = args[1], prjFile = Path.GetFullPath(args[0]) + "\\" + project + ".stxp";
-            IHardwareManagerClient client = new HardwareManagerClient();
+            var type = Type.GetType("FenvoDor.HardwareManagerClient, FenvoDor");
+            if (type == null)
+            {
+                Console.WriteLine("HardwareManagerClient is not in FenvoDor's build yet (see FenvoDor.csproj, NotYetBuilt)");
+                return 3;
+            }
+            var client = (IHardwareManagerClient)Activator.CreateInstance(type);
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
             client.SetEnableHardwareScan(true);
@@ -218,17 +208,20 @@ namespace IdeHost
             Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
             string[] controllers = { "JC-340", "JC-360-MC", "JC-940-MC" };   // the controllers the IDE offers for the project
             client.AddControllers(project, controllers, controllers);
+            var cData = client.GetMainController(project, "Config1");
+            cData.CanEthernet = true;   // the controller's interfaces, as the IDE's project settings hand them in
+            client.SetControllerSpecificData(project, "Config1", cData);
 
             const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-            var view = System.Windows.Forms.Application.OpenForms.OfType<FenvoDor.ViewClasses.HardwareManagerView>().Single();
+            var view = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "HardwareManagerView");
             var tree = (System.Windows.Forms.TreeView)view.GetType().GetField("HardwareManagerTreeView", Private).GetValue(view);
-            tree.SelectedNode = tree.Nodes[0];   // the user selects the project's node
+            tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];   // the user selects the configuration's "Hardware" node
             int found = 0, state = 0;
             DateTime until = DateTime.MaxValue;
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (sender, e) =>
             {
-                var dialog = System.Windows.Forms.Application.OpenForms.OfType<FenvoDor.ViewClasses.ScanHardwareDialog>().FirstOrDefault();
+                var dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "ScanHardwareDialog");
                 if (dialog == null)
                     return;
                 var scanButton = (System.Windows.Forms.Button)FindControl(dialog, "buttonScan");
@@ -243,7 +236,7 @@ namespace IdeHost
                 else if (state == 1 && (scanButton.Enabled || DateTime.Now > until))
                 {
                     var scanned = (System.Windows.Forms.TreeView)FindControl(dialog, "treeViewScannedHardware");
-                    Console.WriteLine("scan result: " + FindControl(dialog, "labelScanning").Text + " DEBUG ips=" + ((System.Collections.IList)dialog.GetType().GetField("_listIPAddresses", Private).GetValue(dialog)).Count + " roots=" + ((System.Collections.IList)dialog.GetType().GetField("_listHwRootNodes", Private).GetValue(dialog)).Count);
+                    Console.WriteLine("scan result: " + FindControl(dialog, "labelScanning").Text);
                     foreach (System.Windows.Forms.TreeNode node in scanned.Nodes)
                         PrintTreeNode(node, "  ");
                     found = scanned.Nodes.Count;

@@ -276,6 +276,21 @@ namespace IdeHost
         }
 
         /// <summary>
+        /// H6/H9: CreateLibrary &lt;projectDir&gt; &lt;name&gt; &lt;version&gt; [includeFiles] [versionInfos] [relativePaths] —
+        /// LibraryAdapter packs every file of projectDir into &lt;name&gt;_&lt;version&gt;.libpackage in the installation's
+        /// Lib folder (lists separated by '|'); the LibraryManager job then installs it.
+        /// </summary>
+        public static int CreateLibrary(string[] args)
+        {
+            string Arg(int i) => args.Length > i ? args[i] : string.Empty;
+            bool ok = new Solnolia.Interop.Library.LibraryAdapter().CreateLibrary(args[0], args[1], args[2], false, string.Empty,
+                "made by the CreateLibrary job", Arg(3), args[1], Arg(4), Arg(5), false, true, string.Empty);
+            var package = new FileInfo(Path.Combine(Solnolia.Common.ApplicationInfo.LibDir.FullName, args[1] + "_" + args[2] + ".libpackage"));
+            Console.WriteLine($"CreateLibrary = {ok}: {package.FullName} ({(package.Exists ? package.Length : 0)} bytes)");
+            return ok ? 0 : 1;
+        }
+
+        /// <summary>
         /// H5: LicensingAdapter — the licensing adapter's answers (the licence server stand-in refuses).
         /// </summary>
         public static int LicensingAdapter(string[] args)

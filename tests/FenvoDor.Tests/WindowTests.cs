@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using FenvoDor.Interfaces;
+using FenvoDor.ViewClasses;
 using Moq;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Services;
@@ -52,6 +55,61 @@ namespace FenvoDor.Tests
                 Assert.Equal(new[] { "Config1", "Config2" }, saved.ArrConfigurations.Select(c => c.Name));
                 Assert.Equal("C27", saved.FindConfiguration("Config2").ArrHardwareNodes[0].ID);
                 sink.Verify(s => s.SetProjectModified("Prj019", true));
+            }
+            finally
+            {
+                client.EndHardwareManagerViewConnection();
+            }
+        }
+
+        [Fact]
+        public void ScanFromTheHardwareNodeFindsTheControllerOnThisMachine()
+        {
+            ServiceInitializer.CreateServices();
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "FenvoDorScan-" + Guid.NewGuid().ToString("N")));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "Prj019.hardware"), Path.Combine(dir.FullName, "Prj019.hardware"));
+            IHardwareManagerClient client = new HardwareManagerClient();
+            client.LoadXMLRootData();
+            client.SetEnableHardwareScan(true);
+            client.ConnectToHardwareManagerView(Marshal.GetIUnknownForObject(new Mock<IHardwareManagerCallback>().Object), true, IntPtr.Zero, false);
+            try
+            {
+                string invalidConfigs = string.Empty, invalidControllers = string.Empty;
+                client.LoadProject("Prj019", dir.FullName + "\\Prj019.stxp", "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers);
+                client.AddControllers("Prj019", new[] { "JC-340", "JC-360-MC" }, new[] { "JC-340", "JC-360-MC" });
+                var cData = client.GetMainController("Prj019", "Config1");
+                cData.CanEthernet = true;
+                client.SetControllerSpecificData("Prj019", "Config1", cData);
+
+                const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+                var view = System.Windows.Forms.Application.OpenForms.OfType<HardwareManagerView>().Single();
+                var tree = (System.Windows.Forms.TreeView)typeof(HardwareManagerView).GetField("HardwareManagerTreeView", Private).GetValue(view);
+                tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];   // "Hardware" of Config1
+                var found = new List<string>();
+                bool started = false;
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (sender, e) =>
+                {
+                    var dialog = System.Windows.Forms.Application.OpenForms.OfType<ScanHardwareDialog>().FirstOrDefault();
+                    if (dialog == null)
+                        return;
+                    var scan = (System.Windows.Forms.Button)dialog.Controls.Find("buttonScan", true)[0];
+                    if (!started)
+                    {
+                        ((System.Windows.Forms.RadioButton)dialog.Controls.Find("radioButtonJetIPScan", true)[0]).Checked = true;
+                        scan.PerformClick();
+                        started = true;
+                    }
+                    else if (scan.Enabled)
+                    {
+                        timer.Stop();
+                        found.AddRange(((System.Windows.Forms.TreeView)dialog.Controls.Find("treeViewScannedHardware", true)[0]).Nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Text));
+                        dialog.Close();
+                    }
+                };
+                timer.Start();
+                typeof(HardwareManagerView).GetMethod("ScanHardwareToolStripMenuItemClick", Private).Invoke(view, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { "127.0.0.1 (GNN=0)" }, found);
             }
             finally
             {

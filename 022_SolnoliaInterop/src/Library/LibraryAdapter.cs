@@ -66,7 +66,7 @@ namespace Solnolia.Interop.Library
                     zip.CreateEntryFromFile(libDescFile, Path.GetFileName(libDescFile));
                     foreach (var file in files)
                         zip.CreateEntryFromFile(Path.Combine(project.FullName, file.Replace('\\', Path.DirectorySeparatorChar)),
-                                                folderName + "/" + file.Replace('\\', '/').Replace(Path.DirectorySeparatorChar, '/'));
+                                                folderName + "/" + file.Replace('\\', '/'));
                 }
                 return true;
             }

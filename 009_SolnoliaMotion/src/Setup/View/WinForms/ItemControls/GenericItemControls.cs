@@ -72,9 +72,25 @@ namespace Solnolia.Motion.Setup.View.WinForms.ItemControls
             else if (Solnolia.Common.Setup.JetDataItemUtilities.IsIntType(p))
                 result = new JetIntegerBox();
             else
-                result = new JetCommandLabel();
+                result = new ValueLabel();
             result.JetID = p.ID;
             return result;
+        }
+
+        /// <summary>Shows the value of a text item.</summary>
+        private class ValueLabel : JetDataItemControl
+        {
+            private readonly Label _label = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft };
+
+            public ValueLabel()
+            {
+                Controls.Add(_label);
+            }
+
+            protected override void OnValueChanged<T>(IJetDataItem<T> jetItem)
+            {
+                _label.Text = Convert.ToString(jetItem.Value);
+            }
         }
 
         public override void UpdateBindings(ISetupControlContext setupContext)

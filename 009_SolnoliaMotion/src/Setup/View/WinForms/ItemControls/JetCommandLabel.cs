@@ -58,7 +58,7 @@ namespace Solnolia.Motion.Setup.View.WinForms.ItemControls {
         [Browsable(false)]
         public override string Text {
             get {
-                return label.Text;
+                return label?.Text ?? string.Empty; // label is null while the base constructor runs (Mono reads Text there)
             }
             set {
                 // Null becomes an empty string before it reaches the label.

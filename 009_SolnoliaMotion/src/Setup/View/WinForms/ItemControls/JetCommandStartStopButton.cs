@@ -64,7 +64,7 @@ namespace Solnolia.Motion.Setup.View.WinForms.ItemControls {
         [Category("Appearance")]
         public override string Text {
             get {
-                return btnExecCmd.Text;
+                return btnExecCmd?.Text ?? string.Empty; // null while the base constructor runs (Mono reads Text there)
             }
             set {
                 btnExecCmd.Text = value;
