@@ -150,5 +150,52 @@ namespace IdeHost
             Application.Run(form);
             return topicShown ? 0 : 1;
         }
+
+        /// <summary>
+        /// H8 BNEC setup (WinForms, the Hardware Manager's window of a BNEC bus node, M701): BnecSetup &lt;hardwareFile&gt; [seconds] [topicIndex]
+        /// — loads the hardware file as MotionSetup does, creates the BNEC setup container (BnecSetup.BnecSetupX) for the
+        /// first BNEC device of the EtherCAT master, shows it, prints its topics, opens the topic of the given index
+        /// (default the last) and closes the window after the given seconds (default 5).
+        /// </summary>
+        public static int BnecSetup(string[] args)
+        {
+            Solnolia.Common.Services.ServiceInitializer.CreateServices();
+            var tree = new FenvoDor.HardwareTree();
+            tree.LoadFromXml(FenvoDor.HardwareTree.LoadFromFile(args[0]).DocumentElement);
+            var config = tree.ArrConfigurations[0];
+            foreach (var m in config.MainController.BusMasters) { Console.WriteLine("DBG master " + m.Type); foreach (var sl in m.Slaves) { Console.WriteLine("DBG slave " + sl + " " + sl.GetType()); foreach (var d in sl.Devices ?? new Solnolia.Common.Hardware.IDevice[0]) Console.WriteLine("DBG dev " + d.Name + " " + d.ModuleFamily); } }
+            var device = config.MainController.BusMasters.SelectMany(m => m.Slaves).SelectMany(s => s.Devices)
+                .First(d => d.ModuleFamily == "BNEC");
+            var projectDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "IdeHost009", tree.ProjectName));
+            var project = new ProjectContext(ProjectType.JetSym, tree.ProjectName, projectDir, config);
+
+            var setup = new Solnolia.Motion.Setup.Controls.BnecSetup.BnecSetupX(ids => CallbackSink.Print("ApplyJx3Config", string.Join(",", ids)));
+            setup.SetupTopicChanged += (s, e) => CallbackSink.Print("SetupTopicChanged", setup.CurrentTopic?.ID);
+            setup.SetHardware(device, project);
+            setup.SetupForm.TopLevel = false;
+            setup.SetupForm.Dock = DockStyle.Fill;
+            setup.SetSetupMode(false);
+
+            var form = new Form { Text = "BNEC Setup - " + device.Name, Width = 1000, Height = 650, StartPosition = FormStartPosition.Manual };
+            form.Controls.Add(setup.SetupForm);
+            setup.SetupForm.Show();
+            bool topicShown = false;
+            form.Shown += (s, e) =>
+            {
+                foreach (var topic in setup.Topics)
+                    Console.WriteLine($"topic {topic.ID}");
+                var last = setup.Topics.Skip(args.Length > 2 ? int.Parse(args[2]) : setup.Topics.Count - 1).FirstOrDefault();
+                if (last != null)
+                {
+                    topicShown = setup.ShowTopicById(last.ID);
+                    Console.WriteLine($"ShowTopicById({last.ID}): {topicShown}");
+                }
+                var timer = new Timer { Interval = 1000 * (args.Length > 1 ? int.Parse(args[1]) : 5) };
+                timer.Tick += (t, a) => { timer.Stop(); form.Close(); };
+                timer.Start();
+            };
+            Application.Run(form);
+            return topicShown ? 0 : 1;
+        }
     }
 }

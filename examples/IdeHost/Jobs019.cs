@@ -12,8 +12,8 @@ using Solnolia.Common.Services;
 
 namespace IdeHost
 {
-    // Part 019 (FenvoDor): the Hardware Manager. Its COM clients (HardwareManagerClient, ...MDIClient, ...SetupClient)
-    // are not in the build yet (see FenvoDor.csproj, NotYetBuilt); the STX VM the client starts runs through STXVM.
+    // Part 019 (FenvoDor): the Hardware Manager, driven through its COM client HardwareManagerClient as the IDE drives it;
+    // the STX VM the client starts runs through STXVM.
     public partial class CallbackSink : IHardwareManagerCallback, IHardwareManagerMDICallback
     {
         // The MDI windows' calls to the host (IHardwareManagerMDICallback).
@@ -109,7 +109,7 @@ namespace IdeHost
 
         /// <summary>
         /// H8 (open the hardware window): Hw019Window &lt;projectDir&gt; &lt;project&gt; [seconds] — creates the COM-visible
-        /// HardwareManagerClient the way the IDE creates it (by its class, here by type name), connects the callback sink,
+        /// HardwareManagerClient the way the IDE creates it, connects the callback sink,
         /// opens the hardware window, loads the project's hardware file (&lt;projectDir&gt;/&lt;project&gt;.hardware; MONO_IOMAP=all) with the
         /// workspace's expanded nodes, adds a configuration Config2 with a JC-940-MC and an axis Axis1 to Config1, asks for the axis' node
         /// window, keeps the window up for some seconds (screenshots under xvfb-run), generates the configuration files and the
@@ -118,16 +118,10 @@ namespace IdeHost
         public static int Hw019Window(string[] args)
         {
             ServiceInitializer.CreateServices();
-            var type = Type.GetType("FenvoDor.HardwareManagerClient, FenvoDor");
-            if (type == null)
-            {
-                Console.WriteLine("HardwareManagerClient is not in FenvoDor's build yet (see FenvoDor.csproj, NotYetBuilt)");
-                return 3;
-            }
             // The IDE hands in the project file's path in Windows form; run with MONO_IOMAP=all.
             string project = args[1], prjFile = Path.GetFullPath(args[0]) + "\\" + project + ".stxp";
             Directory.CreateDirectory(Path.Combine(Path.GetFullPath(args[0]), "Config1"));   // the project's configuration folder, which the IDE makes with the project
-            var client = (IHardwareManagerClient)Activator.CreateInstance(type);
+            IHardwareManagerClient client = new HardwareManagerClient();
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
             client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
@@ -166,8 +160,8 @@ namespace IdeHost
             // The user opens the new axis' node: the hardware window asks the host for an MDI window (CreateNewMDIWindow). The host
             // would show it with a HardwareManagerMDIClient; its view holds pages with WPF parts (ConfigurationPage's ElementHost),
             // which Mono cannot load, so the host prints the request only.
-            dynamic hwm = client;
-            hwm.OpenMDIWindow(((HardwareConfiguration)hwm.GetHardwareConfiguration(project, "Config1")).ArrHardwareNodes.First(n => n.Key == "Axis1"), false, false);
+            var hwm = (HardwareManagerClient)client;
+            hwm.OpenMDIWindow(hwm.GetHardwareConfiguration(project, "Config1").ArrHardwareNodes.First(n => n.Key == "Axis1"), false);
             var until = DateTime.Now.AddSeconds(args.Length > 2 ? int.Parse(args[2]) : 2);
             while (DateTime.Now < until)
             {
@@ -192,13 +186,7 @@ namespace IdeHost
         {
             ServiceInitializer.CreateServices();
             string project = args[1], prjFile = Path.GetFullPath(args[0]) + "\\" + project + ".stxp";
-            var type = Type.GetType("FenvoDor.HardwareManagerClient, FenvoDor");
-            if (type == null)
-            {
-                Console.WriteLine("HardwareManagerClient is not in FenvoDor's build yet (see FenvoDor.csproj, NotYetBuilt)");
-                return 3;
-            }
-            var client = (IHardwareManagerClient)Activator.CreateInstance(type);
+            IHardwareManagerClient client = new HardwareManagerClient();
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
             client.SetEnableHardwareScan(true);
@@ -213,7 +201,7 @@ namespace IdeHost
             client.SetControllerSpecificData(project, "Config1", cData);
 
             const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-            var view = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "HardwareManagerView");
+            var view = System.Windows.Forms.Application.OpenForms.OfType<FenvoDor.ViewClasses.HardwareManagerView>().Single();
             var tree = (System.Windows.Forms.TreeView)view.GetType().GetField("HardwareManagerTreeView", Private).GetValue(view);
             tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];   // the user selects the configuration's "Hardware" node
             int found = 0, state = 0;
@@ -221,7 +209,7 @@ namespace IdeHost
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (sender, e) =>
             {
-                var dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "ScanHardwareDialog");
+                var dialog = System.Windows.Forms.Application.OpenForms.OfType<FenvoDor.ViewClasses.ScanHardwareDialog>().FirstOrDefault();
                 if (dialog == null)
                     return;
                 var scanButton = (System.Windows.Forms.Button)FindControl(dialog, "buttonScan");

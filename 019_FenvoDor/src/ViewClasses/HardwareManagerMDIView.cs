@@ -7,6 +7,7 @@ using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Common.Workspace;
 using Solnolia.Controls.WPF;
+using static Solnolia.Motion.Setup.Controls.BnecSetup;
 using Solnolia.Motion.Setup.View.WinForms;
 using FenvoDor.EtherCatJX4;
 using FenvoDor.Interfaces;

@@ -1,7 +1,6 @@
 using Solnolia.Common.Services;
 using Solnolia.Common.Services.Interfaces;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.Setup.Model.DataItems.Event;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

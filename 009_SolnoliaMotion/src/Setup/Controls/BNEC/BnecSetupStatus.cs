@@ -1,4 +1,5 @@
 using Solnolia.Motion.Setup.View.WinForms;
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 
 namespace Solnolia.Motion.Setup.Controls.BNEC
 {
