@@ -23,6 +23,7 @@ namespace IdeHost
                 Console.WriteLine("FenvoDor (019) has no HardwareManagerClient yet: no hardware manager client to hand in.");
                 return IntPtr.Zero;
             }
+            Solnolia.Common.Services.ServiceInitializer.CreateServices();
             return Marshal.GetIUnknownForObject(Activator.CreateInstance(type));
         }
 
@@ -163,7 +164,6 @@ namespace IdeHost
             var tree = new FenvoDor.HardwareTree();
             tree.LoadFromXml(FenvoDor.HardwareTree.LoadFromFile(args[0]).DocumentElement);
             var config = tree.ArrConfigurations[0];
-            foreach (var m in config.MainController.BusMasters) { Console.WriteLine("DBG master " + m.Type); foreach (var sl in m.Slaves) { Console.WriteLine("DBG slave " + sl + " " + sl.GetType()); foreach (var d in sl.Devices ?? new Solnolia.Common.Hardware.IDevice[0]) Console.WriteLine("DBG dev " + d.Name + " " + d.ModuleFamily); } }
             var device = config.MainController.BusMasters.SelectMany(m => m.Slaves).SelectMany(s => s.Devices)
                 .First(d => d.ModuleFamily == "BNEC");
             var projectDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "IdeHost009", tree.ProjectName));

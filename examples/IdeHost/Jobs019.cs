@@ -78,6 +78,24 @@ namespace IdeHost
         void IHardwareManagerCallback.SetModifiedFlag(bool isModified) => Print("HW.SetModifiedFlag", isModified);
     }
 
+    // The setup/oscilloscope pane's and the two configuration dialogs' calls to the host.
+    public partial class CallbackSink : IHardwareManagerSetupCallback,
+        FenvoDor.ViewClasses.WPF.ExportDeclarationsDialog.IExportDeclarationsClientCallback,
+        FenvoDor.ViewClasses.WPF.SetActiveConfigurationDialog.ISetActiveConfigurationClientCallback
+    {
+        void IHardwareManagerSetupCallback.OpenMDIWindowInJetSym(string strMDIWindowID, string strFileName) => Print("Setup.OpenMDIWindowInJetSym", strMDIWindowID, strFileName);
+        void IHardwareManagerSetupCallback.HandleKeyDown(int nKeyCode, bool bAlt, bool bShift, bool bControl) => Print("Setup.HandleKeyDown", nKeyCode, bAlt, bShift, bControl);
+        void IHardwareManagerSetupCallback.DeleteSetupOrOsciFile(string strPrj, string strPath, string strFileName) => Print("Setup.DeleteSetupOrOsciFile", strPrj, strPath, strFileName);
+        void IHardwareManagerSetupCallback.NewFile(string strPrj, string strPath, bool bSetup, bool bOsci) => Print("Setup.NewFile", strPrj, strPath, bSetup, bOsci);
+        int IHardwareManagerSetupCallback.GetWorkspacePaneState() { Print("Setup.GetWorkspacePaneState"); return 0; }
+        void IHardwareManagerSetupCallback.SetWorkspacePaneState(int nPaneState) => Print("Setup.SetWorkspacePaneState", nPaneState);
+        void IHardwareManagerSetupCallback.GetRegularGlobalFont(ref string strFaceName, ref float fSize) { Print("Setup.GetRegularGlobalFont"); strFaceName = "DejaVu Sans"; fSize = 9; }
+        void FenvoDor.ViewClasses.WPF.ExportDeclarationsDialog.IExportDeclarationsClientCallback.OnClose() => Print("Export.OnClose");
+        void FenvoDor.ViewClasses.WPF.ExportDeclarationsDialog.IExportDeclarationsClientCallback.OnExport() => Print("Export.OnExport");
+        void FenvoDor.ViewClasses.WPF.SetActiveConfigurationDialog.ISetActiveConfigurationClientCallback.OnOk() => Print("SetActiveConfiguration.OnOk");
+        void FenvoDor.ViewClasses.WPF.SetActiveConfigurationDialog.ISetActiveConfigurationClientCallback.OnCancel() => Print("SetActiveConfiguration.OnCancel");
+    }
+
     public static partial class Jobs
     {
         /// <summary>
@@ -338,6 +356,185 @@ namespace IdeHost
                 dataService.Exit();
             }
             return 0;
+        }
+
+        /// <summary>
+        /// H8 (publisher/subscriber, OPC UA settings, licence checks): Hw019Services &lt;projectDir&gt; &lt;project&gt; — opens the
+        /// hardware window with the project (MONO_IOMAP=all, xvfb-run) with publisher/subscriber enabled, adds a JX3-BN-ETH bus node to
+        /// Config1's network the way the "add Ethernet module" dialog adds it (its publisher/subscriber pair is made with it), lists
+        /// the communications; adds Config2 with a JC-940-MC, turns its OPC UA server on with a symbol, renames it, writes the
+        /// configuration files (settings.ini, roles.ini, passwd) and prints settings.ini; checks the hardware licences of both
+        /// configurations and asks the software licence for an activation; saves the project.
+        /// </summary>
+        public static int Hw019Services(string[] args)
+        {
+            ServiceInitializer.CreateServices();
+            string dir = Path.GetFullPath(args[0]), project = args[1], prjFile = dir + "\\" + project + ".stxp";
+            IHardwareManagerClient client = new HardwareManagerClient();
+            var hwm = (HardwareManagerClient)client;
+            client.SetApplicationName("IdeHost", "1.0");
+            client.LoadXMLRootData();
+            client.SetEnablePubSub(true);
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            string invalidConfigs = string.Empty, invalidControllers = string.Empty;
+            Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            client.SetActiveProjectAndConfiguration(project, "Config1", 0);
+
+            // Publisher/subscriber: the user adds a JX3-BN-ETH to the network of Config1.
+            var view = System.Windows.Forms.Application.OpenForms.OfType<FenvoDor.ViewClasses.HardwareManagerView>().Single();
+            hwm.GetXMLControllerData(null, "C23", null, null, out FenvoDor.Controller busNode, out _);
+            view.AddEthernetModuleMethod(busNode, null, 1, view.FindControllerNode(project, "Config1").Parent);
+            foreach (var psc in hwm.PubSubCommunications)
+                Console.WriteLine($"  communication {psc.BusNodePub.Name} ({psc.BusNodePub.ID}) -> {psc.CtrlNodeSub.Name}, {psc.CtrlNodePub.Name} -> {psc.BusNodeSub.Name}");
+            Console.WriteLine("IsPubSubUsed(Config1) = " + client.IsPubSubUsed(project, "Config1"));
+            // Saving writes the communications into the nodes; the IDE rebuilds them from there (CreatePubSubCommunications).
+            Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
+            Console.WriteLine("CreatePubSubCommunications: '" + client.CreatePubSubCommunications() + "', " + hwm.PubSubCommunications.Count() + " communication(s)");
+            foreach (var node in hwm.GetHardwareConfiguration(project, "Config1").ArrHardwareNodes)
+            {
+                Console.WriteLine($"  node {node.ID} {node.Name} bus node {node.BusNodeID}");
+                foreach (var pub in node.PubList)
+                    Console.WriteLine($"  {node.Name} (bus node {node.BusNodeID}) publisher {pub.Name} ID {pub.ID} host {pub.HostID} cycle {pub.CycleTime}");
+                foreach (var sub in node.SubList)
+                    Console.WriteLine($"  {node.Name} (bus node {node.BusNodeID}) subscriber {sub.Name} ID {sub.ID} host {sub.HostID}");
+            }
+
+            // OPC UA: Config2 with a JC-940-MC; the OPC UA page's settings are written into the configuration.
+            var cData = client.CreateControllerData();
+            cData.CtrlType = (int)Solnolia.Common.Hardware.ControllerID.JC_940_MC;
+            cData.Name = "JC-940-MC";
+            cData.Ethernet = true;
+            cData.EthernetIPAddress = "127.0.0.1";
+            Directory.CreateDirectory(Path.Combine(dir, "Config2"));   // the configuration folder, which the IDE makes with the configuration
+            client.CreateNewHardwareConfig(project, "Config2", "main.stxp", cData, project, "Config1", false, false, 0, dir + "\\");
+            var cfg2 = hwm.GetHardwareConfiguration(project, "Config2");
+            Console.WriteLine("HasOPCUAServerData(Config2) before = " + client.HasOPCUAServerData(project, "Config2"));
+            cfg2.OPCUAServerData.IsInUseServer = true;
+            cfg2.OPCUAServerData.ServerName = "Line1";
+            cfg2.OPCUAServerData.PortNumber = 4841;
+            cfg2.OPCUAServerData.UserName = "operator";
+            cfg2.OPCUAServerData.UserPassword = "Line1-operator";
+            cfg2.OPCUAServerData.Symbols.Add(new OPCUASymbol { SymbolName = "nCounter", DataType = "INT", Publish = true });
+            Console.WriteLine("HasOPCUAServerData(Config2) after = " + client.HasOPCUAServerData(project, "Config2"));
+            client.NotifyMainProgramNameChanged(project, "Machine.stxp");
+            string found = null;
+            client.DoRenameInOPCUA(project, "nCounter", null, true, ref found);
+            Console.WriteLine($"DoRenameInOPCUA find nCounter: '{found}'");
+            client.DoRenameInOPCUA(project, "nCounter", "nPieces", false, ref found);
+            Console.WriteLine("symbols after rename: " + string.Join(", ", cfg2.OPCUAServerData.Symbols.Select(sym => sym.SymbolName)));
+            string downloadMsg = string.Empty;
+            Console.WriteLine("DownloadFiles(Config2, OPC UA settings) = " + client.DownloadFiles(project, "Config2", (int)DownloadFileType.downloadFileTypeOPCUASettings, 0, ref downloadMsg));
+            Console.WriteLine(downloadMsg);
+            foreach (var f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories).Where(f => f.IndexOf("OPCUA", StringComparison.OrdinalIgnoreCase) >= 0 || f.EndsWith(".ini") || Path.GetFileName(f) == "passwd"))
+                Console.WriteLine("  file " + f.Substring(dir.Length));
+            var settings = Directory.GetFiles(dir, "settings.ini", SearchOption.AllDirectories).FirstOrDefault();
+            if (settings != null)
+                Console.WriteLine(string.Join(Environment.NewLine, File.ReadAllLines(settings).Where(l => l.Contains("Application") || l.Contains("URL"))));
+
+            // Licences: the IDE checks them before a download.
+            foreach (var config in new[] { "Config1", "Config2" })
+            {
+                bool licenceManager = client.CheckLicenseManager(project, config);
+                Console.WriteLine($"CheckLicenseManager({config}) = {licenceManager}");
+                if (licenceManager)
+                {
+                    Console.WriteLine("  required: " + string.Join(", ", new Solnolia.Common.HardwareLicenses.HardwareLicensesManager(hwm.GetHardwareConfiguration(project, config))
+                        .GetRequiredLicenses().Select(r => $"code {r.LicenseCode} x{r.Count}")));
+                    Console.WriteLine($"  CheckHardwareLicenses({config}) = {client.CheckHardwareLicenses(project, config)}");
+                }
+            }
+            var activation = Solnolia.Common.SoftwareLicensing.Licensing.Instance.ActivateLicense("IDEHOST-TRY");
+            Console.WriteLine($"software licence activation: {activation.ErrorCode} {activation.Message}");
+            Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
+            client.EndHardwareManagerViewConnection();
+            return 0;
+        }
+
+        /// <summary>
+        /// H8 (setup and oscilloscope file pane, export declarations, set active configuration, overview):
+        /// Hw019SetupPane &lt;projectDir&gt; &lt;project&gt; — loads the project into the Hardware Manager, opens the setup pane
+        /// (HardwareManagerSetupClient) with a watch and an oscilloscope file of the project, adds, renames and removes files as
+        /// the IDE reports them, prints the pane's tree after each step; then drives the export-declarations and
+        /// set-active-configuration clients with the user's choice and asks for the overview (under Mono their view models run; the clients
+        /// and the overview hold WPF windows, which Mono cannot load, and a file removed through the pane stays listed, as Mono's
+        /// TreeView.Nodes.Remove removes root nodes only).
+        /// </summary>
+        public static int Hw019SetupPane(string[] args)
+        {
+            ServiceInitializer.CreateServices();
+            string dir = Path.GetFullPath(args[0]), project = args[1];
+            var sink = new CallbackSink();
+            IHardwareManagerClient client = new HardwareManagerClient();
+            client.SetApplicationName("IdeHost", "1.0");
+            client.LoadXMLRootData();
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(sink), false, IntPtr.Zero, true);
+            string invalidConfigs = string.Empty, invalidControllers = string.Empty;
+            Console.WriteLine("LoadProject = " + client.LoadProject(project, dir + "\\" + project + ".stxp", "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            client.SetActiveProjectAndConfiguration(project, "Config1", 0);
+
+            // The project's files, as the IDE lists them ("path|folder").
+            Directory.CreateDirectory(Path.Combine(dir, "Setup"));
+            Directory.CreateDirectory(Path.Combine(dir, "Osci"));
+            string watch1 = dir + "\\Setup\\Watch1.jsw", watch2 = dir + "\\Setup\\Watch2.jsw", osci1 = dir + "\\Osci\\Trace1.jos";
+            foreach (var f in new[] { watch1, watch2, osci1 })
+                File.WriteAllText(f.Replace('\\', '/'), string.Empty);
+            IHardwareManagerSetupClient setup = new HardwareManagerSetupClient();
+            setup.ConnectToHardwareManagerSetupView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(sink), true);
+            setup.SetHardwareManagerClient(client);
+            Console.WriteLine("setup LoadProject = " + setup.LoadProject(project, new[] { "Config1" }, "Config1", new[] { watch1 + "|Setup" }, new[] { osci1 + "|Osci" }));
+            setup.SetActiveProjectAndConfiguration(project, "Config1", 0);
+            var tree = (System.Windows.Forms.TreeView)FindControl(System.Windows.Forms.Application.OpenForms.OfType<FenvoDor.ViewClasses.HardwareManagerSetupView>().Single(), "HardwareManagerSetupTreeView");
+            Action<string> printTree = step => { Console.WriteLine(step + ":"); foreach (System.Windows.Forms.TreeNode n in tree.Nodes) PrintTreeNode(n, "  "); };
+            printTree("loaded");
+            setup.AddNewSetupFile(watch2, "Setup", project, false);
+            printTree("added " + watch2);
+            setup.RenameFile(watch2, dir + "\\Setup\\Axis.jsw", "Setup", project, false);
+            printTree("renamed to Axis.jsw");
+            setup.DeleteSetupFile(watch1, "Setup", project, false);
+            printTree("removed " + watch1);
+            setup.DeleteOsciFile(osci1, "Osci", project, false);
+            printTree("removed " + osci1);
+            setup.EndHardwareManagerSetupViewConnection();
+
+            // Export declarations and set active configuration: the host fills the parameters, the user picks a configuration.
+            var exportModel = new FenvoDor.ViewClasses.WPF.ExportDeclarationsDialog.ExportDeclarationsDialogViewModel(project, "Config1");
+            Console.WriteLine("export offers: " + string.Join("; ", exportModel.Configurations) + ", selected: " + exportModel.ActiveConfig);
+            var activeModel = new FenvoDor.ViewClasses.WPF.SetActiveConfigurationDialog.SetActiveConfigurationDialogViewModel(project, "Config1");
+            try
+            {
+                ConfigurationDialogs(sink, exportModel, activeModel);
+            }
+            catch (TypeLoadException e)
+            {
+                Console.WriteLine("the dialogs' clients hold WPF windows, which Mono cannot load: " + e.Message);
+            }
+            try
+            {
+                Console.WriteLine("overview window: " + new OverviewClient().ConnectToOverview(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(sink), false, IntPtr.Zero, true));
+            }
+            catch (TypeLoadException e)
+            {
+                Console.WriteLine("the overview's host form holds WPF views, which Mono cannot load: " + e.Message);
+            }
+            System.Threading.Thread.Sleep(300);   // the dialogs' callbacks run asynchronously
+            client.EndHardwareManagerViewConnection();
+            return 0;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void ConfigurationDialogs(CallbackSink sink, FenvoDor.ViewClasses.WPF.ExportDeclarationsDialog.ExportDeclarationsDialogViewModel exportModel,
+            FenvoDor.ViewClasses.WPF.SetActiveConfigurationDialog.SetActiveConfigurationDialogViewModel activeModel)
+        {
+            var export = new FenvoDor.ViewClasses.WPF.ExportDeclarationsDialog.ExportDeclarationsClient();
+            export.InitExportDeclarationsClient(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(sink));
+            typeof(FenvoDor.ViewClasses.WPF.ExportDeclarationsDialog.ExportDeclarationsClient).GetField("_exportDeclarationsDialogViewModel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(export, exportModel);
+            export.OnExport();   // the dialog's Export button
+            Console.WriteLine($"export parameters: {export.GetStringParameter("ExportPrj")} / {export.GetStringParameter("ExportConfig")}");
+            var setActive = new FenvoDor.ViewClasses.WPF.SetActiveConfigurationDialog.SetActiveConfigurationClient();
+            setActive.InitSetActiveConfigurationClient(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(sink));
+            typeof(FenvoDor.ViewClasses.WPF.SetActiveConfigurationDialog.SetActiveConfigurationClient).GetField("_setActiveConfigurationDialogViewModel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(setActive, activeModel);
+            setActive.OnOk();   // the dialog's OK button
+            Console.WriteLine($"new active: {setActive.GetStringParameter("NewActivePrj")} / {setActive.GetStringParameter("NewActiveConfig")}");
         }
 
         private static void PrintNode(HardwareNode node, string indent)

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using Solnolia.Common;
 using Solnolia.Common.LibraryManager;
@@ -32,6 +33,105 @@ namespace IdeHost
                 Console.WriteLine(found == null ? $"{args[1]}: not found" : $"{args[1]}: {found.ToJson()}");
             }
             return 0;
+        }
+
+        /// <summary>
+        /// H17 controller OS update: OsUpdate &lt;hardwareFile&gt; &lt;osFile&gt; [wrongOsFile] — loads the project's hardware
+        /// configuration (the controller's address is the one in the file), and does what the OS update dialog does
+        /// (OsUpdateModel over Solnolia.Common.OS.OsUpdate): lists the modules that fit the OS file, reads their OS version
+        /// online, transfers the file to each of them and reads the version again. A wrongOsFile is checked the way the
+        /// Hardware Manager's "Update OS" checks one, and refused. Needs a display (xvfb-run): the model sets the wait cursor.
+        /// </summary>
+        public static int OsUpdate(string[] args)
+        {
+            ServiceInitializer.CreateServices();
+            var tree = new FenvoDor.HardwareTree();
+            tree.LoadFromXml(FenvoDor.HardwareTree.LoadFromFile(args[0]).DocumentElement);
+            var hwConfig = tree.ArrConfigurations[0];
+            Console.WriteLine($"configuration {hwConfig.Name}: controller {hwConfig.CData?.Name} at {hwConfig.CData?.EthernetIPAddress}");
+            var model = new Solnolia.Controls.OsUpdate.Model.OsUpdateModel(new Solnolia.Common.OS.OsUpdate(hwConfig), hwConfig);
+
+            var modules = model.GetCompatibleModules(args[1]);
+            model.DetermineOses(modules);
+            Console.WriteLine($"{Path.GetFileName(args[1])}: {modules.Count} compatible module(s)");
+            foreach (var module in modules)
+                Console.WriteLine($"  uid {module.Uid} {module.ModuleDescription} OS {module.CurrentOs}");
+
+            int failed = 0;
+            foreach (var module in modules)
+            {
+                try
+                {
+                    model.PerformUpdate(args[1], module.Uid, (h, status, data, param) =>
+                    {
+                        CallbackSink.Print("OsDownload", status, data == IntPtr.Zero ? 0 : Marshal.ReadInt32(data));
+                        return 1;
+                    });
+                    Console.WriteLine($"  uid {module.Uid}: updated, OS now {new Solnolia.Common.OS.OsUpdate(hwConfig).DetermineOsVersionOnline(module.Uid, false)}");
+                }
+                catch (IOException e)
+                {
+                    failed++;
+                    Console.WriteLine($"  uid {module.Uid}: update failed: {e.Message}");
+                }
+            }
+            if (args.Length > 2)
+            {
+                var uid = modules.Count > 0 ? modules[0].Uid : -1;
+                var info = model.GetOsInfo(args[2], uid);
+                Console.WriteLine($"{Path.GetFileName(args[2])} for uid {uid}: {(info == null ? "not compatible, refused" : "compatible")}");
+            }
+            return modules.Count > 0 && failed == 0 ? 0 : 1;
+        }
+
+        /// <summary>
+        /// H17 as the OS update dialog runs it: OsUpdateDialog &lt;hardwareFile&gt; &lt;osFile&gt; [restart] — the dialog's view model
+        /// (its WPF view cannot load under Mono) picks the OS file in the file dialog, lists the compatible modules with their
+        /// OS version and updates the ticked ones behind the progress dialog; the host answers each window as the user would
+        /// (the file name, then "Restart now" if restart is given, else "Restart later"). xvfb-run is needed.
+        /// </summary>
+        public static int OsUpdateDialog(string[] args)
+        {
+            ServiceInitializer.CreateServices();
+            var tree = new FenvoDor.HardwareTree();
+            tree.LoadFromXml(FenvoDor.HardwareTree.LoadFromFile(args[0]).DocumentElement);
+            var hwConfig = tree.ArrConfigurations[0];
+            var viewModel = new Solnolia.Controls.OsUpdate.ViewModel.OsUpdateViewModel(
+                new Solnolia.Controls.OsUpdate.Model.OsUpdateModel(new Solnolia.Common.OS.OsUpdate(hwConfig), hwConfig));
+            string osFile = Path.GetFullPath(args[1]);
+            var mainWindow = new System.Windows.Forms.Form { Text = "IdeHost" };   // the IDE's main window, which it hands to GlobalAccess
+            mainWindow.Show();
+            GlobalAccess.SetMainWindow(mainWindow.Handle);
+            var timer = new System.Windows.Forms.Timer { Interval = 300 };
+            var seen = new System.Collections.Generic.HashSet<System.Windows.Forms.Form>();
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(seen.Add).ToList())
+                {
+                    var text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form);   // Mono's message box text
+                    Console.WriteLine($"window \"{form.Text}\" ({form.GetType().Name}) {text}".TrimEnd());
+                    var buttons = form.Controls.OfType<System.Windows.Forms.Button>().ToList();
+                    var open = buttons.FirstOrDefault(b => b.Text == "Open");
+                    if (open != null)   // the file dialog: the user types the OS file's name and opens it
+                    {
+                        form.Controls.OfType<System.Windows.Forms.ComboBox>().First(c => c.Text == string.Empty).Text = osFile;
+                        open.PerformClick();
+                    }
+                    else if (buttons.Any(b => b.Text == "Cancel") && buttons.Any(b => b.Text == "OK"))   // "OS updated, restart now?"
+                        buttons.First(b => b.Text == (args.Length > 2 ? "OK" : "Cancel")).PerformClick();
+                    else
+                        buttons.FirstOrDefault(b => b.Text == "OK")?.PerformClick();   // the list of modules that failed
+                }
+            };
+            timer.Start();
+            viewModel.OnSelectOs();
+            Console.WriteLine($"selected {viewModel.SelectedOsFile}: {viewModel.SelectionMessage}");
+            foreach (var record in viewModel.OsTable)
+                Console.WriteLine($"  [{(record.Update ? "x" : " ")}] uid {record.Uid} {record.ModuleDescription} OS {record.CurrentOs}");
+            viewModel.OnPerformUpdate();
+            timer.Stop();
+            mainWindow.Close();
+            return viewModel.IsOsSelected ? 0 : 1;
         }
 
         /// <summary>

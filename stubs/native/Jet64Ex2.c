@@ -840,12 +840,28 @@ API int Jet32GetMemorySizeUsedEx(int32_t h, int32_t nModule, STXMEMSIZEUSED *m)
     RETURN(ok());
 }
 
+/* An OS file starts with the header 021's OsHelper reads (little-endian: marker, module id, loader start and
+   length as 16 bits, system start and length as 32 bits, id option). A file whose parts lie outside it is
+   refused as an invalid program; otherwise the callback gets the loader (152), the system bytes sent (155) and
+   the flash copy in percent, int max at the end (156), as 010's OsUpdateModel reads them. */
 API int Jet32OSDownloadExW(int32_t h, const WCHAR *file, uint32_t baud, int32_t dlg, uint32_t flags, void *ext, TransferCallback cb, void *param)
 {
-    (void)baud; (void)dlg; (void)flags; (void)ext; (void)cb; (void)param; CONN(h);
+    (void)baud; (void)dlg; (void)flags; (void)ext; CONN(h);
     size_t size; uint8_t *data = read_local(file, &size);
     if (!data) RETURN(fail(ERR_FILE_FILE_NOT_FOUND));
+    uint16_t lodStart = 0, lodLength = 0; int32_t sysStart = 0, sysLength = 0;
+    if (size >= 18) { memcpy(&lodStart, data + 4, 2); memcpy(&lodLength, data + 6, 2); memcpy(&sysStart, data + 8, 4); memcpy(&sysLength, data + 12, 4); }
     free(data);
+    if (size < 18 || (size_t)lodStart + lodLength > size || sysStart < 18 || sysLength <= 0 || (size_t)sysStart + (size_t)sysLength > size)
+        RETURN(fail(ERR_INVALID_PROGRAM));
+    int32_t n = lodLength;
+    if (cb && cb(h, 152, &n, param) == 0) RETURN(fail(ERR_USERABORT));
+    for (int32_t sent = 0; sent < sysLength; ) {
+        sent += sysLength - sent < 16384 ? sysLength - sent : 16384; n = sent;
+        if (cb && cb(h, 155, &n, param) == 0) RETURN(fail(ERR_USERABORT));
+    }
+    for (int32_t percent = 25; percent <= 100; percent += 25) { n = percent; if (cb && cb(h, 156, &n, param) == 0) RETURN(fail(ERR_USERABORT)); }
+    n = 0x7FFFFFFF; if (cb) cb(h, 156, &n, param);
     RETURN(ok());
 }
 

@@ -53,7 +53,7 @@ namespace ZenriLix.Tests
             var setup = MotionSetup.Create(MotionSetup.Category.Axis);
             setup.SetHardware(axis, project);
 
-            Assert.Equal(new[] { @"\Motion Setup", @"\Motion Setup\Status", @"\Motion Setup\IO", @"\Motion Setup\Parameter File", @"\Motion Setup\PCOM-Test" }, setup.Topics.Select(t => t.ID));
+            Assert.Equal(new[] { @"\Motion Setup", @"\Motion Setup\Status", @"\Motion Setup\IO", @"\Motion Setup\Amplifier", @"\Motion Setup\Parameter File", @"\Motion Setup\PCOM-Test" }, setup.Topics.Select(t => t.ID));
             Assert.True(setup.ShowTopicById(@"\Motion Setup\Parameter File"));
             Assert.Equal(@"\Motion Setup\Parameter File", setup.CurrentTopic.ID);
             // The parameter file page shows one generic control per register of the JM2xx parameter file.

@@ -168,5 +168,10 @@ namespace FenvoDor.Interfaces
 		{
 			get;
 		}
+
+		bool			AutomaticSlaveNumber
+		{
+			get;
+		}
 	}
 }

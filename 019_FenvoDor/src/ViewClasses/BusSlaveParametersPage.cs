@@ -70,7 +70,7 @@ namespace FenvoDor.ViewClasses
             // non-null before the form is built or this throws.
             if (HardwareConfiguration != null)
             {
-                HardwareConfiguration.SubscribeHardwareConfigChangedNotification(OnHardwareConfigChanged);
+                HardwareConfiguration.HardwareConfigChanged += OnHardwareConfigChanged;
             }
 
             // RefreshPage sets the version index and the slave connected button, which raises the

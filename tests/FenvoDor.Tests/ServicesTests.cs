@@ -1,0 +1,137 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using FenvoDor.Interfaces;
+using FenvoDor.ViewClasses;
+using Moq;
+using Solnolia.Common.Hardware;
+using Solnolia.Common.Services;
+using Xunit;
+
+// The windows of these tests and WindowTests share Mono's drawing library, which is not safe across threads.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace FenvoDor.Tests
+{
+    /// <summary>H8: publisher/subscriber, OPC UA settings, licence checks and the setup pane through the COM clients (xvfb-run, MONO_IOMAP=all).</summary>
+    public class ServicesTests
+    {
+        private static string NewProject(string name)
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), name + "-" + Guid.NewGuid().ToString("N")));
+            Directory.CreateDirectory(Path.Combine(dir.FullName, "Config1"));
+            Directory.CreateDirectory(Path.Combine(dir.FullName, "Config2"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "Prj019.hardware"), Path.Combine(dir.FullName, "Prj019.hardware"));
+            return dir.FullName;
+        }
+
+        private static HardwareManagerClient Open(string dir, bool pubSub)
+        {
+            ServiceInitializer.CreateServices();
+            var client = new HardwareManagerClient();
+            client.LoadXMLRootData();
+            client.SetEnablePubSub(pubSub);
+            client.ConnectToHardwareManagerView(Marshal.GetIUnknownForObject(new Mock<IHardwareManagerCallback>().Object), true, IntPtr.Zero, false);
+            string invalidConfigs = string.Empty, invalidControllers = string.Empty;
+            Assert.Equal(1, client.LoadProject("Prj019", dir + "\\Prj019.stxp", "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            return client;
+        }
+
+        [Fact]
+        public void AddedBusNodesGetPublisherSubscriberPairsWithOwnIds()
+        {
+            string dir = NewProject("FenvoDorPubSub");
+            var client = Open(dir, true);
+            try
+            {
+                var view = System.Windows.Forms.Application.OpenForms.OfType<HardwareManagerView>().Single();
+                client.GetXMLControllerData(null, "C23", null, null, out Controller busNode, out _);
+                view.AddEthernetModuleMethod(busNode, null, 1, view.FindControllerNode("Prj019", "Config1").Parent);
+                view.AddEthernetModuleMethod(busNode, null, 2, view.FindControllerNode("Prj019", "Config1").Parent);
+                var pscs = client.PubSubCommunications.ToList();
+                Assert.Equal(2, pscs.Count);
+                Assert.All(pscs, psc => Assert.Equal(psc.BusNodePub.ID, psc.CtrlNodeSub.ID));
+                Assert.Equal(2, pscs.Select(psc => psc.BusNodePub.ID).Distinct().Count());
+                Assert.True(client.IsPubSubUsed("Prj019", "Config1"));
+
+                // Saved into the nodes, the pairs come back when the IDE rebuilds them.
+                Assert.True(client.SaveProject("Prj019", dir + "\\Prj019.stxp", "1.0"));
+                Assert.Equal(string.Empty, client.CreatePubSubCommunications());
+                Assert.Equal(2, client.PubSubCommunications.Count());
+            }
+            finally
+            {
+                client.EndHardwareManagerViewConnection();
+            }
+        }
+
+        [Fact]
+        public void OpcUaServerSettingsAreWrittenAndDownloadedAndLicencesAreRefused()
+        {
+            string dir = NewProject("FenvoDorOpcUa");
+            var client = Open(dir, false);
+            try
+            {
+                var cData = client.CreateControllerData();
+                cData.CtrlType = (int)ControllerID.JC_940_MC;
+                cData.Name = "JC-940-MC";
+                cData.Ethernet = true;
+                cData.EthernetIPAddress = "127.0.0.1";
+                client.CreateNewHardwareConfig("Prj019", "Config2", "main.stxp", cData, "Prj019", "Config1", false, false, 0, dir + "\\");
+                var opcua = client.GetHardwareConfiguration("Prj019", "Config2").OPCUAServerData;
+                opcua.IsInUseServer = true;
+                opcua.ServerName = "Line1";
+                opcua.UserName = "operator";
+                opcua.UserPassword = "Line1-operator";
+                opcua.Symbols.Add(new OPCUASymbol { SymbolName = "nCounter", DataType = "INT", Publish = true });
+                Assert.True(client.HasOPCUAServerData("Prj019", "Config2"));
+                client.NotifyMainProgramNameChanged("Prj019", "Machine.stxp");
+                string found = null;
+                client.DoRenameInOPCUA("Prj019", "nCounter", "nPieces", false, ref found);
+                Assert.Equal("nPieces", opcua.Symbols.Single().SymbolName);
+
+                string msg = string.Empty;
+                Assert.Equal(3, client.DownloadFiles("Prj019", "Config2", (int)DownloadFileType.downloadFileTypeOPCUASettings, 0, ref msg));
+                Assert.Contains("urn:Line1:STXOPCUAServer:Machine", File.ReadAllText(Path.Combine(dir, "Config2", "settings.ini")));
+                Assert.Equal(0, client.DownloadFiles("Prj019", "Config2", 7, 0, ref msg));   // an unknown file type downloads nothing
+
+                // Licences stay in force: the controller holds no OPC UA server licence, the licence server refuses.
+                Assert.False(client.CheckLicenseManager("Prj019", "Config1"));
+                Assert.True(client.CheckLicenseManager("Prj019", "Config2"));
+                Assert.False(client.CheckHardwareLicenses("Prj019", "Config2"));
+                Assert.NotEqual(Solnolia.Common.SoftwareLicensing.LicenseErrorCodes.Success,
+                    Solnolia.Common.SoftwareLicensing.Licensing.Instance.ActivateLicense("TESTS-KEY").ErrorCode);
+            }
+            finally
+            {
+                client.EndHardwareManagerViewConnection();
+            }
+        }
+
+        [Fact]
+        public void SetupPaneListsAddsAndRenamesTheProjectsFiles()
+        {
+            string dir = NewProject("FenvoDorSetup");
+            var client = Open(dir, false);
+            IHardwareManagerSetupClient setup = new HardwareManagerSetupClient();
+            setup.ConnectToHardwareManagerSetupView(Marshal.GetIUnknownForObject(new Mock<IHardwareManagerSetupCallback>().Object), true);
+            try
+            {
+                setup.SetHardwareManagerClient(client);
+                Assert.Equal(1, setup.LoadProject("Prj019", new[] { "Config1" }, "Config1", new[] { dir + "\\Setup\\Watch1.jsw|Setup" }, new[] { dir + "\\Osci\\Trace1.jos|Osci" }));
+                setup.AddNewSetupFile(dir + "\\Setup\\Watch2.jsw", "Setup", "Prj019", false);
+                setup.AddNewSetupFile(dir + "\\Watch3.jsw", string.Empty, "Prj019", false);   // no folder: nothing is listed
+                setup.RenameFile(dir + "\\Setup\\Watch2.jsw", dir + "\\Setup\\Axis.jsw", "Setup", "Prj019", false);
+                var view = System.Windows.Forms.Application.OpenForms.OfType<HardwareManagerSetupView>().Single();
+                var watchlist = view.FindProjectNode("Prj019").Nodes.Find("Setup", false).Single();
+                Assert.Equal(new[] { "Axis.jsw", "Watch1.jsw" }, watchlist.Nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Text).OrderBy(t => t));
+            }
+            finally
+            {
+                setup.EndHardwareManagerSetupViewConnection();
+                client.EndHardwareManagerViewConnection();
+            }
+        }
+    }
+}
