@@ -45,7 +45,7 @@ namespace FenvoDor.Tests
             var client = Open(dir, true);
             try
             {
-                var view = System.Windows.Forms.Application.OpenForms.OfType<HardwareManagerView>().Single();
+                var view = System.Windows.Forms.Application.OpenForms.OfType<HardwareManagerView>().Last();
                 client.GetXMLControllerData(null, "C23", null, null, out Controller busNode, out _);
                 view.AddEthernetModuleMethod(busNode, null, 1, view.FindControllerNode("Prj019", "Config1").Parent);
                 view.AddEthernetModuleMethod(busNode, null, 2, view.FindControllerNode("Prj019", "Config1").Parent);
@@ -63,6 +63,7 @@ namespace FenvoDor.Tests
             finally
             {
                 client.EndHardwareManagerViewConnection();
+                System.Windows.Forms.Application.DoEvents();   // the client disposes its window through the message loop
             }
         }
 
@@ -106,6 +107,7 @@ namespace FenvoDor.Tests
             finally
             {
                 client.EndHardwareManagerViewConnection();
+                System.Windows.Forms.Application.DoEvents();   // the client disposes its window through the message loop
             }
         }
 
@@ -123,7 +125,7 @@ namespace FenvoDor.Tests
                 setup.AddNewSetupFile(dir + "\\Setup\\Watch2.jsw", "Setup", "Prj019", false);
                 setup.AddNewSetupFile(dir + "\\Watch3.jsw", string.Empty, "Prj019", false);   // no folder: nothing is listed
                 setup.RenameFile(dir + "\\Setup\\Watch2.jsw", dir + "\\Setup\\Axis.jsw", "Setup", "Prj019", false);
-                var view = System.Windows.Forms.Application.OpenForms.OfType<HardwareManagerSetupView>().Single();
+                var view = System.Windows.Forms.Application.OpenForms.OfType<HardwareManagerSetupView>().Last();
                 var watchlist = view.FindProjectNode("Prj019").Nodes.Find("Setup", false).Single();
                 Assert.Equal(new[] { "Axis.jsw", "Watch1.jsw" }, watchlist.Nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Text).OrderBy(t => t));
             }
@@ -131,6 +133,7 @@ namespace FenvoDor.Tests
             {
                 setup.EndHardwareManagerSetupViewConnection();
                 client.EndHardwareManagerViewConnection();
+                System.Windows.Forms.Application.DoEvents();   // the client disposes its window through the message loop
             }
         }
     }
