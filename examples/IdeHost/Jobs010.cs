@@ -84,27 +84,83 @@ namespace IdeHost
     public static partial class Jobs
     {
         /// <summary>
-        /// H12: RenamePreview &lt;file&gt;... — the files a rename touches go to the rename preview;
-        /// the host then gets OnOk as when the user confirms the rename in the (WPF) dialog.
+        /// H12: RenamePreview &lt;old&gt; &lt;new&gt; &lt;scope&gt; &lt;file|text|line|offset&gt;... — the host's entries of a rename
+        /// go to the rename preview; the host then gets OnOk as when the user confirms the rename in the (WPF) dialog.
         /// </summary>
         public static int RenamePreview(string[] args)
         {
-            var client = new RenamePreviewClient();
-            client.InitRenamePreview(Marshal.GetIUnknownForObject(new CallbackSink()));
-            foreach (var file in args)
-                client.AddPreviewFile(file);
-            Console.WriteLine("preview files: " + string.Join(", ", client.PreviewFiles));
-            client.OnOk();
-            Thread.Sleep(200); // the callback is sent asynchronously
-            client.EndRenamePreview();
+            try
+            {
+                RenamePreviewClientRun(args);
+            }
+            catch (TypeLoadException ex)
+            {
+                // The client keeps its dialog (RenamePreviewClient._renamePreviewDialog, a WPF RenamePreviewDialog), and the
+                // list of changes is built by that dialog itself (RenamePreviewDialog.FillItems/SplitItem): nothing of it loads here.
+                Console.WriteLine("rename preview not available here (WPF): " + ex.Message);
+            }
             return 0;
         }
 
+        private static void RenamePreviewClientRun(string[] args)
+        {
+            var client = new RenamePreviewClient();
+            client.InitRenamePreview(Marshal.GetIUnknownForObject(new CallbackSink()));
+            foreach (var entry in args)
+                client.AddPreviewFile(entry);
+            Console.WriteLine("preview entries: " + string.Join(", ", client.PreviewFiles));
+            client.OnOk();
+            Thread.Sleep(200); // the callback is sent asynchronously
+            client.EndRenamePreview();
+        }
+
         /// <summary>
-        /// H12: ProjectWizard &lt;key=value&gt;... — the host's parameter bag of the project wizard
-        /// (numbers as int parameters) read back, and the wizard's request for the new file types.
+        /// H12: ProjectWizard [key=value]... — the wizard's project page as the (WPF) dialog fills it: the tree of project
+        /// types from the installation's Hardware/ProjectTemplates.xml, and for each leaf its controller products (with the
+        /// CPU) and libraries. Where the client loads, the host's parameter bag (numbers as int parameters) is read back too.
         /// </summary>
         public static int ProjectWizard(string[] args)
+        {
+            try
+            {
+                ProjectWizardParameters(args);
+            }
+            catch (TypeLoadException ex)
+            {
+                // ProjectWizardClient keeps its dialog (_projectWizardDialog, a WPF ProjectWizardDialog).
+                Console.WriteLine("project wizard client not available here (WPF): " + ex.Message);
+            }
+            Solnolia.Common.Services.ServiceInitializer.CreateServices();
+            foreach (var type in new Solnolia.Common.Hardware.ProjectTemplates().ProjectTypes)
+            {
+                Console.WriteLine(type.NameEN);
+                PrintSubTypes(type.SubTypes, "  ");
+            }
+            return 0;
+        }
+
+        private static void PrintSubTypes(System.Collections.Generic.List<Solnolia.Common.Hardware.SubType> subTypes, string indent)
+        {
+            foreach (var sub in subTypes)
+            {
+                Console.WriteLine($"{indent}{sub.NameEN} (sector {sub.Sector}, project type {sub.PrjType})");
+                PrintSubTypes(sub.SubTypes, indent + "  ");
+                // The CPU list of a leaf: its products whose controller it offers.
+                foreach (var prod in sub.ListProducts)
+                {
+                    var controller = sub.ListControllers.FirstOrDefault(c => c.ID == prod.ControllerID);
+                    if (controller != null)
+                    {
+                        var item = new ControllerComboboxItem { ProductID = prod.ID, ProductName = prod.Name, ID = controller.ID, PcomHardwareId = controller.PcomHardwareId };
+                        Console.WriteLine($"{indent}  product {item.ProductID} {item.ProductName}: controller {item.ID}, CPU {item.CPU}" + (prod.ID == sub.DefaultProduct ? " (default)" : ""));
+                    }
+                }
+                foreach (var lib in sub.Libraries)
+                    Console.WriteLine($"{indent}  library {lib.Name}" + (lib.Required ? " (required)" : ""));
+            }
+        }
+
+        private static void ProjectWizardParameters(string[] args)
         {
             var client = new ProjectWizardClient();
             try
@@ -131,38 +187,47 @@ namespace IdeHost
             client.GetNewFileTypes("Conveyor", true, out var names, out var types, out var extensions, out _, out _, out var isStx);
             Console.WriteLine($"new file types: {names} / {types} / {extensions} / stx {isStx}");
             client.EndProjectWizard();
-            return 0;
         }
 
         /// <summary>
-        /// H11: UndefinedCode &lt;file&gt; &lt;startLine&gt; &lt;endLine&gt; &lt;line&gt;... — the host feeds an inactive
-        /// (#ifdef) range of a file; the editor asks for each line whether it lies in it.
+        /// H11: UndefinedCode &lt;file&gt; &lt;startLine&gt; &lt;endLine&gt; [&lt;startLine&gt; &lt;endLine&gt;]... — the host feeds the
+        /// inactive (#ifdef) ranges of a file; the editor's colorizer asks for each line whether it lies in one ("off").
         /// </summary>
         public static int UndefinedCode(string[] args)
         {
+            var file = args[0];
+            var ranges = Enumerable.Range(0, (args.Length - 1) / 2).Select(i => new[] { int.Parse(args[1 + 2 * i]), int.Parse(args[2 + 2 * i]) }).ToList();
+            Func<int, SourceRange> find;
             try
             {
-                UndefinedCodeRanges(args);
+                find = UndefinedCodeClientRanges(file, ranges);
             }
             catch (TypeLoadException ex)
             {
-                // The map keeps the WPF brushes of the grey-out colouring (PresentationCore, which Mono does not have).
+                // The map (UndefinedCodeMap) keeps the WPF brushes of the grey-out colouring (Foreground/Background,
+                // PresentationCore), so neither it nor the client loads. Its ranges of a file are one SourceRange, the first
+                // range given, with the others chained to it; the look-up runs on that.
                 Console.WriteLine("undefined-code map not available here (WPF): " + ex.Message);
+                var head = new SourceRange(ranges[0][0], ranges[0][1]);
+                foreach (var range in ranges.Skip(1))
+                    head.AddNext(range[0], range[1]);
+                find = line => head.FindLine(line);
+            }
+            var lines = File.ReadAllLines(file);
+            for (int i = 0; i < lines.Length; i++)
+            {
+                var range = find(i + 1);
+                Console.WriteLine($"{i + 1,3} {(range == null ? "   " : "off")} {lines[i]}" + (range == null ? "" : $"   [{range.GetStartLine()}-{range.GetEndLine()}]"));
             }
             return 0;
         }
 
-        private static void UndefinedCodeRanges(string[] args)
+        private static Func<int, SourceRange> UndefinedCodeClientRanges(string file, System.Collections.Generic.List<int[]> ranges)
         {
             var client = new UndefinedCodeMapClient();
-            client.AddUndefinedCodeRange(args[0], int.Parse(args[1]), int.Parse(args[2]));
-            for (int i = 3; i < args.Length; i++)
-            {
-                var range = client.FindUndefinedCode(args[0], int.Parse(args[i]));
-                Console.WriteLine($"line {args[i]}: " + (range == null ? "defined" : "undefined"));
-            }
-            client.Clear(args[0]);
-            Console.WriteLine("after Clear: line " + args[1] + " " + (client.FindUndefinedCode(args[0], int.Parse(args[1])) == null ? "defined" : "undefined"));
+            foreach (var range in ranges)
+                client.AddUndefinedCodeRange(file, range[0], range[1]);
+            return line => client.FindUndefinedCode(file, line);
         }
 
         /// <summary>

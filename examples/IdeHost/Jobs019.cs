@@ -537,6 +537,134 @@ namespace IdeHost
             Console.WriteLine($"new active: {setActive.GetStringParameter("NewActivePrj")} / {setActive.GetStringParameter("NewActiveConfig")}");
         }
 
+        /// <summary>
+        /// H8 (add modules): Hw019AddModules &lt;projectDir&gt; &lt;project&gt; [node] — opens the hardware window with the project
+        /// (MONO_IOMAP=all, xvfb-run), selects the node (default BNEC, the JX3 bus node behind the EtherCAT master) in Config1 and
+        /// picks "Add module" from its menu. That handler also holds the WPF add-module view, so Mono cannot compile it (printed).
+        /// The modules then come in the two other ways the window adds them: the BNEC setup's "apply JX3 configuration"
+        /// (HardwareManagerClient.ApplyJx3Config with the module codes read from the bus node: JX3-DI16 = 16, JX3-DO16 = 17), and
+        /// the add-module dialog's view model, where the user picks JX3-DO16 at the first position and presses Add. Saves the
+        /// project and prints the saved tree.
+        /// </summary>
+        public static int Hw019AddModules(string[] args)
+        {
+            ServiceInitializer.CreateServices();
+            string dir = Path.GetFullPath(args[0]), project = args[1], prjFile = dir + "\\" + project + ".stxp";
+            var client = new HardwareManagerClient();
+            client.SetApplicationName("IdeHost", "1.0");
+            client.LoadXMLRootData();
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            string invalidConfigs = string.Empty, invalidControllers = string.Empty;
+            Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            client.SetActiveProjectAndConfiguration(project, "Config1", 0);
+
+            var view = System.Windows.Forms.Application.OpenForms.OfType<FenvoDor.ViewClasses.HardwareManagerView>().Single();
+            var target = Flatten(client.GetHardwareConfiguration(project, "Config1")).First(n => n.Name == (args.Length > 2 ? args[2] : "BNEC"));
+            var targetNode = view.FindTreeNodeWithHardwareNode(view.GetTreeViewRootCollection(), true, target);
+            targetNode.TreeView.SelectedNode = targetNode;   // the user selects the node
+            try
+            {
+                view.AddAdditionalModule(null, EventArgs.Empty);   // the node's "Add module" menu item
+            }
+            catch (FileNotFoundException e)
+            {
+                Console.WriteLine("Add module menu: the handler holds the WPF AddModuleView, which Mono cannot load: " + e.Message);
+            }
+            client.ApplyJx3Config(project, "Config1", new System.Collections.Generic.List<int> { 16, 17 }, target);
+            Console.WriteLine("applied JX3 configuration: " + string.Join(", ", target.ArrChildNodes.Select(n => n.Name)));
+
+            // The add-module dialog's view model, fed as the window feeds it; the user picks JX3-DO16 and the first position.
+            var dialog = new FenvoDor.ViewClasses.WPF.AddModuleDialog.ViewModel.AddModuleViewModel();
+            var positions = new System.Collections.Generic.List<ComboboxEntry>();
+            view.FillPositionComboboxEntries(positions, targetNode);
+            var offered = new System.Collections.ArrayList { client.SearchModule(string.Empty, "JX3-DI16", out _), client.SearchModule(string.Empty, "JX3-DO16", out _) };
+            dialog.AddModules(offered, positions, string.Empty, true, project, "Config1", client);
+            dialog.SetAddItemCall(view.AddModuleMethodNew);
+            dialog.SetRefreshComboboxEntriesCall(view.RefreshPositionComboboxEntries);
+            Console.WriteLine("dialog offers " + string.Join(", ", dialog.Modules.Select(m => m.Name)) + " at " + string.Join(", ", dialog.Positions.Select(p => p.ID + " " + p.Value)));
+            dialog.SelectedModule = dialog.Modules.Single(m => m.Name == "JX3-DO16");
+            dialog.SelectedPositionIndex = 0;
+            dialog.AddSelectedModule();
+            Console.WriteLine("after Add: " + string.Join(", ", target.ArrChildNodes.Select(n => n.Name)) + "; position selected: " + dialog.Positions[dialog.SelectedPositionIndex].Value);
+
+            Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
+            var saved = new HardwareTree();
+            saved.LoadFromXml(HardwareTree.LoadFromFile(Path.Combine(dir, project + ".hardware")).DocumentElement);
+            foreach (var node in saved.FindConfiguration("Config1").ArrHardwareNodes)
+                PrintNode(node, "  ");
+            client.EndHardwareManagerViewConnection();
+            return 0;
+        }
+
+        /// <summary>
+        /// H8 (a node's setup pages): Hw019IoPages &lt;projectDir&gt; &lt;project&gt; [seconds] — loads the project (MONO_IOMAP=all,
+        /// xvfb-run) and opens, for each IO module of Config1, the page HardwareManagerMDIView creates for the module's LEDPage
+        /// (DI16InputPage, DO16OutputPage, ...), with the same arguments it passes (the node, its controller's data from
+        /// FindControllerDataWithHardwareNode, the configuration and the MDI client's GetIOs); shows them side by side for some
+        /// seconds (screenshots) and prints each page's channels. The MDI view itself cannot be created under Mono (its
+        /// ConfigurationPage holds an ElementHost), and the controller, bus and axis pages take the MDI view instance.
+        /// </summary>
+        public static int Hw019IoPages(string[] args)
+        {
+            ServiceInitializer.CreateServices();
+            string dir = Path.GetFullPath(args[0]), project = args[1];
+            var client = new HardwareManagerClient();
+            client.SetApplicationName("IdeHost", "1.0");
+            client.LoadXMLRootData();
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), false, IntPtr.Zero, false);
+            string invalidConfigs = string.Empty, invalidControllers = string.Empty;
+            Console.WriteLine("LoadProject = " + client.LoadProject(project, dir + "\\" + project + ".stxp", "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            var mdiClient = new HardwareManagerMDIClient();
+            mdiClient.SetProjectConfig(project, "Config1", true);
+            var config = client.GetHardwareConfiguration(project, "Config1");
+            var form = new System.Windows.Forms.Form { Text = project + " IO pages", Width = 1000, Height = 700 };
+            var host = new System.Windows.Forms.TableLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, RowCount = 1 };
+            form.Controls.Add(host);
+            int pages = 0;
+            foreach (var node in Flatten(config))
+            {
+                var xmlModuleData = client.GetXMLControllerDataFromID(node.ID);
+                IControllerData hwConfigData = null;
+                string hwNodeName = string.Empty;
+                if (xmlModuleData == null || !client.FindControllerDataWithHardwareNode(project, "Config1", node, ref hwConfigData, ref hwNodeName))
+                    continue;
+                System.Windows.Forms.Form page;
+                switch (xmlModuleData.LEDPage)
+                {
+                    case "Input16": page = new FenvoDor.ViewClasses.IO.DI16InputPage(node, hwNodeName, config, hwConfigData, mdiClient.GetIOs); break;
+                    case "Output16": page = new FenvoDor.ViewClasses.IO.DO16OutputPage(node, hwNodeName, config, hwConfigData, mdiClient.GetIOs); break;
+                    case "Input8Output8": page = new FenvoDor.ViewClasses.IO.DIO16InputOutputPage(node, hwNodeName, config, hwConfigData, mdiClient.GetIOs); break;
+                    default: continue;
+                }
+                page.TopLevel = false;
+                page.Dock = System.Windows.Forms.DockStyle.Fill;
+                page.Text = node.Name;
+                host.ColumnCount = ++pages;
+                host.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50));
+                host.Controls.Add(page, pages - 1, 0);
+                page.Show();
+                var channels = page.Controls.OfType<System.Windows.Forms.TableLayoutPanel>().Single();
+                Console.WriteLine($"{node.Name} ({node.ID}, LEDPage {xmlModuleData.LEDPage}) under {hwNodeName}: {page.GetType().Name}, " +
+                    $"{channels.RowCount} channels, {channels.Controls.OfType<System.Windows.Forms.CheckBox>().Count()} output switches");
+            }
+            form.Show();
+            var until = DateTime.Now.AddSeconds(args.Length > 2 ? int.Parse(args[2]) : 1);
+            while (DateTime.Now < until)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            form.Close();
+            client.EndHardwareManagerViewConnection();
+            return pages > 0 ? 0 : 1;
+        }
+
+        private static System.Collections.Generic.IEnumerable<HardwareNode> Flatten(HardwareConfiguration config) =>
+            config.ArrHardwareNodes.SelectMany(Flatten);
+
+        private static System.Collections.Generic.IEnumerable<HardwareNode> Flatten(HardwareNode node) =>
+            new[] { node }.Concat(node.ArrChildNodes.SelectMany(Flatten));
+
         private static void PrintNode(HardwareNode node, string indent)
         {
             Console.WriteLine($"{indent}{node.ID} {node.Name}");

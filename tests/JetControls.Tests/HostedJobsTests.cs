@@ -1,9 +1,14 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using Controls.OutputWindow.Clients;
 using Controls.OutputWindow.Interfaces;
+using Solnolia.Common.Hardware;
+using Solnolia.Common.Services;
+using Solnolia.Controls.AvalonEdit.Views;
+using Solnolia.Controls.ProjectWizard;
 using Solnolia.Controls.SnippetsManager;
 using Solnolia.Controls.SoftwareLicensing;
 using Xunit;
@@ -11,8 +16,8 @@ using Xunit;
 namespace JetControls.Tests
 {
     /// <summary>
-    /// The non-view logic of the hosted dialogs (H5 licensing, H12 output window and snippets
-    /// manager); their windows are WPF and do not run here.
+    /// The non-view logic of the hosted dialogs (H5 licensing, H11 undefined-code map, H12 output window,
+    /// snippets manager and project wizard); their windows are WPF and do not run here.
     /// </summary>
     public class HostedJobsTests
     {
@@ -86,6 +91,33 @@ namespace JetControls.Tests
             // The refusal is shown in a WPF message box, which cannot open here.
             Record.Exception(() => vm.CmdActivateLicense.Execute(null));
             Assert.False(vm.ActiveLicense);
+        }
+
+        [Fact]
+        public void TheWizardsProjectTreeOffersTheProductsOfItsControllers()
+        {
+            // As the project wizard fills its tree from the installation's Hardware/ProjectTemplates.xml.
+            ServiceInitializer.CreateServices();
+            var leaf = new ProjectTemplates().ProjectTypes.Single().SubTypes.Single().SubTypes.Single();
+            Assert.Equal("Industrial", leaf.Sector);
+            Assert.Equal(new[] { "P24", "P28" }, leaf.ListProducts.Select(p => p.ID));
+            Assert.Equal(new[] { "C24", "C28" }, leaf.ListControllers.Select(c => c.ID));
+            Assert.Equal("JC-340", new ControllerComboboxItem { PcomHardwareId = leaf.ListControllers[0].PcomHardwareId }.CPU);
+            Assert.True(leaf.Libraries.Single().Required);
+        }
+
+        [Fact]
+        public void AnInactiveLineIsFoundInTheRangeOfItsFileThatHoldsIt()
+        {
+            // The undefined-code map keeps a file's ranges as one SourceRange with the others chained to it.
+            var head = new SourceRange(8, 10);
+            head.AddNext(17, 17);
+            head.AddNext(3, 3, 2, 6);
+            Assert.Same(head, head.FindLine(8));
+            Assert.Equal(17, head.FindLine(17).GetStartLine());
+            Assert.Null(head.FindLine(11));
+            Assert.Equal(3, head.FindLine(3, 4).GetStartLine());
+            Assert.Null(head.FindLine(3, 7));
         }
     }
 }

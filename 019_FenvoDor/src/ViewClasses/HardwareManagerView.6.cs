@@ -63,11 +63,11 @@ namespace FenvoDor.ViewClasses
                 if (newNode != null)
                 {
                     var myNodePos = nInsertPos;
-                    if (TreeViewCore.HasMotionControlChild(selectedNode))
+                    if ((myNodePos != -1) && TreeViewCore.HasMotionControlChild(selectedNode))
                     {
                         // The position is taken one lower when the node has a motion control
                         // child, so the hardware list index and the tree index stay in step while
-                        // nInsertPos itself is still used for the tree node.
+                        // nInsertPos itself is still used for the tree node; -1 (append) stays.
                         myNodePos--;
                     }
                     tmpHardwareNode2 = newNode.AddNode(selectedModule.ID, selectedModule.Name, myNodePos);

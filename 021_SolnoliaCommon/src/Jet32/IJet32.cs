@@ -385,7 +385,9 @@ namespace Solnolia.Common.Jet32
         // Name the MCX status view (009) uses
         Off = Closed,
         // Names the motion setup header (009) uses: not online, and the state while being checked
-        Relaxed = Closed, Checking = Connecting
+        Relaxed = Closed, Checking = Connecting,
+        // Names the motion setup's MC dialogs (009) use
+        AccessGranted = Open, Opened = Open
     }
 
     /// <summary>

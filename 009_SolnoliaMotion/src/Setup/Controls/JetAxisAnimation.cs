@@ -1,9 +1,6 @@
 using Solnolia.Controls.Colors;
-using Solnolia.Controls.Wizards;
-using Solnolia.Motion.Setup.Controller;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
-using Solnolia.Utilities;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;

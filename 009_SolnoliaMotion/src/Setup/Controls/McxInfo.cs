@@ -1,5 +1,5 @@
 using Solnolia.Common;
-using Solnolia.Common.SpecialOptions;
+using static Solnolia.Common.SpecialOptions;
 using Solnolia.Controls;
 using System;
 using System.Windows.Forms;

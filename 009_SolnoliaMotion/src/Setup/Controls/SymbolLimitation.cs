@@ -3,10 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Solnolia.Motion.Parameter.Models.DataModel;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
-using JetControls;
 
 namespace Solnolia.Motion.Setup.Controls
 {

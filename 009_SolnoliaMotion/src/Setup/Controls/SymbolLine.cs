@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using Solnolia.Motion.Parameter.Models.DataModel;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 

@@ -1,5 +1,4 @@
 using Solnolia.Motion.Properties;
-using Solnolia.Motion.Setup.Controls.Files;
 using Solnolia.Common;
 using System.Windows.Forms;
 using Solnolia.Controls.Setup;

@@ -1,5 +1,4 @@
 using Solnolia.Motion.Properties;
-using Solnolia.Common.SpecialOptions;
 using System.Windows.Forms;
 
 namespace Solnolia.Motion.Setup.Controls.MC

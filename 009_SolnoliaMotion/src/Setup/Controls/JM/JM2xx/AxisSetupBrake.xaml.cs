@@ -1,9 +1,6 @@
 using System.Windows.Forms;
-using Solnolia.Motion.Service.Contracts;
-using Solnolia.Motion.Service.Contracts.Parameters;
 using Solnolia.Motion.Setup.View.WinForms;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
-using Solnolia.Motion.Service;
 
 namespace Solnolia.Motion.Setup.Controls.JM.JM2xx {
     /// <summary>

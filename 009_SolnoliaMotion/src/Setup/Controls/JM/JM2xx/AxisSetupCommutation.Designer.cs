@@ -1,8 +1,3 @@
-using JetControls;
-using JetInterfaces;
-using Solnolia.Motion.Client;
-using Solnolia.Motion.Client.Interfaces;
-using Solnolia.Motion.Controls.Utilities;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,5 +1,5 @@
 using Solnolia.Motion.Setup.View.WinForms;
-using MotionResources;
+using static Solnolia.Motion.MotionResources;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;

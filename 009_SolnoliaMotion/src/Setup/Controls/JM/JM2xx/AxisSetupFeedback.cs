@@ -1,12 +1,5 @@
-using JetCommon.Logger;
-using Solnolia.Diagnostics.TraceService;
-using Solnolia.Motion.NC.JM.SDO;
-using Solnolia.Motion.NC.JM.SDO.Axis;
-using Solnolia.Motion.Resource;
 using Solnolia.Motion.Setup.View.WinForms;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
-using Solnolia.Property.Interfaces;
-using SolnoliaPropertyWinForms;
 
 namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
 {

@@ -120,7 +120,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             this.zenriLixLabel5.DefaultText = "Bremse";
             this.zenriLixLabel5.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
             this.zenriLixLabel5.ForeColor = System.Drawing.Color.Black;
-            this.zenriLixLabel5.LabelNo = ((uint)(11000u));
+            this.zenriLixLabel5.LabelNo = 11000;
             this.zenriLixLabel5.Location = new System.Drawing.Point(12, 12);
             this.zenriLixLabel5.Margin = new System.Windows.Forms.Padding(4);
             this.zenriLixLabel5.Name = "zenriLixLabel5";

@@ -174,7 +174,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             this.zenriLixLabel1.DefaultText = null;
             this.zenriLixLabel1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.zenriLixLabel1.ForeColor = System.Drawing.SystemColors.ControlLight;
-            this.zenriLixLabel1.LabelNo = ((uint)(2536u));
+            this.zenriLixLabel1.LabelNo = 2536;
             this.zenriLixLabel1.Location = new System.Drawing.Point(386, 12);
             this.zenriLixLabel1.Name = "zenriLixLabel1";
             this.zenriLixLabel1.Size = new System.Drawing.Size(350, 16);
@@ -188,7 +188,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             this.zenriLixLabel4.DefaultText = "Schnellhalt";
             this.zenriLixLabel4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.zenriLixLabel4.ForeColor = System.Drawing.SystemColors.ControlLight;
-            this.zenriLixLabel4.LabelNo = ((uint)(49085u));
+            this.zenriLixLabel4.LabelNo = 49085;
             this.zenriLixLabel4.Location = new System.Drawing.Point(12, 142);
             this.zenriLixLabel4.Name = "zenriLixLabel4";
             this.zenriLixLabel4.Size = new System.Drawing.Size(350, 16);
@@ -214,7 +214,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             this.zenriLixLabel2.DefaultText = "Mechanik / Last";
             this.zenriLixLabel2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.zenriLixLabel2.ForeColor = System.Drawing.SystemColors.ControlLight;
-            this.zenriLixLabel2.LabelNo = ((uint)(7017u));
+            this.zenriLixLabel2.LabelNo = 7017;
             this.zenriLixLabel2.Location = new System.Drawing.Point(12, 12);
             this.zenriLixLabel2.Name = "zenriLixLabel2";
             this.zenriLixLabel2.Size = new System.Drawing.Size(350, 16);

@@ -595,7 +595,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             // 
             // jetMiniOsci1
             // 
-            this.jetMiniOsci1.AxCategory = Solnolia.Motion.Setup.Controls.JM.AxisCategory.JM2xx;
+            this.jetMiniOsci1.AxCategory = Solnolia.Motion.Setup.Controls.AxisCategory.JM2xx;
             this.jetMiniOsci1.Location = new System.Drawing.Point(12, 38);
             this.jetMiniOsci1.Margin = new System.Windows.Forms.Padding(4);
             this.jetMiniOsci1.Name = "jetMiniOsci1";
@@ -604,7 +604,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             // 
             // axisPanel1
             // 
-            this.axisPanel1.AxCategory = Solnolia.Motion.Setup.Controls.JM.AxisCategory.JM2xx;
+            this.axisPanel1.AxCategory = Solnolia.Motion.Setup.Controls.AxisCategory.JM2xx;
             this.axisPanel1.Location = new System.Drawing.Point(12, 220);
             this.axisPanel1.Margin = new System.Windows.Forms.Padding(4);
             this.axisPanel1.Name = "axisPanel1";

@@ -1,6 +1,4 @@
-using Solnolia.Motion.Setup.Interface;
 using Solnolia.Motion.Setup.View;
-using JetMCLib;
 using System;
 
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;

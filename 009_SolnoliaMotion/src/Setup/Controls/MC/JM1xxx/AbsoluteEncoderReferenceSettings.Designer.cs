@@ -207,7 +207,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             ledActive.Name = "ledActive";
             ledActive.Size = new System.Drawing.Size(20, 20);
             ledActive.TabIndex = 13;
-            ledActive.ValueOn = 1D;
+            ledActive.ValueOn = 1;
             // 
             // AbsoluteEncoderReferenceSettings
             // 

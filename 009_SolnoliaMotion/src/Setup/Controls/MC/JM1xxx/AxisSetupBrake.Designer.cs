@@ -1,18 +1,7 @@
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 {
-    using JetCommon;
-    using JetCommon.Collections;
-    using JetCommon.Interfaces;
-    using JetCommon.Security;
     using Solnolia.Common;
-    using Solnolia.Motion.Setup.Model.Activation;
-    using Solnolia.Motion.Setup.Model.Common;
     using Solnolia.Motion.Setup.Model.DataItems;
-    using Solnolia.Motion.Setup.Model.Information;
-    using Solnolia.Motion.Setup.Model.SetupPages;
-    using Solnolia.Motion.Setup.Model.Support;
-    using Solnolia.Motion.Setup.Resources;
-    using Solnolia.Motion.Setup.View.Common;
     using Solnolia.Motion.Setup.View.WinForms;
     using Solnolia.Motion.Setup.View.WinForms.ItemControls;
     using Solnolia.Motion.Setup.ViewModel;

@@ -1,12 +1,5 @@
 using System.Windows.Forms;
-using Solnolia.Motion.Setup.View.Forms.Aux;
-using Solnolia.Motion.Setup.View.Forms.Generic;
-using Solnolia.Motion.Setup.View.Forms;
-using Solnolia.Motion.Setup.View.Helpers;
-using Solnolia.Motion.Setup.Settings;
 
-using Solnolia.Motion.Setup.Controls.MC.Generic;
-using Solnolia.Motion.Setup.Resources;
 using Solnolia.Motion.Setup.View.WinForms;
 using Solnolia.Motion.Setup.Model;
 

@@ -1,4 +1,3 @@
-using Solnolia.Motion.Setup.Controls.MC.JM6xxx.Controls;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 {

@@ -1,6 +1,4 @@
-using Solnolia.Motion.Setup.Controls.MC.Contracts;
 using Solnolia.Motion.Setup.Controls.MC.JM1xxx;
-using Solnolia.Motion.Setup.Controls.MC.JM6xxx.DriveSetup;
 using System.Windows.Forms;
 
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx

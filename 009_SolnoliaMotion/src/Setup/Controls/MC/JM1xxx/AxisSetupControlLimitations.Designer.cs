@@ -1,4 +1,3 @@
-using Solnolia.Motion.Setup.View.WinForms.ItemControls.WF_Integration;
 
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx

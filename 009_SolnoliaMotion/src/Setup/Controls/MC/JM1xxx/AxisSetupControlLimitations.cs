@@ -1,9 +1,7 @@
 using System.Text;
 using System.Windows.Forms;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.Setup.View.WF_Forms;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
-using Solnolia.Motion.Setup.View.WinForms.ItemControls.WF_Integration;
 
 
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx

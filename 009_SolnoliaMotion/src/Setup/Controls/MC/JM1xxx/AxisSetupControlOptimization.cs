@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Solnolia.Controls.Setup;
 
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
+using JetCommandButton = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton;
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 {
     /// <summary>
@@ -58,7 +59,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
         {
             this.btnControlOptimization = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetCommandButton();
             this.zenriLixLabel1 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
-            this.jetAxisCommOffset1 = new Solnolia.Motion.Setup.Controls.MC.JM1xxx.JetAxisCommOffset();
+            this.jetAxisCommOffset1 = new Solnolia.Motion.Setup.Controls.JetAxisCommOffset();
             this.jetGenericControl5 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.jetGenericControl3 = new Solnolia.Motion.Setup.Controls.ZenriLixGenericControl();
             this.zenriLixLabel2 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.ZenriLixLabel();
@@ -90,7 +91,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
             // 
             // jetAxisCommOffset1
             // 
-            this.jetAxisCommOffset1.AxCategory = Solnolia.Motion.Setup.Controls.MC.JM1xxx.AxisCategory.MC_JM1xxx;
+            this.jetAxisCommOffset1.AxCategory = Solnolia.Motion.Setup.Controls.AxisCategory.MC_JM1xxx;
             this.jetAxisCommOffset1.Location = new System.Drawing.Point(12, 38);
             this.jetAxisCommOffset1.Name = "jetAxisCommOffset1";
             this.jetAxisCommOffset1.Size = new System.Drawing.Size(350, 226);

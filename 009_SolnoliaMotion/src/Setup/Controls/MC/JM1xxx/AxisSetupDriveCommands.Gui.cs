@@ -1,4 +1,3 @@
-using Solnolia.Motion.Setup.Modul.JetMC;
 using Solnolia.Motion.Setup.View.WinForms;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 

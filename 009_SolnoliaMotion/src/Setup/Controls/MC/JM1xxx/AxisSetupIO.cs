@@ -1,4 +1,3 @@
-using Solnolia.Motion.Controls;
 using Solnolia.Motion.Setup.View.WinForms;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,4 +1,3 @@
-using Solnolia.Motion.Setup.Model.ZenriLix.Internal;
 using Solnolia.Motion.Setup.View.WinForms;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 using System.ComponentModel;

@@ -1,7 +1,6 @@
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
 {
-    using Setup.Tools;
 
     public class AxisSetupMechanism : MotionSetupPage
     {

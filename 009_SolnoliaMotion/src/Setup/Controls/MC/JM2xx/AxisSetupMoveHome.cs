@@ -284,7 +284,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
             // 
             // axisPanel1
             // 
-            this.axisPanel1.AxCategory = Solnolia.Motion.Setup.View.WinForms.AxisCategory.MC_JM2xx;
+            this.axisPanel1.AxCategory = Solnolia.Motion.Setup.Controls.AxisCategory.MC_JM2xx;
             this.axisPanel1.Location = new System.Drawing.Point(12, 38);
             this.axisPanel1.Margin = new System.Windows.Forms.Padding(4);
             this.axisPanel1.Mode = Solnolia.Motion.Setup.Controls.JetAxisAnimation.AnimationMode.Referencing;

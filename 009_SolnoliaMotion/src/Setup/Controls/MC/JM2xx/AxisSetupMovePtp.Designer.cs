@@ -546,7 +546,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
             // 
             // jetMiniOsci1
             // 
-            this.jetMiniOsci1.AxCategory = Solnolia.Motion.AxisCategory.MC_JM2xx;
+            this.jetMiniOsci1.AxCategory = Solnolia.Motion.Setup.Controls.AxisCategory.MC_JM2xx;
             this.jetMiniOsci1.Location = new System.Drawing.Point(16, 47);
             this.jetMiniOsci1.Margin = new System.Windows.Forms.Padding(5, 6, 5, 6);
             this.jetMiniOsci1.Name = "jetMiniOsci1";
@@ -555,7 +555,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
             // 
             // axisPanel1
             // 
-            this.axisPanel1.AxCategory = Solnolia.Motion.AxisCategory.MC_JM2xx;
+            this.axisPanel1.AxCategory = Solnolia.Motion.Setup.Controls.AxisCategory.MC_JM2xx;
             this.axisPanel1.Location = new System.Drawing.Point(16, 271);
             this.axisPanel1.Margin = new System.Windows.Forms.Padding(5, 6, 5, 6);
             this.axisPanel1.Name = "axisPanel1";

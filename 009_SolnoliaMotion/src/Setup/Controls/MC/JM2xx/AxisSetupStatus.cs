@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Solnolia.Motion.Setup.View.WinForms;
-using Solnolia.Motion.Setup.Common;
 
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM2xx

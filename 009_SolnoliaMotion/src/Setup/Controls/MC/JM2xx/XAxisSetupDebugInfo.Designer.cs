@@ -1,4 +1,3 @@
-using JetCommon;
 
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.JM2xx

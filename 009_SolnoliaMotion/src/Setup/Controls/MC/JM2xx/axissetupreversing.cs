@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.Setup.ViewModel.MCAxisCommands;
+using static Solnolia.Motion.Setup.ViewModel.MCAxisCommands;
 using WinForms = Solnolia.Motion.Setup.View.WinForms;
 
 namespace Solnolia.Motion.Setup.Controls.MC.JM2xx

@@ -9,8 +9,8 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xxExternalAxis
         {
             InitializeComponent();
             // Resource texts replace the designer placeholder texts.
-            linkMechanism.Text = Setup.MotionResources.Strings.GetString(10090);
-            linkStatus.Text = Setup.MotionResources.Strings.GetString(12004);
+            linkMechanism.Text = MotionResources.Strings.GetString(10090);
+            linkStatus.Text = MotionResources.Strings.GetString(12004);
             // Links sit on the rounded boxes, so they take the box fill to blend in.
             linkMechanism.BackColor = boxMechanism.FillColor;
             linkStatus.BackColor = boxStatus.FillColor;

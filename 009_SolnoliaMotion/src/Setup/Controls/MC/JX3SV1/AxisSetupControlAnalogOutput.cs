@@ -1,11 +1,8 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using Solnolia.Motion.Setup.View.WinForms;
-using Solnolia.Motion.Setup.View.WinForms.NaviControls;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 using System.Drawing;
-using Solnolia.Motion.Setup.Api;
-using Solnolia.NG.WinFormControls;
 
 namespace Solnolia.Motion.Setup.Controls.MC.JX3SV1
 {

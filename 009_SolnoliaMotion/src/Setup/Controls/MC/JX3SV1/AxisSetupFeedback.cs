@@ -1,12 +1,8 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using Solnolia.Motion.Setup.View.WinForms;
-using Solnolia.Motion.Setup.View.WinForms.NaviControls;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
-using Solnolia.Motion.Setup.Controls.Converters;
 using System.Drawing;
-using Solnolia.Motion.Setup.Api;
-using Solnolia.NG.WinFormControls;
 using Solnolia.Motion.Setup.Controls;
 using System.Windows.Controls;
 

@@ -1,10 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Solnolia.Motion.Setup.Util;
-using Solnolia.Motion.Setup.Resources;
 
-using Lib = JetCommon.JetLib;
 using Solnolia.Motion.Setup.View.WinForms;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 
