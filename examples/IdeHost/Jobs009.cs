@@ -61,46 +61,114 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H7 command logger: MotionLog &lt;project&gt; &lt;config&gt; &lt;wizardFile&gt; — logs the command of a project
-        /// already loaded in the hardware manager and prints the log file.
+        /// The hardware manager client as the IDE hands it to the wizards and the logger: 019's client with the hardware
+        /// window open and the project loaded (as Hw019Window does; MONO_IOMAP=all). The project's hardware file
+        /// &lt;projectDir&gt;/&lt;project&gt;.hardware is copied to a temp folder first, since the client writes into the project folder.
         /// </summary>
-        public static int MotionLog(string[] args)
+        static IntPtr LoadedHardwareManagerClient(string projectDir, string project, string config)
         {
-            IMotionCommandLoggerAdapter logger = new MotionCommandLoggerAdapter();
-            Console.WriteLine("IsEnabled: " + logger.IsEnabled);
-            Console.WriteLine("Start: " + logger.Start(HardwareManagerClient(), args[0], args[1], "IdeHost"));
-            Console.WriteLine("Log: " + logger.Log("main.st", 1, File.ReadAllText(args[2]), "(* converted code *)"));
-            Console.WriteLine("Stop: " + logger.Stop());
-            var file = Path.Combine(Path.GetTempPath(), "MotionCommandLog", args[0] + ".log");
-            if (File.Exists(file)) Console.WriteLine(File.ReadAllText(file));
-            return 0;
+            Solnolia.Common.Services.ServiceInitializer.CreateServices();
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "IdeHost009", project)).FullName;
+            File.Copy(Path.Combine(projectDir, project + ".hardware"), Path.Combine(dir, project + ".hardware"), true);
+            Directory.CreateDirectory(Path.Combine(dir, config));
+            FenvoDor.Interfaces.IHardwareManagerClient client = new FenvoDor.HardwareManagerClient();
+            client.SetApplicationName("IdeHost", "1.0");
+            client.LoadXMLRootData();
+            client.ConnectToHardwareManagerView(Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            string invalidConfigs = string.Empty, invalidControllers = string.Empty;
+            // The IDE hands in the project file's path in Windows form.
+            int loaded = client.LoadProject(project, dir + "\\" + project + ".stxp", "main.stxp", true, config, true, 0, ref invalidConfigs, ref invalidControllers);
+            Console.WriteLine($"LoadProject = {loaded}, invalid configurations '{invalidConfigs}', invalid controllers '{invalidControllers}'");
+            client.SetActiveProjectAndConfiguration(project, config, 0);
+            return Marshal.GetIUnknownForObject(client);
+        }
+
+        /// <summary>Closes the first open form of the given type (that matches) with OK (its AcceptButton) after some seconds; false if none shows up.</summary>
+        static bool CloseWithOk<T>(int seconds, Action<T> before = null, Func<T, bool> match = null) where T : Form
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => match == null || match(f));
+                if (form != null && form.IsHandleCreated && form.Visible)
+                {
+                    System.Threading.Thread.Sleep(1000 * seconds);
+                    form.Invoke((Action)(() => { Console.WriteLine("window: " + form.Text); before?.Invoke(form); form.AcceptButton.PerformClick(); }));
+                    return true;
+                }
+                System.Threading.Thread.Sleep(100);
+            }
+            Console.WriteLine("no window of " + typeof(T).Name);
+            return false;
         }
 
         /// <summary>
-        /// H7 motion-command wizard (WinForms): MotionWizard &lt;project&gt; &lt;config&gt; &lt;command&gt; [persistenceXmlFile]
-        /// — opens the wizard dialog and prints the wizard text it hands back when closed with OK.
+        /// H7 command logger: MotionLog &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; &lt;wizardFile&gt; — loads the project in the
+        /// hardware manager, logs the command converted from the wizard text and prints the log file.
+        /// </summary>
+        public static int MotionLog(string[] args)
+        {
+            var client = LoadedHardwareManagerClient(args[0], args[1], args[2]);
+            IMotionCommandConverterAdapter converter = new MotionAdapter().CreateMotionCommandConverterAdapter();
+            string wizardText = File.ReadAllText(args[3]), code = null;
+            Console.WriteLine("Configure: " + converter.Configure(client, args[1], "", args[2]) + ", Convert: " + converter.Convert(wizardText, ref code));
+            IMotionCommandLoggerAdapter logger = new MotionCommandLoggerAdapter();
+            Console.WriteLine("IsEnabled: " + logger.IsEnabled);
+            bool started = logger.Start(client, args[1], args[2], "IdeHost");
+            Console.WriteLine("Start: " + started);
+            Console.WriteLine("Log: " + logger.Log("main.st", 1, wizardText, code));
+            Console.WriteLine("Stop: " + logger.Stop());
+            var file = Path.Combine(Path.GetTempPath(), "MotionCommandLog", args[1] + ".log");
+            Console.WriteLine("log file " + file + ":");
+            if (File.Exists(file)) Console.WriteLine(File.ReadAllText(file));
+            return started ? 0 : 1;
+        }
+
+        /// <summary>
+        /// H7 motion-command wizard (WinForms, xvfb-run): MotionWizard &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; &lt;command&gt;
+        /// [wizardFile] [seconds] — loads the project in the hardware manager, opens the wizard dialog with the persistence
+        /// of the wizard text (the &lt;Persistence&gt; element of the file), closes it with OK after the seconds (default 3)
+        /// and prints the wizard text it hands back.
         /// </summary>
         public static int MotionWizard(string[] args)
         {
+            var client = LoadedHardwareManagerClient(args[0], args[1], args[2]);
             IMotionWizard wizard = new MotionWizardProxy();
             string newXml = null;
-            var pers = args.Length > 3 ? File.ReadAllText(args[3]) : "";
+            var pers = args.Length > 4 ? System.Text.RegularExpressions.Regex.Match(File.ReadAllText(args[4]), "<Persistence>.*</Persistence>",
+                System.Text.RegularExpressions.RegexOptions.Singleline).Value : "";
+            var closer = new System.Threading.Thread(() => CloseWithOk<Solnolia.Motion.Programming.WizardXXL.ViewClasses.MotionWizardForm>(args.Length > 5 ? int.Parse(args[5]) : 3));
+            closer.Start();
             bool ok = wizard.MotionCommandWizardAvailable && wizard.OpenMotionCommandWizard(Marshal.GetIUnknownForObject(new CallbackSink()),
-                HardwareManagerClient(), IntPtr.Zero, args[0], args[1], "", "", "Motion Wizard", args[2], "", "", pers, false, ref newXml);
+                client, IntPtr.Zero, args[1], args[2], "", "", "Motion Wizard", args[3], "", "", pers, false, ref newXml);
+            closer.Join();
             Console.WriteLine("OpenMotionCommandWizard: " + ok);
             Console.WriteLine(newXml);
             return ok ? 0 : 1;
         }
 
         /// <summary>
-        /// H7 oscilloscope value wizard (WinForms): MotionOsciWizard &lt;project&gt; &lt;config&gt; [variableXml]
+        /// H7 oscilloscope value wizard (WinForms, xvfb-run): MotionOsciWizard &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; [seconds]
+        /// [variableXml] — loads the project in the hardware manager, opens the value wizard, prints the modules it lists,
+        /// picks the first axis, closes it with OK after the seconds (default 3) and prints the variable it hands back.
         /// </summary>
         public static int MotionOsciWizard(string[] args)
         {
+            var client = LoadedHardwareManagerClient(args[0], args[1], args[2]);
             IMotionWizard wizard = new MotionWizardProxy();
             string newXml = null;
-            bool ok = wizard.OpenMotionOsciWizard(IntPtr.Zero, HardwareManagerClient(), IntPtr.Zero, args[0], args[1],
-                args.Length > 2 ? args[2] : "", "", 0, ref newXml);
+            var closer = new System.Threading.Thread(() => CloseWithOk<Form>(args.Length > 3 ? int.Parse(args[3]) : 3, form =>
+            {
+                var modules = (ComboBox)form.Controls.Find("comboBoxModule", true).First();
+                Console.WriteLine("modules listed: " + modules.Items.Count);
+                foreach (var module in modules.Items)
+                    Console.WriteLine("module " + modules.GetItemText(module));
+                if (modules.Items.Count > 1 && args.Length < 5)
+                    modules.SelectedIndex = 1;
+            }, form => form.Controls.Find("comboBoxModule", true).Length > 0));
+            closer.Start();
+            bool ok = wizard.OpenMotionOsciWizard(IntPtr.Zero, client, IntPtr.Zero, args[1], args[2],
+                args.Length > 4 ? args[4] : "", "", 0, ref newXml);
+            closer.Join();
             Console.WriteLine("OpenMotionOsciWizard: " + ok);
             Console.WriteLine(newXml);
             return ok ? 0 : 1;

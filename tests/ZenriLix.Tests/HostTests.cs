@@ -58,6 +58,18 @@ namespace ZenriLix.Tests
         }
 
         [Fact]
+        public void LoggerAdapterStartsOnlyForAProjectOfTheHardwareManager()
+        {
+            var client = Client(ConverterTests.Config(("Axis1", "MC-JM204")));
+            IMotionCommandLoggerAdapter logger = new MotionCommandLoggerAdapter();
+            Assert.False(logger.Start(client, "Other", "Config1", "1.0"));
+            Assert.True(logger.Start(client, "Motion1", "Config1", "1.0"));
+            Assert.True(logger.Log("main.st", 7, ConverterTests.Wizard("MotionStop", "Axis1", "MC-JM204", ("Function", "0")), "(* code *)"));
+            Assert.True(logger.Stop());
+            Assert.Contains("main.st(7): MotionStop Axis1 (MC-JM204)", System.IO.File.ReadAllText(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "MotionCommandLog", "Motion1.log")));
+        }
+
+        [Fact]
         public void WizardWaitsForItsDialogAndHandsBackTheNewText()
         {
             var client = Client(WizardTests.McConfig());

@@ -446,7 +446,7 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
 
         internal static string GetAxisType(IMotionObject motionObject)
         {
-            return (motionObject as IAxis != null) ? ((IAxis)motionObject).Name : ((IAxisGroup)motionObject).Name;
+            return (motionObject as IAxis != null) ? ((IAxis)motionObject).AxisType : ((IAxisGroup)motionObject).AxisGroupType;
         }
 
         /// <summary>
