@@ -659,6 +659,135 @@ namespace IdeHost
             return pages > 0 ? 0 : 1;
         }
 
+        /// <summary>
+        /// H8 (change and remove controller, module, axis, axis group): Hw019Edit &lt;projectDir&gt; &lt;project&gt; — opens the hardware
+        /// window with the project (MONO_IOMAP=all, xvfb-run) and edits Config1 as the window and its node pages do: changes the
+        /// controller to a JC-940-MC (ChangeControllerTo, as the controller page's type box calls it), hands in two axes
+        /// (AdjustControllerAndAxisData), renames one (the axis page's name dialog: AdjustAxisName), adds a path group from the
+        /// motion node's menu, renames it (the group page: AdjustAxisGroupName, SaveAxisGroupData), gives a module a user name (the
+        /// module page: RefreshHightlightedUserName), then removes the group and an axis with the Delete key and a module from its
+        /// menu (the confirmations answered Yes); saves, loads the saved file into a new client and prints both trees.
+        /// </summary>
+        public static int Hw019Edit(string[] args)
+        {
+            ServiceInitializer.CreateServices();
+            string dir = Path.GetFullPath(args[0]), project = args[1], prjFile = dir + "\\" + project + ".stxp";
+            const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var client = new HardwareManagerClient();
+            client.SetApplicationName("IdeHost", "1.0");
+            client.LoadXMLRootData();
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            string invalidConfigs = string.Empty, invalidControllers = string.Empty;
+            // Project type 1, the one the controller catalogue's controllers are offered for (the controller change looks them up by it).
+            Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
+            client.SetActiveProjectAndConfiguration(project, "Config1", 0);
+            string[] controllers = { "JC-340", "JC-360-MC", "JC-940-MC" };   // the controllers the IDE offers for the project
+            client.AddControllers(project, controllers, controllers);
+            var view = System.Windows.Forms.Application.OpenForms.OfType<FenvoDor.ViewClasses.HardwareManagerView>().Single();
+            var tree = (System.Windows.Forms.TreeView)view.GetType().GetField("HardwareManagerTreeView", Private).GetValue(view);
+            Action<string> printTree = step => { Console.WriteLine(step + ":"); foreach (System.Windows.Forms.TreeNode n in tree.Nodes) PrintTreeNode(n, "  "); };
+            // The confirmations the window asks ("delete?") are answered Yes, as the user does.
+            var answer = new System.Windows.Forms.Timer { Interval = 100 };
+            answer.Tick += (sender, e) =>
+            {
+                foreach (var box in System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    Console.WriteLine("  confirm: answered Yes");
+                    box.DialogResult = System.Windows.Forms.DialogResult.Yes;
+                }
+            };
+            answer.Start();
+            Func<System.Windows.Forms.TreeNodeCollection, string, System.Windows.Forms.TreeNode> find = null;
+            find = (nodes, text) => nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Text == text ? n : find(n.Nodes, text)).FirstOrDefault(n => n != null);
+            Action<string> select = text => tree.SelectedNode = find(tree.Nodes, text);   // the user clicks the node
+            // Mono's TreeNodeCollection.Remove removes root nodes only, so the window keeps removed child nodes listed;
+            // each step prints the configuration the window edits, the reload prints the window's tree.
+            Action<string> printConfig = step =>
+            {
+                var cfg = client.GetHardwareConfiguration(project, "Config1");
+                Console.WriteLine($"{step}: controller {cfg.CData?.Name} (type {cfg.CData?.CtrlType}); axes " + string.Join(", ", cfg.AxesData.Select(a => a.Name)) +
+                    "; groups " + string.Join(", ", cfg.AxesGroupData.Select(g => $"{g.Name} ({g.AxisGroupType})")) + "; unassigned " + string.Join(", ", cfg.ArrTrashBinNodes.Select(n => n.Name)));
+                foreach (var node in cfg.ArrHardwareNodes)
+                    PrintNode(node, "  ");
+            };
+            printTree("loaded");
+
+            // Modules: the module page gives the DI16 the user name Inputs; "Delete module" on the DO16.
+            var di16 = Flatten(client.GetHardwareConfiguration(project, "Config1")).First(n => n.Name == "JX3-DI16");
+            di16.UserName = "Inputs";
+            client.RefreshHightlightedUserName(project, "Config1", di16);
+            client.SetProjectModified(project, true, true);
+            select("JX3-DO16");
+            view.DeleteAdditionalModule(null, EventArgs.Empty);
+            System.Windows.Forms.Application.DoEvents();
+            printConfig("module renamed and removed");
+
+            // Controllers: a JX3-BN-ETH bus node on the network, removed again with its "Delete" menu item;
+            // the controller page's type box then changes the JC-360-MC to a JC-940-MC.
+            client.GetXMLControllerData(null, "C23", null, null, out FenvoDor.Controller busNode, out _);
+            view.AddEthernetModuleMethod(busNode, null, 1, view.FindControllerNode(project, "Config1").Parent);
+            printConfig("bus node added");
+            select("JX3-BN-ETH (001)");
+            view.DeleteController(null, EventArgs.Empty);
+            System.Windows.Forms.Application.DoEvents();
+            var config = client.GetHardwareConfiguration(project, "Config1");
+            client.GetXMLControllerData(null, "C28", null, null, out FenvoDor.Controller oldController, out _);
+            client.GetXMLControllerData(null, "C27", null, null, out FenvoDor.Controller newController, out _);
+            client.ChangeControllerTo(project, "Config1", oldController, newController, config.CData, newController.Name);
+            printConfig("bus node removed, controller changed");
+
+            // Axes: two from the IDE; the axis page renames Axis2 to Feed.
+            var axes = new[] { "Axis1", "Axis2" }.Select(name => { var a = (AxisData)client.CreateAxisData(); a.Name = name; a.AxisType = "MC-JM204"; a.Ethernet = true; a.IPAddress = "127.0.0.1"; a.MotionControl = true; return a; }).ToList();
+            client.AdjustControllerAndAxisData(project, "Config1", null, axes.Select(a => System.Runtime.InteropServices.Marshal.GetIUnknownForObject(a)).ToArray(), null);
+            var axis2 = (AxisData)client.GetAxis(project, "Config1", "Axis2");
+            axis2.OldName = axis2.Name;
+            axis2.Name = "Feed";
+            client.GetType().GetMethod("AdjustAxisName", Private).Invoke(client, new object[] { project, "Config1", axis2.OldName, axis2.Name });
+            System.Windows.Forms.Application.DoEvents();
+
+            // Axis group: the motion node's "Add path group"; the group page renames it to Gantry.
+            select("Motion Control");
+            view.GetType().GetMethod("AddPathGroupLabelClick", Private).Invoke(view, new object[] { null, EventArgs.Empty });
+            var group = client.GetAllHardwareConfigAxisGroupData(project, "Config1").Last();
+            Console.WriteLine($"axis group added: {group.Name} ({group.AxisGroupType}, object {group.ObjectNumber})");
+            var renamed = new AxisGroupData(group, true) { Name = "Gantry", OldName = group.Name };
+            client.AdjustAxisGroupName(project, "Config1", renamed.OldName, renamed.Name);
+            client.SaveAxisGroupData(renamed, project, "Config1");
+            System.Windows.Forms.Application.DoEvents();
+            printConfig("axes added and renamed, group added and renamed");
+            printTree("window");
+
+            // The Delete key on the group and on Axis1. Under Mono the group's delete stops after the group has left the
+            // configuration: its temporary motion files are deleted by 009's WPF view AxisGroupSetup, which Mono cannot load
+            // (the key handler drops the exception), so the IDE gets no NotifyAxisGroupDeleted.
+            select("Gantry");
+            view.HardwareManagerTreeViewKeyDown(tree, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Delete));
+            select("MC-JM204 (Axis1)");
+            view.HardwareManagerTreeViewKeyDown(tree, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Delete));
+            System.Windows.Forms.Application.DoEvents();
+            answer.Stop();
+            printConfig("group and Axis1 removed");
+            int nAxes, nMcAxes, nGroups;
+            client.GetNumberOfAxes(project, "Config1", out nAxes, out nMcAxes, out nGroups);
+            Console.WriteLine($"GetNumberOfAxes: {nAxes} axes ({nMcAxes} MC), {nGroups} groups");
+            Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
+            client.EndHardwareManagerViewConnection();
+
+            // Reload: the saved project in a new Hardware Manager window.
+            var reloaded = new HardwareManagerClient();
+            reloaded.SetApplicationName("IdeHost", "1.0");
+            reloaded.LoadXMLRootData();
+            reloaded.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            Console.WriteLine("reload: LoadProject = " + reloaded.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
+            client = reloaded;
+            view = System.Windows.Forms.Application.OpenForms.OfType<FenvoDor.ViewClasses.HardwareManagerView>().Last();
+            tree = (System.Windows.Forms.TreeView)view.GetType().GetField("HardwareManagerTreeView", Private).GetValue(view);
+            printConfig("reloaded");
+            printTree("reloaded window");
+            reloaded.EndHardwareManagerViewConnection();
+            return 0;
+        }
+
         private static System.Collections.Generic.IEnumerable<HardwareNode> Flatten(HardwareConfiguration config) =>
             config.ArrHardwareNodes.SelectMany(Flatten);
 
@@ -667,7 +796,7 @@ namespace IdeHost
 
         private static void PrintNode(HardwareNode node, string indent)
         {
-            Console.WriteLine($"{indent}{node.ID} {node.Name}");
+            Console.WriteLine($"{indent}{node.ID} {node.Name}" + (string.IsNullOrEmpty(node.UserName) ? "" : " '" + node.UserName + "'"));
             foreach (var child in node.ArrChildNodes)
                 PrintNode(child, indent + "  ");
         }

@@ -1,0 +1,155 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using FenvoDor.Interfaces;
+using FenvoDor.ViewClasses;
+using Moq;
+using Solnolia.Common.Services;
+using Xunit;
+
+namespace FenvoDor.Tests
+{
+    /// <summary>H8: controller, modules, axes and axis groups changed and removed in the hardware window (xvfb-run, MONO_IOMAP=all).</summary>
+    public class EditTests
+    {
+        private const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+
+        private static (HardwareManagerClient, HardwareManagerView, TreeView, string) Open()
+        {
+            ServiceInitializer.CreateServices();
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "FenvoDorEdit-" + Guid.NewGuid().ToString("N"))).FullName;
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "Prj019.hardware"), Path.Combine(dir, "Prj019.hardware"));
+            var client = new HardwareManagerClient();
+            client.LoadXMLRootData();
+            client.ConnectToHardwareManagerView(Marshal.GetIUnknownForObject(new Mock<IHardwareManagerCallback>().Object), true, IntPtr.Zero, false);
+            string invalidConfigs = string.Empty, invalidControllers = string.Empty;
+            Assert.Equal(1, client.LoadProject("Prj019", dir + "\\Prj019.stxp", "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
+            string[] controllers = { "JC-340", "JC-360-MC", "JC-940-MC" };
+            client.AddControllers("Prj019", controllers, controllers);
+            var view = Application.OpenForms.OfType<HardwareManagerView>().Last();
+            return (client, view, (TreeView)typeof(HardwareManagerView).GetField("HardwareManagerTreeView", Private).GetValue(view), dir);
+        }
+
+        private static void Select(TreeView tree, string text) =>
+            tree.SelectedNode = Find(tree.Nodes, text);
+
+        private static TreeNode Find(TreeNodeCollection nodes, string text) =>
+            nodes.Cast<TreeNode>().Select(n => n.Text == text ? n : Find(n.Nodes, text)).FirstOrDefault(n => n != null);
+
+        /// <summary>Answers the window's confirmations while it runs.</summary>
+        private static Timer Answer(DialogResult result)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    box.DialogResult = result;
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static void Close(HardwareManagerClient client)
+        {
+            client.EndHardwareManagerViewConnection();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void ControllerModuleAxisAndGroupChangedAndRemovedAreSaved()
+        {
+            var (client, view, tree, dir) = Open();
+            var answer = Answer(DialogResult.Yes);
+            try
+            {
+                Select(tree, "JX3-DO16");
+                view.DeleteAdditionalModule(null, EventArgs.Empty);
+                client.GetXMLControllerData(null, "C28", null, null, out Controller oldController, out _);
+                client.GetXMLControllerData(null, "C27", null, null, out Controller newController, out _);
+                client.ChangeControllerTo("Prj019", "Config1", oldController, newController, client.GetHardwareConfiguration("Prj019", "Config1").CData, newController.Name);
+                Assert.Equal(27, client.GetMainController("Prj019", "Config1").CtrlType);
+
+                var axes = new[] { "Axis1", "Axis2" }.Select(name => { var a = (AxisData)client.CreateAxisData(); a.Name = name; a.AxisType = "MC-JM204"; a.Ethernet = true; return Marshal.GetIUnknownForObject(a); }).ToArray();
+                client.AdjustControllerAndAxisData("Prj019", "Config1", null, axes, null);
+                Select(tree, "Motion Control");
+                typeof(HardwareManagerView).GetMethod("AddPathGroupLabelClick", Private).Invoke(view, new object[] { null, EventArgs.Empty });
+                var group = client.GetAllHardwareConfigAxisGroupData("Prj019", "Config1").Single();
+                client.SaveAxisGroupData(new AxisGroupData(group, true) { Name = "Gantry", OldName = group.Name }, "Prj019", "Config1");
+                Assert.Equal("Gantry", group.Name);   // the stored group, found under its old name
+
+                Select(tree, "MC-JM204 (Axis1)");
+                view.HardwareManagerTreeViewKeyDown(tree, new KeyEventArgs(Keys.Delete));
+                Application.DoEvents();
+                Assert.True(client.SaveProject("Prj019", dir + "\\Prj019.stxp", "1.0"));
+            }
+            finally
+            {
+                answer.Stop();
+                Close(client);
+            }
+            var saved = new HardwareTree();
+            saved.LoadFromXml(HardwareTree.LoadFromFile(Path.Combine(dir, "Prj019.hardware")).DocumentElement);
+            var config = saved.FindConfiguration("Config1");
+            Assert.Equal(27, config.CData.CtrlType);
+            Assert.Equal(new[] { "C27", "M420" }, config.ArrHardwareNodes.Select(n => n.ID));
+            Assert.Equal(new[] { "JX3-DI16" }, config.ArrTrashBinNodes.Select(n => n.Name));   // the DO16 is gone, the DI16 waits for a slot
+            Assert.Equal(new[] { "Axis2" }, config.AxesData.Select(a => a.Name));
+            Assert.Equal(new[] { "Gantry" }, config.AxesGroupData.Select(g => g.Name));
+        }
+
+        [Fact]
+        public void DeleteNeedsTheConfirmationAndSparesTheMainController()
+        {
+            var (client, view, tree, _) = Open();
+            var answer = Answer(DialogResult.No);
+            try
+            {
+                var config = client.GetHardwareConfiguration("Prj019", "Config1");
+                Select(tree, "JX3-DO16");
+                view.DeleteAdditionalModule(null, EventArgs.Empty);
+                Assert.Equal(new[] { "JX3-DI16", "JX3-DO16" }, config.ArrHardwareNodes[0].ArrChildNodes.Select(n => n.Name));
+
+                Select(tree, "JC-360-MC");
+                view.DeleteController(null, EventArgs.Empty);   // asks nothing and keeps the configuration's controller
+                Assert.Equal(new[] { "C28" }, config.ArrHardwareNodes.Select(n => n.ID));
+                Assert.Equal(2, config.ArrHardwareNodes[0].ArrChildNodes.Count);
+            }
+            finally
+            {
+                answer.Stop();
+                Close(client);
+            }
+        }
+
+        [Fact]
+        public void RenamedAxisIsRenamedInTheGroupsAndTheWindow()
+        {
+            var (client, view, tree, _) = Open();
+            try
+            {
+                var axis = (AxisData)client.CreateAxisData();
+                axis.Name = "Axis2";
+                axis.AxisType = "MC-JM204";
+                axis.Ethernet = true;
+                var group = (AxisGroupData)client.CreateAxisGroupData();
+                group.Name = "Gantry";
+                group.AxisGroupType = "MC-Geo";
+                group.AddAxis(new AxisCompound { Name = "Axis2" });
+                client.AdjustControllerAndAxisData("Prj019", "Config1", null, new[] { Marshal.GetIUnknownForObject(axis) }, new[] { Marshal.GetIUnknownForObject(group) });
+                axis.OldName = axis.Name;
+                axis.Name = "Feed";
+                typeof(HardwareManagerClient).GetMethod("AdjustAxisName", Private).Invoke(client, new object[] { "Prj019", "Config1", "Axis2", "Feed" });
+                Application.DoEvents();   // the window renames its node on the message loop
+                Assert.Equal(new[] { "Feed" }, client.GetAllHardwareConfigAxisGroupData("Prj019", "Config1").Single().Axes.Select(a => a.Name));
+                Assert.NotNull(Find(tree.Nodes, "MC-JM204 (Feed)"));
+                Assert.Null(Find(tree.Nodes, "MC-JM204 (Axis2)"));
+            }
+            finally
+            {
+                Close(client);
+            }
+        }
+    }
+}
