@@ -660,13 +660,15 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H8 (change and remove controller, module, axis, axis group): Hw019Edit &lt;projectDir&gt; &lt;project&gt; — opens the hardware
-        /// window with the project (MONO_IOMAP=all, xvfb-run) and edits Config1 as the window and its node pages do: changes the
-        /// controller to a JC-940-MC (ChangeControllerTo, as the controller page's type box calls it), hands in two axes
-        /// (AdjustControllerAndAxisData), renames one (the axis page's name dialog: AdjustAxisName), adds a path group from the
-        /// motion node's menu, renames it (the group page: AdjustAxisGroupName, SaveAxisGroupData), gives a module a user name (the
-        /// module page: RefreshHightlightedUserName), then removes the group and an axis with the Delete key and a module from its
-        /// menu (the confirmations answered Yes); saves, loads the saved file into a new client and prints both trees.
+        /// H8 (change and remove controller, module, axis, axis group): Hw019Edit &lt;projectDir&gt; &lt;project&gt; [seconds] — opens the hardware
+        /// window with the project (MONO_IOMAP=all, xvfb-run) and edits Config1 as the window and its node pages do: gives the DI16 a
+        /// user name (the module page: RefreshHightlightedUserName) and removes the DO16 ("Delete module"); adds a JX3-BN-ETH bus
+        /// node to the network and removes it ("Delete"); changes the JC-360-MC to a JC-940-MC (ChangeControllerTo, as the
+        /// controller page's type box calls it; the modules wait under "Unassigned Modules"); hands in two axes
+        /// (AdjustControllerAndAxisData) and renames Axis2 to Feed (the axis page's name dialog: AdjustAxisName); adds a path group
+        /// from the motion node's menu and renames it to Gantry (the group page: AdjustAxisGroupName, SaveAxisGroupData); removes
+        /// the group and Axis1 with the Delete key (the confirmations answered Yes); saves, loads the saved project into a new
+        /// window, prints its configuration and tree and keeps it up for some seconds (screenshots).
         /// </summary>
         public static int Hw019Edit(string[] args)
         {
@@ -772,6 +774,7 @@ namespace IdeHost
             Console.WriteLine($"GetNumberOfAxes: {nAxes} axes ({nMcAxes} MC), {nGroups} groups");
             Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
             client.EndHardwareManagerViewConnection();
+            System.Windows.Forms.Application.DoEvents();   // the client disposes its window through the message loop
 
             // Reload: the saved project in a new Hardware Manager window.
             var reloaded = new HardwareManagerClient();
@@ -784,6 +787,14 @@ namespace IdeHost
             tree = (System.Windows.Forms.TreeView)view.GetType().GetField("HardwareManagerTreeView", Private).GetValue(view);
             printConfig("reloaded");
             printTree("reloaded window");
+            reloaded.SetSizeAndPos(800, 600, 0, 0);
+            tree.ExpandAll();   // the user opens the nodes
+            var until = DateTime.Now.AddSeconds(args.Length > 2 ? int.Parse(args[2]) : 0);
+            while (DateTime.Now < until)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
             reloaded.EndHardwareManagerViewConnection();
             return 0;
         }
