@@ -81,7 +81,11 @@ namespace Solnolia.Common.CodeGen
       Axis,
       MCAxis,
       MCGeo,
-      MCTechno
+      MCTechno,
+      // The names 009's MC global view model uses for the MC objects it lists
+      TechnoGear = MCTechno,
+      GeoGear = MCGeo,
+      Undefined = -1
     }
 
     private class ObjectMap

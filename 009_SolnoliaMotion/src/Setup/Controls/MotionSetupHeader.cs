@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Solnolia.Common.Jet32;
 using Solnolia.Controls.Setup;
 using Solnolia.Controls.Properties;
-using Solnolia.Controls.Utilities;
+using SetupColors = Solnolia.Controls.Colors.JetColors;
 
 namespace Solnolia.Motion.Setup.Controls
 {
@@ -73,11 +73,11 @@ namespace Solnolia.Motion.Setup.Controls
 
             Title = string.Empty;
 
-            Bitmap boptOpen = Solnolia.Controls.Properties.Resources.Load;
-            Bitmap boptSave = Solnolia.Controls.Properties.Resources.Save;
-            Bitmap boptUpload = Solnolia.Controls.Properties.Resources.Upload;
+            Bitmap boptOpen = Solnolia.Motion.Properties.Resources.ButtonLoad;
+            Bitmap boptSave = Solnolia.Motion.Properties.Resources.ButtonSave;
+            Bitmap boptUpload = Solnolia.Motion.Properties.Resources.ButtonUpload;
             Bitmap boptDownload = Solnolia.Controls.Properties.Resources.Download;
-            Bitmap boptHelp = Solnolia.Controls.Properties.Resources.Help;
+            Bitmap boptHelp = Solnolia.Motion.Properties.Resources.ButtonHelp;
             Bitmap boptSettings = Solnolia.Controls.Properties.Resources.Properties;
 
             btnLoad.Image = boptOpen;
@@ -141,8 +141,8 @@ namespace Solnolia.Motion.Setup.Controls
                     picOnline.BackColor = SetupColors.OnlineBackground;
                     this.BackColor = SetupColors.OnlineBackground;
                     break;
-                case JetConnectionState.Disconnected:
-                    picOnline.Image = Solnolia.Controls.Properties.Resources.broken;
+                case JetConnectionState.Broken:
+                    picOnline.Image = Solnolia.Motion.Properties.Resources.StateBroken;
                     picOnline.BackColor = SetupColors.DisconnectedBackground;
                     this.BackColor = SetupColors.DisconnectedBackground;
                     break;

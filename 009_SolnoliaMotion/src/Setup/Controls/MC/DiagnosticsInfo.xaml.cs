@@ -7,7 +7,7 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using Solnolia.Common;
 using Solnolia.Common.Hardware;
-using Solnolia.Common.Jet32.Rpc.DeviceManager;
+using static Solnolia.Common.Jet32.Rpc.DeviceManager;
 using Solnolia.Controls;
 using Solnolia.Motion.Data;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;

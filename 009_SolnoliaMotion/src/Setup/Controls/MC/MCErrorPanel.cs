@@ -25,6 +25,7 @@ using TabPage = System.Windows.Forms.TabPage;
 
 namespace Solnolia.Motion.Setup.Controls.MC
 {
+	using Resources = Solnolia.Motion.Properties.Resources;
 	/// <summary>
 	/// Zeigt die aktuellen Fehler und Meldungen der MC Achse sowie das MC Log an.
 	/// </summary>
@@ -252,7 +253,7 @@ namespace Solnolia.Motion.Setup.Controls.MC
 				var desc = McxProxy.McxErrorDescriptor.Get(errIdx);
 				// MCError category codes count as process errors; every other category counts as a
 				// user error.
-				var msgType = desc.Category == McxProxy.McxErrorCategory.MCError
+				var msgType = desc.Category == McxProxy.McxErrorDescriptor.ErrorCategory.ProcessError
 						? MotionMessage.MessageType.MCProcessError
 						: MotionMessage.MessageType.MCUserError;
 				msgList.Add(new MotionMessage(msgType, string.Format("{0} {1}: {2}\n", lblResMgr.GetString(63012), errIdx, desc.Message)));
@@ -282,7 +283,7 @@ namespace Solnolia.Motion.Setup.Controls.MC
 
 					var desc = McxProxy.McxErrorDescriptor.Get(msgIdx);
 					// Same split as for errors, but into process and user messages.
-					var msgType = desc.Category == McxProxy.McxErrorCategory.MCError
+					var msgType = desc.Category == McxProxy.McxErrorDescriptor.ErrorCategory.ProcessError
 							? MotionMessage.MessageType.MCProcessMessage
 							: MotionMessage.MessageType.MCUserMessage;
 					msgList.Add(new MotionMessage(msgType, string.Format("{0} {1}: {2}\n", lblResMgr.GetString(49081), msgIdx, desc.Message)));

@@ -1,5 +1,6 @@
-using Solnolia.Controls.Setup;
-using Solnolia.Common.Setup;
+using Solnolia.Motion.Setup.View.WinForms;
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
+using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Common.Jet32;
 using System.Collections.Generic;
 using System;

@@ -1,6 +1,7 @@
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
-using Solnolia.Common.SpecialOptions.Motion;
+using static Solnolia.Common.SpecialOptions.Motion;
+using DataTypes = Solnolia.Common.DataTypes;
 using Solnolia.Motion.Data;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;

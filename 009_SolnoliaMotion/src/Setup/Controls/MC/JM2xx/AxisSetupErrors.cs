@@ -1,6 +1,3 @@
-using Solnolia.Motion.Setup.Model.ZenriLix;
-using Solnolia.Motion.Setup.Model.ZenriLix.Internal;
-using Solnolia.Motion.Setup.View.ZenriLix;
 using Solnolia.Motion.Setup.View.WinForms;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,7 +1,6 @@
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 namespace Solnolia.Motion.Setup.Controls.MC.Techno
 {
-    using Solnolia.Controls.Setup;
 
 	partial class TechnoSetupStatus
 	{
@@ -143,7 +142,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.Techno
             this.jetErrorPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.jetErrorPanel.BackColor = System.Drawing.SystemColors.Control;
-            this.jetErrorPanel.MCClassID = MCClassID.Techno;
+            this.jetErrorPanel.MCClassID = (int)McxProxy.MCObjectClass.Techno;
             this.jetErrorPanel.Location = new System.Drawing.Point(107, 5);
             this.jetErrorPanel.Name = "jetErrorPanel";
             this.jetErrorPanel.Size = new System.Drawing.Size(206, 90);

@@ -4,7 +4,6 @@ namespace Solnolia.Motion.Setup.Controls.MC.Techno
 	using System.Windows.Forms;
     using Solnolia.Controls.Setup;
     using System.Resources;
-    using Solnolia.Controls.Setup.Dialogs;
 
     /// <summary>
     /// Summary description for SetupStatus.

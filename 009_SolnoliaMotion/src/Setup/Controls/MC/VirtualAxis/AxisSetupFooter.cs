@@ -88,7 +88,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.VirtualAxis
 			this.jetStatusLed4 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();
 			this.jetStatusLed5 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();
 			this.jetStatusLed6 = new Solnolia.Motion.Setup.View.WinForms.ItemControls.JetIntegerLed();
-			this.jetErrorPanel = new Solnolia.Motion.Setup.Controls.MC.VirtualAxis.MCErrorPanel();
+			this.jetErrorPanel = new Solnolia.Motion.Setup.Controls.MC.MCErrorPanel();
 			this.pnlMessages = new System.Windows.Forms.Panel();
 			this.pnlEnable.SuspendLayout();
 			this.pnlMessages.SuspendLayout();
