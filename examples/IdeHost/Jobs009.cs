@@ -179,6 +179,8 @@ namespace IdeHost
         /// — loads the project's hardware file as the Hardware Manager does (019 HardwareTree), creates the axis setup
         /// container (MotionSetup.Create), hands it the axis and the project, shows its form, prints its topics, opens
         /// the topic of the given index (default the last) and closes the window after the given seconds (default 5).
+        /// The axis type picks the page group: data/009/MotionSetup.hardware (JM204, JM2xx) or data/009/McSetup.hardware
+        /// (MC-JM204, the MC axis setup of the MC-JM2xx group).
         /// </summary>
         public static int MotionSetup(string[] args)
         {
