@@ -73,6 +73,8 @@ namespace ZenriLix.Tests
             // The units page binds the unit items that follow the axis mechanism (linear or rotary unit parameter).
             Assert.True(setup.ShowTopicById(@"\Motion Setup\Units"));
             Assert.Equal(@"\Motion Setup\Units", setup.CurrentTopic.ID);
+            // The Move PTP page's mini oscilloscope reads the drive's actual current as a double item.
+            Assert.True(setup.ShowTopicById(@"\Motion Setup\Move PTP"));
 
             // Leaving the pages saves the offline values to the axis's MC parameter file (INI) in the motion temp folder,
             // one section per section of the MC-JM2xx layout.
