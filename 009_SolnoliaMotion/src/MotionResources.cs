@@ -94,6 +94,16 @@ namespace Solnolia.Motion
         /// Created once at type initialization and shared by every caller.
         /// </summary>
         public static readonly IJetResourceManager Strings = Create();
+
+        /// <summary>
+        /// Label numbers of the Strings the setup pages name (Strings.GetString(StringLNG.LNG_n) reads label n).
+        /// </summary>
+        public static class StringLNG
+        {
+            public const int LNG_7222 = 7222, LNG_10080 = 10080, LNG_10090 = 10090, LNG_11000 = 11000, LNG_12004 = 12004,
+                LNG_71102 = 71102, LNG_100000 = 100000, LNG_100001 = 100001, LNG_100003 = 100003, LNG_100004 = 100004,
+                LNG_100006 = 100006, LNG_100007 = 100007;
+        }
         private const string JS_Prefix = "Motion_";
 
         private MotionResources()

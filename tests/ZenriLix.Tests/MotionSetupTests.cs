@@ -20,7 +20,7 @@ namespace ZenriLix.Tests
     /// </summary>
     public class MotionSetupTests
     {
-        static (IAxis, IProjectContext) Project(string axisType, int controllerType)
+        internal static (IAxis, IProjectContext) Project(string axisType, int controllerType)
         {
             Solnolia.Common.Services.ServiceInitializer.CreateServices();
             var axis = new Mock<IAxis>();
@@ -53,13 +53,14 @@ namespace ZenriLix.Tests
             var setup = MotionSetup.Create(MotionSetup.Category.Axis);
             setup.SetHardware(axis, project);
 
-            Assert.Equal(new[] { @"\Motion Setup", @"\Motion Setup\Status", @"\Motion Setup\IO", @"\Motion Setup\Amplifier", @"\Motion Setup\Parameter File", @"\Motion Setup\PCOM-Test" }, setup.Topics.Select(t => t.ID));
+            Assert.Equal(new[] { @"\Motion Setup", @"\Motion Setup\Status", @"\Motion Setup\IO", @"\Motion Setup\Amplifier", @"\Motion Setup\Parameter File", @"\Motion Setup\PCOM-Test",
+                @"\Motion Setup\Mechanism", @"\Motion Setup\Drive", @"\Motion Setup\Drive\Motor", @"\Motion Setup\Manual Operation", @"\Motion Setup\RPC-Test 2" }, setup.Topics.Select(t => t.ID));
             Assert.True(setup.ShowTopicById(@"\Motion Setup\Parameter File"));
             Assert.Equal(@"\Motion Setup\Parameter File", setup.CurrentTopic.ID);
             // The parameter file page shows one generic control per register of the JM2xx parameter file.
             var rows = All(setup.SetupForm).OfType<ZenriLixGenericControl>().Select(c => c.JetID).ToList();
             Assert.Contains("DR115", rows);
-            Assert.Equal(27, rows.Count);
+            Assert.Equal(29, rows.Count);
             Assert.Null(MotionSetup.Create(MotionSetup.Category.Geo));
         }
 

@@ -37,6 +37,15 @@ namespace Solnolia.Common.DataTypes
         Unsigned40 = 24,
         Unsigned48 = 25,
         Unsigned56 = 26,
-        Unsigned64 = 27
+        Unsigned64 = 27,
+
+        // The names the motion part's RPC test pages (ZenriLix) use for the same codes.
+        Boolean = Bool, String = BitString,
+        BOOLEAN = Bool, INTEGER8 = Integer8, INTEGER16 = Integer16, INTEGER32 = Integer32, UNSIGNED8 = Unsigned8,
+        UNSIGNED16 = Unsigned16, UNSIGNED32 = Unsigned32, REAL32 = Real32, VISIBLE_STRING = VisibleString,
+        OCTET_STRING = OctetString, UNICODE_STRING = UnicodeString, TIME_OF_DAY = TimeOfDay, TIME_DIFFERENCE = TimeDifference,
+        RESERVED_0E = BitString, DOMAIN = Domain, INTEGER24 = Integer24, REAL64 = Real64, INTEGER40 = Integer40,
+        INTEGER48 = Integer48, INTEGER56 = Integer56, INTEGER64 = Integer64, UNSIGNED24 = Unsigned24, RESERVED_17 = Reserved,
+        UNSIGNED40 = Unsigned40, UNSIGNED48 = Unsigned48, UNSIGNED56 = Unsigned56, UNSIGNED64 = Unsigned64
     }
 }

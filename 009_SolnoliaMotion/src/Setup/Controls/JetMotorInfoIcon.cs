@@ -69,7 +69,7 @@ namespace Solnolia.Motion.Setup.Controls
 
                 // None and Virtual have no motor record to show, so they are rejected before
                 // Motor.Get.
-                if(motorID == (int)AxisType.MotorType.None || motorID == (int)AxisType.MotorType.Virtual)
+                if(motorID == (int)Model.MotorType.None || motorID == (int)Model.MotorType.Virtual)
                 {
                     pbInfo.Visible = false;
                     return;
@@ -90,8 +90,8 @@ namespace Solnolia.Motion.Setup.Controls
         {
             int motorType = _motorType.Value;
 
-            if( motorType == (int)AxisType.MotorType.None ||
-                motorType == (int)AxisType.MotorType.Virtual)
+            if( motorType == (int)Model.MotorType.None ||
+                motorType == (int)Model.MotorType.Virtual)
                 return;
 
             Motor motor = Motor.Get(motorType);

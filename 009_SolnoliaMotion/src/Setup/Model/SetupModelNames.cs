@@ -1,5 +1,5 @@
 // Names the JM2xx setup data model uses: the keys of its MotionResources strings (prefix "Motion_"),
-// the error options of the axis error item and the motor id of "no motor".
+// the error options of the axis error item and the motor ids of "no motor" and of the virtual motor.
 namespace Solnolia.Motion.Setup.Model
 {
     internal static class Suid
@@ -16,8 +16,9 @@ namespace Solnolia.Motion.Setup.Model
         Red
     }
 
-    internal enum MotorType
+    public enum MotorType
     {
-        None = 0
+        None = 0,
+        Virtual = 500
     }
 }

@@ -214,6 +214,7 @@ namespace Solnolia.Motion.Setup.ViewModel
             private readonly ICommandContextX _cmdContext;
             private readonly IMCAxisCommandContext _mcAxisCmdContext;
             private readonly IDriveCommandContext _driveCmdContext;
+            private readonly Func<string, ISetupCommand> _createAxisCommand;
 
             #endregion // Fields
 
@@ -232,6 +233,7 @@ namespace Solnolia.Motion.Setup.ViewModel
                 _cmdContext = new CommandContextX(projectContext, (AxisSetupDataModel) dataModel, dataSource, window);
                 _driveCmdContext = new DriveCommandContext((AxisSetupDataModel)dataModel, dataSource, window);
                 _mcAxisCmdContext = new MCAxisCommandContext((AxisSetupDataModel)dataModel, dataSource, window);
+                _createAxisCommand = cmdID => Controls.JM.JM2xx.AxisCommand.CreateCommand(cmdID, projectContext, dataModel, dataSource, window);
             }
 
             #endregion // Constructors
@@ -339,7 +341,7 @@ namespace Solnolia.Motion.Setup.ViewModel
             /// <summary>
             /// A command is created once per ID and reused on every later call. The lookup order
             /// matters: the named setup commands are checked first, then the "MC" prefix, then the
-            /// "DM" prefix, and every other ID goes to the JM2xx factory.
+            /// "DM" prefix, then the axis commands of the header, and every other ID goes to the JM2xx factory.
             /// </summary>
             public ISetupCommand GetCommand(string cmdID)
             {
@@ -359,6 +361,11 @@ namespace Solnolia.Motion.Setup.ViewModel
                         else if (cmdID.StartsWith("DM"))
                         {
                             cmd = DriveCommands.CreateCommand(cmdID, _driveCmdContext);
+                        }
+                        else if (Controls.JM.JM2xx.AxisCommand.CommandList.Contains(cmdID))
+                        {
+                            // The parameter file commands of the setup header (LoadParameterFileCommand, ...).
+                            cmd = _createAxisCommand(cmdID);
                         }
                         else
                         {

@@ -28,6 +28,14 @@ namespace Solnolia.Common.Jet32.Rpc
         ReadPosition3DValue = READ_POSITION_3D,
         WritePosition3DValue = WRITE_POSITION_3D,
         ReadOrientation3DValue = READ_ORIENTATION_3D,
-        WriteOrientation3DValue = WRITE_ORIENTATION_3D
+        WriteOrientation3DValue = WRITE_ORIENTATION_3D,
+        ReadValueBusy = READ_VALUE_BUSY,
+        WriteValueBusy = WRITE_VALUE_BUSY,
+        // ... and the names of its MCX RPC test form (McxProxyRpcTest).
+        Get = READ_VALUE,
+        Set = WRITE_VALUE,
+        GetList = READ_VALUES,
+        SetList = WRITE_VALUES,
+        Call = INVOKE
     }
 }

@@ -2,7 +2,9 @@ using System.Text;
 using System.Windows.Forms;
 using Solnolia.Common;
 using Solnolia.Common.DataTypes;
-using Solnolia.Common.Setup;
+using Solnolia.Common.Workspace;
+using Solnolia.Motion.Setup.Model;
+using Solnolia.Motion.Setup.Model.DataItems;
 
 namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
 {
@@ -14,7 +16,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
         /// </summary>
         public class DownloadParameterFileCommand : AxisCommand
         {
-            public DownloadParameterFileCommand(ProjectContext projectContext, IAxisSetupDataModel dataModel, ISetupDataSource dataSource, IWin32Window window)
+            public DownloadParameterFileCommand(IProjectContext projectContext, IAxisSetupDataModel dataModel, ISetupDataSource dataSource, IWin32Window window)
                 : base(projectContext, dataModel, dataSource, window, false)
             {
                 Name = ResMgr.GetString(50030);

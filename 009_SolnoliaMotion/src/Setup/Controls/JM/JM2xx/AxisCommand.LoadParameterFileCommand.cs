@@ -2,7 +2,9 @@ using System.Text;
 using System.Windows.Forms;
 using Solnolia.Common;
 using Solnolia.Common.DataTypes;
-using Solnolia.Common.Setup;
+using Solnolia.Common.Workspace;
+using Solnolia.Motion.Setup.Model;
+using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Data;
 
 namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
@@ -15,7 +17,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
         /// </summary>
         public class LoadParameterFileCommand : LoadSaveBase
         {
-            public LoadParameterFileCommand(ProjectContext projectContext, IAxisSetupDataModel dataModel, ISetupDataSource dataSource, IWin32Window window)
+            public LoadParameterFileCommand(IProjectContext projectContext, IAxisSetupDataModel dataModel, ISetupDataSource dataSource, IWin32Window window)
                 : base(projectContext, dataModel, dataSource, window, MotionOperatingStates.Disabled)
             {
                 Name = ResMgr.GetString(50000);

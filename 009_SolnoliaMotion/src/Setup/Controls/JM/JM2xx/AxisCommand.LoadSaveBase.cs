@@ -1,7 +1,9 @@
 using System.Windows.Forms;
 using Solnolia.Common.DataTypes;
 using Solnolia.Common.Jet32;
-using Solnolia.Common.Setup;
+using Solnolia.Common.Workspace;
+using Solnolia.Motion.Setup.Model;
+using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Data;
 
 namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
@@ -35,7 +37,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             protected bool axisTypesMatch;
 
             protected LoadSaveBase(
-                ProjectContext projectContext, IAxisSetupDataModel dataModel,
+                IProjectContext projectContext, IAxisSetupDataModel dataModel,
                 ISetupDataSource dataSource, IWin32Window window,
                 MotionOperatingStates execStates)
                 : base(projectContext, dataModel, dataSource, window, false)

@@ -1,6 +1,8 @@
 using System.Windows.Forms;
 using Solnolia.Common.DataTypes;
-using Solnolia.Common.Setup;
+using Solnolia.Common.Workspace;
+using Solnolia.Motion.Setup.Model;
+using Solnolia.Motion.Setup.Model.DataItems;
 
 namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
 {
@@ -11,7 +13,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
         /// </summary>
         public class ShowHelpCommand : AxisCommand
         {
-            public ShowHelpCommand(ProjectContext projectContext, IAxisSetupDataModel dataModel, ISetupDataSource dataSource, IWin32Window window)
+            public ShowHelpCommand(IProjectContext projectContext, IAxisSetupDataModel dataModel, ISetupDataSource dataSource, IWin32Window window)
                 : base(projectContext, dataModel, dataSource, window, false)
             {
                 Name = ResMgr.GetString(50040);

@@ -6,11 +6,10 @@ using System.Windows.Forms;
 using Solnolia.Common;
 using Solnolia.Common.DataTypes;
 using Solnolia.Common.Jet32;
-using Solnolia.Common.Setup;
-using Solnolia.Common.XmlConfig;
+using Solnolia.Common.Workspace;
+using Solnolia.Motion.Setup.Model;
+using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Controls;
-using Solnolia.Hardware.Generic;
-using Solnolia.Hardware.Manager;
 using Solnolia.Motion.Data;
 
 namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
@@ -71,7 +70,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
         /// four arguments in this order.
         /// </summary>
         public static ISetupCommand CreateCommand(string cmdID, 
-            ProjectContext projectContext, IAxisSetupDataModel dataModel, ISetupDataSource dataSource, IWin32Window window)
+            IProjectContext projectContext, IAxisSetupDataModel dataModel, ISetupDataSource dataSource, IWin32Window window)
         {
             // The "+" separates a nested type from its outer type in a reflection type name.
             var name = string.Format("{0}+{1}", typeof(AxisCommand).FullName, cmdID);
@@ -91,9 +90,9 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
         /// PropertyChanged handler.
         /// </summary>
         protected AxisCommand(
-            ProjectContext projectContext, IAxisSetupDataModel dataModel, ISetupDataSource dataSource, IWin32Window window,
+            IProjectContext projectContext, IAxisSetupDataModel dataModel, ISetupDataSource dataSource, IWin32Window window,
             bool execAsync)
-            : base(execAsync)
+            : base(dataModel, execAsync)
         {
             this.ProjectContext = projectContext;
             this.AxisDataModel = dataModel;
@@ -149,7 +148,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
         }
 
 
-        protected ProjectContext ProjectContext
+        protected IProjectContext ProjectContext
         {
             get;
             private set;
@@ -184,12 +183,12 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
 
         protected System.IO.DirectoryInfo OutputDir
         {
-            get { return ProjectContext.ProjectConfigDir; }
+            get { return ProjectContext.ProjectConfigOutputDir; }
         }        
 
         protected bool IsMC
         {
-            get { return MotionUtilities.IsMC(Axis); }
+            get { return Axis.Info.IsMC; }
         }
 
 
@@ -227,14 +226,14 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
         {
             string path = string.Format("{0}{1}",
                                         IsMC ? "Motion/" : "",
-                                        GetFileName(MotionParameterFile.FileTarget.JetControl));
+                                        GetFileName(MotionParameterFile.FileTarget.Controller));
             return path;
         }        
 
         
         protected string GetFileName(MotionParameterFile.FileTarget target)
         {
-            int ctype = AxisDataModel.Controller.ControllerType;
+            int ctype = AxisDataModel.Controller.ControllerType.ID;
             return MotionParameterFile.GetFileName(ctype, AxisDataModel.Axis, target);
         }
 
@@ -248,7 +247,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
         /// </summary>
         protected void CreateTempFile(System.IO.FileInfo originalFile, string tempFileName)
         {
-            var tempFile = new System.IO.FileInfo(System.IO.Path.Combine(ProjectContext.ProjectConfigTempDir.FullName, tempFileName));
+            var tempFile = new System.IO.FileInfo(System.IO.Path.Combine(ProjectContext.ProjectConfigMotionTempDir.FullName, tempFileName));
             if (tempFile.Exists)
             {
                 System.IO.File.SetAttributes(tempFile.FullName, 
@@ -287,7 +286,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             string text, MessageBoxButtons buttons = MessageBoxButtons.OK)
         {
             return CustomDialog.Instance.Show(Window, text, "Motion Setup", buttons,
-                MessageBoxDefaultButton.Button1, CustomDialog.MessageType.Default);
+                MessageBoxDefaultButton.Button1, CustomDialog.MessageType.None);
         }
         
 
@@ -353,7 +352,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
                 }
             }
 
-            if (!MotionParameterFile.CanLoad(paramFile, AxisDataModel))
+            if (!MotionParameterFile.IsParameterFile(paramFile, AxisDataModel))
             {
                 string errMsg = string.Format("{0} {1}", ResMgr.GetString(70102), paramFile.FullName);
                 ShowMessage(errMsg, MessageBoxButtons.OK);
@@ -477,7 +476,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
 
 
             // For MC axes the download offer only appears when the controller supports MC.
-            if (!IsMC || Controller.RegisterInfo.IsMCSupported)
+            if (!IsMC || Common.CodeGen.ControllerRegisterInfo.Get(Controller.ControllerType.ID).IsMCSupported)
             { 
                 var msgID = 72003;
                 
@@ -531,7 +530,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
         {
             if (IsMC)
             {
-                if (!Controller.RegisterInfo.IsMCSupported)
+                if (!Common.CodeGen.ControllerRegisterInfo.Get(Controller.ControllerType.ID).IsMCSupported)
                 {
                     return;
                 }
@@ -541,7 +540,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
                 return;
 
             var paramFile = new System.IO.FileInfo(filename);
-            if (!MotionParameterFile.CanLoad(paramFile, AxisDataModel))
+            if (!MotionParameterFile.IsParameterFile(paramFile, AxisDataModel))
             {
                 string errMsg = string.Format("{0} {1}", ResMgr.GetString(70102), paramFile.FullName);
                 ShowMessage(errMsg, MessageBoxButtons.OK);

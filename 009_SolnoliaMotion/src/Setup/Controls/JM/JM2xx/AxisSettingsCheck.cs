@@ -3,7 +3,8 @@ using Solnolia.Motion.Data;
 using Solnolia.Motion.Setup.Model.DataItems;
 using Solnolia.Motion.Setup.View.WinForms;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
-using MotionResources;
+using static Solnolia.Motion.MotionResources;
+using SetupResources = Solnolia.Controls.Setup.SetupResources;
 
 using System;
 using System.Drawing;
@@ -91,8 +92,8 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
 
             // The two required-value item names depend on the axis category: JM axes read the
             // JMAxis variables and every other category reads the MCAxis ones.
-            string requiredMotorSpeedItem = ((AxisCategory)AxisUtilities.GetAxisCategory(setupContext.DataSource)) == AxisCategory.JM ? "VIRT.JMAxis.RequiredMotorSpeed" : "VIRT.MCAxis.RequiredMotorSpeed";
-            string requiredNoOfMotorRevolutionsItem = ((AxisCategory)AxisUtilities.GetAxisCategory(setupContext.DataSource)) == AxisCategory.JM ? "VIRT.JMAxis.RequiredNoOfMotorRevolutions" : "VIRT.MCAxis.RequiredNoOfMotorRevolutions";
+            string requiredMotorSpeedItem = ((AxisCategory)AxisUtilities.GetAxisCategory(setupContext.DataSource)) == AxisCategory.JM2xx ? "VIRT.JMAxis.RequiredMotorSpeed" : "VIRT.MCAxis.RequiredMotorSpeed";
+            string requiredNoOfMotorRevolutionsItem = ((AxisCategory)AxisUtilities.GetAxisCategory(setupContext.DataSource)) == AxisCategory.JM2xx ? "VIRT.JMAxis.RequiredNoOfMotorRevolutions" : "VIRT.MCAxis.RequiredNoOfMotorRevolutions";
 
             // Each group of items is created before its menu entry is added, so the menu order is
             // travel range, PWM, speed. Each call adds its entry again, so a second call lists the
@@ -135,8 +136,8 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
                 // Three conditions raise the PWM warning: a drive that recommends 16 kHz for this
                 // inductance and resistance runs at any other frequency, a drive that advises
                 // against 16 kHz runs above 8, or the frequency is not a valid value for the item.
-                warn |= driveType.Is16kHzRecommended(_inductance.Value, _resistance.Value) && !(_pwmFrequency.Value == 16);
-                warn |= driveType.Is16kHzNotRecommended() && _pwmFrequency.Value > 8;
+                warn |= DriveTypeX.Is16kHzRecommended(driveType, _inductance.Value, _resistance.Value) && !(_pwmFrequency.Value == 16);
+                warn |= DriveTypeX.Is16kHzNotRecommended(driveType) && _pwmFrequency.Value > 8;
                 warn |= !_pwmFrequency.IsValidValue(_pwmFrequency.Value);
 
                 if (warn)

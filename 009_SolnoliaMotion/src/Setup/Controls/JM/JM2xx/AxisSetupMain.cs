@@ -2,7 +2,7 @@ using Solnolia.Motion.Setup.View.WinForms;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 using Solnolia.Motion.Properties;
 
-using MotionResources;
+using static Solnolia.Motion.MotionResources;
 
 using System.Windows.Forms;
 

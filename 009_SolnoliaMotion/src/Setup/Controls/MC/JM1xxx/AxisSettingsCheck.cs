@@ -6,9 +6,9 @@ using System.Text;
 using System.Windows.Forms;
 using Solnolia.Common;
 using Solnolia.Motion.Setup.Model.DataItems;
-using Solnolia.Motion.Setup.Model.DeviceContext;
 using Solnolia.Motion.Setup.View.WinForms;
 using Solnolia.Motion.Setup.View.WinForms.ItemControls;
+using SetupResources = Solnolia.Controls.Setup.SetupResources;
 
 namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 {

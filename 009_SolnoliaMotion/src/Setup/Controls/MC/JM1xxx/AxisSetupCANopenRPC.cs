@@ -1,10 +1,6 @@
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Motion.McxProxy;
-using Solnolia.Motion.Setup.View.Forms;
-using Solnolia.Motion.Setup.View.Forms.Generic;
-using Solnolia.Motion.Setup.Resources;
-using Solnolia.Motion.Setup.View.Helpers;
 using Solnolia.Motion.Setup.View.WinForms;
 using System;
 using System.Collections;
@@ -27,7 +23,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
         /// These fields are static, so the IP, controller type and axis ID carry over to every new
         /// instance of this page.
         /// </summary>
-        static IPAddress _ipAddress = IPAddress.Parse("192.168.10.150");
+        static IPAddress _ipAddress = IPAddress.Parse(Solnolia.Common.RegistryHelper.GetTypedValue<string>("Motion\\Eval", "RpcControllerIP", "192.168.10.150"));
         static ControllerType _ctrlType = ControllerType.Get(27);
         static int _axisId = 1;
 

@@ -48,6 +48,6 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
         /// Shows the page only for the JetMove3xx drive family; while no drive type item is bound
         /// yet, it returns false.
         /// </summary>
-        private bool IsJetMove3xxx() => _driveType is not null && DriveType.Get(_driveType.Value).DriveFamily == DriveFamily.JetMove3xx;
+        private bool IsJetMove3xxx() => _driveType is not null && DriveType.Get(_driveType.Value).DriveFamily == DriveFamily.JM35xx;
     }
 }

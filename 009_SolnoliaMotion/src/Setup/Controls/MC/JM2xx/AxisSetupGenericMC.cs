@@ -3,6 +3,7 @@ using Solnolia.Common.DataTypes;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.Jet32.Rpc;
+using JetDataItemUtilities = Solnolia.Common.Setup.JetDataItemUtilities;
 using Solnolia.Motion.Data;
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.Model;

@@ -26,7 +26,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
         /// Static, so every page instance shares the last used address and controller; they are
         /// updated only on a connect attempt whose IP text parses.
         /// </summary>
-        static private IPAddress _ipAddress = IPAddress.Parse("192.168.10.33");
+        static private IPAddress _ipAddress = IPAddress.Parse(Solnolia.Common.RegistryHelper.GetTypedValue<string>("Motion\\Eval", "RpcControllerIP", "192.168.10.33"));
         static private ControllerType _ctrlType = ControllerType.Get(28);
 
         private IContainer components;

@@ -19,6 +19,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
    using Solnolia.Motion.McxProxy;
    using Solnolia.Motion.Setup.View.WinForms;
    using static Solnolia.Common.NumberUtilities;
+   using JetConnectionParam = Solnolia.Common.Jet32.JetConnectionParam;
 
    [System.Diagnostics.CodeAnalysis.SuppressMessage("ReSharper", "StringLiteralTypo")]
    [System.Diagnostics.CodeAnalysis.SuppressMessage("ReSharper", "LocalizableElement")]
@@ -1173,19 +1174,19 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
             left += unitLabel.Width + 10;
 
             _btnRead = new Button {Text = "R", Size = new Size(20, 20), Location = new Point(left, 0)};
-            _btnRead.Click += (sender, args) => this.ReadValue(RpcMode.Set);
+            _btnRead.Click += (sender, args) => this.ReadValue(RpcMode.ReadValue);
             left += _btnRead.Width + 10;
 
             _btnWrite = new Button {Text = "W", Enabled = !itemInfo.IsReadOnly, Size = new Size(20, 20), Location = new Point(left, 0)};
-            _btnWrite.Click += (sender, args) => this.WriteValue(RpcMode.Write);
+            _btnWrite.Click += (sender, args) => this.WriteValue(RpcMode.WriteValue);
             left += _btnWrite.Width + 10;
 
             _btnReadBusy = new Button {Text = "R-B", Size = new Size(36, 20), Location = new Point(left, 0)};
-            _btnReadBusy.Click += (sender, args) => this.ReadValue(RpcMode.SetAndEvaluate);
+            _btnReadBusy.Click += (sender, args) => this.ReadValue(RpcMode.ReadValueBusy);
             left += _btnReadBusy.Width + 10;
 
             _btnWriteBusy = new Button {Text = "W-B", Enabled = !itemInfo.IsReadOnly, Size = new Size(36, 20), Location = new Point(left, 0)};
-            _btnWriteBusy.Click += (sender, args) => this.WriteValue(RpcMode.WriteAndEvaluate);
+            _btnWriteBusy.Click += (sender, args) => this.WriteValue(RpcMode.WriteValueBusy);
 
             this.SuspendLayout();
             this.Controls.Add(_checkBox);
