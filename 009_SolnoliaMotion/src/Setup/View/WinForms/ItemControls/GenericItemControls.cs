@@ -259,7 +259,7 @@ namespace Solnolia.Motion.Setup.View.WinForms.ItemControls
             Controls.Add(_picture);
         }
 
-        public int ValueOn { get; set; }
+        public long ValueOn { get; set; }
 
         protected override void OnValueChanged<T>(IJetDataItem<T> jetItem)
         {
