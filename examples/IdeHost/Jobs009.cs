@@ -180,7 +180,7 @@ namespace IdeHost
         /// container (MotionSetup.Create), hands it the axis and the project, shows its form, prints its topics, opens
         /// the topic of the given index (default the last) and closes the window after the given seconds (default 5).
         /// The axis type picks the page group: data/009/MotionSetup.hardware (JM204, JM2xx) or data/009/McSetup.hardware
-        /// (MC-JM204, the MC axis setup of the MC-JM2xx group).
+        /// (MC-JM204, the MC axis setup of the MC-JM2xx group) or data/009/McJm1xxx.hardware (MC-JM1206, the MC-JM1xxx group).
         /// </summary>
         public static int MotionSetup(string[] args)
         {
