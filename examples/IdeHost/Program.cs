@@ -37,6 +37,23 @@ namespace IdeHost
     /// <summary>The jobs; each part adds its own in a JobsNNN.cs file.</summary>
     public static partial class Jobs
     {
+        private static System.Windows.Forms.Form _mainWindow;
+
+        /// <summary>
+        /// The IDE's main window: created and shown once, and handed to the managed side as the IDE does at start
+        /// (NotificationsAdapter.NotifyInitInstance, which makes it the owner of the managed dialogs and creates
+        /// the services). Returns its handle for the calls in which the IDE passes its main window.
+        /// </summary>
+        public static IntPtr InitInstance()
+        {
+            if (_mainWindow == null)
+            {
+                _mainWindow = new System.Windows.Forms.Form { Text = "IdeHost" };
+                _mainWindow.Show();
+                new Solnolia.Interop.InteropAdapter().NotificationsAdapter.NotifyInitInstance(_mainWindow.Handle);
+            }
+            return _mainWindow.Handle;
+        }
     }
 
     /// <summary>
