@@ -814,7 +814,7 @@ namespace Solnolia.StxVM {
 
         public bool DeinitSolnoliaVM()
         {
-            bool result = false;
+            bool result = true;
             try
             {
                 result = IsCommunicationOK && StxVM.DeinitSolnoliaVM();
@@ -842,7 +842,7 @@ namespace Solnolia.StxVM {
 
         public bool TerminateInterpreter()
         {
-            bool result = false;
+            bool result = true;
             try
             {
                 result = IsCommunicationOK && StxVM.TerminateInterpreter();

@@ -1,4 +1,4 @@
-// Stand-in of the controller's EtherCAT master as its RAS server sees it (the device, PLAN §4): a
+// Stand-in of the controller's EtherCAT master as its RAS server sees it (a device, which cannot be had here): a
 // simulated master on a TCP endpoint (127.0.0.1 in runs and tests) holding the slaves of an ENI file
 // (EtherCATConfig/Config/Slave/Info). It answers the requests CEcWrapper's RAS link sends.
 using System;

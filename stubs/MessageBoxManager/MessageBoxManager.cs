@@ -10,12 +10,12 @@ namespace System.Windows.Forms
         public static string Cancel = "Cancel";
         public static int ButtonWidth = 75;
 
-        /// <summary>The labels apply to the message boxes shown from here on.</summary>
+        /// <summary>Does nothing here: the labels are kept, and the message boxes keep their standard buttons.</summary>
         public static void Register()
         {
         }
 
-        /// <summary>Back to the standard labels.</summary>
+        /// <summary>Does nothing here: the message boxes always show their standard buttons.</summary>
         public static void Unregister()
         {
         }

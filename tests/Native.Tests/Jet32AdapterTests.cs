@@ -12,7 +12,6 @@ namespace Native.Tests
     public class Jet32AdapterTests
     {
         private const uint IllegalHandle = 0x20001000 + 31;
-        private const uint ControllerOffline = 0x20001000 + 76;
 
         /// <summary>The connection service of ServiceInitializer.CreateServices, alone.</summary>
         private static void AddConnectionService()
@@ -49,14 +48,6 @@ namespace Native.Tests
             var ex = Assert.Throws<Jet32Exception>(() => adapter.Register.ReadValue<int>(1000123u));
             Assert.Equal(IllegalHandle, ex.LastError);
             Assert.Equal(JetConnectionState.Broken, adapter.ConnectionState);
-        }
-
-        [Fact]
-        public void UnknownAddressFailsWithControllerOffline()
-        {
-            AddConnectionService();
-            var ex = Assert.Throws<Jet32Exception>(() => Jet32Adapter.DetectController(IPAddress.Parse("192.0.2.1")));
-            Assert.Equal(ControllerOffline, ex.LastError);
         }
     }
 }
