@@ -92,16 +92,13 @@ namespace IdeHost
         /// </summary>
         public static int OsUpdateDialog(string[] args)
         {
-            ServiceInitializer.CreateServices();
+            InitInstance();   // the IDE's main window, handed in through NotificationsAdapter.NotifyInitInstance (which creates the services)
             var tree = new FenvoDor.HardwareTree();
             tree.LoadFromXml(FenvoDor.HardwareTree.LoadFromFile(args[0]).DocumentElement);
             var hwConfig = tree.ArrConfigurations[0];
             var viewModel = new Solnolia.Controls.OsUpdate.ViewModel.OsUpdateViewModel(
                 new Solnolia.Controls.OsUpdate.Model.OsUpdateModel(new Solnolia.Common.OS.OsUpdate(hwConfig), hwConfig));
             string osFile = Path.GetFullPath(args[1]);
-            var mainWindow = new System.Windows.Forms.Form { Text = "IdeHost" };   // the IDE's main window, which it hands to GlobalAccess
-            mainWindow.Show();
-            GlobalAccess.SetMainWindow(mainWindow.Handle);
             var timer = new System.Windows.Forms.Timer { Interval = 300 };
             var seen = new System.Collections.Generic.HashSet<System.Windows.Forms.Form>();
             timer.Tick += (sender, e) =>
@@ -130,7 +127,6 @@ namespace IdeHost
                 Console.WriteLine($"  [{(record.Update ? "x" : " ")}] uid {record.Uid} {record.ModuleDescription} OS {record.CurrentOs}");
             viewModel.OnPerformUpdate();
             timer.Stop();
-            mainWindow.Close();
             return viewModel.IsOsSelected ? 0 : 1;
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
@@ -112,13 +113,26 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H3: VersionCheck &lt;file.wsw|file.wsp&gt; &lt;currentWorkspaceFileVersion&gt; — VersionCheckerAdapter on a
-        /// workspace or project (the dialog answers itself: bInvisible).
+        /// H3: VersionCheck &lt;file.wsw|file.wsp&gt; &lt;currentWorkspaceFileVersion&gt; [show] — VersionCheckerAdapter on a
+        /// workspace or project (the dialog answers itself: bInvisible; with show it is shown, the host prints its text
+        /// and answers [Yes] as the user would; xvfb-run needed).
         /// </summary>
         public static int VersionCheck(string[] args)
         {
             var checker = new VersionCheckerAdapter();
-            checker.ShowCheckVersionDlg(args[0], out bool confirmed, out bool different, int.Parse(args[1]), true);
+            bool show = args.Length > 2 && args[2] == "show";
+            var timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<VersionCheckerDialog>().Where(d => d.Visible).ToList())
+                {
+                    Console.WriteLine($"dialog \"{dialog.Text}\":\n{dialog.Controls["MessageTextBox"].Text}");
+                    dialog.AcceptButton.PerformClick();
+                }
+            };
+            timer.Enabled = show;
+            checker.ShowCheckVersionDlg(args[0], out bool confirmed, out bool different, int.Parse(args[1]), !show);
+            timer.Stop();
             Console.WriteLine($"confirmed={confirmed} different={different}");
             checker.CheckVersion(args[0], out var records);
             foreach (var r in records)

@@ -6,6 +6,8 @@ using Moq;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.OS;
+using Solnolia.Common.Services;
+using Solnolia.Common.Services.Interfaces;
 using Xunit;
 
 namespace JetCommon.Tests
@@ -57,6 +59,25 @@ namespace JetCommon.Tests
 
             Assert.Equal(1, candidates.Single().Uid);
             Assert.Equal(new[] { 152, 155, 156 }, statuses.Distinct());
+        }
+
+        [Fact]
+        public void AnOsFileFindsTheControllerOfEveryCatalogueEntryByItsConfigId()
+        {
+            var hw = HardwareJobsTests.Config();
+            hw.Setup(h => h.GetModulesById(It.IsAny<string>(), true, false)).Returns(new List<IModuleEx>());
+            // 021's controller files (019's JX3-BN-ETH file is not part of this test's installation)
+            var controllers = ServiceProvider.Get<IHardwareService>().HardwareData.ControllerData.Where(c => c.ID != null).ToList();
+            foreach (var controller in controllers)
+            {
+                var module = new Mock<IModuleEx> { DefaultValue = DefaultValue.Empty };
+                module.Setup(m => m.Uid).Returns(int.Parse(controller.ID.Substring(1)));
+                hw.Setup(h => h.GetModulesById(controller.ID, true, false)).Returns(new List<IModuleEx> { module.Object });
+            }
+
+            // the id option of an OS file is the controller's id number, e.g. 27 for the JC-940-MC (C27)
+            Assert.Contains(controllers, c => c.ID == "C27");
+            Assert.All(controllers, c => Assert.Equal(c.ID, "C" + OsUpdate.FindCompatibleModules(hw.Object, OsFile(0x1B, ushort.Parse(c.ID.Substring(1)))).Single().Uid));
         }
 
         [Fact]

@@ -51,6 +51,9 @@ namespace JetCommon.Tests
             Assert.Equal(SymbolType.otSTRUCT, pt.Type.SymbolType);
             Assert.Contains("\"QualifiedName\": \"pt\"", pt.ToJson());
             Assert.Equal(new[] { "counter", "pt", "x", "y" }, symbols.Select(s => s.GetName()));
+            // a miss, also an unknown field, gives null, not VelneNex's guard symbol
+            Assert.Null(symbols.Find.Symbol("nosuch"));
+            Assert.Null(symbols.Find.Symbol("pt.vel"));
         }
 
         [Fact]
@@ -58,7 +61,7 @@ namespace JetCommon.Tests
         {
             var symbols = new Symbols();
             Assert.Equal(0, symbols.Read(WriteSymbolFile("STX Symbol Info V9.9")));
-            Assert.True(symbols.Find.Symbol("pt") == null || symbols.Find.Symbol("pt").IsTail());
+            Assert.Null(symbols.Find.Symbol("pt"));
         }
     }
 }

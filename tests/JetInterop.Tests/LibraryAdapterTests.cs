@@ -21,14 +21,14 @@ namespace JetInterop.Tests
             File.WriteAllText(Path.Combine(project, "Include", "Consts.stxp"), "Const Max = 1; End_Const;");
 
             Assert.True(new LibraryAdapter().CreateLibrary(project, "TestLib", "2.1.0.0", true, "motion", "test library",
-                "TestLib.stxp", "TestLibFolder", "C24,1.0.0.0", "Include", false, true, ""));
+                "TestLib.stxp|Missing.stxp", "TestLibFolder", "C24,1.0.0.0", "Include", false, true, ""));
 
             string package = Path.Combine(ApplicationInfo.LibDir.FullName, "TestLib_2.1.0.0.libpackage");
             var libDescFiles = new List<string>();
             Assert.True(new LibraryManager().InstallLibrary(package, installed, ref libDescFiles));
             var desc = LibraryManager.GetInstalledLibraries(installed).Single();
             Assert.Equal(("TestLib", "2.1.0.0", true, "motion"), (desc.Name, desc.Version, desc.BetaStatus, desc.ExclusiveGroup));
-            Assert.Equal("TestLibFolder/TestLib.stxp", desc.IncludeFiles.Single().FileName);
+            Assert.Equal("TestLibFolder/TestLib.stxp", desc.IncludeFiles.Single().FileName);   // the named file that is not there is not listed
             Assert.Equal("C24", desc.Controllers.Single().ID);
             Assert.True(File.Exists(Path.Combine(installed, "TestLibFolder", "Include", "Consts.stxp")));
         }

@@ -51,6 +51,19 @@ namespace JetInterop.Tests
         }
 
         [Fact]
+        public void ShowCheckVersionDlg_ReportsAProjectOfTheLastMajorVersionInAnOlderWorkspace()
+        {
+            string dir = Dir();
+            Project(dir, "Old5", "5.9.2.300");
+            Project(dir, "Newer", "6.2.0.100");
+            var checker = new VersionCheckerAdapter();
+
+            // the workspace's file version and the project versions differ: every report text is filled in
+            Assert.True(checker.ShowCheckVersionDlg(Workspace(dir, 3, "Old5.wsp", "Newer.wsp"), out bool confirmed, out bool different, 4, true));
+            Assert.True(confirmed && different);
+        }
+
+        [Fact]
         public void CheckVersion_ProjectWithoutVersionUsesItsHardwareFile()
         {
             string dir = Dir();

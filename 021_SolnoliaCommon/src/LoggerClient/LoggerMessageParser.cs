@@ -3,8 +3,7 @@ using System;
 namespace Solnolia.Common.LoggerClient
 {
     /// <summary>
-    /// The handler is internal while its args type is public, so code outside this assembly can use
-    /// the args but not this delegate.
+    /// The handler of LoggerConnection.MessageReceived; like its args type it is internal to this assembly.
     /// </summary>
     internal delegate void MessageReceivedEventHandler(object sender, MessageReceivedEventArgs e);
 }

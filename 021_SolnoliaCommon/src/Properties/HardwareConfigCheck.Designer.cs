@@ -249,7 +249,7 @@ namespace Solnolia.Common.Properties {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die IP-Address is invalid ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die IP-Address is invalid: {0} ähnelt.
         /// </summary>
         internal static string Issue_InvalidIP {
             get {

@@ -26,7 +26,8 @@ namespace Solnolia.Common.Symbols
         /// <summary>The symbol of that name, or null.</summary>
         public Symbol Symbol(string name)
         {
-            return string.IsNullOrEmpty(name) ? null : _symbols.FindSymbol(name);
+            var symbol = string.IsNullOrEmpty(name) ? null : _symbols.FindSymbol(name);
+            return symbol == null || symbol.IsTail() ? null : symbol;
         }
 
         /// <summary>Variables located on inputs, outputs or registers of the modules.</summary>

@@ -46,8 +46,6 @@ namespace Solnolia.Interop.Library
                     Description = descriptor ?? string.Empty
                 };
                 desc.Folders.Add(new Folder { Name = folderName });
-                foreach (var file in Split(includeFiles))
-                    desc.IncludeFiles.Add(new LibManFile { FileName = folderName + "/" + file.Replace('\\', '/') });
                 foreach (var path in Split(allRelativePaths))
                     desc.RelativePaths.Add(new LibManPath { PathName = path });
                 foreach (var info in Split(versionInfos).Select(s => s.Split(',')))
@@ -56,6 +54,10 @@ namespace Solnolia.Interop.Library
                 var files = includeAllFile
                     ? project.GetFiles("*", SearchOption.AllDirectories).Select(f => f.FullName.Substring(project.FullName.TrimEnd(Path.DirectorySeparatorChar).Length + 1))
                     : Split(includeFiles);
+                files = files.ToList();
+                // Only include files that are packed are listed (with includeAllFile a named file may be missing).
+                foreach (var file in Split(includeFiles).Where(f => files.Any(p => p.Replace('\\', '/') == f.Replace('\\', '/'))))
+                    desc.IncludeFiles.Add(new LibManFile { FileName = folderName + "/" + file.Replace('\\', '/') });
                 package = Path.Combine(ApplicationInfo.LibDir.FullName, name + "_" + version + LibPackage.FileExtension);
                 Directory.CreateDirectory(ApplicationInfo.LibDir.FullName);
                 string libDescFile = Path.Combine(ApplicationInfo.TempDir.FullName, name + "_" + version + LibraryDescriptor.FileExtension);

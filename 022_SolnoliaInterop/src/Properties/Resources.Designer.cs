@@ -165,7 +165,7 @@ namespace Solnolia.Interop.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Version checker detected a deviation!.
+        ///   Looks up a localized string similar to Version checker detected a deviation! Project {0}: version {1}, {4} version {2} {3}..
         /// </summary>
         public static string VersionCheckerDeviationReport {
             get {
@@ -174,7 +174,7 @@ namespace Solnolia.Interop.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Possible problems with features not available with that version..
+        ///   Looks up a localized string similar to Project {0}: version {1}, {4} version {2} {3}. Possible problems with features not available with that version..
         /// </summary>
         public static string VersionCheckerDeviationReportFeaturesNotAvailable {
             get {
@@ -183,7 +183,7 @@ namespace Solnolia.Interop.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to It is possible, that the software version is not compatible with the selected runtime version..
+        ///   Looks up a localized string similar to Project {0}: version {1}, {4} version {2} {3}. It is possible, that the software version is not compatible with the selected runtime version..
         /// </summary>
         public static string VersionCheckerDeviationReportIncompatible {
             get {
@@ -228,7 +228,7 @@ namespace Solnolia.Interop.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to &lt;htm&gt;&lt;font face=&quot;Arial, sans-serif&quot; color=&quot;Black&quot;&gt;Current software version: [{0}] ([{1}])[{2}].&lt;br&gt;Selected runtime version: [{3}] [{9}].&lt;br&gt;Selected library version: [{4}] ([{5}])[{6}].&lt;br&gt;These versions differ from the ones used in the project when this was being created: [{7}] ([{8}]).&lt;br&gt;&lt;/font&gt;.
+        ///   Looks up a localized string similar to The current {0} version differs from the one used in the project when this was being created (older major version)..
         /// </summary>
         public static string VersionCheckerReportMessage {
             get {
@@ -252,7 +252,7 @@ namespace Solnolia.Interop.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Selected runtime (Library) version does not match the version of the Software! Click Yes to change the runtime (Library) version. Click No to change the selected software version. Click cancel to cancel..
+        ///   Looks up a localized string similar to Workspace {0}: file version {1}, {4} file version {2} {3}. Selected runtime (Library) version does not match the version of the Software! Click Yes to change the runtime (Library) version. Click No to change the selected software version. Click cancel to cancel..
         /// </summary>
         public static string VersionCheckerWorkspaceMessage {
             get {
