@@ -82,5 +82,17 @@ namespace JetCommon.Tests
 
             Assert.Equal("Axis1: Controller not suitable for motion control", Assert.Single(report.Issues));
         }
+
+        [Fact]
+        public void HardwareConfigCheck_NamesTheInvalidAddressOfAController()
+        {
+            var hw = Config();
+            Mock.Get(hw.Object.MainController).Setup(c => c.ConnectionParam)
+                .Returns(new JetConnectionParam.Ethernet(24, IPAddress.Any) { SelectedInterface = InterfaceFlagType.Ethernet });
+
+            var report = HardwareConfigCheck.Check("Project1", hw.Object);
+
+            Assert.Contains("JC-340: IP-Address is invalid: 0.0.0.0", report.Issues);
+        }
     }
 }
