@@ -50,9 +50,17 @@ namespace JetLiveView.Tests
         }
 
         [Fact]
-        public void ValueWrittenOnTheControllerReadsBack()
+        public void RenameCheckOfAStructRootReportsColumnZero()
         {
-            var csy = Path.GetFullPath("example.csy");
+            var model = new Solnolia.JetLiveView.Model.JetLiveView(null, true);
+            Assert.True(model.Load(Write("<WinSym-SetupFile><Rows><Row><Name>motor.speed</Name></Row></Rows></WinSym-SetupFile>")));
+            Assert.Equal(new[] { "1<°1>0<°2>motor.speed" }, model.RenameIdentifier("motor", "drive", false, true));
+        }
+
+        [Fact]
+        public void ValueWrittenOnTheControllerReadsBackWithItsOwnType()
+        {
+            var csy = Path.GetFullPath("values.csy");
             new InteropAdapter().NotificationsAdapter.NotifySymbolsChanged("Machine", "Default", true, csy);
             var model = new Solnolia.JetLiveView.Model.JetLiveView(null, true);
             model.SetProjectConfig(new ProjectConfig("Machine", "Default"));
@@ -64,12 +72,13 @@ namespace JetLiveView.Tests
             });
             model.Online = true;
             var variable = new Variable();
-            Assert.True((model.Resolver as Variables).Resolve(ref variable, "counter"));
-            var value = variable.CreateValue("4321", out bool wrongFormat, out bool overflow);
+            Assert.True((model.Resolver as Variables).Resolve(ref variable, "big"));
+            var value = variable.CreateValue("-70000", out bool wrongFormat, out bool overflow);
             Assert.True(Solnolia.Common.Jet32.RemoteAccess.Jet32Value.WriteValue(variable, model.Connection.Context, value,
                 AccessMode.ReadWrite | AccessMode.UserToPlc, SymbolType.Auto));
-            var item = new Solnolia.JetLiveView.ViewModel.ValueUpdateItem(variable, "counter", "word", null, null, model);
-            Assert.Equal(4321, Convert.ToInt32(((Solnolia.Common.Jet32.RemoteAccess.VariableAccess.Jet32RemoteAccessVariable)item.RemoteAccess).ReadValue()));
+            var read = new Solnolia.Common.Jet32.RemoteAccess.VariableAccess.Jet32RemoteAccessVariable(model.Connection, variable,
+                "big", model.Resolver as Variables, variable.Type.SymbolType, false, false, AccessMode.Read | AccessMode.Write).ReadValue();
+            Assert.Equal(-70000, Convert.ToInt32(read));
             model.Close();
         }
     }

@@ -131,7 +131,7 @@ namespace Solnolia.Controls.RenamePreview
 
                     // A match line needs four fields (file|text|line|offset); a three-field entry
                     // would make splitedItems[3] throw.
-                    if (splitedItems.Length >= 3)
+                    if (splitedItems.Length >= 4)
                     {
                         string strText = splitedItems[1].TrimEnd('\r', '\n'); // remove CR LF
                         // Start offset of the match within the line text. It is measured before

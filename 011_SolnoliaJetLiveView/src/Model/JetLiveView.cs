@@ -629,7 +629,7 @@ namespace Solnolia.JetLiveView.Model
                     int lastPt = varName.LastIndexOf('.');
                     if (lastPt > -1)
                     {
-                        string varNameStripped = varName.Substring(0, lastPt + 1);
+                        string varNameStripped = varName.Substring(0, lastPt);
                         if (varNameStripped.ToLower().CompareTo(ident.ToLower()) == 0)
                             colRename = 0;
                         else

@@ -1099,7 +1099,7 @@ namespace Solnolia.JetLiveView.ViewModel
                 // change builds a new item and swaps it for the old one in the view model.
                 // Dereferenced "@" names are never read indirectly.
                 ValueUpdateItem oldVui = _valueUpdateItem;
-                _valueUpdateItem = new ValueUpdateItem(_resolvedVar, ForcedType, Name,
+                _valueUpdateItem = new ValueUpdateItem(_resolvedVar, Name, ForcedType,
                     ValueReadHandler, AddressReadHandler, _model, value && !Derefed, _timer,
                     UiTypes.ForceTypeToAccessMode(Name, _resolvedVar), ForcedType == "forcedTask");
 
@@ -1133,7 +1133,7 @@ namespace Solnolia.JetLiveView.ViewModel
                 _timer = value;
                 DisplayType = value ? "Timer" : Type;
                 ValueUpdateItem oldVui = _valueUpdateItem;
-                _valueUpdateItem = new ValueUpdateItem(_resolvedVar, ForcedType, Name,
+                _valueUpdateItem = new ValueUpdateItem(_resolvedVar, Name, ForcedType,
                     ValueReadHandler, AddressReadHandler, _model, _indirect && !Derefed, value,
                     UiTypes.ForceTypeToAccessMode(Name, _resolvedVar), ForcedType == "forcedTask");
 
