@@ -28,15 +28,31 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H7 consistency check: MotionCheck &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; [DEU|ENU]
+        /// H7 consistency check: MotionCheck &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; [DEU|ENU] [axis] — prints the report,
+        /// the language texts of the report's message 90032 and of controller error 1, runs CheckMcxMode and, with an
+        /// axis, deletes the axis's setup temp files (Temp_&lt;axis&gt;.da_/.ini_) in the project copy the other motion
+        /// jobs use (&lt;temp&gt;/IdeHost009/&lt;project&gt;/&lt;config&gt;/Temp).
         /// </summary>
         public static int MotionCheck(string[] args)
         {
             IMotionAdapter adapter = new MotionAdapter();
-            string report = null;
-            bool ok = adapter.CheckConsistency(HardwareManagerClient(), args[1], args[0], args[2], args.Length > 3 ? args[3] : "ENU", ref report);
+            string report = null, language = args.Length > 3 ? args[3] : "ENU";
+            bool ok = adapter.CheckConsistency(HardwareManagerClient(), args[1], args[0], args[2], language, ref report);
             Console.WriteLine("CheckConsistency: " + ok);
             Console.WriteLine(string.IsNullOrEmpty(report) ? "(no issues)" : report);
+            Console.WriteLine("GetLanguageString(90032): " + adapter.GetLanguageString(90032, language));
+            Console.WriteLine("GetLanguageErrorString(1): " + adapter.GetLanguageErrorString(1, language));
+            adapter.CheckMcxMode();
+            Console.WriteLine("CheckMcxMode: returned");
+            if (args.Length > 4)
+            {
+                var projectCopy = Path.Combine(Path.GetTempPath(), "IdeHost009", args[1]);
+                var temp = Path.Combine(projectCopy, args[2], "Temp");
+                Func<string> tempFiles = () => Directory.Exists(temp) ? string.Join(" ", Directory.GetFiles(temp).Select(Path.GetFileName)) : "";
+                Console.WriteLine($"{temp} before: {tempFiles()}");
+                Console.WriteLine($"DeleteTempFile({args[4]}): " + adapter.DeleteTempFile(projectCopy, args[2], args[4]));
+                Console.WriteLine($"{temp} after: {tempFiles()}");
+            }
             return ok ? 0 : 1;
         }
 
@@ -139,7 +155,7 @@ namespace IdeHost
             var closer = new System.Threading.Thread(() => CloseWithOk<Solnolia.Motion.Programming.WizardXXL.ViewClasses.MotionWizardForm>(args.Length > 5 ? int.Parse(args[5]) : 3));
             closer.Start();
             bool ok = wizard.MotionCommandWizardAvailable && wizard.OpenMotionCommandWizard(Marshal.GetIUnknownForObject(new CallbackSink()),
-                client, IntPtr.Zero, args[1], args[2], "", "", "Motion Wizard", args[3], "", "", pers, false, ref newXml);
+                client, InitInstance(), args[1], args[2], "", "", "Motion Wizard", args[3], "", "", pers, false, ref newXml);
             closer.Join();
             Console.WriteLine("OpenMotionCommandWizard: " + ok);
             Console.WriteLine(newXml);
@@ -149,7 +165,9 @@ namespace IdeHost
         /// <summary>
         /// H7 oscilloscope value wizard (WinForms, xvfb-run): MotionOsciWizard &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; [seconds]
         /// [variableXml] — loads the project in the hardware manager, opens the value wizard, prints the modules it lists,
-        /// picks the first axis, closes it with OK after the seconds (default 3) and prints the variable it hands back.
+        /// picks the second module, closes it with OK after the seconds (default 3) and prints the variable it hands back;
+        /// then determines the scope value of that module's register number (DetermineScopeValue, address type 1) and
+        /// updates the variable against the configuration (UpdateMotionVariable), and prints both.
         /// </summary>
         public static int MotionOsciWizard(string[] args)
         {
@@ -166,12 +184,23 @@ namespace IdeHost
                     modules.SelectedIndex = 1;
             }, form => form.Controls.Find("comboBoxModule", true).Length > 0));
             closer.Start();
-            bool ok = wizard.OpenMotionOsciWizard(IntPtr.Zero, client, IntPtr.Zero, args[1], args[2],
+            bool ok = wizard.OpenMotionOsciWizard(Marshal.GetIUnknownForObject(new CallbackSink()), client, InitInstance(), args[1], args[2],
                 args.Length > 4 ? args[4] : "", "", 0, ref newXml);
             closer.Join();
             Console.WriteLine("OpenMotionOsciWizard: " + ok);
             Console.WriteLine(newXml);
-            return ok ? 0 : 1;
+            if (!ok)
+                return 1;
+            var chosen = System.Xml.Linq.XElement.Parse(newXml);
+            string scopeXml = null, updatedXml = null, error = null;
+            bool found = wizard.DetermineScopeValue(Marshal.GetIUnknownForObject(new CallbackSink()), client, args[1], args[2],
+                (string)chosen.Attribute("ObjName"), (string)chosen.Attribute("RegisterNo"), "0", 1, ref scopeXml);
+            Console.WriteLine($"DetermineScopeValue({(string)chosen.Attribute("ObjName")}, register {(string)chosen.Attribute("RegisterNo")}): {found}");
+            Console.WriteLine(scopeXml);
+            bool updated = wizard.UpdateMotionVariable(client, args[1], args[2], newXml, false, false, ref updatedXml, ref error);
+            Console.WriteLine($"UpdateMotionVariable: {updated} {error}");
+            Console.WriteLine(updatedXml);
+            return found && updated ? 0 : 1;
         }
 
         /// <summary>

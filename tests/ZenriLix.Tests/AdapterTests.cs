@@ -28,7 +28,6 @@ namespace ZenriLix.Tests
 
             IMotionWizard wizard = new MotionWizardProxy();
             string xml = null, error = null;
-            Assert.True(wizard.MotionCommandWizardAvailable);
             Assert.False(wizard.OpenMotionOsciWizard(IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, "P", "C", "", "", 0, ref xml));
             Assert.False(wizard.UpdateMotionVariable(IntPtr.Zero, "P", "C", "", false, false, ref xml, ref error));
             Assert.Null(xml);

@@ -22,5 +22,19 @@ namespace ZenriLix.Tests
             var duplicates = xml.SelectNodes("//Message[@ID='90001']").Cast<System.Xml.XmlElement>().Select(m => m.GetAttribute("axis")).ToArray();
             Assert.Equal(new[] { "Axis1", "Axis2" }, duplicates);
         }
+
+        [Fact]
+        public void MessagesCarryTheirValuesInTheSelectedLanguage()
+        {
+            var client = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new FenvoDor.HardwareManagerClient
+                { MapHardwareTree = { ["Motion1"] = ConverterTests.Config(("Axis1", "JM204"), ("Axis9", "JM999")) } });
+            Solnolia.Interop.Motion.IMotionAdapter adapter = new Solnolia.Motion.Interop.MotionAdapter();
+            string english = null, german = null;
+            Assert.True(adapter.CheckConsistency(client, "Motion1", "", "Config1", "ENU", ref english));
+            Assert.True(adapter.CheckConsistency(client, "Motion1", "", "Config1", "DEU", ref german));
+
+            Assert.Contains("<Message axis=\"Axis9\" destaxis=\"\" ID=\"90032\" level=\"0\">Unknown axis type JM999.</Message>", english);
+            Assert.Contains("<Message axis=\"Axis9\" destaxis=\"\" ID=\"90032\" level=\"0\">Unbekannter Achstyp JM999.</Message>", german);
+        }
     }
 }

@@ -36,10 +36,9 @@ namespace ZenriLix.Tests
             return config.Object;
         }
 
-        [Fact]
-        public void WizardOpensACommandAndHandsBackItsText()
+        /// <summary>Opens the wizard window on the wizard text of the source, closes it with OK and returns the text it hands back.</summary>
+        static string OpenAndOk(IHardwareConfiguration config, string source)
         {
-            var config = McConfig();
             new MotionWizardXXL().SetAppDir(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
             string text = null;
             Exception error = null;
@@ -50,7 +49,6 @@ namespace ZenriLix.Tests
                     using (var form = new MotionWizardForm())
                     {
                         form.SetHardwareConfiguration(config);
-                        var source = ConverterTests.Wizard("MotionMovePtp", "Axis1", "MC-JM204", ("Function", "10"), ("TargetPosition", "250"));
                         form.SetPersistenceString(source.Substring(source.IndexOf("<WC:Hide>"), source.IndexOf("*)") - source.IndexOf("<WC:Hide>")));
                         form.Shown += (s, e) =>
                         {
@@ -68,9 +66,29 @@ namespace ZenriLix.Tests
             thread.Start();
             thread.Join();
             Assert.Null(error);
+            return text;
+        }
+
+        [Fact]
+        public void WizardOpensACommandAndHandsBackItsText()
+        {
+            var config = McConfig();
+            var text = OpenAndOk(config, ConverterTests.Wizard("MotionMovePtp", "Axis1", "MC-JM204", ("Function", "10"), ("TargetPosition", "250")));
             Assert.Contains("<WC:Func>MotionMovePtp</WC:Func>", text);
             Assert.Contains("<N>TargetPosition</N><V>250</V>", text.Replace("\n", ""));
             Assert.Equal("Axis1.MovePtp.Start( , 250,  ,  ,  ,  );\n", new MotionCommandConverter().Convert(config, text));
+        }
+
+        [Fact]
+        public void WizardOnAJetMoveAxisHandsBackTheRequestedCommand()
+        {
+            // The JetMove axis's commands come from the drive catalogue (JetMoves.xml), not from the controller's MC commands.
+            var config = ConverterTests.Config(("Axis1", "MC-JM204"), ("Axis2", "JM204"));
+            var text = OpenAndOk(config, ConverterTests.Wizard("MotionStop", "Axis2", "JM204", ("Function", "2"), ("Deceleration", "0.5")));
+            Assert.Contains("<WC:Func>MotionStop</WC:Func>", text);
+            Assert.Contains("<N>AxisName</N><V>Axis2</V>", text);
+            Assert.Contains("<N>Function</N><V>2</V>", text);
+            Assert.Equal("Axis2.QuickStop.StopRampTime := 0.5;\nAxis2.QuickStop.Stop();\n", new MotionCommandConverter().Convert(config, text));
         }
     }
 }

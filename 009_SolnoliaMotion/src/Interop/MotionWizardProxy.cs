@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -94,12 +95,71 @@ namespace Solnolia.Motion.Interop
         }
 
         /// <summary>
-        /// No scope value is found from a register address in this part.
+        /// The oscilloscope value (OsciVariableXml, as the value wizard hands it back) of a module's address: the
+        /// axis or axis group moduleUserName of the value wizard's modules (OsciMotionData), addressType 1 a register
+        /// number (registerIndex), 2 a drive parameter (registerIndex * 100 + subIndex, the "Drive" access). The first
+        /// value group holding it gives the value; a register no group holds is handed back as a plain register of
+        /// the module (FLOAT). False for an unknown module, register 0 or another address type.
         /// </summary>
         public bool DetermineScopeValue(IntPtr jetSymApp, IntPtr hwmClient, string projectName, string configName,
             string moduleUserName, string registerIndex, string subIndex, long addressType, ref string persistenceXML)
         {
-            return false;
+            persistenceXML = string.Empty;
+            try
+            {
+                var hardwareConfig = MotionAdapterUtilities.GetHardwareConfiguration(hwmClient, projectName, "", configName);
+                var module = hardwareConfig == null ? null : OsciMotionData.GetModules(hardwareConfig).FirstOrDefault(m => m.Name == moduleUserName);
+                uint regIdx, subIdx;
+                uint.TryParse(registerIndex, out regIdx);
+                uint.TryParse(subIndex, out subIdx);
+                if (module == null || regIdx == 0)
+                {
+                    return false;
+                }
+
+                Func<OsciMotionData.MotionRegister, bool> match;
+                switch (addressType)
+                {
+                    case 1:
+                        match = r => r.RegisterNo == regIdx;
+                        break;
+                    case 2:
+                        var paramID = (regIdx * 100 + subIdx).ToString();
+                        match = r => r.AccessParameter.Contains(new KeyValuePair<string, string>("paramID", paramID));
+                        break;
+                    default:
+                        return false;
+                }
+
+                foreach (var group in module.Groups ?? Enumerable.Empty<OsciMotionData.MotionRegisterGroup>())
+                {
+                    var register = group.Registers.FirstOrDefault(match);
+                    if (register != null)
+                    {
+                        persistenceXML = OsciVariableXml.ToXml(OsciVariable.UpdateVariable(hardwareConfig,
+                            new OsciVariable(module.Name, module.Type, group.ID, register.ID)));
+                        return true;
+                    }
+                }
+
+                if (addressType != 1)
+                {
+                    return false;
+                }
+                var access = new List<KeyValuePair<string, string>>
+                {
+                    new KeyValuePair<string, string>("type", "Register"), new KeyValuePair<string, string>("registerNo", registerIndex)
+                };
+                // As the device value wizard's DetermineValue: the register and sub-index stand in the group and value places.
+                persistenceXML = OsciVariableXml.ToXml(new OsciVariable(module.Name, module.Type, registerIndex, subIndex,
+                    string.Format("{{{0} Reg:{1} (Reg.)}}", module.Name, registerIndex), string.Empty, "FLOAT", string.Empty, access));
+                return true;
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Trace.WriteLine(ex);
+                return false;
+            }
         }
 
         /// <summary>
