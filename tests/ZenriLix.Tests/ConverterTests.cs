@@ -72,6 +72,10 @@ namespace ZenriLix.Tests
                 Wizard("MotionPower", "Axis2", "JM-206", ("Status", "0"), ("Mode", "103")));
             // Mode values above 100 keep their last two digits; an option the catalogue does not name is a conversion.
             Assert.Equal("Axis2.PowerEnable(ControlModes(3));\n", power);
+            // An option the catalogue names is written by its name.
+            var velocity = new MotionCommandConverter().Convert(Config(("Axis2", "JM-206")),
+                Wizard("MotionMoveVelocity", "Axis2", "JM-206", ("Function", "56"), ("SpeedDirection", "1"), ("Speed", "100")));
+            Assert.Equal("Axis2.MoveVelocity.Start(Directions.Negative, 100,  );\n", velocity);
         }
 
         [Fact]
