@@ -96,8 +96,9 @@ namespace Solnolia.Motion.Interop
 
         /// <summary>
         /// The oscilloscope value (OsciVariableXml, as the value wizard hands it back) of a module's address: the
-        /// axis or axis group moduleUserName of the value wizard's modules (OsciMotionData), addressType 1 a register
-        /// number (registerIndex), 2 a drive parameter (registerIndex * 100 + subIndex, the "Drive" access). The first
+        /// axis or axis group moduleUserName of the value wizard's modules (OsciMotionData); addressType as the IDE's
+        /// address types (the device value wizard's AccessType): 1 a register number (registerIndex), 2 a drive
+        /// parameter (property registerIndex * 100 + subIndex, the "Drive" access of the value wizard). The first
         /// value group holding it gives the value; a register no group holds is handed back as a plain register of
         /// the module (FLOAT). False for an unknown module, register 0 or another address type.
         /// </summary>
