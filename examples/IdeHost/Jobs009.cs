@@ -182,7 +182,11 @@ namespace IdeHost
         /// The axis type picks the page group: data/009/MotionSetup.hardware (JM204, JM2xx) or data/009/McSetup.hardware
         /// (MC-JM204, the MC axis setup of the MC-JM2xx group) or data/009/McJm1xxx.hardware (MC-JM1206, the MC-JM1xxx group).
         /// </summary>
-        public static int MotionSetup(string[] args)
+        public static int MotionSetup(string[] args) => MotionSetup(args, null);
+
+        /// <summary>The axis setup as MotionSetup opens it; <paramref name="online"/> (if given) runs once the shown
+        /// topic has had four seconds online, with the setup, the axis and the configuration.</summary>
+        static int MotionSetup(string[] args, Action<Solnolia.Motion.Setup.View.WinForms.ISetupContainer, Solnolia.Common.Hardware.IAxis, Solnolia.Common.Hardware.IHardwareConfiguration> online)
         {
             Solnolia.Common.Services.ServiceInitializer.CreateServices();
             var tree = new FenvoDor.HardwareTree();
@@ -198,7 +202,7 @@ namespace IdeHost
             setup.SetHardware(axis, project);
             setup.SetupForm.TopLevel = false;
             setup.SetupForm.Dock = DockStyle.Fill;
-            setup.SetSetupMode(false);
+            setup.SetSetupMode(true);
 
             var form = new Form { Text = "Motion Setup - " + axis.Name, Width = 1000, Height = 650, StartPosition = FormStartPosition.Manual };
             form.Controls.Add(setup.SetupForm);
@@ -214,12 +218,31 @@ namespace IdeHost
                     topicShown = setup.ShowTopicById(last.ID);
                     Console.WriteLine($"ShowTopicById({last.ID}): {topicShown}");
                 }
-                var timer = new Timer { Interval = 1000 * (args.Length > 2 ? int.Parse(args[2]) : 5) };
-                timer.Tick += (t, a) => { timer.Stop(); form.Close(); };
-                timer.Start();
+                if (online != null)
+                {
+                    var onlineTimer = new Timer { Interval = 8000 };
+                    onlineTimer.Tick += (t, a) => { onlineTimer.Stop(); online(setup, axis, config); };
+                    onlineTimer.Start();
+                }
+                CloseOffline(form, setup, args.Length > 2 ? int.Parse(args[2]) : 5);
             };
             Application.Run(form);
             return topicShown ? 0 : 1;
+        }
+
+        /// <summary>After the seconds the setup goes offline (as when the IDE disconnects) and the window closes a second later.</summary>
+        static void CloseOffline(Form form, Solnolia.Motion.Setup.View.WinForms.ISetupContainer setup, int seconds)
+        {
+            var timer = new Timer { Interval = 1000 * seconds };
+            timer.Tick += (t, a) =>
+            {
+                timer.Stop();
+                setup.SetSetupMode(false);
+                var close = new Timer { Interval = 1000 };
+                close.Tick += (c, e) => { close.Stop(); form.Close(); };
+                close.Start();
+            };
+            timer.Start();
         }
 
         /// <summary>

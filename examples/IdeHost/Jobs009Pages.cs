@@ -1,4 +1,10 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 using Solnolia.Common;
+using Solnolia.Common.Jet32;
+using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 
 namespace IdeHost
 {
@@ -15,6 +21,48 @@ namespace IdeHost
             RegistryHelper.SetValue("Motion\\Eval", "RpcControllerIP", "127.0.0.1");
             System.Console.WriteLine("RpcControllerIP = " + RegistryHelper.GetTypedValue("Motion\\Eval", "RpcControllerIP", ""));
             return MotionSetup(args);
+        }
+
+        static IEnumerable<Control> AllControls(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(AllControls));
+
+        /// <summary>
+        /// H8 motion setup online: MotionSetupOnline &lt;hardwareFile&gt; &lt;axis&gt; &lt;topicIndex&gt; &lt;itemId&gt; &lt;value&gt; [seconds]
+        /// — the controller stand-in (stubs/native) at the hardware file's loopback address first holds 4711 in the item's
+        /// register (the axis's register number, as the setup computes it); the setup opens online as in MotionSetup, the
+        /// host prints each number box of the shown page with its register and text, types the value into the item's box
+        /// (Return), then reads the register back from the stand-in. Exit code 0 when the page showed the stand-in's 4711.
+        /// </summary>
+        public static int MotionSetupOnline(string[] args)
+        {
+            Solnolia.Common.Services.ServiceInitializer.CreateServices();
+            var tree = new FenvoDor.HardwareTree();
+            tree.LoadFromXml(FenvoDor.HardwareTree.LoadFromFile(args[0]).DocumentElement);
+            var controller = tree.ArrConfigurations[0].Controller;
+            var axis = tree.ArrConfigurations[0].GetAxisList().First(a => a.Name == args[1]);
+            Func<string, uint> registerOf = id => Solnolia.Motion.Data.JM2xxRegisterInfo.GetRegisterNo(controller.ControllerType, axis,
+                Solnolia.Motion.Data.JM2xxRegisterInfo.GetItem(id));
+            var registerNo = registerOf(args[3]);
+            var standIn = Jet32Adapter.Get(controller.ConnectionParam);
+            standIn.Connect();
+            standIn.Register.WriteValue(registerNo, 4711);
+            Console.WriteLine($"stand-in {controller.ConnectionParam}: register {registerNo} ({args[3]}) = {standIn.Register.ReadValue<int>(registerNo)}");
+            bool shown = false;
+            int result = MotionSetup(new[] { args[0], args[1], args.Length > 5 ? args[5] : "10", args[2] }, (setup, a, config) =>
+            {
+                var boxes = AllControls(setup.SetupForm).OfType<JetNumericBox>().Where(c => c.Visible && !string.IsNullOrEmpty(c.JetID)).ToList();
+                foreach (var item in boxes)
+                    Console.WriteLine($"page box {item.JetID} (register {registerOf(item.JetID)}): \"{AllControls(item).OfType<TextBox>().First().Text}\"");
+                var text = AllControls(boxes.First(c => c.JetID == args[3])).OfType<TextBox>().First();
+                shown = text.Text == "4711";
+                (text.TopLevelControl as Form)?.Activate();
+                text.Focus();
+                text.SelectAll();
+                SendKeys.SendWait(args[4] + "{ENTER}");
+                Console.WriteLine($"typed {args[4]} into {args[3]} (Return): box shows \"{text.Text}\"");
+            });
+            Console.WriteLine($"stand-in register {registerNo} ({args[3]}) = {standIn.Register.ReadValue<int>(registerNo)}");
+            standIn.Disconnect();
+            return result == 0 && shown ? 0 : 1;
         }
     }
 }

@@ -241,7 +241,7 @@ namespace Solnolia.Motion.Setup.Model
 				if (registerNo != uint.MaxValue)
 				{
 					var info           = new ParameterInfo(itemInfo);
-					var remoteAccessor = new Jet32RemoteAccessRegister(Jet32Connection, !axis.IsEthernetAxis, registerNo, info);
+					var remoteAccessor = new Jet32RemoteAccessRegister(Jet32Connection, !axis.IsEthernetAxis, registerNo, info, true);
 					remoteAccessors.Add(remoteAccessor);
 				}
 				else if (itemInfo.ID.Equals(DI.VIRT_Drive_NominalCurrent) ||

@@ -1,0 +1,36 @@
+using Moq;
+using Solnolia.Common.Hardware;
+using Solnolia.Motion.Data;
+using Xunit;
+
+namespace ZenriLix.Tests
+{
+    /// <summary>
+    /// Register numbers of a JetMove (JX2/CAN) axis: the motion catalogue's JX2 register base and pattern place each
+    /// CAN slave's registers in its own block, the numbers the setup, the oscilloscope wizard and the parameter file use.
+    /// </summary>
+    public class RegisterTests
+    {
+        internal static IAxis JetMove(int slave)
+        {
+            var axis = new Mock<IAxis>();
+            axis.Setup(a => a.Name).Returns("Axis" + slave);
+            axis.Setup(a => a.AxisType).Returns("JM204");
+            axis.Setup(a => a.ModuleType).Returns("JM204");
+            axis.Setup(a => a.ModuleFamily).Returns("JM204");
+            axis.Setup(a => a.Info).Returns(AxisType.GetByName("JM204"));
+            axis.Setup(a => a.SlaveNumber).Returns(slave);
+            return axis.Object;
+        }
+
+        [Fact]
+        public void SecondSlaveGetsItsOwnRegisterBlock()
+        {
+            Solnolia.Common.Services.ServiceInitializer.CreateServices();
+            var jc340 = ControllerType.Get(24);
+            var dr181 = JM2xxRegisterInfo.GetItem("DR181");
+            Assert.Equal(200011181u, JM2xxRegisterInfo.GetRegisterNo(jc340, JetMove(1), dr181));
+            Assert.Equal(200012181u, JM2xxRegisterInfo.GetRegisterNo(jc340, JetMove(2), dr181));
+        }
+    }
+}
