@@ -230,7 +230,7 @@ namespace IdeHost
             return topicShown ? 0 : 1;
         }
 
-        /// <summary>After the seconds the setup goes offline (as when the IDE disconnects) and the window closes a second later.</summary>
+        /// <summary>After the seconds the setup goes offline (as when the IDE disconnects) and the window closes three seconds later.</summary>
         static void CloseOffline(Form form, Solnolia.Motion.Setup.View.WinForms.ISetupContainer setup, int seconds)
         {
             var timer = new Timer { Interval = 1000 * seconds };
@@ -238,7 +238,7 @@ namespace IdeHost
             {
                 timer.Stop();
                 setup.SetSetupMode(false);
-                var close = new Timer { Interval = 1000 };
+                var close = new Timer { Interval = 3000 };
                 close.Tick += (c, e) => { close.Stop(); form.Close(); };
                 close.Start();
             };

@@ -110,19 +110,19 @@ namespace ZenriLix.Tests
             var asked = Answering("No", () => Call(save, "SaveParameterFile", file));
             Assert.Single(asked);
             var lines = File.ReadAllLines(file);
-            // DR115 is written as its register 100115 ("QS 100115 <value>").
-            var dr115 = Array.FindIndex(lines, l => l.StartsWith("QS 100115 "));
+            // DR115 is written as its register 200010115 ("QS 200010115 <value>").
+            var dr115 = Array.FindIndex(lines, l => l.StartsWith("QS 200010115 "));
             Assert.True(dr115 >= 0);
 
             var old = context.DataSource.GetValue<double>("DR115");
-            lines[dr115] = "QS 100115 " + (old + 1).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            lines[dr115] = "QS 200010115 " + (old + 1).ToString(System.Globalization.CultureInfo.InvariantCulture);
             // The file's axis definition (DR191 mechanism, DR192 mode) is that of the configured axis: linear, normal.
-            File.WriteAllLines(file, lines.Select(l => l.StartsWith("RS 100191 ") ? "RS 100191 1" : l));
+            File.WriteAllLines(file, lines.Select(l => l.StartsWith("RS 200010191 ") ? "RS 200010191 1" : l));
             Assert.Empty(Answering("OK", () => Call(load, "LoadParameterFile", file)));
             Assert.Equal(old + 1, context.DataSource.GetValue<double>("DR115"));
 
             // A file of another axis kind (rotary) is loaded only when the user agrees to the warning.
-            File.WriteAllLines(file, lines.Select(l => l.StartsWith("RS 100191 ") ? "RS 100191 2" : l.StartsWith("QS 100115 ") ? "QS 100115 " + (old + 5) : l));
+            File.WriteAllLines(file, lines.Select(l => l.StartsWith("RS 200010191 ") ? "RS 200010191 2" : l.StartsWith("QS 200010115 ") ? "QS 200010115 " + (old + 5) : l));
             Assert.Single(Answering("No", () => Call(load, "LoadParameterFile", file)));
             Assert.Equal(old + 1, context.DataSource.GetValue<double>("DR115"));
         }
