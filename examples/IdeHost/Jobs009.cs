@@ -177,8 +177,10 @@ namespace IdeHost
         /// <summary>
         /// H8 motion setup (WinForms, the Hardware Manager's axis window): MotionSetup &lt;hardwareFile&gt; &lt;axis&gt; [seconds] [topicIndex]
         /// — loads the project's hardware file as the Hardware Manager does (019 HardwareTree), creates the axis setup
-        /// container (MotionSetup.Create), hands it the axis and the project, shows its form, prints its topics, opens
-        /// the topic of the given index (default the last) and closes the window after the given seconds (default 5).
+        /// container (MotionSetup.Create), hands it the axis and the project, shows its form online (SetSetupMode(true),
+        /// as the IDE does when connected: the controller stand-in at the file's loopback address), prints its topics,
+        /// opens the topic of the given index (default the last) and after the given seconds (default 5) goes offline
+        /// and closes the window.
         /// The axis type picks the page group: data/009/MotionSetup.hardware (JM204, JM2xx) or data/009/McSetup.hardware
         /// (MC-JM204, the MC axis setup of the MC-JM2xx group) or data/009/McJm1xxx.hardware (MC-JM1206, the MC-JM1xxx group).
         /// </summary>
@@ -248,8 +250,10 @@ namespace IdeHost
         /// <summary>
         /// H8 BNEC setup (WinForms, the Hardware Manager's window of a BNEC bus node, M701): BnecSetup &lt;hardwareFile&gt; [seconds] [topicIndex]
         /// — loads the hardware file as MotionSetup does, creates the BNEC setup container (BnecSetup.BnecSetupX) for the
-        /// first BNEC device of the EtherCAT master, shows it, prints its topics, opens the topic of the given index
-        /// (default the last) and closes the window after the given seconds (default 5).
+        /// first BNEC device of the EtherCAT master, shows it online (the controller stand-in at the file's loopback
+        /// address), prints its topics, opens the topic of the given index (default the last), prints the shown items'
+        /// texts and the module list's rows after four seconds online, and after the given seconds (default 5) goes
+        /// offline and closes the window.
         /// </summary>
         public static int BnecSetup(string[] args)
         {
@@ -267,7 +271,7 @@ namespace IdeHost
             setup.SetHardware(device, project);
             setup.SetupForm.TopLevel = false;
             setup.SetupForm.Dock = DockStyle.Fill;
-            setup.SetSetupMode(false);
+            setup.SetSetupMode(true);
 
             var form = new Form { Text = "BNEC Setup - " + device.Name, Width = 1000, Height = 650, StartPosition = FormStartPosition.Manual };
             form.Controls.Add(setup.SetupForm);
@@ -283,9 +287,18 @@ namespace IdeHost
                     topicShown = setup.ShowTopicById(last.ID);
                     Console.WriteLine($"ShowTopicById({last.ID}): {topicShown}");
                 }
-                var timer = new Timer { Interval = 1000 * (args.Length > 1 ? int.Parse(args[1]) : 5) };
-                timer.Tick += (t, a) => { timer.Stop(); form.Close(); };
-                timer.Start();
+                var online = new Timer { Interval = 4000 };
+                online.Tick += (t, a) =>
+                {
+                    online.Stop();
+                    foreach (var item in AllControls(setup.SetupForm).OfType<Solnolia.Motion.Setup.View.WinForms.ItemControls.JetDataItemControl>()
+                        .Where(c => c.Visible && !string.IsNullOrEmpty(c.JetID) && !(c.Parent is Solnolia.Motion.Setup.View.WinForms.ItemControls.JetDataItemControl)))
+                        Console.WriteLine($"item {item.JetID}: \"{string.Join(" ", AllControls(item).Skip(1).Select(c => c.Text).Where(x => !string.IsNullOrEmpty(x)))}\"");
+                    foreach (var list in AllControls(setup.SetupForm).OfType<ListView>())
+                        Console.WriteLine($"{list.Parent?.Name} rows: {list.Items.Count}");
+                };
+                online.Start();
+                CloseOffline(form, setup, args.Length > 1 ? int.Parse(args[1]) : 5);
             };
             Application.Run(form);
             return topicShown ? 0 : 1;
