@@ -385,7 +385,7 @@ namespace Solnolia.Motion.Data
                     {
                         MotorNominalCurrent = _motorRatedCurrent;
                         double olf = _deviceMaxCurrent / _motorRatedCurrent;
-                        OverloadFactor = NumberUtilities.GetTruncatedValue(olf, "0.#####" /* TODO: MotionParameterFile.FloatRegFormat once Setup/Model builds */);
+                        OverloadFactor = NumberUtilities.GetTruncatedValue(olf, MotionParameterFile.FloatRegFormat);
 
                         // A factor outside 0.1 to 4.0 is replaced by the device nominal current
                         // with factor 2.

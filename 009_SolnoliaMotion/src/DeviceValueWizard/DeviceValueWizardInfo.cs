@@ -49,17 +49,17 @@ namespace Solnolia.Motion.DeviceValueWizard
         /// <summary>
         /// The wizard info, holding all jet modules, which should be displayed.
         /// </summary>
-        public static DeviceValueWizardInfo External = new DeviceValueWizardInfo(Resources.Wizard_CaptionOscilloscope, "DeviceValueWizardInfo_External.xml", WizardInfoKind.External);
+        public static DeviceValueWizardInfo External = new DeviceValueWizardInfo(Solnolia.Motion.Properties.Resources.Wizard_CaptionOscilloscope, "DeviceValueWizardInfo_External.xml", WizardInfoKind.External);
 
         /// <summary>
         /// The wizard info for the internal oscilloscope.
         /// </summary>
-        public static DeviceValueWizardInfo Internal = new DeviceValueWizardInfo(Resources.Wizard_CaptionOscilloscope_Internal, "DeviceValueWizardInfo_Internal.xml", WizardInfoKind.Internal);
+        public static DeviceValueWizardInfo Internal = new DeviceValueWizardInfo(Solnolia.Motion.Properties.Resources.Wizard_CaptionOscilloscope_Internal, "DeviceValueWizardInfo_Internal.xml", WizardInfoKind.Internal);
 
         /// <summary>
         /// The wizard info for the setup.
         /// </summary>
-        public static DeviceValueWizardInfo Setup = new DeviceValueWizardInfo(Resources.Wizard_CaptionSetup, "DeviceValueWizardInfo_Setup.xml", WizardInfoKind.Setup);
+        public static DeviceValueWizardInfo Setup = new DeviceValueWizardInfo(Solnolia.Motion.Properties.Resources.Wizard_CaptionSetup, "DeviceValueWizardInfo_Setup.xml", WizardInfoKind.Setup);
         
         /// <summary>
         /// Constructor must be private -> singelton pattern.
@@ -97,7 +97,7 @@ namespace Solnolia.Motion.DeviceValueWizard
         /// <returns><value>true</value> only if V/O info entry for the given device exists.</returns>
         public bool Exists(IJetModule jetModule)
         {
-            var modFamily = jetModule.GetOsciGroup();
+            var modFamily = Solnolia.Common.Hardware.HardwareConfigurationUtilities.GetOsciGroup(jetModule);
             // Matches on the family from GetOsciGroup, not on the module itself. Different modules
             // of one family share one entry.
             return (_deviceTypeInfos.Any(d => Equals(d.ModuleFamily, modFamily)));
@@ -133,7 +133,7 @@ namespace Solnolia.Motion.DeviceValueWizard
         /// <returns><see cref="DeviceItemInfo"/> instance of matching entry or <value>null</value> if no  matching entry could be found.</returns>
         public DeviceItemInfo Get(IJetModule jetModule)
         {
-            var modFamily = jetModule.GetOsciGroup();
+            var modFamily = Solnolia.Common.Hardware.HardwareConfigurationUtilities.GetOsciGroup(jetModule);
             // With duplicate families in the file, the first one in file order wins. Returns null
             // when no family matches.
             return _deviceTypeInfos.FirstOrDefault(d => Equals(d.ModuleFamily, modFamily));
@@ -185,7 +185,7 @@ namespace Solnolia.Motion.DeviceValueWizard
             var doc = new XmlDocument();
             using (var stream = XmlUtilities.GetStream(filename, assembly, fullname))
             {
-                doc.LoadXmlWithoutComments(stream);
+                XmlUtilities.LoadXmlWithoutComments(doc, stream);
             }
 
             var nodelist = doc.SelectNodes("//Module");

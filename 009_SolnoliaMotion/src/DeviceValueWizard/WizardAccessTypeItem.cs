@@ -17,11 +17,11 @@ namespace Solnolia.Motion.DeviceValueWizard
     static readonly IEnumerable<WizardAccessTypeItem> Items = new List<WizardAccessTypeItem> 
     {
       // Register-Zugriffe haben hoehere Priorität bei der Vorbelegung als andere Zugriffsarten
-      new WizardAccessTypeItem(Resources.Wizard_AccessName_Register, AccessType.Register),
-      new WizardAccessTypeItem(Resources.Wizard_AccessName_DriveProperty, AccessType.Property),
-      new WizardAccessTypeItem(Resources.Wizard_AccessName_CANOpen, AccessType.CANopen),
-      new WizardAccessTypeItem(Resources.Wizard_AccessName_OsciSignal, AccessType.OsciSignal),
-      new WizardAccessTypeItem(Resources.Wizard_AccessName_DriveProperty, AccessType.PseudoRegister)
+      new WizardAccessTypeItem(Solnolia.Motion.Properties.Resources.Wizard_AccessName_Register, AccessType.Register),
+      new WizardAccessTypeItem(Solnolia.Motion.Properties.Resources.Wizard_AccessName_DriveProperty, AccessType.Property),
+      new WizardAccessTypeItem(Solnolia.Motion.Properties.Resources.Wizard_AccessName_CANOpen, AccessType.CANopen),
+      new WizardAccessTypeItem(Solnolia.Motion.Properties.Resources.Wizard_AccessName_OsciSignal, AccessType.OsciSignal),
+      new WizardAccessTypeItem(Solnolia.Motion.Properties.Resources.Wizard_AccessName_DriveProperty, AccessType.PseudoRegister)
     };
     
     /// <summary>

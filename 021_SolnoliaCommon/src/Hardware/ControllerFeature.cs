@@ -31,6 +31,8 @@ namespace Solnolia.Common.Hardware
         GnnRegister = 999,
         /// <summary>Ethernet (split) axes of the motion: 009's consistency check; no controller type declares it yet.</summary>
         SplitDArmsMotion = 24,
+        /// <summary>Ethernet axes with their registers on the controller: 009's device value wizard; no controller type declares it yet.</summary>
+        EthernetAxesAndRegisters = 25,
         // Names the Hardware Manager (019) uses
         Logic = 3,
         Jet = 4,

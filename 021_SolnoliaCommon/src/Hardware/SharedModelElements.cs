@@ -60,7 +60,10 @@ namespace Solnolia.Common.Hardware
 		// The name the options' controller test (010) uses for the controller it tests
 		ION = 36,
 		// The JX4 bus master (Modbus TCP) whose slaves 009's consistency check tests
-		JX4ModbusTcp = 37
+		JX4ModbusTcp = 37,
+		// The bus masters whose axes 009's device value wizard lists
+		MACRO_ECM_DIGITAL = 38,
+		ECM_DIGITAL_LOCAL = 39
 	}
 
 	/// <summary>
