@@ -187,7 +187,7 @@ namespace IdeHost
         public static int MotionSetup(string[] args) => MotionSetup(args, null);
 
         /// <summary>The axis setup as MotionSetup opens it; <paramref name="online"/> (if given) runs once the shown
-        /// topic has had four seconds online, with the setup, the axis and the configuration.</summary>
+        /// topic has had eight seconds online, with the setup, the axis and the configuration.</summary>
         static int MotionSetup(string[] args, Action<Solnolia.Motion.Setup.View.WinForms.ISetupContainer, Solnolia.Common.Hardware.IAxis, Solnolia.Common.Hardware.IHardwareConfiguration> online)
         {
             Solnolia.Common.Services.ServiceInitializer.CreateServices();
