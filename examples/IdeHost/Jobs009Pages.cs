@@ -30,7 +30,8 @@ namespace IdeHost
         /// — the controller stand-in (stubs/native) at the hardware file's loopback address first holds 4711 in the item's
         /// register (the axis's register number, as the setup computes it); the setup opens online as in MotionSetup, the
         /// host prints each number box of the shown page with its register and text, types the value into the item's box
-        /// (Return), then reads the register back from the stand-in. Exit code 0 when the page showed the stand-in's 4711.
+        /// (SendKeys) and moves the focus on (the box applies a typed value when it loses the focus), then reads the
+        /// register back from the stand-in. Exit code 0 when the page showed the stand-in's 4711.
         /// </summary>
         public static int MotionSetupOnline(string[] args)
         {
@@ -57,8 +58,15 @@ namespace IdeHost
                 (text.TopLevelControl as Form)?.Activate();
                 text.Focus();
                 text.SelectAll();
-                SendKeys.SendWait(args[4] + "{ENTER}");
-                Console.WriteLine($"typed {args[4]} into {args[3]} (Return): box shows \"{text.Text}\"");
+                SendKeys.SendWait(args[4]);
+                var leave = new Timer { Interval = 500 };
+                leave.Tick += (t, e) =>
+                {
+                    leave.Stop();
+                    Console.WriteLine($"typed {args[4]} into {args[3]}: box shows \"{text.Text}\"; focus moves on");
+                    boxes.First(c => c.JetID != args[3]).Focus();
+                };
+                leave.Start();
             });
             Console.WriteLine($"stand-in register {registerNo} ({args[3]}) = {standIn.Register.ReadValue<int>(registerNo)}");
             standIn.Disconnect();
