@@ -30,8 +30,9 @@ namespace IdeHost
         /// — the controller stand-in (stubs/native) at the hardware file's loopback address first holds 4711 in the item's
         /// register (the axis's register number, as the setup computes it); the setup opens online as in MotionSetup, the
         /// host prints each number box of the shown page with its register and text, types the value into the item's box
-        /// (SendKeys) and moves the focus on (the box applies a typed value when it loses the focus), then reads the
-        /// register back from the stand-in. Exit code 0 when the page showed the stand-in's 4711.
+        /// (a window message per character, as a key press makes) and moves the focus on (the box applies a typed value
+        /// when it loses the focus), then reads the register back from the stand-in. Exit code 0 when the page showed the
+        /// stand-in's 4711 and the stand-in then holds the typed value.
         /// </summary>
         public static int MotionSetupOnline(string[] args)
         {
@@ -55,10 +56,14 @@ namespace IdeHost
                     Console.WriteLine($"page box {item.JetID} (register {registerOf(item.JetID)}): \"{AllControls(item).OfType<TextBox>().First().Text}\"");
                 var text = AllControls(boxes.First(c => c.JetID == args[3])).OfType<TextBox>().First();
                 shown = text.Text == "4711";
-                (text.TopLevelControl as Form)?.Activate();
                 text.Focus();
                 text.SelectAll();
-                SendKeys.SendWait(args[4]);
+                // Each character reaches the box as the window message a key press makes (WM_CHAR).
+                foreach (var ch in args[4])
+                {
+                    var m = Message.Create(text.Handle, 0x0102, (IntPtr)ch, IntPtr.Zero);
+                    text.WindowTarget.OnMessage(ref m);
+                }
                 var leave = new Timer { Interval = 500 };
                 leave.Tick += (t, e) =>
                 {
@@ -68,9 +73,10 @@ namespace IdeHost
                 };
                 leave.Start();
             });
-            Console.WriteLine($"stand-in register {registerNo} ({args[3]}) = {standIn.Register.ReadValue<int>(registerNo)}");
+            var value = standIn.Register.ReadValue<int>(registerNo);
+            Console.WriteLine($"stand-in register {registerNo} ({args[3]}) = {value}");
             standIn.Disconnect();
-            return result == 0 && shown ? 0 : 1;
+            return result == 0 && shown && value.ToString() == args[4] ? 0 : 1;
         }
     }
 }
