@@ -135,14 +135,14 @@ namespace IdeHost
         /// </summary>
         public static int Hw019Window(string[] args)
         {
-            ServiceInitializer.CreateServices();
+            IntPtr mainWindow = InitInstance();   // the IDE's main window, handed in at start; the owner of the project's dialogs
             // The IDE hands in the project file's path in Windows form; run with MONO_IOMAP=all.
             string project = args[1], prjFile = Path.GetFullPath(args[0]) + "\\" + project + ".stxp";
             Directory.CreateDirectory(Path.Combine(Path.GetFullPath(args[0]), "Config1"));   // the project's configuration folder, which the IDE makes with the project
             IHardwareManagerClient client = new HardwareManagerClient();
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
-            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
             client.SetSizeAndPos(800, 600, 0, 0);
             // The workspace options the IDE keeps: which nodes of the hardware tree are expanded.
             string workspace = Path.Combine(Path.GetFullPath(args[0]), project + ".workspace.xml");
@@ -202,13 +202,13 @@ namespace IdeHost
         /// </summary>
         public static int Hw019Scan(string[] args)
         {
-            ServiceInitializer.CreateServices();
+            IntPtr mainWindow = InitInstance();   // the IDE's main window, handed in at start; the owner of the project's dialogs
             string project = args[1], prjFile = Path.GetFullPath(args[0]) + "\\" + project + ".stxp";
             IHardwareManagerClient client = new HardwareManagerClient();
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
             client.SetEnableHardwareScan(true);
-            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
             client.SetSizeAndPos(800, 600, 0, 0);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
             Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
@@ -368,14 +368,14 @@ namespace IdeHost
         /// </summary>
         public static int Hw019Services(string[] args)
         {
-            ServiceInitializer.CreateServices();
+            IntPtr mainWindow = InitInstance();   // the IDE's main window, handed in at start; the owner of the project's dialogs
             string dir = Path.GetFullPath(args[0]), project = args[1], prjFile = dir + "\\" + project + ".stxp";
             IHardwareManagerClient client = new HardwareManagerClient();
             var hwm = (HardwareManagerClient)client;
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
             client.SetEnablePubSub(true);
-            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
             Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
             client.SetActiveProjectAndConfiguration(project, "Config1", 0);
@@ -461,13 +461,13 @@ namespace IdeHost
         /// </summary>
         public static int Hw019SetupPane(string[] args)
         {
-            ServiceInitializer.CreateServices();
+            IntPtr mainWindow = InitInstance();   // the IDE's main window, handed in at start; the owner of the project's dialogs
             string dir = Path.GetFullPath(args[0]), project = args[1];
             var sink = new CallbackSink();
             IHardwareManagerClient client = new HardwareManagerClient();
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
-            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(sink), false, IntPtr.Zero, true);
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(sink), false, mainWindow, true);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
             Console.WriteLine("LoadProject = " + client.LoadProject(project, dir + "\\" + project + ".stxp", "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
             client.SetActiveProjectAndConfiguration(project, "Config1", 0);
@@ -510,7 +510,7 @@ namespace IdeHost
             }
             try
             {
-                Console.WriteLine("overview window: " + new OverviewClient().ConnectToOverview(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(sink), false, IntPtr.Zero, true));
+                Console.WriteLine("overview window: " + new OverviewClient().ConnectToOverview(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(sink), false, mainWindow, true));
             }
             catch (TypeLoadException e)
             {
@@ -548,12 +548,12 @@ namespace IdeHost
         /// </summary>
         public static int Hw019AddModules(string[] args)
         {
-            ServiceInitializer.CreateServices();
+            IntPtr mainWindow = InitInstance();   // the IDE's main window, handed in at start; the owner of the project's dialogs
             string dir = Path.GetFullPath(args[0]), project = args[1], prjFile = dir + "\\" + project + ".stxp";
             var client = new HardwareManagerClient();
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
-            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
             Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
             client.SetActiveProjectAndConfiguration(project, "Config1", 0);
@@ -570,7 +570,9 @@ namespace IdeHost
             {
                 Console.WriteLine("Add module menu: the handler holds the WPF AddModuleView, which Mono cannot load: " + e.Message);
             }
+            var answer = AnswerMessageBoxes(System.Windows.Forms.DialogResult.OK);   // a BNEC that holds modules: the user applies the new configuration
             client.ApplyJx3Config(project, "Config1", new System.Collections.Generic.List<int> { 16, 17 }, target);
+            answer.Stop();
             Console.WriteLine("applied JX3 configuration: " + string.Join(", ", target.ArrChildNodes.Select(n => n.Name)));
 
             // The add-module dialog's view model, fed as the window feeds it; the user picks JX3-DO16 and the first position.
@@ -606,12 +608,12 @@ namespace IdeHost
         /// </summary>
         public static int Hw019IoPages(string[] args)
         {
-            ServiceInitializer.CreateServices();
+            IntPtr mainWindow = InitInstance();   // the IDE's main window, handed in at start; the owner of the project's dialogs
             string dir = Path.GetFullPath(args[0]), project = args[1];
             var client = new HardwareManagerClient();
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
-            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), false, IntPtr.Zero, false);
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), false, mainWindow, false);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
             Console.WriteLine("LoadProject = " + client.LoadProject(project, dir + "\\" + project + ".stxp", "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
             var mdiClient = new HardwareManagerMDIClient();
@@ -672,13 +674,13 @@ namespace IdeHost
         /// </summary>
         public static int Hw019Edit(string[] args)
         {
-            ServiceInitializer.CreateServices();
+            IntPtr mainWindow = InitInstance();   // the IDE's main window, handed in at start; the owner of the project's dialogs
             string dir = Path.GetFullPath(args[0]), project = args[1], prjFile = dir + "\\" + project + ".stxp";
             const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
             var client = new HardwareManagerClient();
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
-            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
             // Project type 1, the one the controller catalogue's controllers are offered for (the controller change looks them up by it).
             Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
@@ -689,16 +691,7 @@ namespace IdeHost
             var tree = (System.Windows.Forms.TreeView)view.GetType().GetField("HardwareManagerTreeView", Private).GetValue(view);
             Action<string> printTree = step => { Console.WriteLine(step + ":"); foreach (System.Windows.Forms.TreeNode n in tree.Nodes) PrintTreeNode(n, "  "); };
             // The confirmations the window asks ("delete?") are answered Yes, as the user does.
-            var answer = new System.Windows.Forms.Timer { Interval = 100 };
-            answer.Tick += (sender, e) =>
-            {
-                foreach (var box in System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    Console.WriteLine("  confirm: answered Yes");
-                    box.DialogResult = System.Windows.Forms.DialogResult.Yes;
-                }
-            };
-            answer.Start();
+            var answer = AnswerMessageBoxes(System.Windows.Forms.DialogResult.Yes);
             Func<System.Windows.Forms.TreeNodeCollection, string, System.Windows.Forms.TreeNode> find = null;
             find = (nodes, text) => nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Text == text ? n : find(n.Nodes, text)).FirstOrDefault(n => n != null);
             Action<string> select = text => tree.SelectedNode = find(tree.Nodes, text);   // the user clicks the node
@@ -780,7 +773,7 @@ namespace IdeHost
             var reloaded = new HardwareManagerClient();
             reloaded.SetApplicationName("IdeHost", "1.0");
             reloaded.LoadXMLRootData();
-            reloaded.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            reloaded.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
             Console.WriteLine("reload: LoadProject = " + reloaded.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
             client = reloaded;
             view = System.Windows.Forms.Application.OpenForms.OfType<FenvoDor.ViewClasses.HardwareManagerView>().Last();
@@ -797,6 +790,22 @@ namespace IdeHost
             }
             reloaded.EndHardwareManagerViewConnection();
             return 0;
+        }
+
+        /// <summary>The user answers each message box the project shows (owned by the main window) with the given button.</summary>
+        private static System.Windows.Forms.Timer AnswerMessageBoxes(System.Windows.Forms.DialogResult result)
+        {
+            var answer = new System.Windows.Forms.Timer { Interval = 100 };
+            answer.Tick += (sender, e) =>
+            {
+                foreach (var box in System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    Console.WriteLine($"  message box '{box.Text}' (owner {box.Owner?.Text}): answered {result}");
+                    box.DialogResult = result;
+                }
+            };
+            answer.Start();
+            return answer;
         }
 
         private static System.Collections.Generic.IEnumerable<HardwareNode> Flatten(HardwareConfiguration config) =>
