@@ -908,11 +908,7 @@ namespace FenvoDor
 
                     using (var stream = new MemoryStream(buffer))
                     {
-                        Bitmap bitmap2;
-                        // Dieser nachfolgende Code erlaubt es ein Bitmap von einem Array von byte-Datei beim
-                        // korrekten alpha-Channel zu laden.
-                        var bitmapImage = BitmapFrame.Create(stream, BitmapCreateOptions.None, BitmapCacheOption.OnLoad);
-                        bitmap2 = GenericEtherCatSlaveParametersPage.BitmapFromSource(bitmapImage);
+                        Bitmap bitmap2 = BitmapFromIconData(stream);
                         if (bMakeTransparent)
                         {
                             Color c = bitmap2.GetPixel(1, 1);
@@ -926,6 +922,16 @@ namespace FenvoDor
                 tNode.ImageIndex = GetTreeIconIndex(strIconId);
                 tNode.SelectedImageIndex = GetTreeIconIndex(strIconId);
             }
+        }
+
+        // Apart from AddDynamicTreeIcon, so that only a node with icon data needs WPF's imaging (which Mono lacks).
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static Bitmap BitmapFromIconData(Stream stream)
+        {
+            // Dieser nachfolgende Code erlaubt es ein Bitmap von einem Array von byte-Datei beim
+            // korrekten alpha-Channel zu laden.
+            var bitmapImage = BitmapFrame.Create(stream, BitmapCreateOptions.None, BitmapCacheOption.OnLoad);
+            return GenericEtherCatSlaveParametersPage.BitmapFromSource(bitmapImage);
         }
 
 

@@ -99,30 +99,53 @@ namespace IdeHost
     public static partial class Jobs
     {
         /// <summary>
-        /// H8 (start/stop the STX VM): Stx019VM &lt;projectDir&gt; — inits the STX virtual machine of project "Prj",
-        /// configuration "Config1" in the process (IDE setting STXVM\OutOfProcess = no), starts the interpreter,
-        /// sets input 1, prints the VM's events and outputs, then stops it.
+        /// H8 (start/stop the STX VM): Stx019VM &lt;projectDir&gt; [project] — the IDE's new STX VM project through the Hardware
+        /// Manager client (MONO_IOMAP=all, xvfb-run): LoadProject answers -1 (no hardware file yet), CreateNewHardwareConfig
+        /// gives configuration Config1 the STX VM controller on 127.0.0.1 (the catalogue holds no hardware description of the
+        /// STX VM: the window's message box is answered), then, with the VM in the process (IDE setting STXVM\OutOfProcess = no),
+        /// StartSTXVM and StopSTXVM as the IDE's VM commands call them; in between the VM's input 1 is set (the VM's CPU window
+        /// would) and its events and outputs are printed.
         /// </summary>
         public static int Stx019VM(string[] args)
         {
-            string dir = Path.GetFullPath(args.Length > 0 ? args[0] : "Stx019VM");
-            Directory.CreateDirectory(dir);
+            IntPtr mainWindow = InitInstance();   // the IDE's main window, handed in at start; the owner of the project's dialogs
+            string dir = Path.GetFullPath(args.Length > 0 ? args[0] : "Stx019VM"), project = args.Length > 1 ? args[1] : "Prj", prjFile = dir + "\\" + project + ".stxp";
+            Directory.CreateDirectory(Path.Combine(dir, "Config1"));   // the configuration folder, which the IDE makes with the configuration
             using (var key = Registry.CurrentUser.CreateSubKey(RegistryHelper.RegistryRootProduct.Substring(@"HKEY_CURRENT_USER\".Length) + @"\STXVM"))
                 key.SetValue("OutOfProcess", "no");
-
             STXVM.StateChanged += (sender, id, e) => CallbackSink.Print("STXVM.StateChanged", id, e.GetType().Name, e.ToString());
-            var vm = STXVM.Instance;
-            var conn = new JetConnectionParam.Ethernet((int)Solnolia.Common.Hardware.ControllerID.JetSTX_VM, IPAddress.Loopback, 52000, 2000);
-            vm.InitSolnoliaVM(dir, "Prj", "Config1", conn, false, true, false);
+
+            IHardwareManagerClient client = new HardwareManagerClient();
+            client.SetApplicationName("IdeHost", "1.0");
+            client.LoadXMLRootData();
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
+            string invalidConfigs = string.Empty, invalidControllers = string.Empty;
+            Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            var cData = client.CreateControllerData();
+            cData.CtrlType = (int)Solnolia.Common.Hardware.ControllerID.JetSTX_VM;
+            cData.Name = "STX-VM";
+            cData.Ethernet = true;
+            cData.EthernetIPAddress = "127.0.0.1";
+            var answer = AnswerMessageBoxes(System.Windows.Forms.DialogResult.OK);
+            client.CreateNewHardwareConfig(project, "Config1", "main.stxp", cData, project, "Config1", false, false, 0, dir + "\\");
+            answer.Stop();
+            client.SetActiveProjectAndConfiguration(project, "Config1", 0);
+            var main = client.GetMainController(project, "Config1");
+            Console.WriteLine($"Config1 controller: {main?.Name} type {main?.CtrlType} at {main?.EthernetIPAddress}");
+
+            Console.WriteLine("StartSTXVM = " + client.StartSTXVM(project, "Config1", false, true, false));
+            var vm = STXVM.Instance;   // the VM the client started
             Console.WriteLine($"initialized={vm.IsInitialized()} id={vm.ID} running={vm.InterpreterRunning()}");
             vm.SetInput(1, true);
             for (int i = 0; i < 20 && !vm.GetOutputs()[1]; i++)
                 System.Threading.Thread.Sleep(50);   // the VM's program answers with an IO event
             Console.WriteLine("outputs: " + string.Join("", vm.GetOutputs().ConvertAll(b => b ? "1" : "0")) + " error LED: " + vm.GetErrorLedStatus());
-            vm.CloseSolnoliaVM(false);
+            bool outputSet = vm.GetOutputs()[1];
+            Console.WriteLine("StopSTXVM = " + client.StopSTXVM(false));
             Console.WriteLine($"after stop: initialized={vm.IsInitialized()}");
-            vm.Dispose();
-            return vm.IsInitialized() ? 1 : 0;
+            Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
+            client.EndHardwareManagerViewConnection();
+            return outputSet && !vm.IsInitialized() ? 0 : 1;
         }
 
         /// <summary>
@@ -273,45 +296,49 @@ namespace IdeHost
 
         /// <summary>
         /// H8 (load/save a project's hardware configuration, generate its configuration files):
-        /// Hw019Config &lt;hardwareFile&gt; &lt;outDir&gt; — reads the project's hardware file the way the
-        /// Hardware Manager loads it (HardwareTree), prints each configuration's controller, nodes and
-        /// hardware structure, runs the consistency check, writes the configuration files through
-        /// ConfigBuilder and saves the hardware file again into outDir. With [esiDir], its ESI files are first copied into
-        /// each configuration's Resources/EtherCAT folder (the project resources the ENI builder reads).
+        /// Hw019Config &lt;projectDir&gt; &lt;project&gt; — loads &lt;projectDir&gt;/&lt;project&gt;.hardware into the Hardware Manager
+        /// (MONO_IOMAP=all, xvfb-run), prints each configuration's controller and nodes, has the client write each configuration's
+        /// files (GenerateConfigFiles: the consistency check, MC.ini, ModConfig.da, ... in &lt;projectDir&gt;/&lt;configuration&gt;) and,
+        /// for a controller with an EtherCAT master, the devices' PDO information with ConfigENI.xml through BeltaVia
+        /// (GenerateDeviceModulePDOInfoFiles; the ESI files are the user's: in &lt;projectDir&gt;/&lt;configuration&gt;/Resources/EtherCAT,
+        /// where the project reads them); then saves the project.
         /// </summary>
         public static int Hw019Config(string[] args)
         {
-            ServiceInitializer.CreateServices();
-            var outDir = Directory.CreateDirectory(args[1]);
-            var doc = HardwareTree.LoadFromFile(args[0]);
-            var tree = new HardwareTree();
-            tree.LoadFromXml(doc.DocumentElement);
-            Console.WriteLine($"project {tree.ProjectName}, version {tree.VersionNr}, {tree.ArrConfigurations.Count} configuration(s)");
-            foreach (var config in tree.ArrConfigurations)
+            IntPtr mainWindow = InitInstance();   // the IDE's main window, handed in at start; the owner of the project's dialogs
+            string dir = Path.GetFullPath(args[0]), project = args[1], prjFile = dir + "\\" + project + ".stxp";
+            var client = new HardwareManagerClient();
+            client.SetApplicationName("IdeHost", "1.0");
+            client.LoadXMLRootData();
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), false, mainWindow, true);
+            string invalidConfigs = string.Empty, invalidControllers = string.Empty;
+            int loaded = client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers);
+            Console.WriteLine($"LoadProject = {loaded}");
+            int errors = loaded == 1 ? 0 : 1;
+            foreach (var config in client.GetHardwareTree(project)?.ArrConfigurations ?? new System.Collections.Generic.List<HardwareConfiguration>())
             {
-                Console.WriteLine($"configuration {config.Name}: controller {config.CData?.Name} type {config.CData?.CtrlType} at {config.CData?.EthernetIPAddress}");
+                Directory.CreateDirectory(Path.Combine(dir, config.Name));   // the configuration folder, which the IDE makes with the configuration
+                client.SetActiveProjectAndConfiguration(project, config.Name, 0);
+                var main = client.GetMainController(project, config.Name);
+                Console.WriteLine($"configuration {config.Name}: controller {main?.Name} type {main?.CtrlType} at {main?.EthernetIPAddress}, cycle time {((ControllerData)main)?.CycleTime}");
                 foreach (var node in config.ArrHardwareNodes)
                     PrintNode(node, "  ");
-                if (args.Length > 2)
+                Console.WriteLine("GenerateConfigFiles = " + client.GenerateConfigFiles(project, config.Name));
+                if (config.MainController?.BusMasters?.Any(bm => bm.Type == BusType.EtherCAT) == true)
                 {
-                    var esiDir = Directory.CreateDirectory(Path.Combine(outDir.FullName, config.Name, "Resources", "EtherCAT"));
-                    foreach (var esi in Directory.GetFiles(args[2], "*.xml"))
-                        File.Copy(esi, Path.Combine(esiDir.FullName, Path.GetFileName(esi)), true);
+                    string eniMsg = string.Empty, configDir = dir + "\\" + config.Name + "\\";
+                    int eniErrors = 0;
+                    bool pdo = client.GenerateDeviceModulePDOInfoFiles(project, config.Name, configDir + "EtherCATPDO.stxp", configDir + "EtherCATDevices.stxp",
+                        configDir + "HardwareTree.stxp", dir + "\\", ref eniMsg, ref eniErrors);
+                    Console.WriteLine($"GenerateDeviceModulePDOInfoFiles = {pdo}, {eniErrors} ENI error(s)" + (string.IsNullOrEmpty(eniMsg) ? "" : ": " + eniMsg.Trim()));
+                    errors += pdo ? 0 : 1;
                 }
-                var main = config.MainController;
-                Console.WriteLine($"main controller: {main?.Name}, bus masters: " +
-                    string.Join(", ", main?.BusMasters?.Select(bm => $"{bm.Type}[{bm.Slaves.Count()}]") ?? new string[0]));
-                var report = HardwareConfigCheck.Check(tree.ProjectName, config);
-                Console.WriteLine("consistency check: " + report.ToXmlDocument(System.Globalization.CultureInfo.InvariantCulture).OuterXml);
-                var files = ConfigBuilder.Write(new DirectoryInfo(Path.Combine(outDir.FullName, config.Name)), config, config.Controller,
-                    ConfigBuilder.MC_CONFIGS, (level, msg) => Console.WriteLine($"  {level}: {msg}")).ToList();
-                foreach (var f in files)
-                    Console.WriteLine($"  file {f}");
+                foreach (var f in Directory.GetFiles(Path.Combine(dir, config.Name)).OrderBy(f => f))
+                    Console.WriteLine($"  file {Path.GetFileName(f)}, {new FileInfo(f).Length} bytes");
             }
-            string saved = Path.Combine(outDir.FullName, tree.ProjectName + ".hardware");
-            tree.SaveToXML(saved);
-            Console.WriteLine("saved " + saved + ", " + new FileInfo(saved).Length + " bytes");
-            return 0;
+            Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
+            client.EndHardwareManagerViewConnection();
+            return errors;
         }
 
         /// <summary>
