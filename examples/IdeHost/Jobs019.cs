@@ -213,6 +213,13 @@ namespace IdeHost
             client.GenerateCode(project, "Config1", new string[0], out string[] generated);
             Console.WriteLine("GenerateCode: " + string.Join(", ", generated ?? new string[0]));
             Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
+            // The IDE saves its workspace: the window writes which nodes are expanded into the workspace options.
+            client.SaveWorkspaceStarted();
+            client.SaveWorkspaceData(workspace);
+            client.SaveWorkspaceCompleted();
+            System.Windows.Forms.Application.DoEvents();
+            var expanded = System.Xml.Linq.XDocument.Load(workspace.Replace('\\', '/')).Descendants("ExpandedTreenodesHWM").SelectMany(e => e.Elements()).Select(e => e.Value).ToList();
+            Console.WriteLine($"SaveWorkspaceData: {expanded.Count} expanded node(s): " + string.Join(", ", expanded));
             client.EndHardwareManagerViewConnection();
             return 0;
         }
@@ -417,6 +424,11 @@ namespace IdeHost
             // Saving writes the communications into the nodes; the IDE rebuilds them from there (CreatePubSubCommunications).
             Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
             Console.WriteLine("CreatePubSubCommunications: '" + client.CreatePubSubCommunications() + "', " + hwm.PubSubCommunications.Count() + " communication(s)");
+            // The IDE's "Stop pub sub" and "Start pub sub" (the interface's RestartPubSub) against the controller stand-in.
+            string pubSubInfo = string.Empty;
+            Console.WriteLine("StopPubSub(Config1) = " + client.StopPubSub(project, "Config1", ref pubSubInfo) + Environment.NewLine + pubSubInfo.TrimEnd());
+            pubSubInfo = string.Empty;
+            Console.WriteLine("RestartPubSub(Config1) = " + client.RestartPubSub(project, "Config1", ref pubSubInfo) + Environment.NewLine + pubSubInfo.TrimEnd());
             foreach (var node in hwm.GetHardwareConfiguration(project, "Config1").ArrHardwareNodes)
             {
                 Console.WriteLine($"  node {node.ID} {node.Name} bus node {node.BusNodeID}");
@@ -521,6 +533,12 @@ namespace IdeHost
             printTree("removed " + watch1);
             setup.DeleteOsciFile(osci1, "Osci", project, false);
             printTree("removed " + osci1);
+            string osci2 = dir + "\\Osci\\Trace2.jos";
+            File.WriteAllText(osci2.Replace('\\', '/'), string.Empty);
+            setup.AddNewOsciFile(osci2, "Osci", project, false, false);
+            printTree("added " + osci2);
+            setup.DeleteProjectEntry(project);   // the IDE closes the project
+            printTree("project entry deleted");
             setup.EndHardwareManagerSetupViewConnection();
 
             // Export declarations and set active configuration: the host fills the parameters, the user picks a configuration.
@@ -777,6 +795,19 @@ namespace IdeHost
             client.SaveAxisGroupData(renamed, project, "Config1");
             System.Windows.Forms.Application.DoEvents();
             printConfig("axes added and renamed, group added and renamed");
+
+            // The IDE's "copy configuration": Config1 as Config3, its axes and axis groups copied again (CopyAxes, CopyAxisGroups),
+            // listed through the COM pointers the IDE gets, and the window's configurations refreshed.
+            client.CopyConfig(project, "Config1", "Config3", prjFile, 1);
+            Console.WriteLine($"CopyConfig Config1 -> Config3; CopyAxes = {client.CopyAxes(project, "Config1", project, "Config3")}, CopyAxisGroups = {client.CopyAxisGroups(project, "Config1", project, "Config3")}");
+            Func<IntPtr[], string> names = ptrs => string.Join(", ", ptrs.Select(ptr =>
+            {
+                var o = System.Runtime.InteropServices.Marshal.GetObjectForIUnknown(ptr);
+                System.Runtime.InteropServices.Marshal.Release(ptr);   // the IDE releases each pointer it gets
+                return o is IAxisData a ? a.Name : ((IAxisGroupData)o).Name;
+            }));
+            Console.WriteLine("Config3 GetAxes: " + names(client.GetAxes(project, "Config3")) + "; GetAxisGroups: " + names(client.GetAxisGroups(project, "Config3")));
+            client.RefreshPrjConfig(project, new[] { "Config1", "Config3" });
             printTree("window");
 
             // The Delete key on the group and on Axis1. Under Mono the group's delete stops after the group has left the
@@ -793,6 +824,9 @@ namespace IdeHost
             client.GetNumberOfAxes(project, "Config1", out nAxes, out nMcAxes, out nGroups);
             Console.WriteLine($"GetNumberOfAxes: {nAxes} axes ({nMcAxes} MC), {nGroups} groups");
             Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
+            // The IDE removes Config3 (RemovePrjConfig): its node leaves the window, and the client lets go of the project's tree.
+            client.RemovePrjConfig(project, "Config3");
+            Console.WriteLine($"RemovePrjConfig Config3: Config3 {(client.GetHardwareConfiguration(project, "Config3") == null ? "gone" : "kept")}, Config1 {(client.GetHardwareConfiguration(project, "Config1") == null ? "gone" : "kept")}");
             client.EndHardwareManagerViewConnection();
             System.Windows.Forms.Application.DoEvents();   // the client disposes its window through the message loop
 

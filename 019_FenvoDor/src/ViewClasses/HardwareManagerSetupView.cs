@@ -1960,8 +1960,7 @@ namespace FenvoDor.ViewClasses
 		//**********************************************************************************
 		public void DeleteProjectEntry(string strPrjName)
 		{
-            string strPrjNameFull = strPrjName + " " + Resources.TreeSystem;
-            TreeNode tnFoundPrj = FindProjectNode(strPrjNameFull);
+            TreeNode tnFoundPrj = FindProjectNode(strPrjName);   // project nodes are named by the project (AddProjectNode)
             if (tnFoundPrj == null)
 			{
 			    return;
