@@ -151,5 +151,43 @@ namespace FenvoDor.Tests
                 Close(client);
             }
         }
+
+        [Fact]
+        public void CopiedConfigurationGetsCopiesOfTheAxesAndGroupsAndIsRefreshedAndRemoved()
+        {
+            var (client, view, tree, dir) = Open();
+            try
+            {
+                var axis = (AxisData)client.CreateAxisData();
+                axis.Name = "Axis1";
+                axis.AxisType = "MC-JM204";
+                axis.Ethernet = true;
+                var group = (AxisGroupData)client.CreateAxisGroupData();
+                group.Name = "Gantry";
+                group.AxisGroupType = "MC-Geo";
+                client.AdjustControllerAndAxisData("Prj019", "Config1", null, new[] { Marshal.GetIUnknownForObject(axis) }, new[] { Marshal.GetIUnknownForObject(group) });
+                client.CopyConfig("Prj019", "Config1", "Config3", dir + "\\Prj019.stxp", 1);
+                Assert.True(client.CopyAxes("Prj019", "Config1", "Prj019", "Config3"));
+                Assert.True(client.CopyAxisGroups("Prj019", "Config1", "Prj019", "Config3"));
+                Assert.False(client.CopyAxes("Prj019", "Config1", "Prj019", "Config1"));   // not onto itself
+
+                var axes = client.GetAxes("Prj019", "Config3").Select(Marshal.GetObjectForIUnknown).Cast<IAxisData>().ToList();
+                var groups = client.GetAxisGroups("Prj019", "Config3").Select(Marshal.GetObjectForIUnknown).Cast<IAxisGroupData>().ToList();
+                Assert.Equal(new[] { "Axis1" }, axes.Select(a => a.Name));
+                Assert.Equal(new[] { "Gantry" }, groups.Select(g => g.Name));
+                Assert.NotSame(client.GetAxis("Prj019", "Config1", "Axis1"), axes[0]);
+                Assert.Null(client.GetAxes("Prj019", "Missing"));
+
+                var project = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Prj019 System");
+                client.RefreshPrjConfig("Prj019", new[] { "Config1", "Config3" });
+                Assert.Equal(new[] { "Config1", "Config3" }, project.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                client.RemovePrjConfig("Prj019", "Config3");
+                Assert.Equal(new[] { "Config1" }, project.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            }
+            finally
+            {
+                Close(client);
+            }
+        }
     }
 }

@@ -57,9 +57,9 @@ namespace FenvoDor.Tests
         }
 
         [Fact]
-        public void MissingCycleTimeIsReportedAndNoMCIniWritten()
+        public void ZeroCycleTimeIsReportedAndNoMCIniWritten()
         {
-            var config = Load("").FindConfiguration("Config1");
+            var config = Load("<CycleTime>0</CycleTime>").FindConfiguration("Config1");
             var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "FenvoDorTests-" + Guid.NewGuid().ToString("N")));
             var messages = new System.Collections.Generic.List<string>();
             ConfigBuilder.Write(dir, config, config.Controller, new[] { ConfigBuilder.MC_INI }, (l, m) => messages.Add(l + " " + m)).ToList();

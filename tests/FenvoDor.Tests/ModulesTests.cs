@@ -52,7 +52,7 @@ namespace FenvoDor.Tests
                 dialog.SetRefreshComboboxEntriesCall(view.RefreshPositionComboboxEntries);
                 dialog.SelectedPositionIndex = 0;
                 dialog.AddSelectedModule();
-                Assert.Equal("JX3-DI16", dialog.Positions[dialog.SelectedPositionIndex].Value);   // the selection stays before the same module
+                Assert.Equal("JX3-DI16 (Mod001)", dialog.Positions[dialog.SelectedPositionIndex].Value);   // the selection stays before the same module (named by its default user name)
 
                 Assert.True(client.SaveProject("BnecSetup1", dir + "\\BnecSetup1.stxp", "1.0"));
                 var saved = new HardwareTree();

@@ -59,6 +59,14 @@ namespace FenvoDor.Tests
                 Assert.True(client.SaveProject("Prj019", dir + "\\Prj019.stxp", "1.0"));
                 Assert.Equal(string.Empty, client.CreatePubSubCommunications());
                 Assert.Equal(2, client.PubSubCommunications.Count());
+
+                // The IDE's stop and start of publisher/subscriber reach the controller (the stand-in on 127.0.0.1).
+                string info = string.Empty;
+                Assert.True(client.StopPubSub("Prj019", "Config1", ref info));
+                Assert.Contains("'JC-360-MC' (State_OK)", info);
+                info = string.Empty;
+                Assert.True(client.RestartPubSub("Prj019", "Config1", ref info));
+                Assert.Contains("'JC-360-MC' (State_OK)", info);
             }
             finally
             {
@@ -128,6 +136,11 @@ namespace FenvoDor.Tests
                 var view = System.Windows.Forms.Application.OpenForms.OfType<HardwareManagerSetupView>().Last();
                 var watchlist = view.FindProjectNode("Prj019").Nodes.Find("Setup", false).Single();
                 Assert.Equal(new[] { "Axis.jsw", "Watch1.jsw" }, watchlist.Nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Text).OrderBy(t => t));
+                setup.AddNewOsciFile(dir + "\\Osci\\Trace2.jos", "Osci", "Prj019", false, false);
+                var osciFiles = view.FindProjectNode("Prj019").Nodes.Find("Osci", true).SelectMany(n => n.Nodes.Cast<System.Windows.Forms.TreeNode>()).Select(n => n.Text).Where(t => t.EndsWith(".jos"));
+                Assert.Equal(new[] { "Trace1.jos", "Trace2.jos" }, osciFiles.Distinct().OrderBy(t => t));
+                setup.DeleteProjectEntry("Prj019");   // the IDE closes the project
+                Assert.Null(view.FindProjectNode("Prj019"));
             }
             finally
             {

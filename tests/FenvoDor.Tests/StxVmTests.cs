@@ -1,15 +1,19 @@
+using System;
 using System.IO;
-using System.Net;
+using System.Linq;
+using System.Runtime.InteropServices;
 using System.Threading;
 using FenvoDor;
+using FenvoDor.Interfaces;
 using Microsoft.Win32;
+using Moq;
 using Solnolia.Common;
-using Solnolia.Common.Jet32;
+using Solnolia.Common.Services;
 using Xunit;
 
 namespace FenvoDor.Tests
 {
-    /// <summary>H8: start and stop the STX VM of a configuration (in process, through the VM stand-in).</summary>
+    /// <summary>H8: the IDE starts and stops the STX VM of a configuration through HardwareManagerClient (in process, through the VM stand-in).</summary>
     public class StxVmTests
     {
         [Fact]
@@ -17,24 +21,51 @@ namespace FenvoDor.Tests
         {
             using (var key = Registry.CurrentUser.CreateSubKey(RegistryHelper.RegistryRootProduct.Substring(@"HKEY_CURRENT_USER\".Length) + @"\STXVM"))
                 key.SetValue("OutOfProcess", "no");
-            string dir = Path.Combine(Path.GetTempPath(), "FenvoDorStxVm");
-            var vm = STXVM.Instance;
-            var conn = new JetConnectionParam.Ethernet((int)Solnolia.Common.Hardware.ControllerID.JetSTX_VM, IPAddress.Loopback, 52000, 2000);
+            ServiceInitializer.CreateServices();
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "FenvoDorStxVm-" + Guid.NewGuid().ToString("N"))).FullName;
+            Directory.CreateDirectory(Path.Combine(dir, "Config1"));
+            IHardwareManagerClient client = new HardwareManagerClient();
+            client.LoadXMLRootData();
+            client.ConnectToHardwareManagerView(Marshal.GetIUnknownForObject(new Mock<IHardwareManagerCallback>().Object), true, IntPtr.Zero, false);
+            var answer = new System.Windows.Forms.Timer { Interval = 100 };   // the catalogue has no STX VM description: its message box is answered
+            answer.Tick += (sender, e) =>
+            {
+                foreach (var box in System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    box.DialogResult = System.Windows.Forms.DialogResult.OK;
+            };
+            try
+            {
+                string invalidConfigs = string.Empty, invalidControllers = string.Empty;
+                Assert.Equal(-1, client.LoadProject("Prj", dir + "\\Prj.stxp", "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+                var cData = client.CreateControllerData();
+                cData.CtrlType = (int)Solnolia.Common.Hardware.ControllerID.JetSTX_VM;
+                cData.Name = "STX-VM";
+                cData.Ethernet = true;
+                cData.EthernetIPAddress = "127.0.0.1";
+                answer.Start();
+                client.CreateNewHardwareConfig("Prj", "Config1", "main.stxp", cData, "Prj", "Config1", false, false, 0, dir + "\\");
+                answer.Stop();
+                Assert.False(client.StartSTXVM("Prj", "Config1", false, true, false));   // not the active configuration
+                client.SetActiveProjectAndConfiguration("Prj", "Config1", 0);
 
-            vm.InitSolnoliaVM(dir, "Prj", "Config1", conn, false, true, false);
-            Assert.True(vm.IsInitialized());
-            Assert.True(vm.InterpreterRunning());
-            Assert.Equal(@"Prj\Config1", vm.ID);
-            Assert.True(Directory.Exists(Path.Combine(dir, "STX-VM")));
+                Assert.True(client.StartSTXVM("Prj", "Config1", false, true, false));
+                var vm = STXVM.Instance;
+                Assert.True(vm.InterpreterRunning());
+                Assert.Equal(@"Prj\Config1", vm.ID);
+                vm.SetInput(1, true);
+                for (int i = 0; i < 40 && !vm.GetOutputs()[1]; i++)
+                    Thread.Sleep(50);
+                Assert.True(vm.GetOutputs()[1]);
 
-            vm.SetInput(1, true);
-            for (int i = 0; i < 40 && !vm.GetOutputs()[1]; i++)
-                Thread.Sleep(50);
-            Assert.True(vm.GetOutputs()[1]);
-
-            vm.CloseSolnoliaVM(false);
-            Assert.False(vm.IsInitialized());
-            vm.Dispose();
+                Assert.True(client.StopSTXVM(false));
+                Assert.False(vm.IsInitialized());
+            }
+            finally
+            {
+                answer.Dispose();
+                client.EndHardwareManagerViewConnection();
+                System.Windows.Forms.Application.DoEvents();
+            }
         }
     }
 }

@@ -55,6 +55,20 @@ namespace FenvoDor.Tests
                 Assert.Equal(new[] { "Config1", "Config2" }, saved.ArrConfigurations.Select(c => c.Name));
                 Assert.Equal("C27", saved.FindConfiguration("Config2").ArrHardwareNodes[0].ID);
                 sink.Verify(s => s.SetProjectModified("Prj019", true));
+
+                // The user has the project and Config1 open; the IDE saves its workspace.
+                var view = System.Windows.Forms.Application.OpenForms.OfType<HardwareManagerView>().Last();
+                var tree = (System.Windows.Forms.TreeView)typeof(HardwareManagerView).GetField("HardwareManagerTreeView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                tree.Nodes[0].Expand();
+                tree.Nodes[0].Nodes[0].Expand();
+                string workspace = Path.Combine(dir.FullName, "Prj019.workspace.xml");
+                File.WriteAllText(workspace, "<WORKSPACE_OPTIONS />");
+                client.SaveWorkspaceStarted();
+                client.SaveWorkspaceData(workspace);
+                client.SaveWorkspaceCompleted();
+                var expanded = System.Xml.Linq.XDocument.Load(workspace).Descendants("Location").Select(l => l.Value).ToList();
+                Assert.Contains("Prj019 System", expanded);
+                Assert.Contains("Prj019 System/Config1", expanded);
             }
             finally
             {
