@@ -154,7 +154,8 @@ namespace IdeHost
         /// opens the hardware window, loads the project's hardware file (&lt;projectDir&gt;/&lt;project&gt;.hardware; MONO_IOMAP=all) with the
         /// workspace's expanded nodes, adds a configuration Config2 with a JC-940-MC and an axis Axis1 to Config1, asks for the axis' node
         /// window, keeps the window up for some seconds (screenshots under xvfb-run), generates the configuration files and the
-        /// hardware code, saves the project and closes the connection.
+        /// hardware code, saves the project and the workspace's expanded nodes (SaveWorkspaceStarted, SaveWorkspaceData,
+        /// SaveWorkspaceCompleted) and closes the connection.
         /// </summary>
         public static int Hw019Window(string[] args)
         {
@@ -396,7 +397,7 @@ namespace IdeHost
         /// H8 (publisher/subscriber, OPC UA settings, licence checks): Hw019Services &lt;projectDir&gt; &lt;project&gt; — opens the
         /// hardware window with the project (MONO_IOMAP=all, xvfb-run) with publisher/subscriber enabled, adds a JX3-BN-ETH bus node to
         /// Config1's network the way the "add Ethernet module" dialog adds it (its publisher/subscriber pair is made with it), lists
-        /// the communications; adds Config2 with a JC-940-MC, turns its OPC UA server on with a symbol, renames it, writes the
+        /// the communications, stops and restarts publisher/subscriber on the controller stand-in (StopPubSub, RestartPubSub); adds Config2 with a JC-940-MC, turns its OPC UA server on with a symbol, renames it, writes the
         /// configuration files (settings.ini, roles.ini, passwd) and prints settings.ini; checks the hardware licences of both
         /// configurations and asks the software licence for an activation; saves the project.
         /// </summary>
@@ -493,7 +494,8 @@ namespace IdeHost
         /// H8 (setup and oscilloscope file pane, export declarations, set active configuration, overview):
         /// Hw019SetupPane &lt;projectDir&gt; &lt;project&gt; — loads the project into the Hardware Manager, opens the setup pane
         /// (HardwareManagerSetupClient) with a watch and an oscilloscope file of the project, adds, renames and removes files as
-        /// the IDE reports them, prints the pane's tree after each step; then drives the export-declarations and
+        /// the IDE reports them (AddNewSetupFile, RenameFile, DeleteSetupFile, DeleteOsciFile, AddNewOsciFile), removes the project's
+        /// entry (DeleteProjectEntry), prints the pane's tree after each step; then drives the export-declarations and
         /// set-active-configuration clients with the user's choice and asks for the overview (under Mono their view models run; the clients
         /// and the overview hold WPF windows, which Mono cannot load, and a file removed through the pane stays listed, as Mono's
         /// TreeView.Nodes.Remove removes root nodes only).
@@ -587,7 +589,8 @@ namespace IdeHost
         /// (MONO_IOMAP=all, xvfb-run), selects the node (default BNEC, the JX3 bus node behind the EtherCAT master) in Config1 and
         /// picks "Add module" from its menu. That handler also holds the WPF add-module view, so Mono cannot compile it (printed).
         /// The modules then come in the two other ways the window adds them: the BNEC setup's "apply JX3 configuration"
-        /// (HardwareManagerClient.ApplyJx3Config with the module codes read from the bus node: JX3-DI16 = 16, JX3-DO16 = 17), and
+        /// (HardwareManagerClient.ApplyJx3Config with the module codes read from the bus node: JX3-DI16 = 16, JX3-DO16 = 17; a bus node
+        /// that already holds modules asks first, in a message box owned by the IDE's main window, and the user applies), and
         /// the add-module dialog's view model, where the user picks JX3-DO16 at the first position and presses Add. Saves the
         /// project and prints the saved tree.
         /// </summary>
@@ -714,7 +717,9 @@ namespace IdeHost
         /// controller page's type box calls it; the modules wait under "Unassigned Modules"); hands in two axes
         /// (AdjustControllerAndAxisData) and renames Axis2 to Feed (the axis page's name dialog: AdjustAxisName); adds a path group
         /// from the motion node's menu and renames it to Gantry (the group page: AdjustAxisGroupName, SaveAxisGroupData); removes
-        /// the group and Axis1 with the Delete key (the confirmations answered Yes); saves, loads the saved project into a new
+        /// the group and Axis1 with the Delete key (the confirmations answered Yes); before that, copies Config1 with its axes and
+        /// groups as Config3 (CopyConfig, CopyAxes, CopyAxisGroups), lists them (GetAxes, GetAxisGroups) and refreshes the window's
+        /// configurations (RefreshPrjConfig); saves, removes Config3 (RemovePrjConfig), loads the saved project into a new
         /// window, prints its configuration and tree and keeps it up for some seconds (screenshots).
         /// </summary>
         public static int Hw019Edit(string[] args)
