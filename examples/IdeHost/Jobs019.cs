@@ -99,30 +99,53 @@ namespace IdeHost
     public static partial class Jobs
     {
         /// <summary>
-        /// H8 (start/stop the STX VM): Stx019VM &lt;projectDir&gt; — inits the STX virtual machine of project "Prj",
-        /// configuration "Config1" in the process (IDE setting STXVM\OutOfProcess = no), starts the interpreter,
-        /// sets input 1, prints the VM's events and outputs, then stops it.
+        /// H8 (start/stop the STX VM): Stx019VM &lt;projectDir&gt; [project] — the IDE's new STX VM project through the Hardware
+        /// Manager client (MONO_IOMAP=all, xvfb-run): LoadProject answers -1 (no hardware file yet), CreateNewHardwareConfig
+        /// gives configuration Config1 the STX VM controller on 127.0.0.1 (the catalogue holds no hardware description of the
+        /// STX VM: the window's message box is answered), then, with the VM in the process (IDE setting STXVM\OutOfProcess = no),
+        /// StartSTXVM and StopSTXVM as the IDE's VM commands call them; in between the VM's input 1 is set (the VM's CPU window
+        /// would) and its events and outputs are printed.
         /// </summary>
         public static int Stx019VM(string[] args)
         {
-            string dir = Path.GetFullPath(args.Length > 0 ? args[0] : "Stx019VM");
-            Directory.CreateDirectory(dir);
+            IntPtr mainWindow = InitInstance();   // the IDE's main window, handed in at start; the owner of the project's dialogs
+            string dir = Path.GetFullPath(args.Length > 0 ? args[0] : "Stx019VM"), project = args.Length > 1 ? args[1] : "Prj", prjFile = dir + "\\" + project + ".stxp";
+            Directory.CreateDirectory(Path.Combine(dir, "Config1"));   // the configuration folder, which the IDE makes with the configuration
             using (var key = Registry.CurrentUser.CreateSubKey(RegistryHelper.RegistryRootProduct.Substring(@"HKEY_CURRENT_USER\".Length) + @"\STXVM"))
                 key.SetValue("OutOfProcess", "no");
-
             STXVM.StateChanged += (sender, id, e) => CallbackSink.Print("STXVM.StateChanged", id, e.GetType().Name, e.ToString());
-            var vm = STXVM.Instance;
-            var conn = new JetConnectionParam.Ethernet((int)Solnolia.Common.Hardware.ControllerID.JetSTX_VM, IPAddress.Loopback, 52000, 2000);
-            vm.InitSolnoliaVM(dir, "Prj", "Config1", conn, false, true, false);
+
+            IHardwareManagerClient client = new HardwareManagerClient();
+            client.SetApplicationName("IdeHost", "1.0");
+            client.LoadXMLRootData();
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
+            string invalidConfigs = string.Empty, invalidControllers = string.Empty;
+            Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            var cData = client.CreateControllerData();
+            cData.CtrlType = (int)Solnolia.Common.Hardware.ControllerID.JetSTX_VM;
+            cData.Name = "STX-VM";
+            cData.Ethernet = true;
+            cData.EthernetIPAddress = "127.0.0.1";
+            var answer = AnswerMessageBoxes(System.Windows.Forms.DialogResult.OK);
+            client.CreateNewHardwareConfig(project, "Config1", "main.stxp", cData, project, "Config1", false, false, 0, dir + "\\");
+            answer.Stop();
+            client.SetActiveProjectAndConfiguration(project, "Config1", 0);
+            var main = client.GetMainController(project, "Config1");
+            Console.WriteLine($"Config1 controller: {main?.Name} type {main?.CtrlType} at {main?.EthernetIPAddress}");
+
+            Console.WriteLine("StartSTXVM = " + client.StartSTXVM(project, "Config1", false, true, false));
+            var vm = STXVM.Instance;   // the VM the client started
             Console.WriteLine($"initialized={vm.IsInitialized()} id={vm.ID} running={vm.InterpreterRunning()}");
             vm.SetInput(1, true);
             for (int i = 0; i < 20 && !vm.GetOutputs()[1]; i++)
                 System.Threading.Thread.Sleep(50);   // the VM's program answers with an IO event
             Console.WriteLine("outputs: " + string.Join("", vm.GetOutputs().ConvertAll(b => b ? "1" : "0")) + " error LED: " + vm.GetErrorLedStatus());
-            vm.CloseSolnoliaVM(false);
+            bool outputSet = vm.GetOutputs()[1];
+            Console.WriteLine("StopSTXVM = " + client.StopSTXVM(false));
             Console.WriteLine($"after stop: initialized={vm.IsInitialized()}");
-            vm.Dispose();
-            return vm.IsInitialized() ? 1 : 0;
+            Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
+            client.EndHardwareManagerViewConnection();
+            return outputSet && !vm.IsInitialized() ? 0 : 1;
         }
 
         /// <summary>
@@ -131,18 +154,19 @@ namespace IdeHost
         /// opens the hardware window, loads the project's hardware file (&lt;projectDir&gt;/&lt;project&gt;.hardware; MONO_IOMAP=all) with the
         /// workspace's expanded nodes, adds a configuration Config2 with a JC-940-MC and an axis Axis1 to Config1, asks for the axis' node
         /// window, keeps the window up for some seconds (screenshots under xvfb-run), generates the configuration files and the
-        /// hardware code, saves the project and closes the connection.
+        /// hardware code, saves the project and the workspace's expanded nodes (SaveWorkspaceStarted, SaveWorkspaceData,
+        /// SaveWorkspaceCompleted) and closes the connection.
         /// </summary>
         public static int Hw019Window(string[] args)
         {
-            ServiceInitializer.CreateServices();
+            IntPtr mainWindow = InitInstance();   // the IDE's main window, handed in at start; the owner of the project's dialogs
             // The IDE hands in the project file's path in Windows form; run with MONO_IOMAP=all.
             string project = args[1], prjFile = Path.GetFullPath(args[0]) + "\\" + project + ".stxp";
             Directory.CreateDirectory(Path.Combine(Path.GetFullPath(args[0]), "Config1"));   // the project's configuration folder, which the IDE makes with the project
             IHardwareManagerClient client = new HardwareManagerClient();
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
-            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
             client.SetSizeAndPos(800, 600, 0, 0);
             // The workspace options the IDE keeps: which nodes of the hardware tree are expanded.
             string workspace = Path.Combine(Path.GetFullPath(args[0]), project + ".workspace.xml");
@@ -190,6 +214,13 @@ namespace IdeHost
             client.GenerateCode(project, "Config1", new string[0], out string[] generated);
             Console.WriteLine("GenerateCode: " + string.Join(", ", generated ?? new string[0]));
             Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
+            // The IDE saves its workspace: the window writes which nodes are expanded into the workspace options.
+            client.SaveWorkspaceStarted();
+            client.SaveWorkspaceData(workspace);
+            client.SaveWorkspaceCompleted();
+            System.Windows.Forms.Application.DoEvents();
+            var expanded = System.Xml.Linq.XDocument.Load(workspace.Replace('\\', '/')).Descendants("ExpandedTreenodesHWM").SelectMany(e => e.Elements()).Select(e => e.Value).ToList();
+            Console.WriteLine($"SaveWorkspaceData: {expanded.Count} expanded node(s): " + string.Join(", ", expanded));
             client.EndHardwareManagerViewConnection();
             return 0;
         }
@@ -202,13 +233,13 @@ namespace IdeHost
         /// </summary>
         public static int Hw019Scan(string[] args)
         {
-            ServiceInitializer.CreateServices();
+            IntPtr mainWindow = InitInstance();   // the IDE's main window, handed in at start; the owner of the project's dialogs
             string project = args[1], prjFile = Path.GetFullPath(args[0]) + "\\" + project + ".stxp";
             IHardwareManagerClient client = new HardwareManagerClient();
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
             client.SetEnableHardwareScan(true);
-            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
             client.SetSizeAndPos(800, 600, 0, 0);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
             Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
@@ -273,45 +304,49 @@ namespace IdeHost
 
         /// <summary>
         /// H8 (load/save a project's hardware configuration, generate its configuration files):
-        /// Hw019Config &lt;hardwareFile&gt; &lt;outDir&gt; — reads the project's hardware file the way the
-        /// Hardware Manager loads it (HardwareTree), prints each configuration's controller, nodes and
-        /// hardware structure, runs the consistency check, writes the configuration files through
-        /// ConfigBuilder and saves the hardware file again into outDir. With [esiDir], its ESI files are first copied into
-        /// each configuration's Resources/EtherCAT folder (the project resources the ENI builder reads).
+        /// Hw019Config &lt;projectDir&gt; &lt;project&gt; — loads &lt;projectDir&gt;/&lt;project&gt;.hardware into the Hardware Manager
+        /// (MONO_IOMAP=all, xvfb-run), prints each configuration's controller and nodes, has the client write each configuration's
+        /// files (GenerateConfigFiles: the consistency check, MC.ini, ModConfig.da, ... in &lt;projectDir&gt;/&lt;configuration&gt;) and,
+        /// for a controller with an EtherCAT master, the devices' PDO information with ConfigENI.xml through BeltaVia
+        /// (GenerateDeviceModulePDOInfoFiles; the ESI files are the user's: in &lt;projectDir&gt;/&lt;configuration&gt;/Resources/EtherCAT,
+        /// where the project reads them); then saves the project.
         /// </summary>
         public static int Hw019Config(string[] args)
         {
-            ServiceInitializer.CreateServices();
-            var outDir = Directory.CreateDirectory(args[1]);
-            var doc = HardwareTree.LoadFromFile(args[0]);
-            var tree = new HardwareTree();
-            tree.LoadFromXml(doc.DocumentElement);
-            Console.WriteLine($"project {tree.ProjectName}, version {tree.VersionNr}, {tree.ArrConfigurations.Count} configuration(s)");
-            foreach (var config in tree.ArrConfigurations)
+            IntPtr mainWindow = InitInstance();   // the IDE's main window, handed in at start; the owner of the project's dialogs
+            string dir = Path.GetFullPath(args[0]), project = args[1], prjFile = dir + "\\" + project + ".stxp";
+            var client = new HardwareManagerClient();
+            client.SetApplicationName("IdeHost", "1.0");
+            client.LoadXMLRootData();
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), false, mainWindow, true);
+            string invalidConfigs = string.Empty, invalidControllers = string.Empty;
+            int loaded = client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers);
+            Console.WriteLine($"LoadProject = {loaded}");
+            int errors = loaded == 1 ? 0 : 1;
+            foreach (var config in client.GetHardwareTree(project)?.ArrConfigurations ?? new System.Collections.Generic.List<HardwareConfiguration>())
             {
-                Console.WriteLine($"configuration {config.Name}: controller {config.CData?.Name} type {config.CData?.CtrlType} at {config.CData?.EthernetIPAddress}");
+                Directory.CreateDirectory(Path.Combine(dir, config.Name));   // the configuration folder, which the IDE makes with the configuration
+                client.SetActiveProjectAndConfiguration(project, config.Name, 0);
+                var main = client.GetMainController(project, config.Name);
+                Console.WriteLine($"configuration {config.Name}: controller {main?.Name} type {main?.CtrlType} at {main?.EthernetIPAddress}, cycle time {((ControllerData)main)?.CycleTime}");
                 foreach (var node in config.ArrHardwareNodes)
                     PrintNode(node, "  ");
-                if (args.Length > 2)
+                Console.WriteLine("GenerateConfigFiles = " + client.GenerateConfigFiles(project, config.Name));
+                if (config.MainController?.BusMasters?.Any(bm => bm.Type == BusType.EtherCAT) == true)
                 {
-                    var esiDir = Directory.CreateDirectory(Path.Combine(outDir.FullName, config.Name, "Resources", "EtherCAT"));
-                    foreach (var esi in Directory.GetFiles(args[2], "*.xml"))
-                        File.Copy(esi, Path.Combine(esiDir.FullName, Path.GetFileName(esi)), true);
+                    string eniMsg = string.Empty, configDir = dir + "\\" + config.Name + "\\";
+                    int eniErrors = 0;
+                    bool pdo = client.GenerateDeviceModulePDOInfoFiles(project, config.Name, configDir + "EtherCATPDO.stxp", configDir + "EtherCATDevices.stxp",
+                        configDir + "HardwareTree.stxp", dir + "\\", ref eniMsg, ref eniErrors);
+                    Console.WriteLine($"GenerateDeviceModulePDOInfoFiles = {pdo}, {eniErrors} ENI error(s)" + (string.IsNullOrEmpty(eniMsg) ? "" : ": " + eniMsg.Trim()));
+                    errors += pdo ? 0 : 1;
                 }
-                var main = config.MainController;
-                Console.WriteLine($"main controller: {main?.Name}, bus masters: " +
-                    string.Join(", ", main?.BusMasters?.Select(bm => $"{bm.Type}[{bm.Slaves.Count()}]") ?? new string[0]));
-                var report = HardwareConfigCheck.Check(tree.ProjectName, config);
-                Console.WriteLine("consistency check: " + report.ToXmlDocument(System.Globalization.CultureInfo.InvariantCulture).OuterXml);
-                var files = ConfigBuilder.Write(new DirectoryInfo(Path.Combine(outDir.FullName, config.Name)), config, config.Controller,
-                    ConfigBuilder.MC_CONFIGS, (level, msg) => Console.WriteLine($"  {level}: {msg}")).ToList();
-                foreach (var f in files)
-                    Console.WriteLine($"  file {f}");
+                foreach (var f in Directory.GetFiles(Path.Combine(dir, config.Name)).OrderBy(f => f))
+                    Console.WriteLine($"  file {Path.GetFileName(f)}, {new FileInfo(f).Length} bytes");
             }
-            string saved = Path.Combine(outDir.FullName, tree.ProjectName + ".hardware");
-            tree.SaveToXML(saved);
-            Console.WriteLine("saved " + saved + ", " + new FileInfo(saved).Length + " bytes");
-            return 0;
+            Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
+            client.EndHardwareManagerViewConnection();
+            return errors;
         }
 
         /// <summary>
@@ -362,20 +397,20 @@ namespace IdeHost
         /// H8 (publisher/subscriber, OPC UA settings, licence checks): Hw019Services &lt;projectDir&gt; &lt;project&gt; — opens the
         /// hardware window with the project (MONO_IOMAP=all, xvfb-run) with publisher/subscriber enabled, adds a JX3-BN-ETH bus node to
         /// Config1's network the way the "add Ethernet module" dialog adds it (its publisher/subscriber pair is made with it), lists
-        /// the communications; adds Config2 with a JC-940-MC, turns its OPC UA server on with a symbol, renames it, writes the
+        /// the communications, stops and restarts publisher/subscriber on the controller stand-in (StopPubSub, RestartPubSub); adds Config2 with a JC-940-MC, turns its OPC UA server on with a symbol, renames it, writes the
         /// configuration files (settings.ini, roles.ini, passwd) and prints settings.ini; checks the hardware licences of both
         /// configurations and asks the software licence for an activation; saves the project.
         /// </summary>
         public static int Hw019Services(string[] args)
         {
-            ServiceInitializer.CreateServices();
+            IntPtr mainWindow = InitInstance();   // the IDE's main window, handed in at start; the owner of the project's dialogs
             string dir = Path.GetFullPath(args[0]), project = args[1], prjFile = dir + "\\" + project + ".stxp";
             IHardwareManagerClient client = new HardwareManagerClient();
             var hwm = (HardwareManagerClient)client;
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
             client.SetEnablePubSub(true);
-            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
             Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
             client.SetActiveProjectAndConfiguration(project, "Config1", 0);
@@ -390,6 +425,11 @@ namespace IdeHost
             // Saving writes the communications into the nodes; the IDE rebuilds them from there (CreatePubSubCommunications).
             Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
             Console.WriteLine("CreatePubSubCommunications: '" + client.CreatePubSubCommunications() + "', " + hwm.PubSubCommunications.Count() + " communication(s)");
+            // The IDE's "Stop pub sub" and "Start pub sub" (the interface's RestartPubSub) against the controller stand-in.
+            string pubSubInfo = string.Empty;
+            Console.WriteLine("StopPubSub(Config1) = " + client.StopPubSub(project, "Config1", ref pubSubInfo) + Environment.NewLine + pubSubInfo.TrimEnd());
+            pubSubInfo = string.Empty;
+            Console.WriteLine("RestartPubSub(Config1) = " + client.RestartPubSub(project, "Config1", ref pubSubInfo) + Environment.NewLine + pubSubInfo.TrimEnd());
             foreach (var node in hwm.GetHardwareConfiguration(project, "Config1").ArrHardwareNodes)
             {
                 Console.WriteLine($"  node {node.ID} {node.Name} bus node {node.BusNodeID}");
@@ -454,20 +494,21 @@ namespace IdeHost
         /// H8 (setup and oscilloscope file pane, export declarations, set active configuration, overview):
         /// Hw019SetupPane &lt;projectDir&gt; &lt;project&gt; — loads the project into the Hardware Manager, opens the setup pane
         /// (HardwareManagerSetupClient) with a watch and an oscilloscope file of the project, adds, renames and removes files as
-        /// the IDE reports them, prints the pane's tree after each step; then drives the export-declarations and
+        /// the IDE reports them (AddNewSetupFile, RenameFile, DeleteSetupFile, DeleteOsciFile, AddNewOsciFile), removes the project's
+        /// entry (DeleteProjectEntry), prints the pane's tree after each step; then drives the export-declarations and
         /// set-active-configuration clients with the user's choice and asks for the overview (under Mono their view models run; the clients
         /// and the overview hold WPF windows, which Mono cannot load, and a file removed through the pane stays listed, as Mono's
         /// TreeView.Nodes.Remove removes root nodes only).
         /// </summary>
         public static int Hw019SetupPane(string[] args)
         {
-            ServiceInitializer.CreateServices();
+            IntPtr mainWindow = InitInstance();   // the IDE's main window, handed in at start; the owner of the project's dialogs
             string dir = Path.GetFullPath(args[0]), project = args[1];
             var sink = new CallbackSink();
             IHardwareManagerClient client = new HardwareManagerClient();
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
-            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(sink), false, IntPtr.Zero, true);
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(sink), false, mainWindow, true);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
             Console.WriteLine("LoadProject = " + client.LoadProject(project, dir + "\\" + project + ".stxp", "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
             client.SetActiveProjectAndConfiguration(project, "Config1", 0);
@@ -494,6 +535,12 @@ namespace IdeHost
             printTree("removed " + watch1);
             setup.DeleteOsciFile(osci1, "Osci", project, false);
             printTree("removed " + osci1);
+            string osci2 = dir + "\\Osci\\Trace2.jos";
+            File.WriteAllText(osci2.Replace('\\', '/'), string.Empty);
+            setup.AddNewOsciFile(osci2, "Osci", project, false, false);
+            printTree("added " + osci2);
+            setup.DeleteProjectEntry(project);   // the IDE closes the project
+            printTree("project entry deleted");
             setup.EndHardwareManagerSetupViewConnection();
 
             // Export declarations and set active configuration: the host fills the parameters, the user picks a configuration.
@@ -510,7 +557,7 @@ namespace IdeHost
             }
             try
             {
-                Console.WriteLine("overview window: " + new OverviewClient().ConnectToOverview(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(sink), false, IntPtr.Zero, true));
+                Console.WriteLine("overview window: " + new OverviewClient().ConnectToOverview(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(sink), false, mainWindow, true));
             }
             catch (TypeLoadException e)
             {
@@ -542,18 +589,19 @@ namespace IdeHost
         /// (MONO_IOMAP=all, xvfb-run), selects the node (default BNEC, the JX3 bus node behind the EtherCAT master) in Config1 and
         /// picks "Add module" from its menu. That handler also holds the WPF add-module view, so Mono cannot compile it (printed).
         /// The modules then come in the two other ways the window adds them: the BNEC setup's "apply JX3 configuration"
-        /// (HardwareManagerClient.ApplyJx3Config with the module codes read from the bus node: JX3-DI16 = 16, JX3-DO16 = 17), and
+        /// (HardwareManagerClient.ApplyJx3Config with the module codes read from the bus node: JX3-DI16 = 16, JX3-DO16 = 17; a bus node
+        /// that already holds modules asks first, in a message box owned by the IDE's main window, and the user applies), and
         /// the add-module dialog's view model, where the user picks JX3-DO16 at the first position and presses Add. Saves the
         /// project and prints the saved tree.
         /// </summary>
         public static int Hw019AddModules(string[] args)
         {
-            ServiceInitializer.CreateServices();
+            IntPtr mainWindow = InitInstance();   // the IDE's main window, handed in at start; the owner of the project's dialogs
             string dir = Path.GetFullPath(args[0]), project = args[1], prjFile = dir + "\\" + project + ".stxp";
             var client = new HardwareManagerClient();
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
-            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
             Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
             client.SetActiveProjectAndConfiguration(project, "Config1", 0);
@@ -570,7 +618,9 @@ namespace IdeHost
             {
                 Console.WriteLine("Add module menu: the handler holds the WPF AddModuleView, which Mono cannot load: " + e.Message);
             }
+            var answer = AnswerMessageBoxes(System.Windows.Forms.DialogResult.OK);   // a BNEC that holds modules: the user applies the new configuration
             client.ApplyJx3Config(project, "Config1", new System.Collections.Generic.List<int> { 16, 17 }, target);
+            answer.Stop();
             Console.WriteLine("applied JX3 configuration: " + string.Join(", ", target.ArrChildNodes.Select(n => n.Name)));
 
             // The add-module dialog's view model, fed as the window feeds it; the user picks JX3-DO16 and the first position.
@@ -606,12 +656,12 @@ namespace IdeHost
         /// </summary>
         public static int Hw019IoPages(string[] args)
         {
-            ServiceInitializer.CreateServices();
+            IntPtr mainWindow = InitInstance();   // the IDE's main window, handed in at start; the owner of the project's dialogs
             string dir = Path.GetFullPath(args[0]), project = args[1];
             var client = new HardwareManagerClient();
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
-            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), false, IntPtr.Zero, false);
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), false, mainWindow, false);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
             Console.WriteLine("LoadProject = " + client.LoadProject(project, dir + "\\" + project + ".stxp", "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
             var mdiClient = new HardwareManagerMDIClient();
@@ -667,18 +717,20 @@ namespace IdeHost
         /// controller page's type box calls it; the modules wait under "Unassigned Modules"); hands in two axes
         /// (AdjustControllerAndAxisData) and renames Axis2 to Feed (the axis page's name dialog: AdjustAxisName); adds a path group
         /// from the motion node's menu and renames it to Gantry (the group page: AdjustAxisGroupName, SaveAxisGroupData); removes
-        /// the group and Axis1 with the Delete key (the confirmations answered Yes); saves, loads the saved project into a new
+        /// the group and Axis1 with the Delete key (the confirmations answered Yes); before that, copies Config1 with its axes and
+        /// groups as Config3 (CopyConfig, CopyAxes, CopyAxisGroups), lists them (GetAxes, GetAxisGroups) and refreshes the window's
+        /// configurations (RefreshPrjConfig); saves, removes Config3 (RemovePrjConfig), loads the saved project into a new
         /// window, prints its configuration and tree and keeps it up for some seconds (screenshots).
         /// </summary>
         public static int Hw019Edit(string[] args)
         {
-            ServiceInitializer.CreateServices();
+            IntPtr mainWindow = InitInstance();   // the IDE's main window, handed in at start; the owner of the project's dialogs
             string dir = Path.GetFullPath(args[0]), project = args[1], prjFile = dir + "\\" + project + ".stxp";
             const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
             var client = new HardwareManagerClient();
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
-            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
             // Project type 1, the one the controller catalogue's controllers are offered for (the controller change looks them up by it).
             Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
@@ -689,16 +741,7 @@ namespace IdeHost
             var tree = (System.Windows.Forms.TreeView)view.GetType().GetField("HardwareManagerTreeView", Private).GetValue(view);
             Action<string> printTree = step => { Console.WriteLine(step + ":"); foreach (System.Windows.Forms.TreeNode n in tree.Nodes) PrintTreeNode(n, "  "); };
             // The confirmations the window asks ("delete?") are answered Yes, as the user does.
-            var answer = new System.Windows.Forms.Timer { Interval = 100 };
-            answer.Tick += (sender, e) =>
-            {
-                foreach (var box in System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    Console.WriteLine("  confirm: answered Yes");
-                    box.DialogResult = System.Windows.Forms.DialogResult.Yes;
-                }
-            };
-            answer.Start();
+            var answer = AnswerMessageBoxes(System.Windows.Forms.DialogResult.Yes);
             Func<System.Windows.Forms.TreeNodeCollection, string, System.Windows.Forms.TreeNode> find = null;
             find = (nodes, text) => nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Text == text ? n : find(n.Nodes, text)).FirstOrDefault(n => n != null);
             Action<string> select = text => tree.SelectedNode = find(tree.Nodes, text);   // the user clicks the node
@@ -757,6 +800,19 @@ namespace IdeHost
             client.SaveAxisGroupData(renamed, project, "Config1");
             System.Windows.Forms.Application.DoEvents();
             printConfig("axes added and renamed, group added and renamed");
+
+            // The IDE's "copy configuration": Config1 as Config3, its axes and axis groups copied again (CopyAxes, CopyAxisGroups),
+            // listed through the COM pointers the IDE gets, and the window's configurations refreshed.
+            client.CopyConfig(project, "Config1", "Config3", prjFile, 1);
+            Console.WriteLine($"CopyConfig Config1 -> Config3; CopyAxes = {client.CopyAxes(project, "Config1", project, "Config3")}, CopyAxisGroups = {client.CopyAxisGroups(project, "Config1", project, "Config3")}");
+            Func<IntPtr[], string> names = ptrs => string.Join(", ", ptrs.Select(ptr =>
+            {
+                var o = System.Runtime.InteropServices.Marshal.GetObjectForIUnknown(ptr);
+                System.Runtime.InteropServices.Marshal.Release(ptr);   // the IDE releases each pointer it gets
+                return o is IAxisData a ? a.Name : ((IAxisGroupData)o).Name;
+            }));
+            Console.WriteLine("Config3 GetAxes: " + names(client.GetAxes(project, "Config3")) + "; GetAxisGroups: " + names(client.GetAxisGroups(project, "Config3")));
+            client.RefreshPrjConfig(project, new[] { "Config1", "Config3" });
             printTree("window");
 
             // The Delete key on the group and on Axis1. Under Mono the group's delete stops after the group has left the
@@ -773,6 +829,9 @@ namespace IdeHost
             client.GetNumberOfAxes(project, "Config1", out nAxes, out nMcAxes, out nGroups);
             Console.WriteLine($"GetNumberOfAxes: {nAxes} axes ({nMcAxes} MC), {nGroups} groups");
             Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
+            // The IDE removes Config3 (RemovePrjConfig): its node leaves the window, and the client lets go of the project's tree.
+            client.RemovePrjConfig(project, "Config3");
+            Console.WriteLine($"RemovePrjConfig Config3: Config3 {(client.GetHardwareConfiguration(project, "Config3") == null ? "gone" : "kept")}, Config1 {(client.GetHardwareConfiguration(project, "Config1") == null ? "gone" : "kept")}");
             client.EndHardwareManagerViewConnection();
             System.Windows.Forms.Application.DoEvents();   // the client disposes its window through the message loop
 
@@ -780,7 +839,7 @@ namespace IdeHost
             var reloaded = new HardwareManagerClient();
             reloaded.SetApplicationName("IdeHost", "1.0");
             reloaded.LoadXMLRootData();
-            reloaded.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
+            reloaded.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
             Console.WriteLine("reload: LoadProject = " + reloaded.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
             client = reloaded;
             view = System.Windows.Forms.Application.OpenForms.OfType<FenvoDor.ViewClasses.HardwareManagerView>().Last();
@@ -797,6 +856,22 @@ namespace IdeHost
             }
             reloaded.EndHardwareManagerViewConnection();
             return 0;
+        }
+
+        /// <summary>The user answers each message box the project shows (owned by the main window) with the given button.</summary>
+        private static System.Windows.Forms.Timer AnswerMessageBoxes(System.Windows.Forms.DialogResult result)
+        {
+            var answer = new System.Windows.Forms.Timer { Interval = 100 };
+            answer.Tick += (sender, e) =>
+            {
+                foreach (var box in System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    Console.WriteLine($"  message box '{box.Text}' (owner {box.Owner?.Text}): answered {result}");
+                    box.DialogResult = result;
+                }
+            };
+            answer.Start();
+            return answer;
         }
 
         private static System.Collections.Generic.IEnumerable<HardwareNode> Flatten(HardwareConfiguration config) =>
