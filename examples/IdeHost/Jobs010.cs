@@ -2,11 +2,10 @@ using System;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
-using Controls.OutputWindow.Clients;
+using Solnolia.Controls.OutputWindow.Clients;
 using Controls.OutputWindow.Interfaces;
 using Solnolia.Controls.AvalonEdit.Clients;
 using Solnolia.Controls.AvalonEdit.Interfaces;
-using Solnolia.Controls.OutputWindow.Clients;
 using Solnolia.Controls.ProjectWizard;
 using Solnolia.Controls.RenamePreview;
 using Solnolia.Controls.SnippetsManager;
@@ -84,6 +83,14 @@ namespace IdeHost
             return 2;
         }
 
+        /// <summary>
+        /// Whether the exception is Mono's failure to load WPF (no PresentationCore/PresentationFramework/
+        /// WindowsFormsIntegration/System.Xaml, or a type built on them); any other missing file is reported as such.
+        /// </summary>
+        private static bool IsWpfLoadFailure(Exception ex) =>
+            ex is TypeLoadException || ex is MissingMethodException ||
+            ex is FileNotFoundException && System.Text.RegularExpressions.Regex.IsMatch(ex.Message, "Presentation|WindowsFormsIntegration|System\\.Xaml");
+
         /// <summary>The seconds a job leaves a dialog open for the user: the last argument when it is a number, else 5.</summary>
         private static int DialogSeconds(ref string[] args)
         {
@@ -107,7 +114,7 @@ namespace IdeHost
                 RenamePreviewClientRun(mainWindow, args, seconds);
                 return 0;
             }
-            catch (Exception ex) when (ex is TypeLoadException || ex is FileNotFoundException)
+            catch (Exception ex) when (IsWpfLoadFailure(ex))
             {
                 // The client keeps its dialog (RenamePreviewClient._renamePreviewDialog, a WPF RenamePreviewDialog).
                 return NotLoaded("rename preview", ex);
@@ -138,7 +145,7 @@ namespace IdeHost
                 ProjectWizardClientRun(mainWindow, args, seconds);
                 return 0;
             }
-            catch (Exception ex) when (ex is TypeLoadException || ex is FileNotFoundException)
+            catch (Exception ex) when (IsWpfLoadFailure(ex))
             {
                 // ProjectWizardClient keeps its dialog (_projectWizardDialog, a WPF ProjectWizardDialog).
                 return NotLoaded("project wizard", ex);
@@ -169,40 +176,30 @@ namespace IdeHost
 
         /// <summary>
         /// H11: UndefinedCode &lt;file&gt; &lt;startLine&gt; &lt;endLine&gt; [&lt;startLine&gt; &lt;endLine&gt;]... — the host feeds the
-        /// inactive (#ifdef) ranges of a file to the undefined-code map; the editor's colorizer asks it for each line
-        /// whether it lies in one ("off").
+        /// inactive (#ifdef) ranges of a file to the undefined-code map (IUndefinedCodeMapClient) and hands the map to the
+        /// source editor, which opens the file and greys out each line that the map finds in a range.
         /// </summary>
         public static int UndefinedCode(string[] args)
         {
+            var file = Path.GetFullPath(args[0]);
             try
             {
-                UndefinedCodeClientRun(args);
+                IUndefinedCodeMapClient map = new UndefinedCodeMapClient();
+                for (int i = 1; i + 1 < args.Length; i += 2)
+                    map.AddUndefinedCodeRange(file, int.Parse(args[i]), int.Parse(args[i + 1]));
+                EditorWindow(Marshal.GetIUnknownForObject(new CallbackSink()), file, null, map);
                 return 0;
             }
-            catch (Exception ex) when (ex is TypeLoadException || ex is FileNotFoundException)
+            catch (Exception ex) when (IsWpfLoadFailure(ex))
             {
-                // The map (UndefinedCodeMap) keeps the WPF brushes of the grey-out colouring (Foreground/Background).
-                return NotLoaded("undefined-code map", ex);
-            }
-        }
-
-        private static void UndefinedCodeClientRun(string[] args)
-        {
-            var file = args[0];
-            var client = new UndefinedCodeMapClient();
-            for (int i = 1; i + 1 < args.Length; i += 2)
-                client.AddUndefinedCodeRange(file, int.Parse(args[i]), int.Parse(args[i + 1]));
-            var lines = File.ReadAllLines(file);
-            for (int i = 0; i < lines.Length; i++)
-            {
-                var range = client.FindUndefinedCode(file, i + 1);
-                Console.WriteLine($"{i + 1,3} {(range == null ? "   " : "off")} {lines[i]}" + (range == null ? "" : $"   [{range.GetStartLine()}-{range.GetEndLine()}]"));
+                // The map (UndefinedCodeMap) keeps the WPF brushes of the grey-out colouring, the editor its WPF view.
+                return NotLoaded("undefined-code map and editor", ex);
             }
         }
 
         /// <summary>
-        /// H12: OutputWindow — the host docks the output pane (its window is WPF), then the pane's callback asks the host
-        /// to close its popup menu; after SetCallbacksEnabled(false) the request is dropped.
+        /// H12: OutputWindow — the host docks the output pane (its window is WPF), sizes it and closes it; the pane calls the
+        /// host back (CloseMFCPopupMenu) when the user opens its context menu.
         /// </summary>
         public static int OutputWindow(string[] args)
         {
@@ -215,20 +212,11 @@ namespace IdeHost
                 client.SetSizeAndPos(400, 200, 0, 0);
                 Console.WriteLine("CloseWindow: " + client.CloseWindow());
             }
-            catch (Exception ex) when (ex is TypeLoadException || ex is FileNotFoundException)
+            catch (Exception ex) when (IsWpfLoadFailure(ex))
             {
                 result = NotLoaded("output window", ex);
             }
             client.EndOutputWindowHostViewConnection();
-
-            var callback = new OutputWindowCallback();
-            callback.Connect(sink);
-            callback.CloseMFCPopupMenu();
-            Thread.Sleep(200); // the callback is sent asynchronously
-            callback.SetCallbacksEnabled(false);
-            callback.CloseMFCPopupMenu();
-            Thread.Sleep(200);
-            callback.Dispose();
             return result;
         }
 
@@ -245,7 +233,7 @@ namespace IdeHost
                 SnippetsClientRun(mainWindow, seconds);
                 return 0;
             }
-            catch (Exception ex) when (ex is TypeLoadException || ex is FileNotFoundException)
+            catch (Exception ex) when (IsWpfLoadFailure(ex))
             {
                 // SnippetsManagerClient keeps its dialog (_snippetsManagerDialog, a WPF SnippetsManagerDialog).
                 return NotLoaded("snippets manager", ex);
@@ -272,10 +260,10 @@ namespace IdeHost
             var word = args.Length > 1 ? args[1] : "nSpeed";
             try
             {
-                EditorWindow(Marshal.GetIUnknownForObject(new CallbackSink()), file, word);
+                EditorWindow(Marshal.GetIUnknownForObject(new CallbackSink()), file, word, new UndefinedCodeMapClient());
                 return 0;
             }
-            catch (Exception ex) when (ex is TypeLoadException || ex is FileNotFoundException || ex is MissingMethodException)
+            catch (Exception ex) when (IsWpfLoadFailure(ex))
             {
                 // Mono has no PresentationCore/PresentationFramework/WindowsFormsIntegration (and its WindowsBase lacks
                 // Dispatcher.Invoke(Action)), so the editor's WPF view, its undefined-code brushes and its view model do not load.
@@ -283,18 +271,21 @@ namespace IdeHost
             }
         }
 
-        /// <summary>The host's calls on the editor window (where WPF runs).</summary>
-        private static void EditorWindow(IntPtr sink, string file, string word)
+        /// <summary>The host's calls on the editor window (where WPF runs); without a word it only opens the file.</summary>
+        private static void EditorWindow(IntPtr sink, string file, string word, IUndefinedCodeMapClient map)
         {
             var client = new AvalonEditClient();
-            var hWnd = client.ConnectToAvalonEditView(sink, true, new UndefinedCodeMapClient(), true);
+            var hWnd = client.ConnectToAvalonEditView(sink, true, map, true);
             Console.WriteLine("editor window handle: " + hWnd);
             client.SetSizeAndPos(800, 600, 0, 0);
             Console.WriteLine("OpenDocument: " + client.OpenDocument(file) + ", lines " + client.GetLineCount());
-            Console.WriteLine("FindAll: " + client.FindAll(word, false, true, false, out var lines) + " " + string.Join(" | ", lines ?? new string[0]));
-            client.AddBreakpoint(9, true, false, false, 100);
-            Console.WriteLine("breakpoint 100: line " + client.GetLineForBreakpointWithID(100));
-            Console.WriteLine("ReplaceTextPart: " + client.ReplaceTextPart(1, 1, "//", "(*") + ", line 1: " + client.GetTextAtLine(1) + ", modified " + client.IsModified());
+            if (word != null)
+            {
+                Console.WriteLine("FindAll: " + client.FindAll(word, false, true, false, out var lines) + " " + string.Join(" | ", lines ?? new string[0]));
+                client.AddBreakpoint(9, true, false, false, 100);
+                Console.WriteLine("breakpoint 100: line " + client.GetLineForBreakpointWithID(100));
+                Console.WriteLine("ReplaceTextPart: " + client.ReplaceTextPart(1, 1, "//", "(*") + ", line 1: " + client.GetTextAtLine(1) + ", modified " + client.IsModified());
+            }
             var shot = Environment.GetEnvironmentVariable("EDITOR_SCREENSHOT_WAIT");
             if (shot != null)
                 Thread.Sleep(int.Parse(shot));

@@ -35,12 +35,13 @@ namespace IdeHost
             if (!(model.Resolver as Variables).Resolve(ref variable, args[4]))
                 return 1;
             var value = variable.CreateValue(args[5], out bool wrongFormat, out bool overflow);
-            bool written = Solnolia.Common.Jet32.RemoteAccess.Jet32Value.WriteValue(variable, model.Connection.Context, value,
+            // As the watch row writes it: only a value that parsed without a format or range error.
+            bool written = !wrongFormat && !overflow && Solnolia.Common.Jet32.RemoteAccess.Jet32Value.WriteValue(variable, model.Connection.Context, value,
                 AccessMode.ReadWrite | AccessMode.UserToPlc, SymbolType.Auto);
             // Read back with the variable's own type, as the watch row's update item reads it (its view model holds WPF types).
             var read = new Solnolia.Common.Jet32.RemoteAccess.VariableAccess.Jet32RemoteAccessVariable(model.Connection, variable,
                 args[4], model.Resolver as Variables, variable.Type.SymbolType, false, false, AccessMode.Read | AccessMode.Write).ReadValue();
-            Console.WriteLine($"{args[4]} := {args[5]}: written={written}, read back {read}");
+            Console.WriteLine($"{args[4]} := {args[5]}: wrong format={wrongFormat}, overflow={overflow}, written={written}, read back {read}");
             Console.WriteLine($"Save({args[2]}) = {model.Save(args[2])}");
             model.Close();
             return written ? 0 : 1;

@@ -192,6 +192,7 @@ namespace IdeHost
             var axis = (AxisData)client.CreateAxisData();
             axis.Name = "Axis1";
             axis.AxisType = "MC-JM204";
+            axis.MotionControl = true;
             axis.Ethernet = true;
             axis.IPAddress = "127.0.0.1";
             client.AdjustControllerAndAxisData(project, "Config1", null, new[] { System.Runtime.InteropServices.Marshal.GetIUnknownForObject(axis) }, null);
@@ -306,7 +307,8 @@ namespace IdeHost
         /// H8 (load/save a project's hardware configuration, generate its configuration files):
         /// Hw019Config &lt;projectDir&gt; &lt;project&gt; — loads &lt;projectDir&gt;/&lt;project&gt;.hardware into the Hardware Manager
         /// (MONO_IOMAP=all, xvfb-run), prints each configuration's controller and nodes, has the client write each configuration's
-        /// files (GenerateConfigFiles: the consistency check, MC.ini, ModConfig.da, ... in &lt;projectDir&gt;/&lt;configuration&gt;) and,
+        /// files (GenerateConfigFiles: the consistency check and the files its controller's catalogue entry asks for, e.g.
+        /// ModConfig.da, in &lt;projectDir&gt;/&lt;configuration&gt;) and,
         /// for a controller with an EtherCAT master, the devices' PDO information with ConfigENI.xml through BeltaVia
         /// (GenerateDeviceModulePDOInfoFiles; the ESI files are the user's: in &lt;projectDir&gt;/&lt;configuration&gt;/Resources/EtherCAT,
         /// where the project reads them); then saves the project.

@@ -1101,7 +1101,7 @@ namespace Solnolia.JetLiveView.ViewModel
                 ValueUpdateItem oldVui = _valueUpdateItem;
                 _valueUpdateItem = new ValueUpdateItem(_resolvedVar, Name, ForcedType,
                     ValueReadHandler, AddressReadHandler, _model, value && !Derefed, _timer,
-                    UiTypes.ForceTypeToAccessMode(Name, _resolvedVar), ForcedType == "forcedTask");
+                    UiTypes.ForceTypeToAccessMode(ForcedType, _resolvedVar), ForcedType == "task");
 
                 _viewModel.ExchangeUpdateItem(oldVui, _valueUpdateItem);
 
@@ -1135,7 +1135,7 @@ namespace Solnolia.JetLiveView.ViewModel
                 ValueUpdateItem oldVui = _valueUpdateItem;
                 _valueUpdateItem = new ValueUpdateItem(_resolvedVar, Name, ForcedType,
                     ValueReadHandler, AddressReadHandler, _model, _indirect && !Derefed, value,
-                    UiTypes.ForceTypeToAccessMode(Name, _resolvedVar), ForcedType == "forcedTask");
+                    UiTypes.ForceTypeToAccessMode(ForcedType, _resolvedVar), ForcedType == "task");
 
                 _viewModel.ExchangeUpdateItem(oldVui, _valueUpdateItem);
 
