@@ -32,5 +32,23 @@ namespace ZenriLix.Tests
             Assert.Equal(200011181u, JM2xxRegisterInfo.GetRegisterNo(jc340, JetMove(1), dr181));
             Assert.Equal(200012181u, JM2xxRegisterInfo.GetRegisterNo(jc340, JetMove(2), dr181));
         }
+
+        [Fact]
+        public void McAxisRegistersLieInTheMcBlockOfItsObjectNumber()
+        {
+            // An MC axis on a JC-360-MC with object number 3: the motion catalogue's MC block (base 50000000, "oooffpp")
+            // and axis object numbers 1..99.
+            var config = ConverterTests.Config(("Axis1", "MC-JM204"));
+            Mock.Get(config.Controller).Setup(c => c.ControllerType).Returns(ControllerType.Get(28));
+            var axis = Mock.Get(config.GetAxisList()[0]);
+            axis.Setup(a => a.ObjectNumber).Returns(3);
+            axis.Setup(a => a.ModuleFamily).Returns(axis.Object.Info.ModuleFamily);
+
+            var variable = Solnolia.Motion.Osci.OsciVariable.UpdateVariable(config, new Solnolia.Motion.Osci.OsciVariable("Axis1", "MC-JM204", "Status", "MC_AX_9003"));
+            Assert.Equal("50039003", variable.RegisterNo);
+            Assert.Equal(1, new Solnolia.Motion.HardwareConfigurationWrapper(config).FindUnusedAxisObjectNumber("Axis2"));
+            var report = Solnolia.Motion.Data.ConsistencyCheck.Check("P", config).ToXmlDocument(System.Globalization.CultureInfo.InvariantCulture);
+            Assert.Null(report.SelectSingleNode("//Message[@ID='90016']"));
+        }
     }
 }
