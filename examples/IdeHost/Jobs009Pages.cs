@@ -32,7 +32,7 @@ namespace IdeHost
         /// host prints each number box of the shown page with its register and text, types the value into the item's box
         /// (a window message per character, as a key press makes) and moves the focus on (the box applies a typed value
         /// when it loses the focus), then reads the register back from the stand-in. Exit code 0 when the page showed the
-        /// stand-in's 4711 and the stand-in then holds the typed value.
+        /// stand-in's 4711 (as a number: a float register's box shows 4711.00) and the stand-in then holds the typed value.
         /// </summary>
         public static int MotionSetupOnline(string[] args)
         {
@@ -55,7 +55,8 @@ namespace IdeHost
                 foreach (var item in boxes)
                     Console.WriteLine($"page box {item.JetID} (register {registerOf(item.JetID)}): \"{AllControls(item).OfType<TextBox>().First().Text}\"");
                 var text = AllControls(boxes.First(c => c.JetID == args[3])).OfType<TextBox>().First();
-                shown = text.Text == "4711";
+                // A float register's box shows the value with its format (4711.00): the value counts, not the text.
+                shown = NumberUtilities.TryParseDouble(text.Text, out var shownValue) && shownValue == 4711;
                 text.Focus();
                 text.SelectAll();
                 // Each character reaches the box as the window message a key press makes (WM_CHAR).
@@ -73,10 +74,10 @@ namespace IdeHost
                 };
                 leave.Start();
             });
-            var value = standIn.Register.ReadValue<int>(registerNo);
+            var value = standIn.Register.ReadValue<float>(registerNo);
             Console.WriteLine($"stand-in register {registerNo} ({args[3]}) = {value}");
             standIn.Disconnect();
-            return result == 0 && shown && value.ToString() == args[4] ? 0 : 1;
+            return result == 0 && shown && value == (float)NumberUtilities.ParseDouble(args[4]) ? 0 : 1;
         }
     }
 }
