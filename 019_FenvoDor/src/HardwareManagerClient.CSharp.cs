@@ -28,6 +28,9 @@ namespace FenvoDor
    {
       private static HardwareManagerView? _hardwareManagerView;
 
+      /// <summary>The hardware window, whose compare and download the IDE's DownloadConfigurationClient opens.</summary>
+      internal static HardwareManagerView? View => _hardwareManagerView;
+
       #region IHardWareManagerClient members
 
       private nint _hWnd;

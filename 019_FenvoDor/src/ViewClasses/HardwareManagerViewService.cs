@@ -595,28 +595,36 @@ namespace FenvoDor.ViewClasses
         {
             try
             {
-                IProjectContext projectContext = ServiceProvider.Get<IProjectService>().ProjectContext(new ProjectConfig(strPrjName, strConfigName));
-                var fileProvider = new MultiDownloadFileProvider();
-                fileProvider.Add(new HardwareConfigFiles(projectContext, _hwmClient));
-                fileProvider.Add(new MotionParameterFileProvider(projectContext.ProjectConfigOutputDir, projectContext.HardwareConfig));
-                fileProvider.Add(new ProjectResourceFiles(_hwmClient, strPrjName, projectContext.HardwareConfig.MainController));
-
-                var cDlg = new CompareAndDownloadDialog();
-                cDlg.Title = Resources.DownloadAll_Title;
-                cDlg.ProjectContext = projectContext;
-                cDlg.SetFileProvider(fileProvider);
-                var size = new Size(800, 500);
-                // The base size of 800 by 500 is scaled by the DPI factor, e.g. factor 1.5 gives
-                // 1200 by 750.
-                var dpiScale = RegistryHelper.GetAppliedDpiFactor();
-                size.Width = (int)(size.Width * dpiScale);
-                size.Height = (int)(size.Height * dpiScale);
-                cDlg.ShowDialog(this, size);
+                CompareAndDownload(strPrjName, strConfigName, new CompareAndDownloadDialog(), this);
             }
             catch (Exception exception)
             {
                 System.Windows.Forms.MessageBox.Show(exception.ToString());
             }
+        }
+
+        /// <summary>
+        /// Shows the dialog with the configuration's files over the owner: the hardware window's, or the one the IDE's
+        /// DownloadConfigurationClient hands in with its connection and message handler over the IDE's window.
+        /// </summary>
+        public void CompareAndDownload(string strPrjName, string strConfigName, CompareAndDownloadDialog cDlg, System.Windows.Forms.IWin32Window owner)
+        {
+            IProjectContext projectContext = ServiceProvider.Get<IProjectService>().ProjectContext(new ProjectConfig(strPrjName, strConfigName));
+            var fileProvider = new MultiDownloadFileProvider();
+            fileProvider.Add(new HardwareConfigFiles(projectContext, _hwmClient));
+            fileProvider.Add(new MotionParameterFileProvider(projectContext.ProjectConfigOutputDir, projectContext.HardwareConfig));
+            fileProvider.Add(new ProjectResourceFiles(_hwmClient, strPrjName, projectContext.HardwareConfig.MainController));
+
+            cDlg.Title = Resources.DownloadAll_Title;
+            cDlg.ProjectContext = projectContext;
+            cDlg.SetFileProvider(fileProvider);
+            var size = new Size(800, 500);
+            // The base size of 800 by 500 is scaled by the DPI factor, e.g. factor 1.5 gives
+            // 1200 by 750.
+            var dpiScale = RegistryHelper.GetAppliedDpiFactor();
+            size.Width = (int)(size.Width * dpiScale);
+            size.Height = (int)(size.Height * dpiScale);
+            cDlg.ShowDialog(owner, size);
         }
 
         private void ManageLicensesToolStripMenuItemClick(object sender, EventArgs e)
