@@ -887,4 +887,78 @@ namespace IdeHost
                 PrintNode(child, indent + "  ");
         }
     }
+
+    // Issue 24: compare and download of a configuration (010's CompareAndDownloadDialog, WPF), which the IDE opens through the
+    // hardware window and through the DownloadConfigurationClient; the client's messages to the host's output pane.
+    public partial class CallbackSink : FenvoDor.ViewClasses.WPF.DownloadConfigurationDialog.IDownloadConfigurationClientCallback
+    {
+        void FenvoDor.ViewClasses.WPF.DownloadConfigurationDialog.IDownloadConfigurationClientCallback.AddOutputMessage(string message, int messageType) => Print("DownloadConfiguration.AddOutputMessage", message, messageType);
+        void FenvoDor.ViewClasses.WPF.DownloadConfigurationDialog.IDownloadConfigurationClientCallback.ClearOutput() => Print("DownloadConfiguration.ClearOutput");
+    }
+
+    public static partial class Jobs
+    {
+        /// <summary>
+        /// Issue 24: Hw019CompareAndDownload &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; — with the project loaded in the Hardware
+        /// Manager client (a copy under /tmp/IdeHost009; MONO_IOMAP=all, xvfb-run), the IDE opens the configuration's compare and
+        /// download (ShowCompareAndDownloadDialog) over the hardware window; the user compares, downloads and closes it.
+        /// </summary>
+        public static int Hw019CompareAndDownload(string[] args)
+        {
+            InitInstance();
+            var client = (HardwareManagerClient)System.Runtime.InteropServices.Marshal.GetObjectForIUnknown(LoadedHardwareManagerClient(args[0], args[1], args[2]));
+            try
+            {
+                client.ShowCompareAndDownloadDialog(args[1], args[2]);
+            }
+            catch (Exception ex) when (WpfCannotLoad(ex))
+            {
+                // HardwareManagerView.CompareAndDownload creates the WPF CompareAndDownloadDialog.
+                return NotLoaded("compare and download", ex);
+            }
+            client.EndHardwareManagerViewConnection();
+            return 0;
+        }
+
+        /// <summary>
+        /// Issue 24: Hw019DownloadConfiguration &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; — with the project loaded in the Hardware
+        /// Manager client (as Hw019CompareAndDownload), the IDE creates the DownloadConfigurationClient, hands in its callback
+        /// sink and the configuration (ActivePrj, ActiveConfig) and calls DownloadConfiguration over its main window with no
+        /// open connection (Jet32 handle 0); the user compares, downloads and closes the dialog; prints the answer.
+        /// </summary>
+        public static int Hw019DownloadConfiguration(string[] args)
+        {
+            IntPtr mainWindow = InitInstance();
+            var hwmClient = (HardwareManagerClient)System.Runtime.InteropServices.Marshal.GetObjectForIUnknown(LoadedHardwareManagerClient(args[0], args[1], args[2]));
+            bool succeeded;
+            try
+            {
+                succeeded = DownloadConfigurationClientRun(mainWindow, args[1], args[2]);
+            }
+            catch (Exception ex) when (WpfCannotLoad(ex))
+            {
+                // The client keeps its dialog (_compareAndDownloadDialog, 010's WPF CompareAndDownloadDialog).
+                return NotLoaded("download configuration client", ex);
+            }
+            hwmClient.EndHardwareManagerViewConnection();
+            return succeeded ? 0 : 1;
+        }
+
+        private static bool DownloadConfigurationClientRun(IntPtr mainWindow, string project, string config)
+        {
+            var client = new FenvoDor.ViewClasses.WPF.DownloadConfigurationDialog.DownloadConfigurationClient();
+            client.InitDownloadConfigurationClient(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()));
+            client.AddStringParameter("ActivePrj", project);
+            client.AddStringParameter("ActiveConfig", config);
+            string strError = string.Empty;
+            bool succeeded = client.DownloadConfiguration(mainWindow, 0, ref strError, -1, -1, out int errorCode);
+            Console.WriteLine($"DownloadConfiguration = {succeeded}, strError '{strError}', errorCode {errorCode}");
+            client.EndDownloadConfigurationClient();
+            return succeeded;
+        }
+
+        /// <summary>Whether a WPF assembly cannot load (Mono has none): missing itself, or for a type whose field or base needs it.</summary>
+        private static bool WpfCannotLoad(Exception ex) => (ex is FileNotFoundException || ex is TypeLoadException) &&
+            new[] { "PresentationCore", "PresentationFramework", "WindowsBase", "WindowsFormsIntegration", "System.Xaml" }.Any(a => ex.Message.Contains("'" + a + ","));
+    }
 }
