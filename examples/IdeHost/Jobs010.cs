@@ -88,8 +88,8 @@ namespace IdeHost
         /// WindowsFormsIntegration/System.Xaml, or a type built on them); any other missing file is reported as such.
         /// </summary>
         private static bool IsWpfLoadFailure(Exception ex) =>
-            ex is TypeLoadException || ex is MissingMethodException ||
-            ex is FileNotFoundException && System.Text.RegularExpressions.Regex.IsMatch(ex.Message, "Presentation|WindowsFormsIntegration|System\\.Xaml");
+            (ex is TypeLoadException || ex is MissingMethodException || ex is FileNotFoundException) &&
+            System.Text.RegularExpressions.Regex.IsMatch(ex.Message, "Presentation|WindowsFormsIntegration|System\\.Xaml|WindowsBase|Dispatcher");
 
         /// <summary>The seconds a job leaves a dialog open for the user: the last argument when it is a number, else 5.</summary>
         private static int DialogSeconds(ref string[] args)

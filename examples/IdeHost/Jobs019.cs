@@ -890,7 +890,7 @@ namespace IdeHost
         }
     }
 
-    // Issue 24: compare and download of a configuration (010's CompareAndDownloadDialog, WPF), which the IDE opens through the
+    // H8 compare and download of a configuration (010's CompareAndDownloadDialog, WPF), which the IDE opens through the
     // hardware window and through the DownloadConfigurationClient; the client's messages to the host's output pane.
     public partial class CallbackSink : FenvoDor.ViewClasses.WPF.DownloadConfigurationDialog.IDownloadConfigurationClientCallback
     {
@@ -901,7 +901,7 @@ namespace IdeHost
     public static partial class Jobs
     {
         /// <summary>
-        /// Issue 24: Hw019CompareAndDownload &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; — with the project loaded in the Hardware
+        /// H8 compare and download: Hw019CompareAndDownload &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; — with the project loaded in the Hardware
         /// Manager client (a copy under /tmp/IdeHost009; MONO_IOMAP=all, xvfb-run), the IDE opens the configuration's compare and
         /// download (ShowCompareAndDownloadDialog) over the hardware window; the user compares, downloads and closes it.
         /// </summary>
@@ -913,7 +913,7 @@ namespace IdeHost
             {
                 client.ShowCompareAndDownloadDialog(args[1], args[2]);
             }
-            catch (Exception ex) when (WpfCannotLoad(ex))
+            catch (Exception ex) when (IsWpfLoadFailure(ex))
             {
                 // HardwareManagerView.CompareAndDownload creates the WPF CompareAndDownloadDialog.
                 return NotLoaded("compare and download", ex);
@@ -923,7 +923,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// Issue 24: Hw019DownloadConfiguration &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; — with the project loaded in the Hardware
+        /// H8 compare and download: Hw019DownloadConfiguration &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; — with the project loaded in the Hardware
         /// Manager client (as Hw019CompareAndDownload), the IDE creates the DownloadConfigurationClient, hands in its callback
         /// sink and the configuration (ActivePrj, ActiveConfig) and calls DownloadConfiguration over its main window with no
         /// open connection (Jet32 handle 0); the user compares, downloads and closes the dialog; prints the answer.
@@ -937,7 +937,7 @@ namespace IdeHost
             {
                 succeeded = DownloadConfigurationClientRun(mainWindow, args[1], args[2]);
             }
-            catch (Exception ex) when (WpfCannotLoad(ex))
+            catch (Exception ex) when (IsWpfLoadFailure(ex))
             {
                 // The client keeps its dialog (_compareAndDownloadDialog, 010's WPF CompareAndDownloadDialog).
                 return NotLoaded("download configuration client", ex);
@@ -958,9 +958,5 @@ namespace IdeHost
             client.EndDownloadConfigurationClient();
             return succeeded;
         }
-
-        /// <summary>Whether a WPF assembly cannot load (Mono has none): missing itself, or for a type whose field or base needs it.</summary>
-        private static bool WpfCannotLoad(Exception ex) => (ex is FileNotFoundException || ex is TypeLoadException) &&
-            new[] { "PresentationCore", "PresentationFramework", "WindowsBase", "WindowsFormsIntegration", "System.Xaml" }.Any(a => ex.Message.Contains("'" + a + ","));
     }
 }

@@ -35,6 +35,9 @@ namespace Solnolia.Controls
         /// <summary>Help topic of the dialog (F1).</summary>
         public int HelpID { get; set; }
 
+        /// <summary>Where the dialog opens (screen coordinates); unset, it opens centred on its owner or on the screen.</summary>
+        public System.Drawing.Point? StartLocation { get; set; }
+
         /// <summary>Result of the last ShowDialog.</summary>
         public DialogResult DialogResult { get; private set; } = DialogResult.None;
 
@@ -61,6 +64,11 @@ namespace Solnolia.Controls
                 _form.MinimizeBox = false;
                 _form.ShowInTaskbar = false;
                 _form.StartPosition = owner == null ? FormStartPosition.CenterScreen : FormStartPosition.CenterParent;
+                if (StartLocation.HasValue)
+                {
+                    _form.StartPosition = FormStartPosition.Manual;
+                    _form.Location = StartLocation.Value;
+                }
                 _form.Controls.Add(new ElementHost { Dock = DockStyle.Fill, Child = this });
                 _form.FormClosing += (sender, e) => e.Cancel = !CanCloseForm;
 

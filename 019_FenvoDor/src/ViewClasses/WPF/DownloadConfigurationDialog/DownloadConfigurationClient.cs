@@ -18,7 +18,6 @@ namespace FenvoDor.ViewClasses.WPF.DownloadConfigurationDialog
     public class DownloadConfigurationClient : IDownloadConfigurationClient
     {
         private CompareAndDownloadDialog _compareAndDownloadDialog;
-        private System.Windows.Point _startPosition;
         private readonly Dictionary<string, string> _stringParameters;
         private WindowWrapper _unmanagedParentWindow;
         private IntPtr _comSinkIUnknownPtr;
@@ -75,18 +74,16 @@ namespace FenvoDor.ViewClasses.WPF.DownloadConfigurationDialog
             {
                 _unmanagedParentWindow = new WindowWrapper(parentHWND);
             }
-            // A negative coordinate means no start position is given. The dialog (WpfUserControl.ShowDialog) takes no
-            // position and opens centred on the parent window.
-            if (xPos > -1 && yPos > -1)
-            {
-                _startPosition = new System.Windows.Point(xPos, yPos);
-            }
-
             bool succeeded = false;
             _comSink.ClearOutput();
             try
             {
                 _compareAndDownloadDialog = new CompareAndDownloadDialog();
+                // A negative coordinate leaves the start position unset: the dialog opens centred on the parent window.
+                if (xPos > -1 && yPos > -1)
+                {
+                    _compareAndDownloadDialog.StartLocation = new System.Drawing.Point(xPos, yPos);
+                }
                 _compareAndDownloadDialog.SetJet32Handle((int)Jet32Handle);
                 // MessageType Info, Warning and Error go to the output pane as 0, 1 and 2.
                 _compareAndDownloadDialog.MessagePublished += message => _comSink.AddOutputMessage(message.Text, (int)message.Type);
