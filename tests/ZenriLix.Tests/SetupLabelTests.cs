@@ -1,0 +1,17 @@
+using Solnolia.Motion.Data;
+using Xunit;
+
+namespace ZenriLix.Tests
+{
+    /// <summary>The texts the setup pages show for the items of the JM2xx and CANopen catalogues (resx by the item's resxID).</summary>
+    public class SetupLabelTests
+    {
+        [Fact]
+        public void CatalogueItemsHaveTheirTexts()
+        {
+            Assert.Equal("Maximum speed", JM2xxRegisterInfo.GetItem("DR184").Name);
+            Assert.Equal("In destination window", JM2xxRegisterInfo.GetItem("DR100.2").Name);
+            Assert.Equal("Serial number", CANopenObjectInfo.GetItem("CO101804").Name);
+        }
+    }
+}
