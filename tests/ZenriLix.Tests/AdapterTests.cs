@@ -41,5 +41,13 @@ namespace ZenriLix.Tests
             Assert.Equal("*** ERROR 1", adapter.GetLanguageString(1, "DEU"));
             Assert.Equal("MC Error 00042", adapter.GetLanguageErrorString(42, "ENU"));
         }
+
+        [Fact]
+        public void McErrorsHaveReadableTexts()
+        {
+            IMotionAdapter adapter = new MotionAdapter();
+            Assert.Equal("Axis block buffer full", adapter.GetLanguageErrorString(1000, "ENU"));
+            Assert.Equal("MC Error 00001", adapter.GetLanguageErrorString(1, "DEU"));
+        }
     }
 }
