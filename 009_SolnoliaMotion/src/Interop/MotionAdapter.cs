@@ -103,7 +103,7 @@ namespace Solnolia.Motion.Interop
 
         public void CheckMcxMode()
         {
-            McxInfoPanel.CheckMcxMode();
+            Setup.Controls.McxInfo.CheckMcxMode();
         }
 
         public bool TestManagedDebugWindow()
