@@ -76,7 +76,7 @@ namespace ZenriLix.Tests
             var text = OpenAndOk(config, ConverterTests.Wizard("MotionMovePtp", "Axis1", "MC-JM204", ("Function", "10"), ("TargetPosition", "250")));
             Assert.Contains("<WC:Func>MotionMovePtp</WC:Func>", text);
             Assert.Contains("<N>TargetPosition</N><V>250</V>", text.Replace("\n", ""));
-            Assert.Equal("Axis1.MovePtp.Start( , 250,  ,  ,  ,  );\n", new MotionCommandConverter().Convert(config, text));
+            Assert.Equal("Axis1.MovePtp.Start(AxisPositioningModes.AbsNormal, 250,  ,  ,  ,  );\n", new MotionCommandConverter().Convert(config, text));
         }
 
         [Fact]
