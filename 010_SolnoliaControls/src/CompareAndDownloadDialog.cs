@@ -36,7 +36,6 @@ namespace Solnolia.Controls
         private bool _running;
         private bool _cancel;
         private bool _issues;
-        private bool _providerError;
 
         public CompareAndDownloadDialog()
         {
@@ -51,7 +50,8 @@ namespace Solnolia.Controls
         /// <summary>The project and configuration whose files are compared and downloaded; the controller's copies are backed up in its backup directory.</summary>
         public IProjectContext ProjectContext { get; set; }
 
-        /// <summary>Read after ShowDialog: true when a download ran, no file failed, it was not cancelled and no error was reported.</summary>
+        /// <summary>Read after ShowDialog: true when a download ran, no file failed, it was not cancelled and no error was reported while it ran
+        /// (the providers' messages from listing the files, e.g. the hardware check's, are shown and handed on, but do not count).</summary>
         public bool Succeeded { get; private set; }
 
         /// <summary>Each message the dialog shows: the providers' messages, each file's result, the final status.</summary>
@@ -94,7 +94,6 @@ namespace Solnolia.Controls
 
         private void OnProviderMessagePublished(Message message)
         {
-            _providerError |= message.Type == MessageType.Error;
             Publish(message);
         }
 
@@ -259,7 +258,7 @@ namespace Solnolia.Controls
                 }
             }
 
-            Succeeded = downloaded.Count > 0 && !_cancel && !_issues && !_providerError;
+            Succeeded = downloaded.Count > 0 && !_cancel && !_issues;
             Finish(downloaded.Count > 0 ? Properties.Resources.DownloadState_Success : Properties.Resources.StatusMsg_NoDownloadPerformed);
         }
 

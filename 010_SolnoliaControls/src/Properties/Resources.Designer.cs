@@ -1553,6 +1553,24 @@ namespace Solnolia.Controls.Properties {
             }
         }
 
+        public static string ButtonCompare {
+            get {
+                return ResourceManager.GetString("ButtonCompare", resourceCulture);
+            }
+        }
+
+        public static string ButtonDownload {
+            get {
+                return ResourceManager.GetString("ButtonDownload", resourceCulture);
+            }
+        }
+
+        public static string ExpertMode {
+            get {
+                return ResourceManager.GetString("ExpertMode", resourceCulture);
+            }
+        }
+
         public static string ButtonIgnore {
             get {
                 return ResourceManager.GetString("ButtonIgnore", resourceCulture);
