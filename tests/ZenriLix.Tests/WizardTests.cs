@@ -73,10 +73,11 @@ namespace ZenriLix.Tests
         public void WizardOpensACommandAndHandsBackItsText()
         {
             var config = McConfig();
-            var text = OpenAndOk(config, ConverterTests.Wizard("MotionMovePtp", "Axis1", "MC-JM204", ("Function", "10"), ("TargetPosition", "250")));
+            var text = OpenAndOk(config, ConverterTests.Wizard("MotionMovePtp", "Axis1", "MC-JM204", ("Function", "10"), ("PosMode", "3"), ("TargetPosition", "250")));
             Assert.Contains("<WC:Func>MotionMovePtp</WC:Func>", text);
             Assert.Contains("<N>TargetPosition</N><V>250</V>", text.Replace("\n", ""));
-            Assert.Equal("Axis1.MovePtp.Start(AxisPositioningModes.AbsNormal, 250,  ,  ,  ,  );\n", new MotionCommandConverter().Convert(config, text));
+            // The saved positioning mode comes back (the mode's combo box lists its options only once the form loads).
+            Assert.Equal("Axis1.MovePtp.Start(AxisPositioningModes.RelActual, 250,  ,  ,  ,  );\n", new MotionCommandConverter().Convert(config, text));
         }
 
         [Fact]
