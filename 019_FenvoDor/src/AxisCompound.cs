@@ -16,7 +16,7 @@ namespace FenvoDor
   [ClassInterface(ClassInterfaceType.None)]
   [ComVisible(true)]
   [Serializable]
-  public class AxisCompound : IAxisCompound
+  public class AxisCompound : IAxisCompound, IAxisGroupMemberInfo
   {
     public event PropertyChangedEventHandler PropertyChanged;
 

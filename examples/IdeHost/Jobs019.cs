@@ -718,8 +718,8 @@ namespace IdeHost
         /// node to the network and removes it ("Delete"); changes the JC-360-MC to a JC-940-MC (ChangeControllerTo, as the
         /// controller page's type box calls it; the modules wait under "Unassigned Modules"); hands in two axes
         /// (AdjustControllerAndAxisData) and renames Axis2 to Feed (the axis page's name dialog: AdjustAxisName); adds a path group
-        /// from the motion node's menu and renames it to Gantry (the group page: AdjustAxisGroupName, SaveAxisGroupData); removes
-        /// the group and Axis1 with the Delete key (the confirmations answered Yes); before that, copies Config1 with its axes and
+        /// and a technology group from the motion node's menu (each numbered in its range of Motion.xml) and renames the path group
+        /// to Gantry (the group page: AdjustAxisGroupName, SaveAxisGroupData); removes the groups and Axis1 with the Delete key (the confirmations answered Yes); before that, copies Config1 with its axes and
         /// groups as Config3 (CopyConfig, CopyAxes, CopyAxisGroups), lists them (GetAxes, GetAxisGroups) and refreshes the window's
         /// configurations (RefreshPrjConfig); saves, removes Config3 (RemovePrjConfig), loads the saved project into a new
         /// window, prints its configuration and tree and keeps it up for some seconds (screenshots).
@@ -792,11 +792,14 @@ namespace IdeHost
             client.GetType().GetMethod("AdjustAxisName", Private).Invoke(client, new object[] { project, "Config1", axis2.OldName, axis2.Name });
             System.Windows.Forms.Application.DoEvents();
 
-            // Axis group: the motion node's "Add path group"; the group page renames it to Gantry.
+            // Axis groups: the motion node's "Add path group" and "Add technology group"; the group page renames the first to Gantry.
             select("Motion Control");
             view.GetType().GetMethod("AddPathGroupLabelClick", Private).Invoke(view, new object[] { null, EventArgs.Empty });
             var group = client.GetAllHardwareConfigAxisGroupData(project, "Config1").Last();
             Console.WriteLine($"axis group added: {group.Name} ({group.AxisGroupType}, object {group.ObjectNumber})");
+            view.GetType().GetMethod("AddTechnologyGroupLabelClick", Private).Invoke(view, new object[] { null, EventArgs.Empty });   // "Add technology group"
+            var techno = client.GetAllHardwareConfigAxisGroupData(project, "Config1").Last();
+            Console.WriteLine($"axis group added: {techno.Name} ({techno.AxisGroupType}, object {techno.ObjectNumber})");
             var renamed = new AxisGroupData(group, true) { Name = "Gantry", OldName = group.Name };
             client.AdjustAxisGroupName(project, "Config1", renamed.OldName, renamed.Name);
             client.SaveAxisGroupData(renamed, project, "Config1");
@@ -817,11 +820,14 @@ namespace IdeHost
             client.RefreshPrjConfig(project, new[] { "Config1", "Config3" });
             printTree("window");
 
-            // The Delete key on the group and on Axis1. Under Mono the group's delete stops after the group has left the
+            // The Delete key on the groups and on Axis1. Under Mono the group's delete stops after the group has left the
             // configuration: its temporary motion files are deleted by 009's WPF view AxisGroupSetup, which Mono cannot load
             // (the key handler drops the exception), so the IDE gets no NotifyAxisGroupDeleted.
-            select("Gantry");
-            view.HardwareManagerTreeViewKeyDown(tree, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Delete));
+            foreach (var name in new[] { "Gantry", techno.Name })
+            {
+                select(name);
+                view.HardwareManagerTreeViewKeyDown(tree, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Delete));
+            }
             select("MC-JM204 (Axis1)");
             view.HardwareManagerTreeViewKeyDown(tree, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Delete));
             System.Windows.Forms.Application.DoEvents();

@@ -16,18 +16,18 @@ namespace FenvoDor.Tests
     {
         private const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
 
-        private static (HardwareManagerClient, HardwareManagerView, TreeView, string) Open()
+        private static (HardwareManagerClient, HardwareManagerView, TreeView, string) Open(string project = "Prj019")
         {
             ServiceInitializer.CreateServices();
             var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "FenvoDorEdit-" + Guid.NewGuid().ToString("N"))).FullName;
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "Prj019.hardware"), Path.Combine(dir, "Prj019.hardware"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", project + ".hardware"), Path.Combine(dir, project + ".hardware"));
             var client = new HardwareManagerClient();
             client.LoadXMLRootData();
             client.ConnectToHardwareManagerView(Marshal.GetIUnknownForObject(new Mock<IHardwareManagerCallback>().Object), true, IntPtr.Zero, false);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
-            Assert.Equal(1, client.LoadProject("Prj019", dir + "\\Prj019.stxp", "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
+            Assert.Equal(1, client.LoadProject(project, dir + "\\" + project + ".stxp", "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
             string[] controllers = { "JC-340", "JC-360-MC", "JC-940-MC" };
-            client.AddControllers("Prj019", controllers, controllers);
+            client.AddControllers(project, controllers, controllers);
             var view = Application.OpenForms.OfType<HardwareManagerView>().Last();
             return (client, view, (TreeView)typeof(HardwareManagerView).GetField("HardwareManagerTreeView", Private).GetValue(view), dir);
         }
@@ -97,6 +97,31 @@ namespace FenvoDor.Tests
             Assert.Equal(new[] { "JX3-DI16" }, config.ArrTrashBinNodes.Select(n => n.Name));   // the DO16 is gone, the DI16 waits for a slot
             Assert.Equal(new[] { "Axis2" }, config.AxesData.Select(a => a.Name));
             Assert.Equal(new[] { "Gantry" }, config.AxesGroupData.Select(g => g.Name));
+        }
+
+        [Fact]
+        public void McGroupsAreCheckedAndNewGroupsAreNumberedInTheirRanges()
+        {
+            // A JC-940-MC with an MC-Tec group (object number 301) and an MC-Geo group (601) of two MC-JM1206 axes.
+            var (client, view, tree, _) = Open("McGroups");
+            try
+            {
+                var config = client.GetHardwareConfiguration("McGroups", "Config1");
+                Assert.Empty(Solnolia.Motion.Data.ConsistencyCheck.Check("McGroups", config).ToXmlDocument(System.Globalization.CultureInfo.InvariantCulture).SelectNodes("//Message"));
+                // The hardware check's one message is the loopback address the runs give the controller.
+                Assert.Equal(new[] { "JC-940-MC: IP-Address is invalid: 127.0.0.1" }, Solnolia.Common.Hardware.HardwareConfigCheck.Check("McGroups", config).Issues);
+                Assert.Equal(0, client.GenerateConfigFiles("McGroups", "Config1"));   // the JC-940-MC's catalogue entry asks for no files
+
+                // The motion node's "Add technology group" and "Add path group": the next free numbers of Motion.xml's ranges.
+                Select(tree, "Motion Control");
+                typeof(HardwareManagerView).GetMethod("AddTechnologyGroupLabelClick", Private).Invoke(view, new object[] { null, EventArgs.Empty });
+                typeof(HardwareManagerView).GetMethod("AddPathGroupLabelClick", Private).Invoke(view, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { 301, 601, 302, 602 }, client.GetAllHardwareConfigAxisGroupData("McGroups", "Config1").Select(g => g.ObjectNumber));
+            }
+            finally
+            {
+                Close(client);
+            }
         }
 
         [Fact]
