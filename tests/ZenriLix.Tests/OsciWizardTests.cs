@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Solnolia.Motion.Osci;
@@ -38,6 +39,32 @@ namespace ZenriLix.Tests
             Assert.Null(error);
             Assert.NotNull(variable);
             Assert.Equal("", variable.ItemID);
+        }
+
+        [Fact]
+        public void McJm1xxxAxisAndMcGroupsAreOfferedWithTheirMcRegisters()
+        {
+            // A JC-940-MC with an MC-JM1206 axis (object number 1) and MC-Tec and MC-Geo groups (301, 601).
+            var config = ConverterTests.Config(("Axis1", "MC-JM1206"));
+            Moq.Mock.Get(config.Controller).Setup(c => c.ControllerType).Returns(Solnolia.Common.Hardware.ControllerType.Get(27));
+            var axis = Moq.Mock.Get(config.GetAxisList()[0]);
+            axis.Setup(a => a.ObjectNumber).Returns(1);
+            axis.Setup(a => a.ModuleFamily).Returns(axis.Object.Info.ModuleFamily);
+            var groups = new[] { ("Techno1", "MC-Tec", "MC-Techno", 301), ("Geo1", "MC-Geo", "MC-Geo", 601) }.Select(g =>
+            {
+                var group = new Moq.Mock<Solnolia.Common.Hardware.IAxisGroup>();
+                group.Setup(x => x.Name).Returns(g.Item1);
+                group.Setup(x => x.AxisGroupType).Returns(g.Item2);
+                group.Setup(x => x.ModuleFamily).Returns(g.Item3);
+                group.Setup(x => x.ObjectNumber).Returns(g.Item4);
+                return group.Object;
+            }).ToList();
+            Moq.Mock.Get(config).Setup(c => c.GetAxisGroupList()).Returns(groups);
+
+            Func<string, string, string, string> registerNo = (name, type, item) => OsciVariable.UpdateVariable(config, new OsciVariable(name, type, "Status", item)).RegisterNo;
+            Assert.Equal("50019003", registerNo("Axis1", "MC-JM1206", "MC_AX_9003"));   // MC block 50000000 "oooffpp": object 1, 90, 03
+            Assert.Equal("59998301", registerNo("Techno1", "MC-Tec", "MC.Obj.BusyState"));   // the MC busy register 59998000 + object number
+            Assert.Equal("59998601", registerNo("Geo1", "MC-Geo", "MC.Obj.BusyState"));
         }
     }
 }
