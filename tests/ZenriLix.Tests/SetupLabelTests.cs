@@ -3,7 +3,8 @@ using Xunit;
 
 namespace ZenriLix.Tests
 {
-    /// <summary>The texts the setup pages show for the items of the JM2xx and CANopen catalogues (resx by the item's resxID).</summary>
+    /// <summary>The texts the setup pages show for the items of the JM2xx, CANopen, MC, device property and configuration
+    /// catalogues (resx by the item's resxID).</summary>
     public class SetupLabelTests
     {
         [Fact]
@@ -12,6 +13,15 @@ namespace ZenriLix.Tests
             Assert.Equal("Maximum speed", JM2xxRegisterInfo.GetItem("DR184").Name);
             Assert.Equal("In destination window", JM2xxRegisterInfo.GetItem("DR100.2").Name);
             Assert.Equal("Serial number", CANopenObjectInfo.GetItem("CO101804").Name);
+        }
+
+        [Fact]
+        public void McAxisPageItemsHaveTheirTexts()
+        {
+            Assert.Equal("Maximum speed", MCDataItemInfo.GetItem("MC013007").Name);
+            Assert.Equal("Reference switch active", MCDataItemInfo.GetItem("MC019008.2").Name);
+            Assert.Equal("PWM frequency", DevicePropertyInfo.GetItem("DM040107").Name);
+            Assert.Equal("Configured OS version", ConfigDataItemInfo.GetItem("VIRT.Config.Axis.OSVersion").Name);
         }
     }
 }
