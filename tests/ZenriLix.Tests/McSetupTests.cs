@@ -21,7 +21,7 @@ namespace ZenriLix.Tests
     /// </summary>
     public class McSetupTests
     {
-        static (IAxis, IProjectContext, DirectoryInfo) Project(string axisType, int controllerType)
+        internal static (IAxis, IProjectContext, DirectoryInfo) Project(string axisType, int controllerType)
         {
             Solnolia.Common.Services.ServiceInitializer.CreateServices();
             var info = AxisType.GetByName(axisType);
@@ -52,7 +52,7 @@ namespace ZenriLix.Tests
             return (axis.Object, project, project.ProjectConfigMotionTempDir);
         }
 
-        static IEnumerable<Control> All(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
+        internal static IEnumerable<Control> All(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
 
         [Fact]
         public void McAxisSetupShowsTheMcPagesAndWritesTheMcParameterFile()

@@ -1,4 +1,6 @@
+using System.Linq;
 using Solnolia.Motion.Data;
+using Solnolia.Motion.Setup.Controls;
 using Xunit;
 
 namespace ZenriLix.Tests
@@ -22,6 +24,21 @@ namespace ZenriLix.Tests
             Assert.Equal("Reference switch active", MCDataItemInfo.GetItem("MC019008.2").Name);
             Assert.Equal("PWM frequency", DevicePropertyInfo.GetItem("DM040107").Name);
             Assert.Equal("Configured OS version", ConfigDataItemInfo.GetItem("VIRT.Config.Axis.OSVersion").Name);
+        }
+
+        [Fact]
+        public void McAxisCommandsAndCaptionsHaveTheirMotionTexts()
+        {
+            // The MC-JM204 Move PTP page's command buttons and the Feedback page's travel range caption (MotionResources).
+            var (axis, project, _) = McSetupTests.Project("MC-JM204", 28);
+            var setup = MotionSetup.Create(MotionSetup.Category.Axis);
+            setup.SetHardware(axis, project);
+            Assert.True(setup.ShowTopicById(@"\Motion Setup\Move PTP"));
+            var texts = McSetupTests.All(setup.SetupForm).Select(c => c.Text).ToList();
+            Assert.Contains("Start reference run", texts);
+            Assert.Contains("Set reference to target", texts);
+            Assert.True(setup.ShowTopicById(@"\Motion Setup\Feedback"));
+            Assert.Contains("Travel range", McSetupTests.All(setup.SetupForm).Select(c => c.Text));
         }
     }
 }
