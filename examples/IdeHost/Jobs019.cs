@@ -124,11 +124,10 @@ namespace IdeHost
             var cData = client.CreateControllerData();
             cData.CtrlType = (int)Solnolia.Common.Hardware.ControllerID.JetSTX_VM;
             cData.Name = "STX-VM";
-            cData.Ethernet = true;
-            cData.EthernetIPAddress = "127.0.0.1";
             var answer = AnswerMessageBoxes(System.Windows.Forms.DialogResult.OK);
             client.CreateNewHardwareConfig(project, "Config1", "main.stxp", cData, project, "Config1", false, false, 0, dir + "\\");
             answer.Stop();
+            ControllerDefaults(client, cData, "STX-VM", project, "Config1", "127.0.0.1");   // the project has a configuration only now
             client.SetActiveProjectAndConfiguration(project, "Config1", 0);
             var main = client.GetMainController(project, "Config1");
             Console.WriteLine($"Config1 controller: {main?.Name} type {main?.CtrlType} at {main?.EthernetIPAddress}");
@@ -180,11 +179,7 @@ namespace IdeHost
             var main = client.GetMainController(project, "Config1");
             Console.WriteLine($"main controller: {main?.Name} type {main?.CtrlType} at {main?.EthernetIPAddress}");
             // The user adds a configuration with another controller (the IDE's "new configuration").
-            var cData = client.CreateControllerData();
-            cData.CtrlType = (int)Solnolia.Common.Hardware.ControllerID.JC_940_MC;
-            cData.Name = "JC-940-MC";
-            cData.Ethernet = true;
-            cData.EthernetIPAddress = "127.0.0.1";
+            var cData = ControllerDefaults(client, client.CreateControllerData(), "JC-940-MC", project, "Config1", "127.0.0.1");
             client.CreateNewHardwareConfig(project, "Config2", "main.stxp", cData, project, "Config1", false, false, 0, Path.GetFullPath(args[0]) + "\\");
             var main2 = client.GetMainController(project, "Config2");
             Console.WriteLine($"Config2 controller: {main2?.Name} type {main2?.CtrlType}");
@@ -442,11 +437,7 @@ namespace IdeHost
             }
 
             // OPC UA: Config2 with a JC-940-MC; the OPC UA page's settings are written into the configuration.
-            var cData = client.CreateControllerData();
-            cData.CtrlType = (int)Solnolia.Common.Hardware.ControllerID.JC_940_MC;
-            cData.Name = "JC-940-MC";
-            cData.Ethernet = true;
-            cData.EthernetIPAddress = "127.0.0.1";
+            var cData = ControllerDefaults(client, client.CreateControllerData(), "JC-940-MC", project, "Config1", "127.0.0.1");
             Directory.CreateDirectory(Path.Combine(dir, "Config2"));   // the configuration folder, which the IDE makes with the configuration
             client.CreateNewHardwareConfig(project, "Config2", "main.stxp", cData, project, "Config1", false, false, 0, dir + "\\");
             var cfg2 = hwm.GetHardwareConfiguration(project, "Config2");
@@ -880,6 +871,20 @@ namespace IdeHost
             };
             answer.Start();
             return answer;
+        }
+
+        /// <summary>
+        /// Fills a new controller with the Hardware Manager's defaults for the controller <paramref name="name"/> (port numbers,
+        /// timeouts, …) as the project's own new controllers are (<see cref="HardwareManagerClient.GetPossibleControllerData"/>,
+        /// which needs a configuration of the project; the jobs load with project type 0, so the type is not matched), then sets
+        /// its name and address.
+        /// </summary>
+        private static IControllerData ControllerDefaults(IHardwareManagerClient client, IControllerData cData, string name, string project, string config, string address)
+        {
+            ((HardwareManagerClient)client).GetPossibleControllerData(project, config, name, cData, true);
+            cData.Name = name;
+            cData.EthernetIPAddress = address;
+            return cData;
         }
 
         private static System.Collections.Generic.IEnumerable<HardwareNode> Flatten(HardwareConfiguration config) =>
