@@ -184,7 +184,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
                     _miCheckTravelRange.ForeColor = Color.Red;
 
                     warn = true;
-                    buf.AppendLine(Strings.GetString(StringLNG.LNG_100004));
+                    buf.AppendLine(Strings.GetString(StringLNG.LNG_100007));
                     count++;
                 }
                 else
