@@ -791,6 +791,17 @@ namespace IdeHost
             view.GetType().GetMethod("AddTechnologyGroupLabelClick", Private).Invoke(view, new object[] { null, EventArgs.Empty });   // "Add technology group"
             var techno = client.GetAllHardwareConfigAxisGroupData(project, "Config1").Last();
             Console.WriteLine($"axis group added: {techno.Name} ({techno.AxisGroupType}, object {techno.ObjectNumber})");
+            // The motion node's "Add virtual axis", "Add shadow axis" and "Add external axis" (enabled from the JC-940-MC's MC axis types).
+            var motionMenu = find(tree.Nodes, "Motion Control").ContextMenuStrip;
+            view.GetType().GetMethod("ContextMenuStripAddMotionControlOpenedEtherCAT", Private).Invoke(view, new object[] { motionMenu, EventArgs.Empty });
+            foreach (var item in new[] { "AddMC-VirtualAxis", "AddMC-ShadowAxis", "AddMC-ExternalAxis" })
+            {
+                Console.WriteLine($"menu '{motionMenu.Items[item].Text}': enabled {motionMenu.Items[item].Enabled}");
+                view.GetType().GetMethod(item.Replace("AddMC-", "Add") + "LabelClick", Private).Invoke(view, new object[] { null, EventArgs.Empty });
+                select("Motion Control");   // the added axis's node is selected; the user clicks the motion node again
+                var added = client.GetHardwareConfiguration(project, "Config1").AxesData.Last();
+                Console.WriteLine($"axis added: {added.Name} ({added.AxisType}, object {added.ObjectNumber})");
+            }
             var renamed = new AxisGroupData(group, true) { Name = "Gantry", OldName = group.Name };
             client.AdjustAxisGroupName(project, "Config1", renamed.OldName, renamed.Name);
             client.SaveAxisGroupData(renamed, project, "Config1");
