@@ -125,6 +125,26 @@ namespace FenvoDor.Tests
         }
 
         [Fact]
+        public void AddVirtualAxisGivesTheJc940McAVirtualAxisNumberedInRange()
+        {
+            // The JC-940-MC's motion node: "Add virtual axis" adds an MC-VirtualAxis beside the two MC-JM1206 axes (object numbers 1, 2).
+            var (client, view, tree, _) = Open("McGroups");
+            try
+            {
+                Select(tree, "Motion Control");
+                typeof(HardwareManagerView).GetMethod("AddVirtualAxisLabelClick", Private).Invoke(view, new object[] { null, EventArgs.Empty });
+                var axis = client.GetHardwareConfiguration("McGroups", "Config1").AxesData.Last();
+                Assert.Equal("MC-VirtualAxis", axis.AxisType);
+                Assert.InRange(axis.ObjectNumber, 3, 99);   // Motion.xml's AxisMinID..AxisMaxID, past the numbers in use
+                Assert.NotNull(Find(tree.Nodes, "MC-VirtualAxis (" + axis.Name + ")"));
+            }
+            finally
+            {
+                Close(client);
+            }
+        }
+
+        [Fact]
         public void DeleteNeedsTheConfirmationAndSparesTheMainController()
         {
             var (client, view, tree, _) = Open();

@@ -465,7 +465,7 @@ namespace Solnolia.Common.Properties {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die ??? ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die The master value is not TECHNO. ähnelt.
         /// </summary>
         internal static string Issue_NotTechnoMaster {
             get {
