@@ -709,8 +709,9 @@ namespace IdeHost
         /// node to the network and removes it ("Delete"); changes the JC-360-MC to a JC-940-MC (ChangeControllerTo, as the
         /// controller page's type box calls it; the modules wait under "Unassigned Modules"); hands in two axes
         /// (AdjustControllerAndAxisData) and renames Axis2 to Feed (the axis page's name dialog: AdjustAxisName); adds a path group
-        /// and a technology group from the motion node's menu (each numbered in its range of Motion.xml) and renames the path group
-        /// to Gantry (the group page: AdjustAxisGroupName, SaveAxisGroupData); removes the groups and Axis1 with the Delete key (the confirmations answered Yes); before that, copies Config1 with its axes and
+        /// and a technology group from the motion node's menu (each numbered in its range of Motion.xml), then a virtual, a shadow and an
+        /// external axis from the same menu (its items enabled from the JC-940-MC's MC axis types; each printed with its type and object
+        /// number, in Motion.xml's AxisMinID..AxisMaxID), and renames the path group to Gantry (the group page: AdjustAxisGroupName, SaveAxisGroupData); removes the groups and Axis1 with the Delete key (the confirmations answered Yes); before that, copies Config1 with its axes and
         /// groups as Config3 (CopyConfig, CopyAxes, CopyAxisGroups), lists them (GetAxes, GetAxisGroups) and refreshes the window's
         /// configurations (RefreshPrjConfig); saves, removes Config3 (RemovePrjConfig), loads the saved project into a new
         /// window, prints its configuration and tree and keeps it up for some seconds (screenshots).
