@@ -58,6 +58,11 @@ namespace ZenriLix.Tests
             Assert.True(setup.ShowTopicById(@"\Motion Setup\Drive\Amplifier"));
             var ids = All(setup.SetupForm).OfType<Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl>().Select(c => c.JetID).ToList();
             Assert.Contains("DM040101", ids);
+            // The status page binds the drive's error state (device property bit DM041204.0) beside the MC axis state.
+            Assert.True(setup.ShowTopicById(@"\Motion Setup\Status"));
+            var status = All(setup.SetupForm).OfType<ZenriLixGenericControl>().ToDictionary(c => c.JetID, c => string.Join(" ", All(c).Skip(1).Select(x => x.Text)));
+            Assert.Contains("Drive error pending", status["DM041204.0"]);
+            Assert.Contains("MC019008.2", status.Keys);
         }
     }
 }
