@@ -79,6 +79,17 @@ namespace ZenriLix.Tests
         }
 
         [Fact]
+        public void VirtualAxisStopConvertsThroughTheVirtualAxisClass()
+        {
+            // The wizard text of examples/IdeHost/data/009/Stop.wiz on a virtual axis: its type comes from the configuration.
+            var config = Config(("Virtual1", "MC-VirtualAxis"));
+            var stop = Wizard("MotionStop", "Virtual1", null, ("Function", "2"), ("Deceleration", "0.5"));
+            Assert.Equal("Solnolia.Motion.Programming.Commands43.MC.VirtualAxis.MotionStop",
+                new Solnolia.Motion.Programming.Commands.MotionCommandFactory(null).Create(config, stop).GetType().FullName);
+            Assert.Equal("Virtual1.Stop( , 0.5);\n", new MotionCommandConverter().Convert(config, stop));
+        }
+
+        [Fact]
         public void UnknownCommandOrMissingInputIsRefused()
         {
             var converter = new MotionCommandConverter();
