@@ -86,6 +86,12 @@ namespace ZenriLix.Tests
             Application.DoEvents();
             Assert.Equal(@"\Motion Setup\Drive", setup.CurrentTopic.ID);
 
+            // The drive page's links open the drive's pages.
+            var drive = All(setup.SetupForm).OfType<AxisSetupDrive>().Single();
+            Call(All(drive).OfType<LinkLabel>().Single(l => (string)l.Tag == @"\Motion Setup\Drive\Feedback"), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
+            Application.DoEvents();
+            Assert.Equal(@"\Motion Setup\Drive\Feedback", setup.CurrentTopic.ID);
+
             // The motor page holds the motor's info icon, hidden while the axis has no motor.
             Assert.True(setup.ShowTopicById(@"\Motion Setup\Drive\Motor"));
             Assert.False(All(setup.SetupForm).OfType<JetMotorInfoIcon>().Single().Controls.Cast<Control>().Single().Visible);

@@ -74,7 +74,7 @@ namespace ZenriLix.Tests
             Assert.True(setup.ShowTopicById(@"\Motion Setup\Units"));
             Assert.Equal(@"\Motion Setup\Units", setup.CurrentTopic.ID);
             // The Move PTP page's mini oscilloscope reads the drive's actual current as a double item.
-            Assert.True(setup.ShowTopicById(@"\Motion Setup\Move PTP"));
+            Assert.True(setup.ShowTopicById(@"\Motion Setup\Manual Operation\Point to Point"));
 
             // Leaving the pages saves the offline values to the axis's MC parameter file (INI) in the motion temp folder,
             // one section per section of the MC-JM2xx layout.

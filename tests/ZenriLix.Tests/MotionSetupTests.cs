@@ -53,8 +53,11 @@ namespace ZenriLix.Tests
             var setup = MotionSetup.Create(MotionSetup.Category.Axis);
             setup.SetHardware(axis, project);
 
-            Assert.Equal(new[] { @"\Motion Setup", @"\Motion Setup\Status", @"\Motion Setup\IO", @"\Motion Setup\Amplifier", @"\Motion Setup\Parameter File", @"\Motion Setup\PCOM-Test",
-                @"\Motion Setup\Mechanism", @"\Motion Setup\Drive", @"\Motion Setup\Drive\Motor", @"\Motion Setup\Manual Operation", @"\Motion Setup\RPC-Test 2" }, setup.Topics.Select(t => t.ID));
+            Assert.Equal(new[] { @"\Motion Setup", @"\Motion Setup\Status", @"\Motion Setup\Parameter File", @"\Motion Setup\PCOM-Test", @"\Motion Setup\Mechanism",
+                @"\Motion Setup\Drive", @"\Motion Setup\Drive\Feedback", @"\Motion Setup\Drive\Control", @"\Motion Setup\Drive\Control\Current", @"\Motion Setup\Drive\Control\Velocity",
+                @"\Motion Setup\Drive\Control\Position", @"\Motion Setup\Drive\Amplifier", @"\Motion Setup\Drive\Motor", @"\Motion Setup\Drive\Brake", @"\Motion Setup\Drive\IO",
+                @"\Motion Setup\Manual Operation", @"\Motion Setup\Manual Operation\Commutation", @"\Motion Setup\Manual Operation\Referencing",
+                @"\Motion Setup\Manual Operation\Point to Point", @"\Motion Setup\Manual Operation\Reversing", @"\Motion Setup\RPC-Test 2" }, setup.Topics.Select(t => t.ID));
             Assert.True(setup.ShowTopicById(@"\Motion Setup\Parameter File"));
             Assert.Equal(@"\Motion Setup\Parameter File", setup.CurrentTopic.ID);
             // The parameter file page shows one generic control per register of the JM2xx parameter file.

@@ -33,11 +33,11 @@ namespace ZenriLix.Tests
             var (axis, project, _) = McSetupTests.Project("MC-JM204", 28);
             var setup = MotionSetup.Create(MotionSetup.Category.Axis);
             setup.SetHardware(axis, project);
-            Assert.True(setup.ShowTopicById(@"\Motion Setup\Move PTP"));
+            Assert.True(setup.ShowTopicById(@"\Motion Setup\Manual Operation\Point to Point"));
             var texts = McSetupTests.All(setup.SetupForm).Select(c => c.Text).ToList();
             Assert.Contains("Start reference run", texts);
             Assert.Contains("Set reference to target", texts);
-            Assert.True(setup.ShowTopicById(@"\Motion Setup\Feedback"));
+            Assert.True(setup.ShowTopicById(@"\Motion Setup\Drive\Feedback"));
             Assert.Contains("Travel range", McSetupTests.All(setup.SetupForm).Select(c => c.Text));
         }
     }
