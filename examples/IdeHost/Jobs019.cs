@@ -152,7 +152,9 @@ namespace IdeHost
         /// HardwareManagerClient the way the IDE creates it, connects the callback sink,
         /// opens the hardware window, loads the project's hardware file (&lt;projectDir&gt;/&lt;project&gt;.hardware; MONO_IOMAP=all) with the
         /// workspace's expanded nodes, adds a configuration Config2 with a JC-940-MC and an axis Axis1 to Config1, asks for the axis' node
-        /// window, keeps the window up for some seconds (screenshots under xvfb-run), generates the configuration files and the
+        /// window, adds a JX3-BN-ETH bus node (publisher/subscriber) to Config1's network and right-clicks the Hardware node, the network,
+        /// the bus node and the controller (each menu's items printed: text, hidden, disabled), keeps the window up with the controller's
+        /// menu open for some seconds (screenshots under xvfb-run), removes the bus node again, generates the configuration files and the
         /// hardware code, saves the project and the workspace's expanded nodes (SaveWorkspaceStarted, SaveWorkspaceData,
         /// SaveWorkspaceCompleted) and closes the connection.
         /// </summary>
@@ -165,6 +167,8 @@ namespace IdeHost
             IHardwareManagerClient client = new HardwareManagerClient();
             client.SetApplicationName("IdeHost", "1.0");
             client.LoadXMLRootData();
+            client.SetEnableHardwareScan(true);   // the IDE's settings: hardware scan (the Hardware node's menu) and publisher/subscriber on
+            client.SetEnablePubSub(true);
             client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
             client.SetSizeAndPos(800, 600, 0, 0);
             // The workspace options the IDE keeps: which nodes of the hardware tree are expanded.
@@ -200,12 +204,44 @@ namespace IdeHost
             // which Mono cannot load, so the host prints the request only.
             var hwm = (HardwareManagerClient)client;
             hwm.OpenMDIWindow(hwm.GetHardwareConfiguration(project, "Config1").ArrHardwareNodes.First(n => n.Key == "Axis1"), false);
+            // Prj019 has no publisher/subscriber node: the user adds a JX3-BN-ETH bus node to Config1's network (as in Hw019Services).
+            const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var view = System.Windows.Forms.Application.OpenForms.OfType<FenvoDor.ViewClasses.HardwareManagerView>().Single();
+            var tree = (System.Windows.Forms.TreeView)view.GetType().GetField("HardwareManagerTreeView", Private).GetValue(view);
+            hwm.GetXMLControllerData(null, "C23", null, null, out FenvoDor.Controller busNode, out _);
+            view.AddEthernetModuleMethod(busNode, null, 1, view.FindControllerNode(project, "Config1").Parent);
+            // The user right-clicks the Hardware node, the network, the bus node and the controller: the tree shows the node's menu
+            // (ContextMenuStrip.Show raises its Opening and Opened events); the controller's menu stays open for the screenshot.
+            Func<System.Windows.Forms.TreeNodeCollection, string, System.Windows.Forms.TreeNode> find = null;
+            find = (nodes, text) => nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Text == text || n.Text.StartsWith(text + " (") ? n : find(n.Nodes, text)).FirstOrDefault(n => n != null);
+            System.Windows.Forms.ContextMenuStrip menu = null;
+            foreach (var text in new[] { "Hardware", "Network", "JX3-BN-ETH", "JC-360-MC" })
+            {
+                menu?.Close();
+                var node = find(find(tree.Nodes, "Config1").Nodes, text);
+                tree.SelectedNode = node;
+                menu = node.ContextMenuStrip;
+                menu.Show(tree, node.Bounds.Left + 20, node.Bounds.Bottom);
+                System.Windows.Forms.Application.DoEvents();
+                Console.WriteLine($"menu of '{node.Text}': " + string.Join(", ", menu.Items.Cast<System.Windows.Forms.ToolStripItem>()
+                    .Select(i => $"'{i.Text}'" + (i.Available ? "" : " (hidden)") + (i.Enabled ? "" : " (disabled)"))));
+            }
+            // The publisher/subscriber menu of the designer: no node carries it, and its items are not in its Items.
+            Console.WriteLine("AddPublisherSubscriberMenuStrip (on no node): " + string.Join(", ", new[] { "AddSubscriberMenuItem", "AddPublisherMenuItem", "exportPublicationsToolStripMenuItem", "importPublicationsToolStripMenuItem" }
+                .Select(name => $"'{((System.Windows.Forms.ToolStripItem)view.GetType().GetField(name, Private).GetValue(view)).Text}'")));
             var until = DateTime.Now.AddSeconds(args.Length > 2 ? int.Parse(args[2]) : 2);
             while (DateTime.Now < until)
             {
                 System.Windows.Forms.Application.DoEvents();
                 System.Threading.Thread.Sleep(50);
             }
+            menu.Close();
+            // The user removes the bus node again (the Delete key, the confirmation answered Yes), as in Hw019Edit.
+            tree.SelectedNode = find(find(tree.Nodes, "Config1").Nodes, "JX3-BN-ETH");
+            var answer = AnswerMessageBoxes(System.Windows.Forms.DialogResult.Yes);
+            view.HardwareManagerTreeViewKeyDown(tree, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Delete));
+            System.Windows.Forms.Application.DoEvents();
+            answer.Stop();
             Console.WriteLine("GenerateConfigFiles = " + client.GenerateConfigFiles(project, "Config1"));
             client.GenerateCode(project, "Config1", new string[0], out string[] generated);
             Console.WriteLine("GenerateCode: " + string.Join(", ", generated ?? new string[0]));
