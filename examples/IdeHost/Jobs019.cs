@@ -642,9 +642,10 @@ namespace IdeHost
         /// <summary>
         /// H8 (a node's setup pages): Hw019IoPages &lt;projectDir&gt; &lt;project&gt; [seconds] — loads the project (MONO_IOMAP=all,
         /// xvfb-run) and opens, for each IO module of Config1, the page HardwareManagerMDIView creates for the module's LEDPage
-        /// (DI16InputPage, DO16OutputPage, ...), with the same arguments it passes (the node, its controller's data from
-        /// FindControllerDataWithHardwareNode, the configuration and the MDI client's GetIOs); shows them side by side for some
-        /// seconds (screenshots) and prints each page's channels. The MDI view itself cannot be created under Mono (its
+        /// (DI16InputPage, DO16OutputPage, AO4AnalogOutputPage, DMSAnalogInputPage, THI2AnalogInputPage, ...), with the same arguments
+        /// it passes (the node, its controller's data from FindControllerDataWithHardwareNode, the configuration and the MDI client's
+        /// GetIOs); shows them two a row for some seconds (screenshots) and prints each page's channels (the analog pages: their labels
+        /// with text and place, sliders and gauges). The MDI view itself cannot be created under Mono (its
         /// ConfigurationPage holds an ElementHost), and the controller, bus and axis pages take the MDI view instance.
         /// </summary>
         public static int Hw019IoPages(string[] args)
@@ -660,8 +661,10 @@ namespace IdeHost
             var mdiClient = new HardwareManagerMDIClient();
             mdiClient.SetProjectConfig(project, "Config1", true);
             var config = client.GetHardwareConfiguration(project, "Config1");
-            var form = new System.Windows.Forms.Form { Text = project + " IO pages", Width = 1000, Height = 700 };
-            var host = new System.Windows.Forms.TableLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, RowCount = 1 };
+            var form = new System.Windows.Forms.Form { Text = project + " IO pages", Width = 1280, Height = 860 };
+            var host = new System.Windows.Forms.TableLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, ColumnCount = 2 };
+            host.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50));
+            host.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50));
             form.Controls.Add(host);
             int pages = 0;
             foreach (var node in Flatten(config))
@@ -677,18 +680,24 @@ namespace IdeHost
                     case "Input16": page = new FenvoDor.ViewClasses.IO.DI16InputPage(node, hwNodeName, config, hwConfigData, mdiClient.GetIOs); break;
                     case "Output16": page = new FenvoDor.ViewClasses.IO.DO16OutputPage(node, hwNodeName, config, hwConfigData, mdiClient.GetIOs); break;
                     case "Input8Output8": page = new FenvoDor.ViewClasses.IO.DIO16InputOutputPage(node, hwNodeName, config, hwConfigData, mdiClient.GetIOs); break;
+                    case "AnalogOutput4": page = new FenvoDor.ViewClasses.IO.AO4AnalogOutputPage(node, hwNodeName, config, hwConfigData, mdiClient.GetIOs); break;
+                    case "DMSInputs": page = new FenvoDor.ViewClasses.IO.DMSAnalogInputPage(node, hwNodeName, config, hwConfigData, mdiClient.GetIOs); break;
+                    case "THI2-RTDInputs": page = new FenvoDor.ViewClasses.IO.THI2AnalogInputPage(node, hwNodeName, config, hwConfigData, mdiClient.GetIOs, false); break;
                     default: continue;
                 }
                 page.TopLevel = false;
                 page.Dock = System.Windows.Forms.DockStyle.Fill;
                 page.Text = node.Name;
-                host.ColumnCount = ++pages;
-                host.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50));
-                host.Controls.Add(page, pages - 1, 0);
+                if (pages++ % 2 == 0)   // two pages a row
+                    host.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50));
+                host.RowCount = (pages + 1) / 2;
+                host.Controls.Add(page, (pages - 1) % 2, (pages - 1) / 2);
                 page.Show();
-                var channels = page.Controls.OfType<System.Windows.Forms.TableLayoutPanel>().Single();
-                Console.WriteLine($"{node.Name} ({node.ID}, LEDPage {xmlModuleData.LEDPage}) under {hwNodeName}: {page.GetType().Name}, " +
-                    $"{channels.RowCount} channels, {channels.Controls.OfType<System.Windows.Forms.CheckBox>().Count()} output switches");
+                var channels = page.Controls.OfType<System.Windows.Forms.TableLayoutPanel>().SingleOrDefault();   // the digital pages' channel rows
+                Console.WriteLine($"{node.Name} ({node.ID}, LEDPage {xmlModuleData.LEDPage}) under {hwNodeName}: {page.GetType().Name}, " + (channels != null
+                    ? $"{channels.RowCount} channels, {channels.Controls.OfType<System.Windows.Forms.CheckBox>().Count()} output switches"
+                    : "labels " + string.Join(", ", page.Controls.OfType<System.Windows.Forms.Label>().OrderBy(l => l.TabIndex).Select(l => $"'{l.Text}' at {l.Location.X},{l.Location.Y}")) +
+                      $"; {page.Controls.OfType<System.Windows.Forms.TrackBar>().Count()} sliders, {page.Controls.OfType<Solnolia.Controls.GaugeControl>().Count()} gauges"));
             }
             form.Show();
             var until = DateTime.Now.AddSeconds(args.Length > 2 ? int.Parse(args[2]) : 1);
