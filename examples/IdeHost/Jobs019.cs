@@ -259,9 +259,11 @@ namespace IdeHost
 
         /// <summary>
         /// H8 (scan the network): Hw019Scan &lt;projectDir&gt; &lt;project&gt; [seconds] — opens the hardware window with the
-        /// project (MONO_IOMAP=all, xvfb-run) and plays the user: selects the configuration's Hardware node, picks "Scan hardware", and in the
+        /// project (MONO_IOMAP=all, xvfb-run) and plays the user: selects the configuration's Hardware node, opens its menu (printing
+        /// whether "Scan hardware" is enabled) and clicks "Scan hardware", and in the
         /// dialog chooses the JetIP scan from the local address (127.0.0.1, the controller stand-in answers) and presses Scan;
-        /// prints what the dialog found, keeps it up for some seconds (screenshots) and closes it.
+        /// prints what the dialog found, keeps it up for some seconds (screenshots), selects the scanned controller, prints whether
+        /// "Replace main controller" is enabled, presses it and Apply (OK), and prints the configuration's controller.
         /// </summary>
         public static int Hw019Scan(string[] args)
         {
@@ -274,7 +276,8 @@ namespace IdeHost
             client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
             client.SetSizeAndPos(800, 600, 0, 0);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
-            Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            // Project type 1, the one the controller catalogue's controllers are offered for (the scanned controller's data is looked up by it).
+            Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
             string[] controllers = { "JC-340", "JC-360-MC", "JC-940-MC" };   // the controllers the IDE offers for the project
             client.AddControllers(project, controllers, controllers);
             var cData = client.GetMainController(project, "Config1");
@@ -314,12 +317,30 @@ namespace IdeHost
                 }
                 else if (state == 2 && DateTime.Now > until)
                 {
+                    // The user selects the scanned controller, presses "Replace main controller" and closes the dialog with OK (Apply).
                     timer.Stop();
-                    dialog.Close();
+                    var scanned = (System.Windows.Forms.TreeView)FindControl(dialog, "treeViewScannedHardware");
+                    scanned.SelectedNode = scanned.Nodes.Count > 0 ? scanned.Nodes[0].FirstNode : null;   // the controller under its address
+                    var replace = (System.Windows.Forms.Button)FindControl(dialog, "buttonReplaceMainController");
+                    Console.WriteLine($"selected {scanned.SelectedNode?.Text}: {replace.Name} '{replace.Text}' enabled {replace.Enabled}, message '{FindControl(dialog, "textBoxMessage").Text}'");
+                    replace.PerformClick();
+                    var apply = (System.Windows.Forms.Button)FindControl(dialog, "buttonApply");
+                    if (apply.Enabled)
+                        apply.PerformClick();
+                    else
+                        dialog.Close();
                 }
             };
             timer.Start();
-            view.GetType().GetMethod("ScanHardwareToolStripMenuItemClick", Private).Invoke(view, new object[] { null, EventArgs.Empty });
+            // The user opens the Hardware node's menu (its Opening and Opened events) and clicks "Scan hardware".
+            var menu = tree.SelectedNode.ContextMenuStrip;
+            menu.Show(tree, tree.SelectedNode.Bounds.Location);
+            System.Windows.Forms.Application.DoEvents();
+            var scanItem = menu.Items[0];
+            Console.WriteLine($"menu item {scanItem.Name} '{scanItem.Text}': enabled {scanItem.Enabled}");
+            scanItem.PerformClick();
+            var main = client.GetMainController(project, "Config1");
+            Console.WriteLine($"Config1 controller: {main?.Name} (type {main?.CtrlType}) at {main?.EthernetIPAddress}");
             client.EndHardwareManagerViewConnection();
             return found > 0 ? 0 : 1;
         }
@@ -339,7 +360,7 @@ namespace IdeHost
         /// Hw019Config &lt;projectDir&gt; &lt;project&gt; — loads &lt;projectDir&gt;/&lt;project&gt;.hardware into the Hardware Manager
         /// (MONO_IOMAP=all, xvfb-run), prints each configuration's controller and nodes, has the client write each configuration's
         /// files (GenerateConfigFiles: the consistency check and the files its controller's catalogue entry asks for, e.g.
-        /// ModConfig.da, in &lt;projectDir&gt;/&lt;configuration&gt;) and,
+        /// ModConfig.da, and for an MC controller the MC motion files, e.g. MC.ini, in &lt;projectDir&gt;/&lt;configuration&gt;) and,
         /// for a controller with an EtherCAT master, the devices' PDO information with ConfigENI.xml through BeltaVia
         /// (GenerateDeviceModulePDOInfoFiles; the ESI files are the user's: in &lt;projectDir&gt;/&lt;configuration&gt;/Resources/EtherCAT,
         /// where the project reads them); then saves the project.
@@ -751,8 +772,9 @@ namespace IdeHost
         /// H8 (change and remove controller, module, axis, axis group): Hw019Edit &lt;projectDir&gt; &lt;project&gt; [seconds] — opens the hardware
         /// window with the project (MONO_IOMAP=all, xvfb-run) and edits Config1 as the window and its node pages do: gives the DI16 a
         /// user name (the module page: RefreshHightlightedUserName) and removes the DO16 ("Delete module"); adds a JX3-BN-ETH bus
-        /// node to the network and removes it ("Delete"); changes the JC-360-MC to a JC-940-MC (ChangeControllerTo, as the
-        /// controller page's type box calls it; the modules wait under "Unassigned Modules"); hands in two axes
+        /// node to the network and removes it ("Delete"); changes the JC-360-MC to a JC-940-MC (the controller's entries filled as the
+        /// controller page does, FillControllerEntries, and shown in ChangeControllerDialog, whose products are printed and the
+        /// JC-940-MC's picked; then ChangeControllerTo, as the controller page's type box calls it; the modules wait under "Unassigned Modules"); hands in two axes
         /// (AdjustControllerAndAxisData) and renames Axis2 to Feed (the axis page's name dialog: AdjustAxisName); adds a path group
         /// and a technology group from the motion node's menu (each numbered in its range of Motion.xml), then a virtual, a shadow and an
         /// external axis from the same menu (its items enabled from the JC-940-MC's MC axis types; each printed with its type and object
@@ -816,7 +838,28 @@ namespace IdeHost
             System.Windows.Forms.Application.DoEvents();
             var config = client.GetHardwareConfiguration(project, "Config1");
             client.GetXMLControllerData(null, "C28", null, null, out FenvoDor.Controller oldController, out _);
-            client.GetXMLControllerData(null, "C27", null, null, out FenvoDor.Controller newController, out _);
+            // The controller page fills its type box for the STX project (FillControllerEntries); the page lives in the MDI view,
+            // which Mono cannot create, so the WinForms dialog with the same product box shows the entries; the user opens the
+            // box, picks the JC-940-MC's product in its tree, presses Select and OK.
+            var entries = new ControllerData(config.CData);
+            client.FillControllerEntries(entries, project, true);
+            var change = new FenvoDor.ViewClasses.ChangeControllerDialog(true, entries, false);
+            var pick = new System.Windows.Forms.Timer { Interval = 200 };
+            pick.Tick += (sender, e) =>
+            {
+                pick.Stop();
+                var box = (FenvoDor.CustomComboBox)FindControl(change, "comboBoxProducts");
+                Console.WriteLine("ChangeControllerDialog products: " + string.Join(", ", box.Items.Cast<object>()) + "; selected " + box.SelectedItem);
+                box.DroppedDown = true;
+                System.Windows.Forms.Application.DoEvents();
+                var products = (System.Windows.Forms.TreeView)FindControl(box.DropDownControl, "treeViewControllers");
+                products.SelectedNode = find(products.Nodes, "Controller C27");
+                ((System.Windows.Forms.Button)FindControl(box.DropDownControl, "buttonSelect")).PerformClick();
+                ((System.Windows.Forms.Button)FindControl(change, "buttonOK")).PerformClick();
+            };
+            pick.Start();
+            Console.WriteLine($"ChangeControllerDialog = {change.ShowDialog(view)}: product {change.SelectedProduct}, controller {change.SelectedController?.Name}");
+            var newController = change.SelectedController;
             client.ChangeControllerTo(project, "Config1", oldController, newController, config.CData, newController.Name);
             printConfig("bus node removed, controller changed");
 

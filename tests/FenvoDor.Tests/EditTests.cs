@@ -110,7 +110,7 @@ namespace FenvoDor.Tests
                 Assert.Empty(Solnolia.Motion.Data.ConsistencyCheck.Check("McGroups", config).ToXmlDocument(System.Globalization.CultureInfo.InvariantCulture).SelectNodes("//Message"));
                 // The hardware check's one message is the loopback address the runs give the controller.
                 Assert.Equal(new[] { "JC-940-MC: IP-Address is invalid: 127.0.0.1" }, Solnolia.Common.Hardware.HardwareConfigCheck.Check("McGroups", config).Issues);
-                Assert.Equal(0, client.GenerateConfigFiles("McGroups", "Config1"));   // the JC-940-MC's catalogue entry asks for no files
+                Assert.Equal(1, client.GenerateConfigFiles("McGroups", "Config1"));   // the JC-940-MC's MC motion file SysConfig.xml
 
                 // The motion node's "Add technology group" and "Add path group": the next free numbers of Motion.xml's ranges.
                 Select(tree, "Motion Control");
@@ -228,6 +228,26 @@ namespace FenvoDor.Tests
                 Assert.Equal(new[] { "Config1", "Config3" }, project.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 client.RemovePrjConfig("Prj019", "Config3");
                 Assert.Equal(new[] { "Config1" }, project.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            }
+            finally
+            {
+                Close(client);
+            }
+        }
+
+        [Fact]
+        public void ControllerEntriesOfAnStxProjectAreItsStxControllers()
+        {
+            var (client, _, _, _) = Open();
+            try
+            {
+                var cData = new ControllerData(client.GetHardwareConfiguration("Prj019", "Config1").CData);
+                client.FillControllerEntries(cData, "Prj019", true);
+                Assert.Equal(new[] { "C24", "C27", "C28" }, cData.ArrControllerEntries.Select(e => e.ControllerInstance.ID).OrderBy(id => id));
+                Assert.All(cData.ArrControllerEntries, e => Assert.Equal(Solnolia.Common.Hardware.InterpreterLanguage.STX,
+                    Solnolia.Common.Hardware.ControllerType.Get(e.ControllerInstance.ArrJetSymIndexes[0]).InterpreterLanguage));
+                client.FillControllerEntries(cData, "Prj019", false);
+                Assert.Empty(cData.ArrControllerEntries);   // another project lists the ST controllers: the project has none
             }
             finally
             {

@@ -37,7 +37,7 @@ namespace FenvoDor.Tests
             {
                 string invalidConfigs = string.Empty, invalidControllers = string.Empty;
                 Assert.Equal(1, client.LoadProject("PrjEc019", dir + "\\PrjEc019.stxp", "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
-                Assert.Equal(0, client.GenerateConfigFiles("PrjEc019", "Config1"));   // the JC-940-MC's catalogue entries ask for no ModConfig and no motion files
+                Assert.Equal(2, client.GenerateConfigFiles("PrjEc019", "Config1"));   // the JC-940-MC's MC motion files ConfigENI.xml and SysConfig.xml, no ModConfig
 
                 string eniMsg = string.Empty, configDir = dir + "\\Config1\\";
                 int eniErrors = -1;

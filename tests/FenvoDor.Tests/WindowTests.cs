@@ -46,7 +46,7 @@ namespace FenvoDor.Tests
                 client.CreateNewHardwareConfig("Prj019", "Config2", "main.stxp", cData, "Prj019", "Config1", false, false, 0, dir.FullName + "\\");
                 Assert.Equal(27, client.GetMainController("Prj019", "Config2").CtrlType);
 
-                Assert.Equal(1, client.GenerateConfigFiles("Prj019", "Config1"));
+                Assert.Equal(3, client.GenerateConfigFiles("Prj019", "Config1"));   // ModConfig.da and the JC-360-MC's MC motion files MC.ini and MCSetup.ini
                 Assert.True(File.Exists(Path.Combine(dir.FullName, "Config1", "ModConfig.da")));
 
                 Assert.True(client.SaveProject("Prj019", prjFile, "1.0"));

@@ -41,8 +41,8 @@ namespace Solnolia.Common.Hardware
         GAPPRO,
         Json,
         MocoV2,
-        StcMcxAsm,
         TplEcatZenriLix,
-        jcom
+        jcom,
+        StcMcxAsm = STX
     };
 }

@@ -36,13 +36,13 @@ namespace Solnolia.Common.Hardware
         // Names the Hardware Manager (019) uses
         Logic = 3,
         Jet = 4,
-        MotionControl = 22,
-        MotionServer = 23,
+        MotionControl = ST,
+        MotionServer = MC,
         PublisherSubscriber = PubSub,
         AutomaticUpdateOS = OSUpdate,
         Gateway = 50,
         RemoteMaintenance = 51,
-        SequenceService = 60,
+        SequenceService = STX,
         Serial = 70,
         Visualization = 80
     };

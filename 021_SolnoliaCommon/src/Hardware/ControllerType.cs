@@ -481,6 +481,9 @@ namespace Solnolia.Common.Hardware
                     case ControllerFeature.MC:
                         isSupported = Motion.MC.IsSupported;
                         break;
+                    case ControllerFeature.Logic:
+                        isSupported = InterpreterLanguage != InterpreterLanguage.NONE;
+                        break;
                     case ControllerFeature.PubSub:
                         // This feature is read from the hardware service at every call, not from
                         // the XML, so the service must be registered before this is called.
