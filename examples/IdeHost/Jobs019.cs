@@ -585,7 +585,8 @@ namespace IdeHost
         /// (HardwareManagerClient.ApplyJx3Config with the module codes read from the bus node: JX3-DI16 = 16, JX3-DO16 = 17; a bus node
         /// that already holds modules asks first, in a message box owned by the IDE's main window, and the user applies), and
         /// the add-module dialog's view model, where the user picks JX3-DO16 at the first position and presses Add. Saves the
-        /// project and prints the saved tree.
+        /// project and prints the saved tree. Then the IDE calls ShowSelectModuleDialog: the user picks the JX3-DO16 in the dialog
+        /// and presses OK (Cancel after the warning for a module that is not osci capable); prints what the call hands back.
         /// </summary>
         public static int Hw019AddModules(string[] args)
         {
@@ -635,6 +636,53 @@ namespace IdeHost
             saved.LoadFromXml(HardwareTree.LoadFromFile(Path.Combine(dir, project + ".hardware")).DocumentElement);
             foreach (var node in saved.FindConfiguration("Config1").ArrHardwareNodes)
                 PrintNode(node, "  ");
+
+            // The IDE lets the user pick a module of the configuration (ShowSelectModuleDialog, modal): the user selects the added
+            // JX3-DO16 and presses OK; a module that the catalogue does not mark as osci capable gets a warning (answered OK) and
+            // the dialog stays open, so the user then presses Cancel.
+            int step = 0;
+            var pick = new System.Windows.Forms.Timer { Interval = 100 };
+            pick.Tick += (sender, e) =>
+            {
+                var box = System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                var select = System.Windows.Forms.Application.OpenForms.OfType<FenvoDor.ViewClasses.SelectModuleDialog>().FirstOrDefault(f => f.Visible);
+                if (box != null)
+                {
+                    var text = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(box);   // Mono's message box text
+                    Console.WriteLine($"  message box '{text}' (owner {box.Owner?.Text}): answered OK");
+                    box.DialogResult = System.Windows.Forms.DialogResult.OK;
+                }
+                else if (select != null && step == 0)
+                {
+                    var tree = (System.Windows.Forms.TreeView)FindControl(select, "treeViewSelectModule");
+                    Console.WriteLine($"dialog '{select.Text}':");
+                    foreach (System.Windows.Forms.TreeNode node in tree.Nodes)
+                        PrintTreeNode(node, "  ");
+                    tree.SelectedNode = All(tree.Nodes).First(n => n.Text.StartsWith("JX3-DO16"));
+                    var ok = FindControl(select, "buttonOK");
+                    Console.WriteLine($"selected '{tree.SelectedNode.Text}', pressed '{ok.Text}'");
+                    step = 1;
+                    select.BeginInvoke(new Action(() => { ((System.Windows.Forms.Button)ok).PerformClick(); step = 2; }));
+                }
+                else if (select != null && step == 2)
+                {
+                    var cancel = FindControl(select, "buttonCancel");
+                    Console.WriteLine($"dialog still open, pressed '{cancel.Text}'");
+                    ((System.Windows.Forms.Button)cancel).PerformClick();
+                    step = 3;
+                }
+            };
+            System.Collections.Generic.IEnumerable<System.Windows.Forms.TreeNode> All(System.Windows.Forms.TreeNodeCollection nodes) =>
+                nodes.Cast<System.Windows.Forms.TreeNode>().SelectMany(n => new[] { n }.Concat(All(n.Nodes)));
+            pick.Start();
+            string userName = string.Empty, module = string.Empty, moduleType = string.Empty, ipAddress = string.Empty;
+            int slot = -1, subModule = -1, moduleNo = -1, controllerId = -1;
+            bool ethernet = false, onBnEc = false;
+            ((IHardwareManagerClient)client).ShowSelectModuleDialog(mainWindow.ToInt32(), project, "Config1", ref userName, ref module, ref moduleType,
+                ref slot, ref subModule, ref moduleNo, ref ipAddress, ref controllerId, ref ethernet, ref onBnEc);
+            pick.Stop();
+            Console.WriteLine($"ShowSelectModuleDialog: user name '{userName}', module '{module}', type '{moduleType}', slot {slot}, sub-module {subModule}, " +
+                $"module {moduleNo}, IP address '{ipAddress}', controller {controllerId}, Ethernet {ethernet}, on BN/EC {onBnEc}");
             client.EndHardwareManagerViewConnection();
             return 0;
         }

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace FenvoDor.Tests
 {
-    /// <summary>H8: modules added in the hardware window, and the IO pages of a module node (xvfb-run, MONO_IOMAP=all).</summary>
+    /// <summary>H8: modules added in the hardware window, the IDE's select-module dialog, and the IO pages of a module node (xvfb-run, MONO_IOMAP=all).</summary>
     public class ModulesTests
     {
         private static (HardwareManagerClient, string) Open(string file, string project, bool show)
@@ -64,6 +64,44 @@ namespace FenvoDor.Tests
             {
                 client.EndHardwareManagerViewConnection();
                 Application.DoEvents();   // the client disposes its window through the message loop
+            }
+        }
+
+        [Fact]
+        public void SelectModuleDialogShowsTheModulesWithItsButtonsLabelledAndClearOfTheTree()
+        {
+            var (client, _) = Open("Prj019.hardware", "Prj019", true);
+            var nodes = new List<string>();
+            var buttons = new List<(string, bool)>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<SelectModuleDialog>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                var tree = dialog.Controls.OfType<TreeView>().Single();
+                for (var node = tree.Nodes[0]; node != null; node = node.NextVisibleNode)
+                    nodes.Add(node.Text);
+                buttons.AddRange(dialog.Controls.OfType<Button>().Select(b => (b.Text, b.Bounds.IntersectsWith(tree.Bounds))));
+                ((Button)dialog.CancelButton).PerformClick();   // the user closes the dialog
+            };
+            try
+            {
+                string userName = string.Empty, module = string.Empty, moduleType = string.Empty, ipAddress = string.Empty;
+                int slot = -1, subModule = -1, moduleNo = -1, controllerId = -1;
+                bool ethernet = false, onBnEc = false;
+                timer.Start();
+                ((IHardwareManagerClient)client).ShowSelectModuleDialog(0, "Prj019", "Config1", ref userName, ref module, ref moduleType,
+                    ref slot, ref subModule, ref moduleNo, ref ipAddress, ref controllerId, ref ethernet, ref onBnEc);
+                Assert.Equal(new[] { "JC-360-MC", "JX3-DI16", "JX3-DO16" }, nodes);
+                Assert.Equal(new[] { ("OK", false), ("Cancel", false) }, buttons);
+            }
+            finally
+            {
+                timer.Dispose();
+                client.EndHardwareManagerViewConnection();
+                Application.DoEvents();
             }
         }
 
