@@ -93,7 +93,7 @@ namespace IdeHost
             client.ConnectToHardwareManagerView(Marshal.GetIUnknownForObject(new CallbackSink()), true, IntPtr.Zero, false);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
             // The IDE hands in the project file's path in Windows form.
-            int loaded = client.LoadProject(project, dir + "\\" + project + ".stxp", "main.stxp", true, config, true, 0, ref invalidConfigs, ref invalidControllers);
+            int loaded = client.LoadProject(project, dir + "\\" + project + ".stxp", "main.stxp", true, config, true, 1, ref invalidConfigs, ref invalidControllers);
             Console.WriteLine($"LoadProject = {loaded}, invalid configurations '{invalidConfigs}', invalid controllers '{invalidControllers}'");
             client.SetActiveProjectAndConfiguration(project, config, 0);
             return Marshal.GetIUnknownForObject(client);

@@ -120,12 +120,12 @@ namespace IdeHost
             client.LoadXMLRootData();
             client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
-            Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
             var cData = client.CreateControllerData();
             cData.CtrlType = (int)Solnolia.Common.Hardware.ControllerID.JetSTX_VM;
             cData.Name = "STX-VM";
             var answer = AnswerMessageBoxes(System.Windows.Forms.DialogResult.OK);
-            client.CreateNewHardwareConfig(project, "Config1", "main.stxp", cData, project, "Config1", false, false, 0, dir + "\\");
+            client.CreateNewHardwareConfig(project, "Config1", "main.stxp", cData, project, "Config1", false, false, 1, dir + "\\");
             answer.Stop();
             ControllerDefaults(client, cData, "STX-VM", project, "Config1", "127.0.0.1");   // the project has a configuration only now
             client.SetActiveProjectAndConfiguration(project, "Config1", 0);
@@ -154,8 +154,8 @@ namespace IdeHost
         /// workspace's expanded nodes, adds a configuration Config2 with a JC-940-MC and an axis Axis1 to Config1, asks for the axis' node
         /// window, adds a JX3-BN-ETH bus node (publisher/subscriber) to Config1's network and right-clicks the Hardware node, the network,
         /// the bus node and the controller (each menu's items printed: text, hidden, disabled), keeps the window up with the controller's
-        /// menu open for some seconds (screenshots under xvfb-run), removes the bus node again, generates the configuration files and the
-        /// hardware code, saves the project and the workspace's expanded nodes (SaveWorkspaceStarted, SaveWorkspaceData,
+        /// menu open for some seconds (screenshots under xvfb-run), generates the configuration files with the bus node in place (printing
+        /// the files written) and the hardware code, saves the project and the workspace's expanded nodes (SaveWorkspaceStarted, SaveWorkspaceData,
         /// SaveWorkspaceCompleted) and closes the connection.
         /// </summary>
         public static int Hw019Window(string[] args)
@@ -177,14 +177,14 @@ namespace IdeHost
                 .Select(n => "<Location>" + project + " System" + n + "</Location>")) + "</ExpandedTreenodesHWM></WORKSPACE_OPTIONS>");
             client.LoadWorkspaceData(workspace);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
-            int loaded = client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers);
+            int loaded = client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers);
             Console.WriteLine($"LoadProject = {loaded}, invalid configurations '{invalidConfigs}', invalid controllers '{invalidControllers}'");
             client.SetActiveProjectAndConfiguration(project, "Config1", 0);
             var main = client.GetMainController(project, "Config1");
             Console.WriteLine($"main controller: {main?.Name} type {main?.CtrlType} at {main?.EthernetIPAddress}");
             // The user adds a configuration with another controller (the IDE's "new configuration").
             var cData = ControllerDefaults(client, client.CreateControllerData(), "JC-940-MC", project, "Config1", "127.0.0.1");
-            client.CreateNewHardwareConfig(project, "Config2", "main.stxp", cData, project, "Config1", false, false, 0, Path.GetFullPath(args[0]) + "\\");
+            client.CreateNewHardwareConfig(project, "Config2", "main.stxp", cData, project, "Config1", false, false, 1, Path.GetFullPath(args[0]) + "\\");
             var main2 = client.GetMainController(project, "Config2");
             Console.WriteLine($"Config2 controller: {main2?.Name} type {main2?.CtrlType}");
             // The IDE hands the axes of Config1 back with one more (AdjustControllerAndAxisData), filled in as its axis dialog does.
@@ -236,13 +236,9 @@ namespace IdeHost
                 System.Threading.Thread.Sleep(50);
             }
             menu.Close();
-            // The user removes the bus node again (the Delete key, the confirmation answered Yes), as in Hw019Edit.
-            tree.SelectedNode = find(find(tree.Nodes, "Config1").Nodes, "JX3-BN-ETH");
-            var answer = AnswerMessageBoxes(System.Windows.Forms.DialogResult.Yes);
-            view.HardwareManagerTreeViewKeyDown(tree, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Delete));
-            System.Windows.Forms.Application.DoEvents();
-            answer.Stop();
             Console.WriteLine("GenerateConfigFiles = " + client.GenerateConfigFiles(project, "Config1"));
+            foreach (var f in Directory.GetFiles(Path.Combine(Path.GetFullPath(args[0]), "Config1")).OrderBy(f => f))
+                Console.WriteLine($"  file {Path.GetFileName(f)}, {new FileInfo(f).Length} bytes");
             client.GenerateCode(project, "Config1", new string[0], out string[] generated);
             Console.WriteLine("GenerateCode: " + string.Join(", ", generated ?? new string[0]));
             Console.WriteLine("SaveProject = " + client.SaveProject(project, prjFile, "1.0"));
@@ -374,7 +370,7 @@ namespace IdeHost
             client.LoadXMLRootData();
             client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), false, mainWindow, true);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
-            int loaded = client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers);
+            int loaded = client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers);
             Console.WriteLine($"LoadProject = {loaded}");
             int errors = loaded == 1 ? 0 : 1;
             foreach (var config in client.GetHardwareTree(project)?.ArrConfigurations ?? new System.Collections.Generic.List<HardwareConfiguration>())
@@ -466,7 +462,7 @@ namespace IdeHost
             client.SetEnablePubSub(true);
             client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
-            Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
             client.SetActiveProjectAndConfiguration(project, "Config1", 0);
 
             // Publisher/subscriber: the user adds a JX3-BN-ETH to the network of Config1.
@@ -496,7 +492,7 @@ namespace IdeHost
             // OPC UA: Config2 with a JC-940-MC; the OPC UA page's settings are written into the configuration.
             var cData = ControllerDefaults(client, client.CreateControllerData(), "JC-940-MC", project, "Config1", "127.0.0.1");
             Directory.CreateDirectory(Path.Combine(dir, "Config2"));   // the configuration folder, which the IDE makes with the configuration
-            client.CreateNewHardwareConfig(project, "Config2", "main.stxp", cData, project, "Config1", false, false, 0, dir + "\\");
+            client.CreateNewHardwareConfig(project, "Config2", "main.stxp", cData, project, "Config1", false, false, 1, dir + "\\");
             var cfg2 = hwm.GetHardwareConfiguration(project, "Config2");
             Console.WriteLine("HasOPCUAServerData(Config2) before = " + client.HasOPCUAServerData(project, "Config2"));
             cfg2.OPCUAServerData.IsInUseServer = true;
@@ -560,7 +556,7 @@ namespace IdeHost
             client.LoadXMLRootData();
             client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(sink), false, mainWindow, true);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
-            Console.WriteLine("LoadProject = " + client.LoadProject(project, dir + "\\" + project + ".stxp", "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            Console.WriteLine("LoadProject = " + client.LoadProject(project, dir + "\\" + project + ".stxp", "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
             client.SetActiveProjectAndConfiguration(project, "Config1", 0);
 
             // The project's files, as the IDE lists them ("path|folder").
@@ -654,7 +650,7 @@ namespace IdeHost
             client.LoadXMLRootData();
             client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), true, mainWindow, false);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
-            Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            Console.WriteLine("LoadProject = " + client.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
             client.SetActiveProjectAndConfiguration(project, "Config1", 0);
 
             var view = System.Windows.Forms.Application.OpenForms.OfType<FenvoDor.ViewClasses.HardwareManagerView>().Single();
@@ -762,7 +758,7 @@ namespace IdeHost
             client.LoadXMLRootData();
             client.ConnectToHardwareManagerView(System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new CallbackSink()), false, mainWindow, false);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
-            Console.WriteLine("LoadProject = " + client.LoadProject(project, dir + "\\" + project + ".stxp", "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            Console.WriteLine("LoadProject = " + client.LoadProject(project, dir + "\\" + project + ".stxp", "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
             var mdiClient = new HardwareManagerMDIClient();
             mdiClient.SetProjectConfig(project, "Config1", true);
             var config = client.GetHardwareConfiguration(project, "Config1");
@@ -908,6 +904,7 @@ namespace IdeHost
             pick.Start();
             Console.WriteLine($"ChangeControllerDialog = {change.ShowDialog(view)}: product {change.SelectedProduct}, controller {change.SelectedController?.Name}");
             var newController = change.SelectedController;
+            change.Dispose();
             client.ChangeControllerTo(project, "Config1", oldController, newController, config.CData, newController.Name);
             printConfig("bus node removed, controller changed");
 

@@ -268,7 +268,7 @@ namespace IdeHost
             hwm.LoadXMLRootData();
             hwm.ConnectToHardwareManagerView(Marshal.GetIUnknownForObject(new CallbackSink()), false, IntPtr.Zero, false);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
-            Console.WriteLine("LoadProject = " + hwm.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            Console.WriteLine("LoadProject = " + hwm.LoadProject(project, prjFile, "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
             IntPtr pHwm = Marshal.GetIUnknownForObject(hwm);
             new Solnolia.Interop.AvalonEdit.AvalonEditHwConfig().SetHwConfig(project, "Config1", Marshal.GetIUnknownForObject(new object()), pHwm);
             Console.WriteLine("AvalonEditHwConfig.SetHwConfig done (no editor client behind the pointer: nothing handed on)");
