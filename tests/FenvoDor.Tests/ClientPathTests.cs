@@ -41,7 +41,7 @@ namespace FenvoDor.Tests
             client.LoadXMLRootData();
             client.ConnectToHardwareManagerView(Marshal.GetIUnknownForObject(new Mock<IHardwareManagerCallback>().Object), true, MainWindow(), false);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
-            Assert.Equal(1, client.LoadProject(project, dir + "\\" + project + ".stxp", "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            Assert.Equal(1, client.LoadProject(project, dir + "\\" + project + ".stxp", "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
             return (client, dir);
         }
 

@@ -36,7 +36,7 @@ namespace FenvoDor.Tests
             try
             {
                 string invalidConfigs = string.Empty, invalidControllers = string.Empty;
-                Assert.Equal(1, client.LoadProject("PrjEc019", dir + "\\PrjEc019.stxp", "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+                Assert.Equal(1, client.LoadProject("PrjEc019", dir + "\\PrjEc019.stxp", "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
                 Assert.Equal(2, client.GenerateConfigFiles("PrjEc019", "Config1"));   // the JC-940-MC's MC motion files ConfigENI.xml and SysConfig.xml, no ModConfig
 
                 string eniMsg = string.Empty, configDir = dir + "\\Config1\\";

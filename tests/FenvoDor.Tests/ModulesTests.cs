@@ -27,7 +27,7 @@ namespace FenvoDor.Tests
             client.LoadXMLRootData();
             client.ConnectToHardwareManagerView(Marshal.GetIUnknownForObject(new Mock<IHardwareManagerCallback>().Object), show, IntPtr.Zero, false);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
-            Assert.Equal(1, client.LoadProject(project, dir + "\\" + project + ".stxp", "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            Assert.Equal(1, client.LoadProject(project, dir + "\\" + project + ".stxp", "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
             return (client, dir);
         }
 

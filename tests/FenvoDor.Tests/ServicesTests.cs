@@ -34,7 +34,7 @@ namespace FenvoDor.Tests
             client.SetEnablePubSub(pubSub);
             client.ConnectToHardwareManagerView(Marshal.GetIUnknownForObject(new Mock<IHardwareManagerCallback>().Object), true, IntPtr.Zero, false);
             string invalidConfigs = string.Empty, invalidControllers = string.Empty;
-            Assert.Equal(1, client.LoadProject("Prj019", dir + "\\Prj019.stxp", "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+            Assert.Equal(1, client.LoadProject("Prj019", dir + "\\Prj019.stxp", "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
             return client;
         }
 
@@ -76,6 +76,29 @@ namespace FenvoDor.Tests
         }
 
         [Fact]
+        public void AddedBusNodeGetsItsOwnControllerDataAndItsConfigurationFilesAreWritten()
+        {
+            string dir = NewProject("FenvoDorBusNode");
+            var client = Open(dir, true);
+            try
+            {
+                var view = System.Windows.Forms.Application.OpenForms.OfType<HardwareManagerView>().Last();
+                client.GetXMLControllerData(null, "C23", null, null, out Controller busNode, out _);
+                view.AddEthernetModuleMethod(busNode, null, 1, view.FindControllerNode("Prj019", "Config1").Parent);
+                var config = client.GetHardwareConfiguration("Prj019", "Config1");
+                Assert.Equal(23, config.ArrHardwareNodes.Single(n => n.ID == "C23").CData.CtrlType);
+                Assert.Equal(28, config.CData.CtrlType);
+                Assert.Equal(5, client.GenerateConfigFiles("Prj019", "Config1"));
+                Assert.Single(Directory.GetFiles(Path.Combine(dir, "Config1"), "ModConfig_BN_*.da"));
+            }
+            finally
+            {
+                client.EndHardwareManagerViewConnection();
+                System.Windows.Forms.Application.DoEvents();
+            }
+        }
+
+        [Fact]
         public void OpcUaServerSettingsAreWrittenAndDownloadedAndLicencesAreRefused()
         {
             string dir = NewProject("FenvoDorOpcUa");
@@ -87,7 +110,7 @@ namespace FenvoDor.Tests
                 cData.Name = "JC-940-MC";
                 cData.Ethernet = true;
                 cData.EthernetIPAddress = "127.0.0.1";
-                client.CreateNewHardwareConfig("Prj019", "Config2", "main.stxp", cData, "Prj019", "Config1", false, false, 0, dir + "\\");
+                client.CreateNewHardwareConfig("Prj019", "Config2", "main.stxp", cData, "Prj019", "Config1", false, false, 1, dir + "\\");
                 var opcua = client.GetHardwareConfiguration("Prj019", "Config2").OPCUAServerData;
                 opcua.IsInUseServer = true;
                 opcua.ServerName = "Line1";

@@ -36,14 +36,14 @@ namespace FenvoDor.Tests
             try
             {
                 string invalidConfigs = string.Empty, invalidControllers = string.Empty;
-                Assert.Equal(-1, client.LoadProject("Prj", dir + "\\Prj.stxp", "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+                Assert.Equal(-1, client.LoadProject("Prj", dir + "\\Prj.stxp", "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
                 var cData = client.CreateControllerData();
                 cData.CtrlType = (int)Solnolia.Common.Hardware.ControllerID.JetSTX_VM;
                 cData.Name = "STX-VM";
                 cData.Ethernet = true;
                 cData.EthernetIPAddress = "127.0.0.1";
                 answer.Start();
-                client.CreateNewHardwareConfig("Prj", "Config1", "main.stxp", cData, "Prj", "Config1", false, false, 0, dir + "\\");
+                client.CreateNewHardwareConfig("Prj", "Config1", "main.stxp", cData, "Prj", "Config1", false, false, 1, dir + "\\");
                 answer.Stop();
                 Assert.False(client.StartSTXVM("Prj", "Config1", false, true, false));   // not the active configuration
                 client.SetActiveProjectAndConfiguration("Prj", "Config1", 0);

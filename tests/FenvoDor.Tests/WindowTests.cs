@@ -32,10 +32,10 @@ namespace FenvoDor.Tests
             {
                 string invalidConfigs = string.Empty, invalidControllers = string.Empty;
                 // A project without its hardware file is refused (-1) without a window of its own.
-                Assert.Equal(-1, client.LoadProject("Missing", dir.FullName + "\\Missing.stxp", "main.stxp", false, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+                Assert.Equal(-1, client.LoadProject("Missing", dir.FullName + "\\Missing.stxp", "main.stxp", false, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
 
                 string prjFile = dir.FullName + "\\Prj019.stxp";
-                Assert.Equal(1, client.LoadProject("Prj019", prjFile, "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers));
+                Assert.Equal(1, client.LoadProject("Prj019", prjFile, "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers));
                 Assert.Equal("JC-360-MC", client.GetMainController("Prj019", "Config1").Name);
 
                 var cData = client.CreateControllerData();
@@ -43,7 +43,7 @@ namespace FenvoDor.Tests
                 cData.Name = "JC-940-MC";
                 cData.Ethernet = true;
                 cData.EthernetIPAddress = "127.0.0.1";
-                client.CreateNewHardwareConfig("Prj019", "Config2", "main.stxp", cData, "Prj019", "Config1", false, false, 0, dir.FullName + "\\");
+                client.CreateNewHardwareConfig("Prj019", "Config2", "main.stxp", cData, "Prj019", "Config1", false, false, 1, dir.FullName + "\\");
                 Assert.Equal(27, client.GetMainController("Prj019", "Config2").CtrlType);
 
                 Assert.Equal(3, client.GenerateConfigFiles("Prj019", "Config1"));   // ModConfig.da and the JC-360-MC's MC motion files MC.ini and MCSetup.ini
@@ -89,7 +89,7 @@ namespace FenvoDor.Tests
             try
             {
                 string invalidConfigs = string.Empty, invalidControllers = string.Empty;
-                client.LoadProject("Prj019", dir.FullName + "\\Prj019.stxp", "main.stxp", true, "Config1", true, 0, ref invalidConfigs, ref invalidControllers);
+                client.LoadProject("Prj019", dir.FullName + "\\Prj019.stxp", "main.stxp", true, "Config1", true, 1, ref invalidConfigs, ref invalidControllers);
                 client.AddControllers("Prj019", new[] { "JC-340", "JC-360-MC" }, new[] { "JC-340", "JC-360-MC" });
                 var cData = client.GetMainController("Prj019", "Config1");
                 cData.CanEthernet = true;
