@@ -50,6 +50,8 @@ namespace IdeHost
             {
                 _mainWindow = new System.Windows.Forms.Form { Text = "IdeHost" };
                 _mainWindow.Show();
+                // The IDE's option: the default address of new controllers and bus nodes, here this machine.
+                Solnolia.Common.RegistryHelper.SetValue("Controller\\Interfaces\\Ethernet", "IPAddress", "127.0.0.1");
                 new Solnolia.Interop.InteropAdapter().NotificationsAdapter.NotifyInitInstance(_mainWindow.Handle);
             }
             return _mainWindow.Handle;

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using FenvoDor.Interfaces;
 using FenvoDor.ViewClasses;
 using Moq;
+using Solnolia.Common;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Services;
 using Xunit;
@@ -29,6 +30,7 @@ namespace FenvoDor.Tests
         private static HardwareManagerClient Open(string dir, bool pubSub)
         {
             ServiceInitializer.CreateServices();
+            RegistryHelper.SetValue("Controller\\Interfaces\\Ethernet", "IPAddress", "127.0.0.1");   // new bus nodes' default address
             var client = new HardwareManagerClient();
             client.LoadXMLRootData();
             client.SetEnablePubSub(pubSub);
