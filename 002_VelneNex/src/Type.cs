@@ -712,6 +712,7 @@ namespace VelneNex
                     else if (IsVirtual())
                     {
                         strFormat += "+4";
+                        pSize += 4;
                     }
 
                     // The field list ends with a node that links to itself. Only auto fields take
@@ -959,8 +960,8 @@ namespace VelneNex
                         i--; // This in preparation for the next increment on i when the loop continues
 
                         // The size here comes from the same StringCount call that Define uses for
-                        // a register string's register size. The +1 makes room for the terminator.
-                        int nNumStrings = Symbols.StringCount(nStringSize + 1);
+                        // a register string's register size. The count already includes the terminator.
+                        int nNumStrings = Symbols.StringCount(nStringSize);
 
                         // Ok now a string has been used
                         strVLFormat += string.Format("a{0}[i]", nNumStrings);
