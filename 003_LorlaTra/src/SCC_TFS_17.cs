@@ -740,7 +740,11 @@ namespace LorlaTra
 			}
 			try
 			{
-				session.Workspace.PendEdit(astrFileNames);
+				if (session.Workspace.PendEdit(astrFileNames) == 0)
+				{
+					nRes = SCC_E_NOTCHECKEDOUT;
+					return;
+				}
 			}
             catch (System.Exception )
             {

@@ -141,19 +141,22 @@ namespace Microsoft.TeamFoundation.VersionControl.Client
 
         public int PendEdit(string[] items)
         {
+            int n = 0;
             foreach (var item in items)
             {
                 string server = ServerOf(item);
                 var r = Server.Live(server, Server.LatestChangeset) ?? throw new InvalidOperationException("TF14087: " + item + " is not under source control");
-                if (_pending.TryGetValue(server, out var p)) { p.ChangeType |= ChangeType.Edit; continue; }
+                if (_pending.TryGetValue(server, out var p)) { p.ChangeType |= ChangeType.Edit; n++; continue; }
+                // as TFS: an item locked by another user is a non-fatal failure, not pended and not counted
                 if (r.LockOwner != null && r.LockOwner != OwnerName && r.Lock != LockLevel.None)
-                    throw new InvalidOperationException("TF10158: " + item + " is locked for check-out by " + r.LockOwner);
+                    continue;
                 if (GetTeamProjectForLocalPath(GetLocalItemForServerItem(server))?.ExclusiveCheckout == true) { r.LockOwner = OwnerName; r.Lock = LockLevel.CheckOut; }
                 string local = GetLocalItemForServerItem(server);
                 Pend(server, local, ChangeType.Edit, _localVersion.TryGetValue(server, out int v) ? v : r.Versions.Last().Changeset);
                 SetReadOnly(local, false);
+                n++;
             }
-            return items.Length;
+            return n;
         }
 
         public int PendDelete(string[] items, RecursionType recursion, LockLevel lockLevel, bool updateDisk)
