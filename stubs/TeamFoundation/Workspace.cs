@@ -280,7 +280,7 @@ namespace Microsoft.TeamFoundation.VersionControl.Client
                 done.Add(new Change { ChangeType = c.ChangeType, Item = new Item { ServerItem = c.ServerItem, ItemType = ItemType.File, ChangesetId = cs } });
             }
             if (done.Count == 0) return 0;
-            Server.Changesets.Add(new Changeset { ChangesetId = cs, Committer = OwnerName, CreationDate = DateTime.Now, Comment = comment ?? "", Changes = done.ToArray(), VersionControlServer = VersionControlServer });
+            Server.Changesets.Add(new Changeset { ChangesetId = cs, Committer = OwnerName, CreationDate = DateTime.Now, Comment = comment, Changes = done.ToArray(), VersionControlServer = VersionControlServer });
             return cs;
         }
     }

@@ -117,6 +117,32 @@ namespace ObreTo.Tests
         }
 
         [Fact]
+        public void HistoryOpensForAChangesetWithoutComment()
+        {
+            Assert.Equal(SCC_TFS_17.SCC_OK, Open());
+            File.WriteAllText(F("a.stx"), "1\n");
+            _scc.Checkin("s", 1, new[] { F("a.stx") }, null, out int res);
+            Assert.Equal(SCC_TFS_17.SCC_OK, res);
+
+            string[] rows = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (o, e) =>
+            {
+                // the history dialog, or the message box that reports its failure
+                var dlg = Application.OpenForms.Cast<Form>().FirstOrDefault();
+                if (dlg == null) return;
+                timer.Stop();
+                if (dlg.Name == "DlgHistory")
+                    rows = dlg.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[5].Text).ToArray();
+                dlg.Close();
+            };
+            timer.Start();
+            _scc.History("s", 1, new[] { F("a.stx") }, 0, out res);
+            Assert.Equal(SCC_TFS_17.SCC_OK, res);
+            Assert.Equal(new[] { "" }, rows);
+        }
+
+        [Fact]
         public void ControlledFilesListWithNoRoomReturnsNone()
         {
             Assert.Equal(SCC_TFS_17.SCC_OK, Open());

@@ -129,7 +129,7 @@ namespace LorlaTra.ViewClasses
             }
             lvItem.SubItems.Insert(4, lvSubItem);
             lvSubItem = new ListViewItem.ListViewSubItem();
-            lvSubItem.Text = aChangeset.Comment.ToString();
+            lvSubItem.Text = aChangeset.Comment ?? "";
             lvItem.SubItems.Insert(5, lvSubItem);
          }
       }
