@@ -2746,9 +2746,9 @@ public static extern int Jet32SetCallback(
             nArrIndex += 1;
         }
 
-        // Whether memory is allocated depends only on the local count. With no local files the
+        // Whether memory is allocated depends on the list length. With no files at all the
         // pointer stays zero and the native side gets an empty array pointer.
-        if (nNoOfLocalFiles > 0)
+        if (fileListToTransfer.nNoOfFiles > 0)
         {
             // The stride for the native array is taken from the first entry's dwStructSize, so
             // that field must be set on entry 0 whenever files are present.
@@ -2833,7 +2833,7 @@ public static extern int Jet32SetCallback(
             nArrIndex += 1;
         }
 
-        if (nNoOfLocalFiles > 0)
+        if (fileListToTransfer.nNoOfFiles > 0)
         {
             int nSize = Convert.ToInt32(arrFilesToTransfer[0].dwStructSize);
             // This allocation belongs to the method and is freed right after the native upload
