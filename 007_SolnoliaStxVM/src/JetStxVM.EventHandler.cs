@@ -318,9 +318,9 @@ namespace Solnolia.StxVM
             private int OnInputProc(int nType, int nAddr, int nMask, ref int pValue)
             {
                 int nr = nAddr - 101;
-                // Only slots 0 to 15 are served, so a clock register read outside addresses 101 to
-                // 116 returns here unchanged.
-                if (nr < 0 || nr > 15)
+                // Only slots 0 to 15 are served for inputs and outputs; integer or variant reads go
+                // on to the clock registers below.
+                if ((nr < 0 || nr > 15) && nType != (int)THARDWARE.hwINT && nType != (int)THARDWARE.hwVARIANT)
                 {
                     return nType;
                 }
