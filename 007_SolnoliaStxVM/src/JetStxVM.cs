@@ -183,6 +183,23 @@ namespace Solnolia.StxVM
             {
                 // On success the callbacks are re-registered, since terminate unregisters them.
                 ChangeCallback(true);
+
+                // Terminate disables events, which ends the polling thread, so it is recreated here.
+                var thread = _updateThread;
+                if (thread == null || !thread.IsAlive)
+                {
+                    _updateThread = new Thread(() =>
+                    {
+                        while (_eventHandler.Enabled)
+                        {
+                            UpdateProgramState();
+                            Thread.Sleep(750);
+                        }
+
+                        _updateThread = null;
+                    });
+                    _updateThread.Start();
+                }
             }
             else
             {
