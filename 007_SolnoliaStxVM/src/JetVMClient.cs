@@ -418,9 +418,11 @@ namespace Solnolia.StxVM
           if (temp.State != CommunicationState.Opened)
           {
             bool opened = false;
-            // No retry limit: if the child never opens the pipe, this loop never ends. Only
-            // EndpointNotFoundException retries; any other failure propagates out of the
-            // constructor.
+            Stopwatch waited = Stopwatch.StartNew();
+            TimeSpan openTimeout = new NetNamedPipeBinding().OpenTimeout;
+            // Retries until the child opens the pipe; gives up once the child has exited or the
+            // binding's open timeout has passed. Only EndpointNotFoundException retries; any
+            // other failure propagates out of the constructor.
             while (!opened)
             {
               try
@@ -429,6 +431,12 @@ namespace Solnolia.StxVM
               }
               catch (EndpointNotFoundException)
               {
+                _vmProcess.Refresh();
+                if (_vmProcess.HasExited || waited.Elapsed > openTimeout)
+                {
+                  DoDispose();
+                  throw;
+                }
                 System.Threading.Thread.Sleep(100);
                 Trace.WriteLine("*** Re-Creating WCF channel...");
                 // A factory whose channel open failed is aborted and rebuilt rather than reused,
