@@ -240,8 +240,10 @@ namespace Solnolia.StxVM
                             }
                             catch (AbandonedMutexException)
                             {
+                                // the previous owner exited without releasing it;
+                                // this thread now owns the mutex
+                                _bCanReleaseMutex = true;
                                 _mutexResultQueue.Enqueue(MutexResults.AbandonedMutex);
-                                return;
                             }
                             
                             break;
