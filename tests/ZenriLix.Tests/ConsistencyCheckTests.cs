@@ -24,6 +24,23 @@ namespace ZenriLix.Tests
         }
 
         [Fact]
+        public void AFourDimensionalCartesianGroupHasAllItsCoordinates()
+        {
+            var config = ConverterTests.Config(("Axis1", "MC-JM204"), ("Axis2", "MC-JM204"), ("Axis3", "MC-JM204"), ("Axis4", "MC-JM204"));
+            var group = new Mock<IAxisGroup>();
+            group.Setup(g => g.Name).Returns("Geo1");
+            group.Setup(g => g.AxisGroupType).Returns("MC-Geo");
+            group.Setup(g => g.Kinematics).Returns(4001);   // Cartesian, dimension 4
+            group.Setup(g => g.Members).Returns(Enumerable.Range(1, 4).Select(c =>
+                Mock.Of<IAxisGroupMemberInfo>(m => m.Name == "Axis" + c && m.Coordinate == c)).ToList());
+            Mock.Get(config).Setup(c => c.GetAxisGroupList()).Returns(new[] { group.Object }.ToList());
+
+            var xml = ConsistencyCheck.Check("P", config).ToXmlDocument(System.Globalization.CultureInfo.InvariantCulture);
+
+            Assert.Empty(xml.SelectNodes("//Message[@ID='90011']"));
+        }
+
+        [Fact]
         public void MessagesCarryTheirValuesInTheSelectedLanguage()
         {
             var client = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(new FenvoDor.HardwareManagerClient

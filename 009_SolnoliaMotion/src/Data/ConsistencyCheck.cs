@@ -585,7 +585,7 @@ namespace Solnolia.Motion.Data
                             }
                         }
                         // Are all coordinate numbers between 1 and dimension available?
-                        var coordinateNums = new bool[3];
+                        var coordinateNums = new bool[Math.Max(3, dimension)];
                         foreach (var mbrInfo in axisGroup.Members)
                         {
                             if (mbrInfo.Coordinate >= 1 && mbrInfo.Coordinate <= coordinateNums.Length)
