@@ -782,13 +782,13 @@ namespace Solnolia.Motion.Data
             }
 
             /// <summary>
-            /// SingleOrDefault throws if two options share a value. Property numbers repeat across
-            /// sets, since the value is only the four-digit remainder, so this can throw when more
-            /// than one set is loaded.
+            /// FirstOrDefault returns the first option with the value. Property numbers repeat across
+            /// sets, since the value is only the four-digit remainder, so the first loaded match is
+            /// returned when more than one set is loaded.
             /// </summary>
             public IJetEnumOption GetOption(int value)
             {
-                return Options.SingleOrDefault(e => e.Value == value);
+                return Options.FirstOrDefault(e => e.Value == value);
             }
 
             #endregion
