@@ -402,7 +402,7 @@ namespace Solnolia.Motion.Data
         public static IEnumerable<IJetEnumOption> GetSupportedWarnings(IAxis axis, Version osVersion)
         {
             IJetEnumItem eWarnings = ZenriLixEnums.Get().GetEnumItem("WarningTypes");
-            List<IJetEnumOption> warnings = eWarnings.Options.Where(option => IsWarningSupported(axis, option.Value)).ToList();
+            List<IJetEnumOption> warnings = eWarnings.Options.Where(option => IsWarningSupported(axis, option.Value, osVersion)).ToList();
 
             return warnings;
         }
@@ -415,9 +415,15 @@ namespace Solnolia.Motion.Data
         /// <returns></returns>
         public static bool IsWarningSupported(IAxis axis, int warning)
         {
+            // No OS version is known here, so the lowest version is used.
+            return IsWarningSupported(axis, warning, new Version());
+        }
+
+        private static bool IsWarningSupported(IAxis axis, int warning, Version osVersion)
+        {
             // The warning number becomes the bit suffix of the ID, e.g. warning 4 checks
             // "DR581.4".
-            return IsAvailable("DR581." + warning.ToString(), axis.Info.DriveType, null);
+            return IsAvailable("DR581." + warning.ToString(), axis.Info.DriveType, osVersion);
         }
 
         #endregion
