@@ -147,8 +147,8 @@ namespace Solnolia.Motion.Data
 			public IJetEnumOption GetOption(int value)
 			{
 				// Option values are PropertyID only, so parameters from different sets can share a
-				// value; SingleOrDefault then throws instead of returning one of them.
-				return Options.SingleOrDefault(e => e.Value == value);
+				// value; FirstOrDefault then returns the first of them.
+				return Options.FirstOrDefault(e => e.Value == value);
 			}
 
 			private class Option : IJetEnumOption
@@ -265,7 +265,7 @@ namespace Solnolia.Motion.Data
 			var list = new List<IJetEnumOption>();
 
 			foreach (var enumOption in warningTypesEnum.Options)
-				if (IsWarningSupported(axis, enumOption.Value))
+				if (IsAvailable(string.Format("DR581.{0}", enumOption.Value), axis.Info.DriveType, osVersion))
 					list.Add(enumOption);
 
 			return list;
@@ -273,9 +273,8 @@ namespace Solnolia.Motion.Data
 
 		public static bool IsWarningSupported(Common.Hardware.IAxis axis, int warning)
 		{
-			// Passes a null version, so the guard in IsAvailable makes this return false for every
-			// warning.
-			return IsAvailable(string.Format("DR581.{0}", warning), axis.Info.DriveType, null);
+			// No OS version is known here, so the lowest version is used.
+			return IsAvailable(string.Format("DR581.{0}", warning), axis.Info.DriveType, new Version());
 		}
 
 		// =====================================================================
