@@ -395,10 +395,10 @@ namespace Solnolia.Motion.Data
 
         public static bool IsWarningSupported(IAxis axis, int warning)
         {
-            // A null version is passed here. Warning bits whose rule compares osVersion would
-            // throw at CompareTo, so only bits with rules that ignore the version can be evaluated
-            // this way.
-            return IsAvailable("DR581." + warning, axis.Info.DriveType, null);
+            // The lowest version is passed here. Warning bits whose rule requires a minimum
+            // osVersion are reported unsupported, so only bits with rules that ignore the version
+            // are evaluated fully this way.
+            return IsAvailable("DR581." + warning, axis.Info.DriveType, new Version());
         }
 
         #endregion IsAvailable
