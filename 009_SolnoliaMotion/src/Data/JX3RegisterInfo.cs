@@ -53,7 +53,7 @@ namespace Solnolia.Motion.Data
 
 		public static bool Exists(string id)
 		{
-			return !string.IsNullOrEmpty(id) && Items.Any(i => id.StartsWith("JX3"));
+			return !string.IsNullOrEmpty(id) && Items.Any(i => Equals(i.ID, id));
 		}
 		#endregion
 
