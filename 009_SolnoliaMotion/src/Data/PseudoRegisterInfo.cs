@@ -140,7 +140,7 @@ namespace Solnolia.Motion.Data
 
         public static bool Exists(string id)
         {
-            return !string.IsNullOrEmpty(id) && Items.Any(i => id.StartsWith("PR"));
+            return !string.IsNullOrEmpty(id) && Items.Any(i => Equals(i.ID, id));
         }
 
         public static bool IsAvailable(string jetID, DriveType driveType, Version osVersion)
