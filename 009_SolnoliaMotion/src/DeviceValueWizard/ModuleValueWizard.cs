@@ -508,8 +508,8 @@ namespace Solnolia.Motion.DeviceValueWizard
         }
 
         /// <summary>
-        /// Values outside the range are not written, so the item keeps its previous value. The
-        /// range is 0..1000 for property IDs, 0..65535 for indexes and 0..255 for sub indexes.
+        /// Values are written even when outside the range, so CheckUserDefinedValues can report
+        /// them. The range is 0..1000 for property IDs, 0..65535 for indexes and 0..255 for sub indexes.
         /// </summary>
         private void SaveUserDefinedValues()
         {
@@ -524,41 +524,26 @@ namespace Solnolia.Motion.DeviceValueWizard
                 {
                     int number;
                     NumberUtilities.TryParseInt(tbValueAddress.Text, out number);
-                    if (number >= 0 && number <= 1000)
-                    {
-                        // A user-defined property always uses set 4, matching the default used
-                        // when a stored paramID is not six digits long.
-                        d1.PropertySet = 4;
-                        d1.PropertyID = number;
-                    }
+                    // A user-defined property always uses set 4, matching the default used
+                    // when a stored paramID is not six digits long.
+                    d1.PropertySet = 4;
+                    d1.PropertyID = number;
                 }
                 else if (d2 != null)
                 {
                     int number;
                     NumberUtilities.TryParseInt(tbValueAddress.Text, out number);
-                    if (number >= 0 && number <= 65535)
-                    {
-                        d2.ObjIndex = number;
-                    }
+                    d2.ObjIndex = number;
                     NumberUtilities.TryParseInt(tbValueSubIndex.Text, out number);
-                    if (number >= 0 && number <= 255)
-                    {
-                        d2.SubIndex = number;
-                    }
+                    d2.SubIndex = number;
                 }
                 else if (d3 != null)
                 {
                     int number;
                     NumberUtilities.TryParseInt(tbValueAddress.Text, out number);
-                    if (number >= 0 && number <= 65535)
-                    {
-                        d3.SignalIndex = number;
-                    }
+                    d3.SignalIndex = number;
                     NumberUtilities.TryParseInt(tbValueSubIndex.Text, out number);
-                    if (number >= 0 && number <= 255)
-                    {
-                        d3.SignalSubIndex = number;
-                    }
+                    d3.SignalSubIndex = number;
                 }                
             }
         }
@@ -763,9 +748,8 @@ namespace Solnolia.Motion.DeviceValueWizard
             var dataItem = comboBoxDataItem.Items.OfType<WizardDataItem>().FirstOrDefault(i => object.Equals(i.ItemID, itemID));
             if (dataItem == null)
             {
-                // The index is based on the unfiltered list, while the combo box holds only the
-                // supported items.
-                comboBoxDataItem.SelectedIndex = dataItems.Any() ? 0 : -1;
+                // The index is based on the combo box, which holds only the supported items.
+                comboBoxDataItem.SelectedIndex = (comboBoxDataItem.Items.Count > 0) ? 0 : -1;
             }
             else
             {
