@@ -91,18 +91,20 @@ namespace Solnolia.Motion.DeviceValueWizard
                 xmlDoc.DocumentElement.SelectSingleNode(string.Format(XpathTempl, "RegisterType")).InnerText = osciVariable.RegisterType;
                 xmlDoc.DocumentElement.SelectSingleNode(string.Format(XpathTempl, "TooltipText")).InnerText = osciVariable.ToolTip;
 
-                // Each pair is written as an attribute of a single AccessParameter element. Values
-                // are inserted without escaping, so a quote or ampersand in a value breaks the
-                // InnerXml assignment below. Duplicate keys also make the XML invalid.
-                StringBuilder sb = new StringBuilder();
+                // Each pair is written as an attribute of an AccessParameter element. Values are
+                // escaped by the DOM. A repeated key starts a further AccessParameter element.
+                XmlElement remoteAccess = (XmlElement)xmlDoc.DocumentElement
+                    .SelectSingleNode(string.Format(XpathTempl, "RemoteAccess"));
+                XmlElement accessElement = (XmlElement)remoteAccess.AppendChild(xmlDoc.CreateElement("AccessParameter"));
                 foreach (KeyValuePair<string, string> keyValuePair in osciVariable.AccessParameter)
                 {
-                    sb.Append(string.Format("{0}=\"{1}\" ", keyValuePair.Key, keyValuePair.Value));
-                }
+                    if (accessElement.HasAttribute(keyValuePair.Key))
+                    {
+                        accessElement = (XmlElement)remoteAccess.AppendChild(xmlDoc.CreateElement("AccessParameter"));
+                    }
 
-                ((XmlElement)xmlDoc.DocumentElement
-                    .SelectSingleNode(string.Format(XpathTempl, "RemoteAccess"))).InnerXml = 
-                        string.Format("<AccessParameter {0} />", sb.ToString().Trim());
+                    accessElement.SetAttribute(keyValuePair.Key, keyValuePair.Value);
+                }
             }
 
             return xmlDoc;
