@@ -304,7 +304,7 @@ namespace Solnolia.Motion.DeviceValueWizard
                             result = PseudoRegisterInfo.GetRegisterNo(_controller, axis.ObjectNumber, ItemInfo);
                         }
                     }
-                    else if (Equals(_module.ModuleFamily, "MCX"))
+                    else if (_module != null && Equals(_module.ModuleFamily, "MCX"))
                     {
                         result = MCDataItemInfo.GetRegisterNo(_controller, 0, ItemInfo);
                     }
