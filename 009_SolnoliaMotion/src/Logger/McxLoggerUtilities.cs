@@ -92,9 +92,9 @@ namespace Solnolia.Motion.Logger
 								// The pad aligns every "//" comment in one column: 5 spaces past
 								// the widest plain value. Example: widest value 8, this param used
 								// 3 chars plus a comma (4), so 5 + 8 - 4 = 9 spaces. Vector params
-								// and enum names can use more than DisplayValue, which would make
-								// the count negative and throw.
-								var paramStateComment = new string(' ', 5 + maxDisplayValueLength - renderedChars) + "// ";
+								// and enum names can use more than DisplayValue, so at least one
+								// space is kept.
+								var paramStateComment = new string(' ', Math.Max(1, 5 + maxDisplayValueLength - renderedChars)) + "// ";
 								inlines.Add(new Run(paramStateComment) { BaselineAlignment = BaselineAlignment.Center, Foreground = Brushes.Black });
 								inlines.AddRange(comment);
 							}
