@@ -335,6 +335,7 @@ namespace Solnolia.Motion.McxProxy
 		private OperatingState operatingState;
 		private TechnoTypeOfMotion typeOfMotion;
 		private SlopeState slopeState;
+		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 6)]
 		private int[] spare;
 		private int internalState;
 	}
