@@ -83,9 +83,9 @@ namespace Solnolia.Motion.McxProxy
                 String typeDescriptor    = header.TypeDescriptor;
                 Int32  marshaledDataSize = header.MarshalSize;
 
-                // This loop goes over the unsorted argument, not the sorted field. The descriptor
-                // letters follow the caller's order, while the marshalled bytes follow ID order.
-                foreach ( IJetDataItemInfo param in paramList )
+                // This loop goes over the sorted field, so the descriptor letters follow the same
+                // ID order as the marshalled bytes.
+                foreach ( IJetDataItemInfo param in this.paramList )
                 {
                     // Every parameter starts as null, and a null is sent as the MaxValue marker.
                     // Add throws if the same item appears twice.
