@@ -90,10 +90,10 @@ namespace Solnolia.Motion.McxProxy
           }
 
         case MCObjectClass.Techno:
-          // Techno function IDs missing from the enum are accepted without further checks.
+          // Techno function IDs missing from the enum are rejected without further checks.
           if (!Enum.IsDefined(typeof(TechnoFunction), fctID))
           {
-            return true;
+            return false;
           }
           if (0 == parID)
           {
