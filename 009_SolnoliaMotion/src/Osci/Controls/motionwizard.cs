@@ -322,6 +322,7 @@ namespace Solnolia.Motion.Osci.Controls
                                       ResizeMode = ResizeMode.NoResize,
                                       WindowStartupLocation = WindowStartupLocation.CenterOwner
                                   };
+            this.dialog = localDialog;
             return localDialog;
         }
 
