@@ -165,7 +165,7 @@ namespace IdeHost
         /// <summary>
         /// H7 oscilloscope value wizard (WinForms, xvfb-run): MotionOsciWizard &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; [seconds]
         /// [variableXml] — loads the project in the hardware manager, opens the value wizard, prints the modules it lists,
-        /// picks the second module, closes it with OK after the seconds (default 3) and prints the variable it hands back;
+        /// picks the second entry (with no variable given, the first axis after "No module"), closes it with OK after the seconds (default 3) and prints the variable it hands back;
         /// then determines the scope value of that module's register number (DetermineScopeValue, address type 1) and
         /// updates the variable against the configuration (UpdateMotionVariable), and prints both.
         /// </summary>

@@ -42,6 +42,33 @@ namespace ZenriLix.Tests
         }
 
         [Fact]
+        public void TheSameWizardOpensASecondTime()
+        {
+            var config = ConverterTests.Config(("Axis1", "MC-JM204"));
+            var results = new System.Collections.Generic.List<DialogResult>();
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    var wizard = new Solnolia.Motion.Osci.Forms.MotionWizard();
+                    wizard.SetHardwareConfiguration(config);
+                    // Each ShowDialog hosts the wizard in a new form; it is closed as soon as it shows.
+                    wizard.ParentChanged += (s, e) => { var form = wizard.FindForm(); if (form != null) form.Shown += (s2, e2) => form.DialogResult = DialogResult.Cancel; };
+                    results.Add(wizard.ShowDialog(null));
+                    results.Add(wizard.ShowDialog(null));
+                }
+                catch (Exception ex) { error = ex; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            Assert.True(thread.Join(60000));
+            Assert.Null(error);
+            Assert.Equal(new[] { DialogResult.Cancel, DialogResult.Cancel }, results.ToArray());
+        }
+
+        [Fact]
         public void McJm1xxxAxisAndMcGroupsAreOfferedWithTheirMcRegisters()
         {
             // A JC-940-MC with an MC-JM1206 axis (object number 1) and MC-Tec and MC-Geo groups (301, 601).

@@ -121,6 +121,9 @@ namespace Solnolia.Motion.Osci.Forms
                 if (!moduleList.Contains(OsciMotionData.MotionModule.NO_MODULE)) {
                     moduleList.Insert(0, OsciMotionData.MotionModule.NO_MODULE);
                 }
+                if (!comboBoxModule.Items.Contains(OsciMotionData.MotionModule.NO_MODULE)) {
+                    comboBoxModule.Items.Insert(0, OsciMotionData.MotionModule.NO_MODULE);
+                }
                 comboBoxModule.SelectedItem = OsciMotionData.MotionModule.NO_MODULE;
             }
             // FindItem falls back to the first entry when no ID matches, so an unknown group or
@@ -164,7 +167,7 @@ namespace Solnolia.Motion.Osci.Forms
             var oldRegister = (OsciMotionData.MotionRegister)comboBoxValue.SelectedItem;
             // Update register groups
             comboBoxValueGroup.Items.Clear();
-            if (currentModule != null) {
+            if (currentModule != null && currentModule.Groups != null) {
                 foreach (OsciMotionData.MotionRegisterGroup group in currentModule.Groups) {
                     comboBoxValueGroup.Items.Add(group);
                 }
@@ -304,6 +307,7 @@ namespace Solnolia.Motion.Osci.Forms
 
             // The form is disposed after the modal loop returns; the control stays usable for a
             // later ShowDialog call, which builds a new form.
+            form.Controls.Remove(this);
             form.Dispose();
             form = null;
             return result;
