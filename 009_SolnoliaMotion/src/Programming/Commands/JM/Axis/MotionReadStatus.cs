@@ -57,9 +57,9 @@ namespace Solnolia.Motion.Programming.Commands.JM.Axis
             // number are passed on, e.g. 60017 becomes 17.
             if ((errorType >= 60000) && (errorType <= 60043))
             {
-                // Add throws if "_ErrorNumber" is already present; the same holds for the warning
+                // Sets "_ErrorNumber", replacing any earlier value; the same holds for the warning
                 // and message keys below.
-                parameters.Add("_ErrorNumber", Convert.ToString(errorType % 100));
+                parameters["_ErrorNumber"] = Convert.ToString(errorType % 100);
                 parameter = new ParameterList();
                 parameter.Add("ErrorTypes", "_ErrorNumber", parameters, "-1");
                 readStatus.Append(string.Format("{0}.Diagnostics.Drive.IsErrorPending({1})", 
@@ -67,7 +67,7 @@ namespace Solnolia.Motion.Programming.Commands.JM.Axis
             }
             else if ((errorType >= 62000) && (errorType <= 62009))
             {
-                parameters.Add("_WarningNumber", Convert.ToString(errorType % 100));
+                parameters["_WarningNumber"] = Convert.ToString(errorType % 100);
                 parameter = new ParameterList();
                 parameter.Add("WarningTypes", "_WarningNumber", parameters, "-1");
                 readStatus.Append(string.Format("{0}.Diagnostics.Drive.IsWarningPending({1})", 
@@ -75,7 +75,7 @@ namespace Solnolia.Motion.Programming.Commands.JM.Axis
             }
             else if ((errorType >= 61016) && (errorType <= 61021))
             {
-                parameters.Add("_MessageNumber", Convert.ToString(errorType % 100));
+                parameters["_MessageNumber"] = Convert.ToString(errorType % 100);
                 parameter = new ParameterList();
                 parameter.Add("MessageTypes", "_MessageNumber", parameters, "-1");
                 readStatus.Append(string.Format("{0}.Diagnostics.Software.IsMessagePending({1})", 
