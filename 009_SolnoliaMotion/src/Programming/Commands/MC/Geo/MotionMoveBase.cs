@@ -136,13 +136,13 @@ namespace Solnolia.Motion.Programming.Commands.MC.Geo
                 MCGeoPathBlockEnd = MCGeoPathBlockEnd + 5;
 
             // save calculated paramater for later usage
-            param.Add("_function", Convert.ToString(func));
-            param.Add("_event", Convert.ToString(evt));
-            param.Add("_output", Convert.ToString(output));
-            param.Add("_axisSystem", Convert.ToString(axisSystem));
-            param.Add("_hasOrientation", hasOrientation.ToString());
-            param.Add("_isXYZ", isXYZOrientationSpecific.ToString());
-            param.Add("_syncFunction", Convert.ToString(MCGeoPathBlockEnd));
+            param["_function"] = Convert.ToString(func);
+            param["_event"] = Convert.ToString(evt);
+            param["_output"] = Convert.ToString(output);
+            param["_axisSystem"] = Convert.ToString(axisSystem);
+            param["_hasOrientation"] = hasOrientation.ToString();
+            param["_isXYZ"] = isXYZOrientationSpecific.ToString();
+            param["_syncFunction"] = Convert.ToString(MCGeoPathBlockEnd);
 
             return param;
         }
