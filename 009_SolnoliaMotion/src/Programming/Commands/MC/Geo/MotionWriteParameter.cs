@@ -34,9 +34,9 @@ namespace Solnolia.Motion.Programming.Commands.MC.Geo
                 // Label 8146 is not copied and so never reaches the lookups below.
                 if (!key.Equals("8146"))
                 {
-                    // Dictionary.Add throws if the same label occurs twice, or if the key is
-                    // already present because this method ran before on the same parameters.
-                    parameters.Add("_" + key, val);
+                    // The indexer overwrites any value already stored under the same key, so a
+                    // repeated label or an earlier run on the same parameters keeps the latest value.
+                    parameters["_" + key] = val;
                 }
 
             }
@@ -70,7 +70,7 @@ namespace Solnolia.Motion.Programming.Commands.MC.Geo
                     {
                         AddCodeLine(
                             codeLine,
-                            "{0}.Mechanism.SlopeSpeedDimension := {1};",
+                            "{0}.Mechanism.Slope.SpeedDimension := {1};",
                             "MCSpeedDimensions", "*", parameters, "*");   
                         AddCodeLine(                            
                             codeLine,
