@@ -39,11 +39,11 @@ namespace Solnolia.Motion.Programming.Commands.MC
             switch (POWBasic)
             {
                 case 0:
-                    // Builds a ControlModes list, but the Enable call line that follows does not
-                    // use it.
+                    // Builds a ControlModes list and passes it to the Enable call line that
+                    // follows.
                     parameters = new ParameterList();
                     parameters.Add("ControlModes", "Mode", wizParam, "-1");
-                    sb.Append(String.Format("{0}.Power.Enable();", Name));
+                    sb.Append(String.Format("{0}.Power.Enable({1});", Name, parameters));
                     break;
 
                 case 1:
