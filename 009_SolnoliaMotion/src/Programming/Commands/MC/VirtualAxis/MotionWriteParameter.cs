@@ -24,9 +24,9 @@ namespace Solnolia.Motion.Programming.Commands.MC.VirtualAxis
 
         public override string ToMotionAPI()
         {
-            // Parameters is used directly rather than copied, so the "_"-prefixed keys added below
-            // stay in the wizard command's own dictionary.
-            Dictionary<string, string> wizardParam = WizardCommand.Parameters;
+            // Parameters is copied, so the "_"-prefixed keys added below do not reach the wizard
+            // command's own dictionary.
+            Dictionary<string, string> wizardParam = new Dictionary<string, string>( WizardCommand.Parameters, WizardCommand.Parameters.Comparer );
             StringBuilder apiCode = new StringBuilder();
 
             // "Length" must be present and hold an integer, or int.Parse throws; a value of zero
@@ -37,10 +37,9 @@ namespace Solnolia.Motion.Programming.Commands.MC.VirtualAxis
                 string labelNumber = wizardParam[ "LabelNumber_" + i.ToString() ];
                 string value = wizardParam[ "Value_" + i.ToString() ];
                 // Re-keys each row under "_" plus its label number, so row 0 with LabelNumber 7002
-                // and Value 1.5 becomes "_7002" = "1.5". Dictionary.Add throws if that key already
-                // exists, which happens when two rows share a label or when this method runs twice
-                // on the same command.
-                wizardParam.Add( "_" + labelNumber, value );
+                // and Value 1.5 becomes "_7002" = "1.5". When two rows share a label, the later
+                // row's value replaces the earlier one.
+                wizardParam[ "_" + labelNumber ] = value;
             }
 
             // A missing "Parameter" gives -1 and lands in the default branch, which throws.
