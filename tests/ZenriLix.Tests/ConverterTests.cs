@@ -90,6 +90,16 @@ namespace ZenriLix.Tests
         }
 
         [Fact]
+        public void WizardTextWithAnEmptyTooltipConverts()
+        {
+            // MotionWizardXXL.SetPersistenceXml writes the wizard text with an empty WC:Tooltip.
+            var config = Config(("Virtual1", "MC-VirtualAxis"));
+            var stop = Wizard("MotionStop", "Virtual1", null, ("Function", "2"), ("Deceleration", "0.5"))
+                .Replace("<WC:Tooltip>MotionStop ( Virtual1 )</WC:Tooltip>", "<WC:Tooltip></WC:Tooltip>");
+            Assert.Equal("Virtual1.Stop( , 0.5);\n", new MotionCommandConverter().Convert(config, stop));
+        }
+
+        [Fact]
         public void UnknownCommandOrMissingInputIsRefused()
         {
             var converter = new MotionCommandConverter();

@@ -236,7 +236,7 @@ namespace Solnolia.Motion.Programming.Commands
             // Throws NullReferenceException if the hidden XML has no Persistence element.
             _psXml = hiddenXml.SelectSingleNode("//Persistence").OuterXml;
 
-            // Runs after _cmdTooltip is read. FormatTooltip throws if the tooltip has no ')'.
+            // Runs after _cmdTooltip is read. FormatTooltip keeps the rest of a tooltip that has no ')'.
             _cmdTooltip = FormatTooltip(_cmdTooltip);
 
             // The hardware configuration is asked only when the XML has no axis type. Axes are
@@ -295,7 +295,7 @@ namespace Solnolia.Motion.Programming.Commands
         /// <summary>
         /// Puts each argument on its own indented line. For example "Foo(\n\ta,\n\tb)" becomes
         /// "Foo(", "    a", "    b", ")". Text without '(' is kept whole as the body, and text
-        /// without ')' makes Substring(0, -1) throw.
+        /// without ')' keeps everything after '(' as the body.
         /// </summary>
         private string FormatTooltip(string text)
         {
@@ -307,7 +307,8 @@ namespace Solnolia.Motion.Programming.Commands
             text = text.Substring(idx + 1);
 
             idx = text.IndexOf(')');
-            text = text.Substring(0, idx);
+            if (idx >= 0)
+                text = text.Substring(0, idx);
             string[] names = text.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
 
             foreach (string name in names)
