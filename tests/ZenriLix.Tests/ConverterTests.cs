@@ -79,6 +79,14 @@ namespace ZenriLix.Tests
         }
 
         [Fact]
+        public void VirtualAxisSlopeWithoutASlopeTypeLeavesItBlank()
+        {
+            var config = Config(("Virtual1", "MC-VirtualAxis"));
+            var slope = Wizard("MotionWriteParameter", "Virtual1", null, ("Parameter", "2"), ("Length", "1"), ("LabelNumber_0", "7901"), ("Value_0", "10"));
+            Assert.Equal("Virtual1.Slope.Configure(10,  ,  ,  );\n", new MotionCommandConverter().Convert(config, slope));
+        }
+
+        [Fact]
         public void VirtualAxisStopConvertsThroughTheVirtualAxisClass()
         {
             // The wizard text of examples/IdeHost/data/009/Stop.wiz on a virtual axis: its type comes from the configuration.

@@ -78,9 +78,8 @@ namespace Solnolia.Motion.Programming.Commands43.MC.VirtualAxis
                     break;
 
                 case 2: // MC_Mon_ModuloLimits_General
-                    // Default 0 means a missing _7905 is treated as 0 and then written back as
-                    // "2".
-                    int slopeTypeValue = GetIntParameter(wizardParam, "_7905", 0);
+                    // Default -1 means a missing _7905 is left unset and is not written back.
+                    int slopeTypeValue = GetIntParameter(wizardParam, "_7905", -1);
                     if (slopeTypeValue != -1)
                     {
                         // Inverts the slope type: 0 becomes 2, 1 stays 1, and 2 becomes 0. The
