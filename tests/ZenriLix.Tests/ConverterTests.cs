@@ -66,6 +66,14 @@ namespace ZenriLix.Tests
         }
 
         [Fact]
+        public void AxisSlopeWithoutASlopeTypeLeavesItBlank()
+        {
+            var config = Config(("Axis1", "MC-JM2xx"));
+            var slope = Wizard("MotionWriteParameter", "Axis1", null, ("Parameter", "5"), ("Length", "1"), ("LabelNumber_0", "7901"), ("Value_0", "10"));
+            Assert.Equal("Axis1.Slope.Configure(10,  ,  ,  );\n", new MotionCommandConverter().Convert(config, slope));
+        }
+
+        [Fact]
         public void EnumValuesAreWrittenAsApiCode()
         {
             var power = new MotionCommandConverter().Convert(Config(("Axis2", "JM-206")),

@@ -263,7 +263,7 @@ namespace Solnolia.Motion.Programming.Commands43
                     break;
                 case 5:
                     // move point to point
-                    int slopeType = GetIntParameter(wizardParams, "_7905", 0);
+                    int slopeType = GetIntParameter(wizardParams, "_7905", -1);
                     // The slope type is mirrored around 1: 0 becomes 2, 1 stays 1, 2 becomes 0.
                     // The "not set" marker -1 is kept so the list still treats it as unset.
                     if (slopeType != -1)
