@@ -139,6 +139,12 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
 
 				string apiCode = mcFunction.GetApiCommands().FirstOrDefault();
 
+				if (apiCode == null)
+				{
+					api += "??? API code generation failed for wizard command ??? \n";
+					continue;
+				}
+
 				// Only the first template of each function is used.
 				api += string.Format(apiCode, parameters);
 				api += "\n";
