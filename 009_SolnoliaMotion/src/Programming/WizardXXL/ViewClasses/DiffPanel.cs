@@ -119,12 +119,16 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
         private void btnSetLeft_Click(object sender, EventArgs e)
         {
             // Applies the left (Text1) version of the current page to the wizard.
+            if (_diffInfoList.Count == 0)
+                return;
             _wizard.SetPersistenceString(_diffInfoList[_index].Text1); 
         }
 
         private void btnSetRight_Click(object sender, EventArgs e)
         {
             // Applies the right (Text2) version of the current page to the wizard.
+            if (_diffInfoList.Count == 0)
+                return;
             _wizard.SetPersistenceString(_diffInfoList[_index].Text2); 
         }
 
