@@ -5,6 +5,7 @@ using System.Xml;
 using System.Collections.Generic;
 using System.Linq;
 using System.Diagnostics;
+using System.Security;
 
 namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
 {
@@ -499,8 +500,8 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
             wcNodes += CreateXmlElement("WC:Ver", "1.10", true);
             wcNodes += CreateXmlElement("WC:Type", "Motion", true);
             wcNodes += CreateXmlElement("WC:Func", wcFunc, true);
-            wcNodes += CreateXmlElement("WC:Vis", vis, true);
-            wcNodes += CreateXmlElement("WC:Tooltip", tooltip, true);
+            wcNodes += CreateXmlElement("WC:Vis", SecurityElement.Escape(vis), true);
+            wcNodes += CreateXmlElement("WC:Tooltip", SecurityElement.Escape(tooltip), true);
             wcNodes += CreateXmlElement("WC:Pers", persistenceNode, true);
             wcNodes = CreateXmlElement("WC:Hide", "\n" + wcNodes, true);
 
@@ -532,7 +533,7 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
                     {
                         value = "*";
                     }
-                    if (value.Equals("*") && editor is EnumParameterEditor)
+                    if ("*".Equals(value) && editor is EnumParameterEditor)
                     {
                         value = "-1";
                     }
@@ -552,8 +553,11 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
                     {
                         EnumParameterEditor enumEditor = editor as EnumParameterEditor;
                         selIndex = enumEditor.SelectedIndex;
-                        int labelNo2 = enumEditor.SelectedItem.LabelNo;
-                        selLabelNo = "" + labelNo2;
+                        if (enumEditor.SelectedItem != null)
+                        {
+                            int labelNo2 = enumEditor.SelectedItem.LabelNo;
+                            selLabelNo = "" + labelNo2;
+                        }
                     }
                     params1 += CreateXmlElementP("LabelNumber_" + id, labelNo, false, true);
                     params1 += CreateXmlElementP("Object_" + id, obj, false, true);
@@ -681,8 +685,8 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
 
         private static string CreateXmlElementP(string name, string value, bool flag, bool linebreak)
         {
-            string xml = CreateXmlElement("N", name, false);
-            xml += CreateXmlElement("V", value, false);
+            string xml = CreateXmlElement("N", SecurityElement.Escape(name), false);
+            xml += CreateXmlElement("V", SecurityElement.Escape(value), false);
             if (flag)
             {
                 xml += CreateXmlElement("F", "1", false);
