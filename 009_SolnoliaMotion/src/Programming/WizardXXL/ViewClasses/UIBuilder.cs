@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using System.Xml.XPath;
 using System.Reflection;
 using System.Windows.Forms;
@@ -272,9 +273,9 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
 		/// </summary>
 		internal static ParameterEditor CreateControlFromXml(XPathNavigator controlXml, IParameter p)
 		{
-			// The "//" path searches from the document root, so the first UIControl element in the
-			// whole document is used.
-			controlXml = controlXml.SelectSingleNode("//UIControl");
+			// The path searches from the given node, so the UIControl element belonging to this
+			// parameter is used.
+			controlXml = controlXml.SelectSingleNode("descendant-or-self::UIControl");
 			string classname = controlXml.GetAttribute("class", "");
 
 			var guiControl = CreateControlByClassName(classname, p);
@@ -287,9 +288,9 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
 					object value = attributeValue;
 					var propertyInfo = guiControl.GetType().GetProperty(attributeName);
 					if( propertyInfo.PropertyType.Equals(typeof(int)) )	{
-						value = int.Parse(attributeValue);
+						value = int.Parse(attributeValue, CultureInfo.InvariantCulture);
 					}	else if( propertyInfo.PropertyType.Equals(typeof(float)) )	{
-						value = float.Parse(attributeValue);
+						value = float.Parse(attributeValue, CultureInfo.InvariantCulture);
 					}
 
 					propertyInfo.SetValue(guiControl, value, null);
