@@ -137,6 +137,7 @@ namespace Solnolia.Motion.Setup
             {
                 lock (_syncLock)
                 {
+                    Controller = controller;
                     AxisGroup = axisGroup ?? NoAxisGroup;
                     // A null axis group has already been replaced by the placeholder, so Name
                     // never dereferences null.
