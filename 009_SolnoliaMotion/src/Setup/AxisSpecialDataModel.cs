@@ -203,7 +203,7 @@ namespace Solnolia.Motion.Setup
                         double fac_accUnit2pos = fac_accUnit2mm / fac_posUnit2mm;
 
                         result = (2f * Math.PI * MC013008 * MC013005 / MC013002) * fac_accUnit2pos;       // Required motor torque (Nm)
-                        result *= DM013005_RatedTorque;                                                    // in 0.0001 Nm
+                        result *= 10000;                                                                   // in 0.0001 Nm
                     }
                     else if (mechanism == 0) // Rotatory
                     {
@@ -211,7 +211,7 @@ namespace Solnolia.Motion.Setup
 
                         result = fac_acc2deg * MC013008 * MC013005;                                       // Required motor torque (Nm)
                         // The extra constant is π/180, used to scale a degree-based quantity.
-                        result *= DM013005_RatedTorque * 1.7453292519943295E-02f;                         // in 0.0001 Nm
+                        result *= 10000 * 1.7453292519943295E-02f;                                        // in 0.0001 Nm
                     }
                 }
                 catch (Exception)
