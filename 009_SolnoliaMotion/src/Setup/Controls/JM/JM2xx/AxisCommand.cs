@@ -617,9 +617,9 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
 
 
         /// <summary>
-        /// Success is judged only by the local file existing and not being empty; transfer errors,
-        /// including the missing-remote-file exception, are swallowed. A non-empty file left from
-        /// an earlier run would still count as success.
+        /// Transfer errors, including the missing-remote-file exception, are passed on to the
+        /// caller; after a completed transfer, success is judged by the local file existing and
+        /// not being empty.
         /// </summary>
         protected bool Upload(string remoteFile, System.IO.FileInfo localFile)
         {
@@ -643,6 +643,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             }
             catch
             {
+                throw;
             }
             finally
             {
