@@ -117,6 +117,7 @@ namespace Solnolia.Motion.Setup.Controls
 
             Brush brush = JetColors.CreateBackgroundBrush(ClientRectangle);
             g.FillRectangle(brush, 0, 0, this.Width, this.Height);
+            brush.Dispose();
 
             // This leaves a 5 px margin; a 200×200 control gives radius 95.
             float radius = Math.Min(this.Width / 2f, this.Height / 2f) - 5;
@@ -132,6 +133,7 @@ namespace Solnolia.Motion.Setup.Controls
             double pieStart = ((ShaftPositionDegree < 0) ? ShaftPositionDegree : 0) - 90;
             double pieSweep = Math.Abs(ShaftPositionDegree);
             g.FillPie(fillColorBrush, -radius, -radius, 2 * radius, 2 * radius, (float)pieStart, (float)pieSweep);
+            fillColorBrush.Dispose();
             Pen pen = new Pen(Color.Black, 2)
             {
                 StartCap = LineCap.NoAnchor,
@@ -155,6 +157,7 @@ namespace Solnolia.Motion.Setup.Controls
                 pen.EndCap = LineCap.ArrowAnchor;
             }
             g.DrawArc(pen, -24, -24, 48, 48, (float)pieStart, (float)pieSweep);
+            pen.Dispose();
         }
 
         public override void UpdateBindings(ISetupControlContext setupContext)
