@@ -105,6 +105,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
                 // The Warnings tab icon switches to image 2 while the drive reports a warning and
                 // back to image 0 when it clears.
                 _tabWarnings.ImageIndex = ((IJetDataItem<bool>)jetItem).Value ? 2 : 0;
+                UpdateWarningPanel();
                 return;
             }
 
