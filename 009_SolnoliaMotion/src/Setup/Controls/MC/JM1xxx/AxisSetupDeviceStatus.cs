@@ -91,7 +91,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			this.zenriLixGenericControl11.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Generic;
 			this.zenriLixGenericControl11.Location = new System.Drawing.Point(192, 194);
 			this.zenriLixGenericControl11.Name = "zenriLixGenericControl11";
-			this.zenriLixGenericControl11.NameWidth = 200;
+			this.zenriLixGenericControl11.NameWidth = 150;
 			this.zenriLixGenericControl11.Size = new System.Drawing.Size(170, 20);
 			this.zenriLixGenericControl11.TabIndex = 90;
 			this.zenriLixGenericControl11.UnitWidth = 0;
@@ -211,7 +211,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM1xxx
 			this.zenriLixGenericControl9.JetLayout = Solnolia.Motion.Setup.View.WinForms.ItemControls.JetGenericControl.ControlLayout.Generic;
 			this.zenriLixGenericControl9.Location = new System.Drawing.Point(12, 194);
 			this.zenriLixGenericControl9.Name = "zenriLixGenericControl9";
-			this.zenriLixGenericControl9.NameWidth = 200;
+			this.zenriLixGenericControl9.NameWidth = 150;
 			this.zenriLixGenericControl9.Size = new System.Drawing.Size(170, 20);
 			this.zenriLixGenericControl9.TabIndex = 148;
 			this.zenriLixGenericControl9.UnitWidth = 0;
