@@ -188,7 +188,7 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
                 }
 
                 // ... or scan recursively (e.g. ApplicationSetup.Actual.MotionBusConfigurator._deviceModel)
-                model = FindModel(fi.GetValue(obj));
+                model = data == null ? null : FindModel(data);
                 if (model != null)
                 {
                     break;
