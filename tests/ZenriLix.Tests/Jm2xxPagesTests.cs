@@ -99,6 +99,25 @@ namespace ZenriLix.Tests
         }
 
         [Fact]
+        public void RpcTestPageKeepsWorkingAfterAnInvalidAddressAndAControllerChange()
+        {
+            var setup = Open(@"\Motion Setup\RPC-Test 2");
+            var page = All(setup.SetupForm).OfType<Solnolia.Motion.Setup.Controls.MC.JM2xx.AxisSetupTestRPC2>().Single();
+            var ip = All(page).OfType<TextBox>().Single(c => c.Name == "tbIP");
+            var controllers = All(page).OfType<ComboBox>().Single(c => c.Name == "cbController");
+            var address = ip.Text;
+            var index = controllers.SelectedIndex;
+
+            ip.Text = "192.168.10.";
+            controllers.SelectedIndex = index == 0 ? 1 : 0;
+            // The controller change stores the settings; the unfinished address is not taken, the last valid one stays.
+            Assert.Equal(address, Solnolia.Common.RegistryHelper.GetTypedValue<string>("Motion\\Eval", "RpcControllerIP", null));
+            // Back to the settings as they were.
+            ip.Text = address;
+            controllers.SelectedIndex = index;
+        }
+
+        [Fact]
         public void HeaderCommandsSaveAndLoadTheParameterFileOffline()
         {
             var setup = Open(@"\Motion Setup");

@@ -80,7 +80,10 @@ namespace Solnolia.Motion.Setup.Controls.MC.JM2xx
 
       private void StoreSettings()
       {
-         _ipAddress = System.Net.IPAddress.Parse(this.tbIP.Text);
+         if (System.Net.IPAddress.TryParse(this.tbIP.Text, out var ipAddress))
+         {
+            _ipAddress = ipAddress;
+         }
          _ctrlType = (Solnolia.Common.Hardware.ControllerType)this.cbController.SelectedItem;
          // On a parse failure the object number becomes 0.
          Int32.TryParse(this.txtObjNo.Text, out _mcObjId);
