@@ -1082,7 +1082,7 @@ namespace Solnolia.Motion.Setup
 
                 var valueInfo = Context.GetValueInfo(ItemInfo);
                 // JetMove10xx drives offer every motor design, while others offer only option 1.
-                if (driveType.IsJetMove10xx)
+                if ((driveType != null) && driveType.IsJetMove10xx)
                 {
                     options.AddRange(valueInfo.EnumItem.Options);
                 }
