@@ -623,7 +623,7 @@ namespace Solnolia.Motion.Setup
                 bool result = true;
 
                 Version version;
-                if (Version.TryParse(Value, out version))
+                if (_configuredVersion != null && Version.TryParse(Value, out version))
                 {
                     result = _configuredVersion.ToString(2).Equals(version.ToString(2));
                 }
