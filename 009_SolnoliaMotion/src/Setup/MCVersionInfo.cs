@@ -31,10 +31,9 @@ namespace Solnolia.Motion.Setup
 		public MCVersionInfo(string versionString)
 		{
 			this.Version = NumberUtilities.ParseVersion(versionString);
-			this.VersionID = (this.Version.Major << 24) |
-				(this.Version.Minor << 16) |
-				(this.Version.Build << 8) |
-				(this.Version.Revision);
+			this.VersionID = (this.Version.Major * 1000000) +
+				(this.Version.Minor * 1000) +
+				(this.Version.Build);
 		}
 
 		/// <summary>
@@ -42,9 +41,9 @@ namespace Solnolia.Motion.Setup
 		/// </summary>
 		public MCVersionInfo(int version0, int version1)
 		{
-			// A version1 above 1000 is taken as already combined, and version0 is ignored.
+			// A version1 of 100000 or more is taken as already combined, and version0 is ignored.
 			// Otherwise version0=118, version1=181 gives 118*100000+181 = 11,800,181.
-			this.VersionID = (version1 > 1000) ? version1 : (version0 * 100000) + version1; 
+			this.VersionID = (version1 >= 100000) ? version1 : (version0 * 100000) + version1; 
 			this.Version = NumberUtilities.IntToVersion(this.VersionID);
 		}
 
