@@ -133,11 +133,18 @@ namespace Solnolia.Motion.Setup.Model {
         }
 
         public void SetValues(List<KeyValuePair<IJetDataItemInfo, object>> list, bool online) {
+            //handle setting R618/R619
+            bool isRealDevice = Axis != null && !HardwareConfigurationUtilities.IsSimulationAxis(Axis) && !Axis.Info.IsVirtualAxis;
+            const string NOMCURR_ID = "VIRT.Drive.NominalCurrent";
+            const string OVER_ID = "VIRT.Drive.OverloadFactor";
+            // On a real drive online, these items are written only after the stepped R618/R619 update below.
+            var steppedIds = isRealDevice && online && list.Any(k => k.Key.ID.Equals(NOMCURR_ID)) && list.Any(k => k.Key.ID.Equals(OVER_ID))
+                ? new[] { NOMCURR_ID, OVER_ID, "DR127", "DR125", "DR506" } : new string[0];
             foreach (var kvp in list) {
                 var id = kvp.Key;
                 // Read-only items are skipped silently, so a list read by GetValues can be passed
                 // back unchanged.
-                if (id.IsReadOnly) {
+                if (id.IsReadOnly || steppedIds.Contains(id.ID)) {
                     continue;
                 }
                 var o = kvp.Value;
@@ -160,10 +167,6 @@ namespace Solnolia.Motion.Setup.Model {
                 }
             }
 
-            //handle setting R618/R619
-            bool isRealDevice = Axis != null && !HardwareConfigurationUtilities.IsSimulationAxis(Axis) && !Axis.Info.IsVirtualAxis;
-            const string NOMCURR_ID = "VIRT.Drive.NominalCurrent";
-            const string OVER_ID = "VIRT.Drive.OverloadFactor";    
             if (isRealDevice && online) {
                 try {
                     if (list.Any(kvp => kvp.Key.ID.Equals(NOMCURR_ID))) {
