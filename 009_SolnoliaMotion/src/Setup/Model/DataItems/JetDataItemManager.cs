@@ -47,7 +47,7 @@ namespace Solnolia.Motion.Setup.Model.DataItems
             if (online)
                 item.Refresh();
 
-            if (!online)
+            if (!online || !item.IsConnectable)
                 return item.OfflineValue;
             return item.OnlineValue;
         }
@@ -115,13 +115,15 @@ namespace Solnolia.Motion.Setup.Model.DataItems
         }
 
         /// <summary>
-        /// Returns null for IDs without an info. The first lookup is done without the lock for
-        /// speed, and the check is repeated inside the lock before creating.
+        /// Returns null for IDs without an info. The first lookup is done under the lock, and the
+        /// check is repeated inside the lock before creating.
         /// </summary>
         public IJetDataItemBase CreateItem(string jetID)
         {
             IJetDataItemBase result = null;
 
+            lock (syncCreateItem)
+            {
             if (items.ContainsKey(jetID))
             {
                 result = items[jetID];
@@ -139,6 +141,7 @@ namespace Solnolia.Motion.Setup.Model.DataItems
                         result = items.ContainsKey(jetID) ? items[jetID] : null;
                     }
                 }
+            }
             }
             return result;
         }
@@ -1010,7 +1013,7 @@ namespace Solnolia.Motion.Setup.Model.DataItems
             {
                 _baseItem = (JetDataItem<int>)Context.GetDataItem(dataItemInfo.BaseItem.ID);
                 // The bit number gives the mask; for example, bit 4 gives 0x10. Bit 31 gives a
-                // negative mask, and the "> 0" test in the getter then never sees that bit as set.
+                // negative mask, which the "!= 0" test in the getter still handles.
                 _bitmask = 1 << dataItemInfo.Bit;
                 _baseItem.ValueChanged += (sender, args) => NotifyValueChanged();
             }
@@ -1019,7 +1022,7 @@ namespace Solnolia.Motion.Setup.Model.DataItems
 
             public override bool Value
             {
-                get => (_baseItem.Value & _bitmask) > 0;
+                get => (_baseItem.Value & _bitmask) != 0;
                 set
                 {
                     // The write is skipped when the bit already holds the requested value, so the
