@@ -109,7 +109,7 @@ public abstract class SetupCommandBase : ISetupCommand, INotifyPropertyChanged
         }
 
         /// <summary>
-        /// At most one worker thread per queue; an empty queue is dropped from the map instead.
+        /// At most one worker thread per queue; an empty queue with no worker is dropped from the map instead.
         /// </summary>
         private void StartExecution()
         {
@@ -127,7 +127,7 @@ public abstract class SetupCommandBase : ISetupCommand, INotifyPropertyChanged
                         this._executionThread.Start();
                     }
                 }
-                else { DeleteQueue(this._context); }
+                else if (this._executionThread == null) { DeleteQueue(this._context); }
             }
         }
 
@@ -162,9 +162,12 @@ public abstract class SetupCommandBase : ISetupCommand, INotifyPropertyChanged
             { 
                 // Clearing the thread before restarting lets StartExecution spawn a fresh worker
                 // if commands arrived during the last one.
-                lock (this) 
-                    this._executionThread = null;
-                this.StartExecution();
+                lock (map)
+                {
+                    lock (this) 
+                        this._executionThread = null;
+                    this.StartExecution();
+                }
             }
         } 
         #endregion
