@@ -614,7 +614,7 @@ namespace Solnolia.Motion.Setup.Model
 				// while disconnected.
 				if (Version.TryParse(Value, out var osVersion))
 				{
-					isValid = _configuredVersion.ToString(2).Equals(osVersion.ToString(2));
+					isValid = _configuredVersion != null && _configuredVersion.ToString(2).Equals(osVersion.ToString(2));
 				}
 
 				return isValid;
@@ -1164,8 +1164,8 @@ namespace Solnolia.Motion.Setup.Model
 
 				var requiredMotorTorque   = 0.0;
 
-				// This ratio is DR195/DR194, the inverse of the ratio used for the required speed.
-				var gearRatio             = motorGear3 / motorGear2;
+				// This ratio is DR194/DR195, the same ratio used for the required speed.
+				var gearRatio             = motorGear2 / motorGear3;
 
 				if (isLinear) // Linear Mechan.
 				{
