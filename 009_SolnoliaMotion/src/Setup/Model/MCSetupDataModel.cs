@@ -58,6 +58,7 @@ namespace Solnolia.Motion.Setup.Model {
                         break;
                     }
                 }
+                ObjectNo = mcObjectNo;
             }
 
             #region Overrides of Object
@@ -416,9 +417,9 @@ namespace Solnolia.Motion.Setup.Model {
 
                         for (int idxCount = 0; idxCount < result.Length; idxCount++) {
                             if (isInt) {
-                                result[idxCount] = (TValue)Convert.ChangeType(mcxProvider.ReadValue<int>(mcObjClass, objNo, fctNo, paramNo, idxCount), typeof(TValue));
+                                result[idxCount] = (TValue)Convert.ChangeType(mcxProvider.ReadValue<int>(mcObjClass, objNo, fctNo, paramNo, idxFrom + idxCount), typeof(TValue));
                             } else {
-                                result[idxCount] = (TValue)Convert.ChangeType(mcxProvider.ReadValue<double>(mcObjClass, objNo, fctNo, paramNo, idxCount), typeof(TValue));
+                                result[idxCount] = (TValue)Convert.ChangeType(mcxProvider.ReadValue<double>(mcObjClass, objNo, fctNo, paramNo, idxFrom + idxCount), typeof(TValue));
                             }
                         }
                     }
