@@ -245,6 +245,7 @@ namespace Solnolia.Motion.Setup.Model
             newNode.InnerText = node.InnerText;
           }
         }
+        doc.Save(xmlFile);
       }
 
       return doc;
