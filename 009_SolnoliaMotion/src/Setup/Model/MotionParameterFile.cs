@@ -526,7 +526,7 @@ namespace Solnolia.Motion.Setup.Model {
                   var sourceItem = (IJetNumericDataItem<int>)valueSourceItem;
                   // The value comes from ValueSourceID when set, so one register can be saved with
                   // another item's value; a FixValue entry writes its literal text instead.
-                  var sourceItemValue = values.Last(kvp => kvp.Key.ID.Equals(valueSourceItem.ItemInfo.ID)).Value;
+                  var sourceItemValue = entry.FixValue ? null : values.Last(kvp => kvp.Key.ID.Equals(valueSourceItem.ItemInfo.ID)).Value;
                   string value = entry.FixValue ? entry.Value : sourceItemValue.ToString();
                   ds.WriteLine(string.Format("RS {0} {1}", registerNumber, value));
                 } else if (item is IJetNumericDataItem<double>) {
@@ -600,7 +600,7 @@ namespace Solnolia.Motion.Setup.Model {
 
               IJetDataItemBase valueSourceItem = string.IsNullOrEmpty(entry.ValueSourceID) ? item : itemGroup.GetDataItem(entry.ValueSourceID);
               if (item is IJetNumericDataItem<int>) {
-                var sourceItemValue = values.Last(kvp => kvp.Key.ID.Equals(valueSourceItem.ItemInfo.ID)).Value;
+                var sourceItemValue = entry.FixValue ? null : values.Last(kvp => kvp.Key.ID.Equals(valueSourceItem.ItemInfo.ID)).Value;
                 string value = entry.FixValue ? entry.Value : sourceItemValue.ToString();
                 string stxItem = apiReference[valueSourceItem.ItemInfo.ID].GetStx(axis);
                 if (!string.IsNullOrEmpty(stxItem)) {
