@@ -1384,7 +1384,7 @@ namespace Solnolia.Motion.Setup
                             string strAxis = items[1].Trim('[', ']');
                             
 							// regard [1-1], [1-2] ... for non-simulation or face2face axes
-							string[] s = items[1].Split(new char[] { '-' }, 3, StringSplitOptions.RemoveEmptyEntries);
+							string[] s = strAxis.Split(new char[] { '-' }, 3, StringSplitOptions.RemoveEmptyEntries);
 							if (s.Length > 1)
 							{
 								strAxis = s[0];
@@ -1661,7 +1661,7 @@ namespace Solnolia.Motion.Setup
                 Version axisOsVersion = GetAxisOsVersion(axis);
 
                 // fix missing version for ExtAxes -> assume Version close to MC
-                if (axisOsVersion == null && axis.Info.IsExternalAxisJX2)
+                if ((axisOsVersion == null || string.IsNullOrEmpty(axis.Version)) && axis.Info.IsExternalAxisJX2)
                 {
                     var vers = new List<Version>(axis.Info.OSVersions);
                     vers.Sort();
