@@ -557,14 +557,15 @@ namespace Solnolia.Motion.Setup
       return value;
     }
     /// <summary>
-    /// A virtual item gets its value set locally and is also written through the default accessor,
-    /// since there is no return after the first branch.
+    /// A virtual item gets its value set locally only; other items are written through the default
+    /// accessor.
     /// </summary>
     public void Write<T>(IJetDataItemInfo parameter, T value)
     {
       if (JetDataItemInfos.IsVirtualDataItem(parameter))
       {
         ((IJetDataItem<T>)this[parameter.ID]).Value = value;
+        return;
       }
       var access = GetDefaultAccessor(parameter);
       access.WriteValue(value);
