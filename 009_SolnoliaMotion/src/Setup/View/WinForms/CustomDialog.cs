@@ -164,9 +164,13 @@ namespace Solnolia.Motion.Setup.View.WinForms
                     break;
             }
 
-            // Closing the form without a button would give -1 here and an out-of-range index; the
+            // Closing the form without a button gives -1 here, which is reported as Cancel; the
             // form hides its control box so a button click is the only normal way out.
             int idxClickedButton = Show(owner, control, caption, buttons, defaultButton);
+            if (idxClickedButton < 0)
+            {
+                return DialogResult.Cancel;
+            }
             return resultMap[msgBoxButtons][idxClickedButton];
         }
 
