@@ -161,7 +161,14 @@ namespace Solnolia.Motion.Setup.View.WinForms
                 };
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
-                    LoadConfiguration(dlg.FileName);
+                    try
+                    {
+                        LoadConfiguration(dlg.FileName);
+                    }
+                    catch (Exception ex)
+                    {
+                        System.Windows.Forms.MessageBox.Show(ex.Message);
+                    }
                 }
             }
             else
@@ -186,7 +193,14 @@ namespace Solnolia.Motion.Setup.View.WinForms
                 dlg.Filter = "XML Files (*.xml)|*.xml";
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
-                    SaveConfiguration(dlg.FileName);
+                    try
+                    {
+                        SaveConfiguration(dlg.FileName);
+                    }
+                    catch (Exception ex)
+                    {
+                        System.Windows.Forms.MessageBox.Show(ex.Message);
+                    }
                 }
             }
             else
