@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using Solnolia.Motion.Setup.Controls;
 using Solnolia.Motion.Setup.View.WinForms;
 using Xunit;
 
@@ -11,6 +12,33 @@ namespace ZenriLix.Tests
     /// </summary>
     public class SetupViewTests
     {
+        [Fact]
+        public void HeaderShowsAgainAfterTheErrorPage()
+        {
+            // An MC axis on a controller without MC gets the error page and no header; the same container then gets
+            // the axis on an MC controller, with the MC-JM2xx pages and their header.
+            var (mcAxis, noMcProject) = MotionSetupTests.Project("MC-JM204", 24);
+            var setup = MotionSetup.Create(MotionSetup.Category.Axis);
+            setup.SetHardware(mcAxis, noMcProject);
+            var header = McSetupTests.All((Control)setup).Single(c => c.Name == "headerPanel");
+
+            var (axis, project, _) = McSetupTests.Project("MC-JM204", 28);
+            setup.SetHardware(axis, project);
+
+            Assert.Contains(@"\Motion Setup\Units", setup.Topics.Select(t => t.ID));
+            Assert.NotEmpty(header.Controls.Cast<Control>());
+            // Visible reads the panel's own flag once its form is shown.
+            setup.SetupForm.Show();
+            try
+            {
+                Assert.True(header.Visible);
+            }
+            finally
+            {
+                setup.SetupForm.Close();
+            }
+        }
+
         [Fact]
         public void CustomDialogClosedWithoutAButtonGivesCancel()
         {

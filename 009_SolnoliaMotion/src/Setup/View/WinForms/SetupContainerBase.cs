@@ -441,6 +441,7 @@ namespace Solnolia.Motion.Setup.View.WinForms
       {
         this._headerHelper.SetActive(false);
         this._headerHelper.DisposeControl();
+        this._headerHelper.Dispose();
         this._headerHelper = null;
       }
 
@@ -448,6 +449,7 @@ namespace Solnolia.Motion.Setup.View.WinForms
       {
         this._footerHelper.SetActive(false);
         this._footerHelper.DisposeControl();
+        this._footerHelper.Dispose();
         this._footerHelper = null;
       }
     }
@@ -558,6 +560,7 @@ namespace Solnolia.Motion.Setup.View.WinForms
         this.headerPanel.Location = new System.Drawing.Point(0, 0);
         this.headerPanel.Controls.Clear();
         this.headerPanel.Controls.Add(page);
+        this.headerPanel.Visible = true;
         this.headerPanel.ResumeLayout();
         this.headerPanel.BringToFront();
       }
@@ -585,6 +588,7 @@ namespace Solnolia.Motion.Setup.View.WinForms
         this.footerPanel.Location = new System.Drawing.Point(0, (int)this.Height - this.footerPanel.Height);
         this.footerPanel.Controls.Clear();
         this.footerPanel.Controls.Add(page);
+        this.footerPanel.Visible = true;
         this.footerPanel.ResumeLayout();
         this.footerPanel.BringToFront();
       }
@@ -624,31 +628,35 @@ namespace Solnolia.Motion.Setup.View.WinForms
             // the UI thread. Without this, going online would wait for the next timer tick, up to
             // 1300 ms later.
             this._isHidden = false;
-            try
-            {
-              // When auto offline is off, or in a unit test run, the hidden flag stays false, so
-              // setup mode alone decides the online state.
-              if (VisibilityGuard.AutoOffline && !SpecialOptions.UNIT_TEST_ENV)
-              {
-                var action = new Action(() =>
-                {
-                  this._isHidden = Win32Utils.IsHidden(this);
-                });
+          }
+        }
 
-                if (this.InvokeRequired)
-                {
-                  this.Invoke(action);
-                }
-                else
-                {
-                  action.Invoke();
-                }
+        if (setupMode)
+        {
+          try
+          {
+            // When auto offline is off, or in a unit test run, the hidden flag stays false, so
+            // setup mode alone decides the online state.
+            if (VisibilityGuard.AutoOffline && !SpecialOptions.UNIT_TEST_ENV)
+            {
+              var action = new Action(() =>
+              {
+                this._isHidden = Win32Utils.IsHidden(this);
+              });
+
+              if (this.InvokeRequired)
+              {
+                this.Invoke(action);
+              }
+              else
+              {
+                action.Invoke();
               }
             }
-            catch (Exception ex)
-            {
-              Trace.TraceError(ex.ToString());
-            }
+          }
+          catch (Exception ex)
+          {
+            Trace.TraceError(ex.ToString());
           }
         }
 
@@ -801,6 +809,9 @@ namespace Solnolia.Motion.Setup.View.WinForms
               }
             }
 
+            ReleaseHelper(this._headerHelper);
+            ReleaseHelper(this._footerHelper);
+
             var headerInfo = setupInfo.HeaderInfo;
             if (headerInfo != null && headerInfo.Available)
             {
@@ -832,11 +843,23 @@ namespace Solnolia.Motion.Setup.View.WinForms
           this._setupCardPanel.AddSetupPage(info);
           this._setupCardPanel.ShowTopic(info.Topic);
 
+          ReleaseHelper(this._headerHelper);
+          ReleaseHelper(this._footerHelper);
           this._headerHelper = null;
           this._footerHelper = null;
 
           this.UpdateLayout();
         }
+      }
+    }
+
+    private static void ReleaseHelper(SetupPageHelper helper)
+    {
+      if (helper != null)
+      {
+        helper.SetActive(false);
+        helper.DisposeControl();
+        helper.Dispose();
       }
     }
 
@@ -1029,8 +1052,11 @@ namespace Solnolia.Motion.Setup.View.WinForms
           {
             pageHelper.DisposeControl();
           }
+
+          pageHelper.Dispose();
         }
 
+        this._currentPage = null;
         this._pageMap.Clear();
       }
 
