@@ -83,7 +83,7 @@ namespace Solnolia.Motion.Setup.View.Wpf.McxTechno
 
         /// <summary>
         /// Master members are never toggled. Setting IsChecked in code raises no Click, so
-        /// SelectedItems is not refreshed by this method.
+        /// SelectedItems is refreshed explicitly at the end of this method.
         /// </summary>
         private void SetFollowerSelection(bool b)
         {
@@ -94,6 +94,8 @@ namespace Solnolia.Motion.Setup.View.Wpf.McxTechno
                     followerItem.IsChecked = b;
                 }
             }
+
+            UpdateSelectedItems();
         }
         #endregion
     }
