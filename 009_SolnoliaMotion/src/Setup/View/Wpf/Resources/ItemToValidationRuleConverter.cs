@@ -52,14 +52,14 @@ namespace Solnolia.Motion.Setup.View.Wpf.Resources
 
             #region Implementierung ValidationRule
             /// <summary>
-            /// Casts the raw value straight to T, so a string or other boxed type lands in the
+            /// Converts the raw value to T; input that cannot convert lands in the
             /// catch and is reported as illegal input.
             /// </summary>
             public override ValidationResult Validate(Object value, CultureInfo cultureInfo)
             {
                 try
                 {
-                    if (_numericItem.IsValidValue((T)value))
+                    if (_numericItem.IsValidValue((T)System.Convert.ChangeType(value, typeof(T), cultureInfo)))
                     {
                         return ValidationResult.ValidResult;
                     }
