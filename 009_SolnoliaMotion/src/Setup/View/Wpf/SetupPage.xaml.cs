@@ -56,8 +56,8 @@ namespace Solnolia.Motion.Setup.View.Wpf
                 // ignored.
                 if (dependencyObject.UID != null && !visibleDataItems.ContainsKey(dependencyObject.UID))
                 {
-                    // The stored info may be null when the editor has no DataItemContext; Get then
-                    // throws for it.
+                    // The stored info may be null when the editor has no DataItemContext; its
+                    // dependencies are then skipped.
                     visibleDataItems.Add(dependencyObject.UID, dependencyObject.DataItemContext?.ItemInfo);
                 }
             }
@@ -97,6 +97,10 @@ namespace Solnolia.Motion.Setup.View.Wpf
             var uids = new List<string>();
             foreach (var infoParent in visibleDataItems.Values)
             {
+                if (infoParent == null)
+                {
+                    continue;
+                }
                 List<string> children = Get(infoParent).ToList();
                 uids.AddRange(children);
 
@@ -123,7 +127,7 @@ namespace Solnolia.Motion.Setup.View.Wpf
 
         /// <summary>
         /// Breadth-first walk over DependentUpon, yielding every dependency ID, including ones with
-        /// no matching item. The walk keeps no visited set, so cyclic dependencies make it endless.
+        /// no matching item. Each dependency item is walked at most once, so cyclic dependencies end.
         /// </summary>
         private IEnumerable<string> Get(IJetDataItemInfo parent)
         {
@@ -133,6 +137,7 @@ namespace Solnolia.Motion.Setup.View.Wpf
             }
 
             var queue = new Queue<IJetDataItemInfo>(new[] { (IJetDataItemInfo)parent });
+            var visited = new HashSet<string>();
             while (queue.Any())
             {
                 var next = queue.Dequeue();
@@ -142,7 +147,7 @@ namespace Solnolia.Motion.Setup.View.Wpf
                     yield return depItemId;
 
                     var depItem = _updateGroups.SelectMany(group => group.Items).OfType<IJetDataItemBase>().FirstOrDefault(i => Equals(i.ItemInfo.ID, depItemId));
-                    if(depItem != null)
+                    if(depItem != null && visited.Add(depItemId))
                     {
                         queue.Enqueue(depItem.ItemInfo);
                     }
