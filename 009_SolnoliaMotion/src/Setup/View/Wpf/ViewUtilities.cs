@@ -150,7 +150,7 @@ namespace Solnolia.Motion.Setup.View.Wpf
             {
                 DependencyObject topElement = HitTest<T>(p, container);
 
-                return topElement != null && isElementChildOfElement(element, topElement);
+                return topElement != null && isElementChildOfElement(topElement, element);
             }
 
             private static DependencyObject HitTest<T>(Point p, UIElement container)
