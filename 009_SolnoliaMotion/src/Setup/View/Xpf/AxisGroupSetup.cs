@@ -61,8 +61,8 @@ namespace Solnolia.Motion.Setup.View.Xpf
 
       _mcxConnection = new McxConnection(jet32_OnlineOffline);
 
-      // Both managers keep the list instances created above; UpdateViewModelAndControls clears and
-      // refills them and passes them in again.
+      // Both managers start with the list instances created above; UpdateViewModelAndControls clears
+      // and refills them and passes them in again, and each manager keeps a copy.
       _onlineManager = new OnlineOfflineManager(jet32_OnlineOffline, _updateGroups);
       _onlineManagerCharts = new OnlineOfflineManager(jet32_Charts, _updateGroupsCharts);
 
@@ -556,7 +556,7 @@ namespace Solnolia.Motion.Setup.View.Xpf
 
         // Unsupported kinematics give no panels at all for a geo group.
         if (!IsValidKinematics(axisGroup.Kinematics))
-          return null;
+          return new Dictionary<string, Control>();
 
         var viewModelConfiguration = new ConfigurationViewModel(viewModel);
         viewModelConfiguration.Init();
@@ -600,7 +600,7 @@ namespace Solnolia.Motion.Setup.View.Xpf
       {
         var kinematic = axisGroup.Kinematics;
         if (!IsValidKinematics(kinematic))
-          return null;
+          return new Dictionary<string, Control>();
 
         bool isMcx3Controller = HardwareConfigurationUtilities.IsMcxV3(config.McxInfo.Version);
 
@@ -929,7 +929,7 @@ namespace Solnolia.Motion.Setup.View.Xpf
         if (wasOnline)
           SetOnline(false);
 
-        _updateGroups = updateGroups;
+        _updateGroups = new List<IJetUpdateGroup>(updateGroups);
 
         if (wasOnline)
           SetOnline(true);
