@@ -37,13 +37,20 @@ namespace Solnolia.Motion.Setup.View.Xpf.Controls
         /// </summary>
         private void OnCopyRegisterClick(object sender, RoutedEventArgs e)
         {
-            // Clipboard.SetText throws on null, so a label with no bound value raises an exception
-            // here.
+            // Clipboard.SetText throws on null, so a label with no bound value copies nothing.
+            if (this.RegisterAddress == null)
+            {
+                return;
+            }
             System.Windows.Clipboard.SetText(this.RegisterAddress);
         }
 
         private void OnCopyMotionBefehlClick(object sender, RoutedEventArgs e)
         {
+            if (this.MotionApiAction == null)
+            {
+                return;
+            }
             System.Windows.Clipboard.SetText(this.MotionApiAction);
         }
     }
