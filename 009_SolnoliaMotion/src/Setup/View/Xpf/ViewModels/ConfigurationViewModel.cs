@@ -371,7 +371,7 @@ internal class ConfigurationViewModel : INotifyPropertyChanged, IUpdateItems, IK
             else
             {
                 // Other view models supply their own groups, which may be null.
-                _updateGroups = ViewModel.UpdateItems;
+                _updateGroups = ViewModel.UpdateItems ?? Array.Empty<IJetUpdateGroup>();
             }
             return _updateGroups;
         }
