@@ -9,7 +9,8 @@ namespace Solnolia.Motion.Setup.View.Xpf.ViewModels.Techno.LeadFollower
     public static class ParametricSpline
     {
         /// <summary>
-        /// Fits one Akima spline per coordinate against cumulative chord length, so the curve may
+        /// Fits one Akima spline per coordinate (a natural cubic spline for fewer than 5 distinct
+        /// points) against cumulative chord length, so the curve may
         /// fold back in X. With fewer than 2 points the input is copied unchanged, and null gives
         /// an empty list.
         /// </summary>
@@ -17,6 +18,11 @@ namespace Solnolia.Motion.Setup.View.Xpf.ViewModels.Techno.LeadFollower
         {
             if (points == null || points.Count < 2)
                 return points?.ToList() ?? new List<Point>();
+
+            var source = points;
+            points = source.Where((p, i) => i == 0 || p != source[i - 1]).ToList();
+            if (points.Count < 2)
+                return points;
 
             // t-Werte berechnen: Cumulative Distance
             double[] t = new double[points.Count];
@@ -35,8 +41,8 @@ namespace Solnolia.Motion.Setup.View.Xpf.ViewModels.Techno.LeadFollower
             double[] yVals = points.Select(p => p.Y).ToArray();
 
             // Akima-Spline 
-            var splineX = CubicSpline.InterpolateAkimaSorted(t, xVals);
-            var splineY = CubicSpline.InterpolateAkimaSorted(t, yVals);
+            var splineX = points.Count < 5 ? CubicSpline.InterpolateNaturalSorted(t, xVals) : CubicSpline.InterpolateAkimaSorted(t, xVals);
+            var splineY = points.Count < 5 ? CubicSpline.InterpolateNaturalSorted(t, yVals) : CubicSpline.InterpolateAkimaSorted(t, yVals);
 
             // Parameterbereich
             var result = new List<Point>();
