@@ -66,7 +66,7 @@ namespace Solnolia.Motion.Setup.View.Xpf.ViewModels.Techno.LeadFollower
                 diagSub[i] = h_ipls;
                 diag[i] = 2.0 * (h_i + h_ipls);
                 diagSuper[i] = h_i;
-                rhs[i] = 3.0 * ((y[i + 1] - y[i]) / h_ipls - (y[i] - y[i - 1]) / h_i);
+                rhs[i] = 3.0 * (h_ipls * (y[i] - y[i - 1]) / h_i + h_i * (y[i + 1] - y[i]) / h_ipls);
             }
 
             // Randbedingung am Ende
