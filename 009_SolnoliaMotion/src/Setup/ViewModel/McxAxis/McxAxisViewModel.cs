@@ -129,9 +129,9 @@ namespace Solnolia.Motion.Setup.ViewModel.McxAxis
 
             public override bool IsSupported(IJetDataItemInfo itemInfo)
             {
-                // The drive type is read before the null check below, so a null AxisType fails
-                // here before that check is reached.
-                bool isSupported = MCDataItemInfo.IsAvailable(McxVersion, itemInfo.ID,  _objectConfig.AxisType.DriveType, _objectConfig.OSVersion);
+                // A null AxisType passes no drive type, which IsAvailable allows for, as the check
+                // below also allows for a missing axis type.
+                bool isSupported = MCDataItemInfo.IsAvailable(McxVersion, itemInfo.ID,  _objectConfig.AxisType?.DriveType, _objectConfig.OSVersion);
                 
                 // The shadow-axis data source item is hidden for receiver axes.
                 if (_objectConfig.AxisType != null  &&  Equals(itemInfo.ID, "VIRT.MCShadowAxis.DataSource"))
