@@ -1,6 +1,7 @@
 using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.Model.DataItems;
 using System;
+using System.Threading;
 using System.Windows.Input;
 
 namespace Solnolia.Motion.Setup.ViewModel.McxAxis
@@ -16,9 +17,11 @@ namespace Solnolia.Motion.Setup.ViewModel.McxAxis
         private readonly IJetNumericDataItem<int>    _operatingState;
         public event EventHandler CanExecuteChanged;
         private bool _canExecute;
+        private readonly SynchronizationContext _syncContext;
 
         public MovePtp(McxConnection mcxConnection, IItemProvider itemProvider)
         {
+            _syncContext = SynchronizationContext.Current;
             McxCommunication mcxCommunication = new McxCommunication(mcxConnection);
             _axisApi               = new McxAxisUserApi(mcxCommunication);
             // Reads the target from "MC010503", not the "MC010502" item used by the nested MovePtp
@@ -48,7 +51,10 @@ namespace Solnolia.Motion.Setup.ViewModel.McxAxis
             if (_canExecute != canExecute)
             {
                 _canExecute = canExecute;
-                CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+                if (_syncContext != null && SynchronizationContext.Current != _syncContext)
+                    _syncContext.Post(_ => CanExecuteChanged?.Invoke(this, EventArgs.Empty), null);
+                else
+                    CanExecuteChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
