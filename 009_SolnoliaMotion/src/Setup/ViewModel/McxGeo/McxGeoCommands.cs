@@ -938,11 +938,10 @@ namespace Solnolia.Motion.Setup.ViewModel.McxGeo
             }
 
             /// <summary>
-            /// True only while the task status is Running; a task that is still queued on the
-            /// thread pool counts as not running, so a script started a moment ago can report
-            /// false.
+            /// True from the moment the task is started until it completes; a task that is still
+            /// queued on the thread pool counts as running.
             /// </summary>
-            public bool IsRunning => _task != null && _task.Status == TaskStatus.Running;
+            public bool IsRunning => _task != null && !_task.IsCompleted;
             public bool IsEndlessMode => !_executeOnce;
 
             public void CancelExecution()
