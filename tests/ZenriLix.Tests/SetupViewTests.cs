@@ -1,7 +1,10 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Solnolia.Motion.McxProxy;
 using Solnolia.Motion.Setup.Controls;
 using Solnolia.Motion.Setup.View.WinForms;
+using Solnolia.Motion.Setup.ViewModel.McxGeo;
 using Xunit;
 
 namespace ZenriLix.Tests
@@ -57,6 +60,24 @@ namespace ZenriLix.Tests
             var result = CustomDialog.Instance.Show(null, content, "Question", MessageBoxButtons.YesNo, MessageBoxDefaultButton.Button1);
 
             Assert.Equal(DialogResult.Cancel, result);
+        }
+
+        [Fact]
+        public void GeoSettingsKeepTheWholeOrientation()
+        {
+            var dir = new DirectoryInfo(Path.Combine(Path.GetTempPath(), "ZenriLixTests", "GeoSettings"));
+            if (dir.Exists)
+                dir.Delete(true);
+            dir.Create();
+
+            var settings = new McxGeoSettings("Geo1", dir);
+            settings.PoseA = new Pose3D { position = { x = 100, y = 50, z = 10 }, orientation = { u = 90, v = 45, w = -30 } };
+
+            var reloaded = new McxGeoSettings("Geo1", dir);
+            Assert.Equal(100, reloaded.PoseA.position.x);
+            Assert.Equal(90, reloaded.PoseA.orientation.u);
+            Assert.Equal(45, reloaded.PoseA.orientation.v);
+            Assert.Equal(-30, reloaded.PoseA.orientation.w);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace Solnolia.Motion.Setup.ViewModel.McxGeo
     using Solnolia.Common.DataTypes.Serialization;
     using Solnolia.Motion.McxProxy;
 
-    public class McxGeoSettings
+    public class McxGeoSettings : INotifyPropertyChanged
     {
         public const string TEMP_INI_FILE_TPL = "Temp_{0}.ini_";
         public const string SETTINGS_FILE_TPL = "Settings_{0}.xml";
@@ -173,16 +173,22 @@ namespace Solnolia.Motion.Setup.ViewModel.McxGeo
                 _poseA.position.y = XmlUtilities.GetValue<double>(doc.DocumentElement, $"//Parameter/{nameof(PoseA)}/Position/Y", _poseA.position.y);
                 _poseA.position.z = XmlUtilities.GetValue<double>(doc.DocumentElement, $"//Parameter/{nameof(PoseA)}/Position/Z", _poseA.position.z);
                 _poseA.orientation.u = XmlUtilities.GetValue<double>(doc.DocumentElement, $"//Parameter/{nameof(PoseA)}/Orientation/U", _poseA.orientation.u);
+                _poseA.orientation.v = XmlUtilities.GetValue<double>(doc.DocumentElement, $"//Parameter/{nameof(PoseA)}/Orientation/V", _poseA.orientation.v);
+                _poseA.orientation.w = XmlUtilities.GetValue<double>(doc.DocumentElement, $"//Parameter/{nameof(PoseA)}/Orientation/W", _poseA.orientation.w);
 
                 _poseB.position.x = XmlUtilities.GetValue<double>(doc.DocumentElement, $"//Parameter/{nameof(PoseB)}/Position/X", _poseB.position.x);
                 _poseB.position.y = XmlUtilities.GetValue<double>(doc.DocumentElement, $"//Parameter/{nameof(PoseB)}/Position/Y", _poseB.position.y);
                 _poseB.position.z = XmlUtilities.GetValue<double>(doc.DocumentElement, $"//Parameter/{nameof(PoseB)}/Position/Z", _poseB.position.z);
                 _poseB.orientation.u = XmlUtilities.GetValue<double>(doc.DocumentElement, $"//Parameter/{nameof(PoseB)}/Orientation/U", _poseB.orientation.u);
+                _poseB.orientation.v = XmlUtilities.GetValue<double>(doc.DocumentElement, $"//Parameter/{nameof(PoseB)}/Orientation/V", _poseB.orientation.v);
+                _poseB.orientation.w = XmlUtilities.GetValue<double>(doc.DocumentElement, $"//Parameter/{nameof(PoseB)}/Orientation/W", _poseB.orientation.w);
 
                 _poseDelta.position.x = XmlUtilities.GetValue<double>(doc.DocumentElement, $"//Parameter/{nameof(PoseDelta)}/Position/X", _poseDelta.position.x);
                 _poseDelta.position.y = XmlUtilities.GetValue<double>(doc.DocumentElement, $"//Parameter/{nameof(PoseDelta)}/Position/Y", _poseDelta.position.y);
                 _poseDelta.position.z = XmlUtilities.GetValue<double>(doc.DocumentElement, $"//Parameter/{nameof(PoseDelta)}/Position/Z", _poseDelta.position.z);
                 _poseDelta.orientation.u = XmlUtilities.GetValue<double>(doc.DocumentElement, $"//Parameter/{nameof(PoseDelta)}/Orientation/U", _poseDelta.orientation.u);
+                _poseDelta.orientation.v = XmlUtilities.GetValue<double>(doc.DocumentElement, $"//Parameter/{nameof(PoseDelta)}/Orientation/V", _poseDelta.orientation.v);
+                _poseDelta.orientation.w = XmlUtilities.GetValue<double>(doc.DocumentElement, $"//Parameter/{nameof(PoseDelta)}/Orientation/W", _poseDelta.orientation.w);
 
                 _waitingTimeReversalPoint = XmlUtilities.GetValue<int>(doc.DocumentElement, $"//Parameter/{nameof(WaitingTimeReversalPoint)}", _waitingTimeReversalPoint);
             }
