@@ -203,9 +203,9 @@ namespace Solnolia.Motion.Setup.ViewModel
             writer.WriteLine("");
 
             // The companion file is found by swapping ".ini" in the target name; a name without
-            // ".ini" yields the same path, which then exists.
+            // ".ini" yields the same path, which is then skipped.
             string extPara = fileName.Replace(".ini", "_ExtPara.txt");
-            if (File.Exists(extPara))
+            if (extPara != fileName && File.Exists(extPara))
             {
                 using (StreamReader fileReader = new StreamReader(extPara))
                 {
