@@ -345,9 +345,9 @@ namespace Solnolia.Motion.Setup.ViewModel
                     }
                     catch (Exception ex)
                     {
-                        // Transfer errors are written to the console only and the user gets no
-                        // message.
+                        // Transfer errors are written to the console and reported to the user.
                         Console.WriteLine(ex);
+                        loadSaveInteraction.Confirm(MessageType.Exclamation, ex.Message);
                     }
                 }
 
