@@ -350,6 +350,7 @@ namespace Solnolia.Motion.Setup.ViewModel.McxTechno
                         var activeTechnoID = model.ProcessData.ActiveTechnoID.Value;
                         if (activeTechnoID != _cmdContext.TechnoID || model.ProcessData.ActiveCamProfile.Value == 0)
                             continue;
+                        targetPosition = GetCamCouplingPosition(model);
                     }
 
                     // Modulo axes reach 0 by the shortest way, while linear axes move to absolute
@@ -383,7 +384,7 @@ namespace Solnolia.Motion.Setup.ViewModel.McxTechno
                     // The master's state comes from the techno slope state, while the followers
                     // use their own status.
                     var operatingState = model.IsMaster
-                        ? (OperatingState) _cmdContext.TechnoUserApi.ReadParameter<int>(1, TechnoParameter.StatusSlopeState)
+                        ? (OperatingState) _cmdContext.TechnoUserApi.ReadParameter<int>(_cmdContext.TechnoID, TechnoParameter.StatusSlopeState)
                         : (OperatingState) model.Status.OperatingState.Value;
 
                     // A member counts as arrived once it reads Enabled again after being Running.
