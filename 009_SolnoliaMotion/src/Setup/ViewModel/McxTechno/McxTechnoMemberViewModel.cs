@@ -26,13 +26,13 @@ namespace Solnolia.Motion.Setup.ViewModel.McxTechno
                 string id = itemInfo.ID;
 
                 // The gearing factor and divisor are only offered for ElGear coupling. Every other
-                // item is always supported. ElGearNew is not included here, even though IsElGear
+                // item is always supported. ElGearNew is included here, as IsElGear
                 // treats it as gearing.
                 bool isSupported = id switch
                 {
                     "MC023002" or "MC023003"
                     =>
-                        _objectConfig.CouplingType == TechnoCouplingType.ElGear,
+                        _objectConfig.CouplingType == TechnoCouplingType.ElGear || _objectConfig.CouplingType == TechnoCouplingType.ElGearNew,
                     _ => true,
                 };
 
