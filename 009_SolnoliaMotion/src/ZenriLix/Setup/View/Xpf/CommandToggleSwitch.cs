@@ -113,14 +113,14 @@ namespace ZenriLix.Setup.View.Xpf
         {
             if (sender is CommandToggleSwitch ctSwitch)
             {
-                if (e.Property.Equals(ctSwitch.CheckCommand))
+                if (e.Property == CheckCommandProperty && e.NewValue is ICommand)
                 {
                     ctSwitch.CheckCommand.CanExecuteChanged += (s, args) =>
                     {
                         ctSwitch.IsEnabled = ctSwitch.IsChecked == true && ctSwitch.CheckCommand.CanExecute(null);
                     };
                 }
-                else if (e.Property.Equals(ctSwitch.UnCheckCommand))
+                else if (e.Property == UnCheckCommandProperty && e.NewValue is ICommand)
                 {
                     ctSwitch.UnCheckCommand.CanExecuteChanged += (s, args) =>
                     {
