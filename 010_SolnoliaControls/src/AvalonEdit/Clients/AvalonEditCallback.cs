@@ -80,10 +80,12 @@ namespace Solnolia.Controls.AvalonEdit.Clients
 
         /// <summary>
         /// The empty catch keeps teardown going even when the wrapper is null or already released;
-        /// the handlers stay bound to the old sink, but _bCallbacksEnabled is not cleared here.
+        /// the handlers stay bound to the old sink, so _bCallbacksEnabled is cleared first to stop
+        /// forwarding to it.
         /// </summary>
         public void Dispose()
         {
+            _bCallbacksEnabled = false;
             try
             {
                 System.Runtime.InteropServices.Marshal.FinalReleaseComObject(_comSink);
