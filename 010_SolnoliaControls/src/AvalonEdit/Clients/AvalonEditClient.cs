@@ -496,11 +496,11 @@ namespace Solnolia.Controls.AvalonEdit.Clients
         }
 
         /// <summary>
-        /// Blocks the caller until the asynchronous check has finished.
+        /// Runs the check synchronously and returns its result to the caller.
         /// </summary>
         public bool IsModified()
         {
-            return IsModifiedAsync().Result;
+            return IsModifiedAsyncStarter();
         }
 
         /// <summary>
@@ -662,7 +662,7 @@ namespace Solnolia.Controls.AvalonEdit.Clients
             {
                 // Runs inline on the caller's thread through its own dispatcher, like
                 // GetCaretLine.
-                Dispatcher.CurrentDispatcher.Invoke(()=> { nCol = _avalonEditView.GetCaretLine(); });
+                Dispatcher.CurrentDispatcher.Invoke(()=> { nCol = _avalonEditView.GetCaretCol(); });
             }
 
             return nCol;
