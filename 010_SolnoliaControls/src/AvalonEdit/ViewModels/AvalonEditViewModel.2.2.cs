@@ -291,7 +291,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
                 int nLine = avalonTextEditor.TextArea.Caret.Line;
                 int nCol = avalonTextEditor.TextArea.Caret.Column;
                 var currentDocumentLine = avalonTextEditor.TextArea.Document.GetLineByNumber(nLine);
-                int nLength = nCol - _offsetFirstFuncParam + currentDocumentLine.Offset;
+                int nLength = nCol - _offsetFirstFuncParam + currentDocumentLine.Offset - 1;
                 if (nLength > 0)
                 {
                     // The length is clamped so that the read never runs past the document end.
