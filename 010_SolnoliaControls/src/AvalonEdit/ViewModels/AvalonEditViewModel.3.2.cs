@@ -895,9 +895,9 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
 				{
 					if (pRoutedCommand.Name == cmdName)
 					{
-						// Only the first binding with a matching name runs. Null parameter and
-						// target let WPF route to the focused element.
-						pRoutedCommand.Execute(null, null);
+						// Only the first binding with a matching name runs. The chosen editor's
+						// text area is the target.
+						pRoutedCommand.Execute(null, GetFocusedTextEditor().TextArea);
 						break;
 					}
 				}
