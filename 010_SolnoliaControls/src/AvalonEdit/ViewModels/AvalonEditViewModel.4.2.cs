@@ -751,10 +751,10 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
                         // references in strReplace are expanded for that match.
                         string strDoc = System.Text.RegularExpressions.Regex.Replace(strFind, searchPattern ?? "", strReplace, bMatchCase ? 0 : System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                         _avalonEditControl.AvalonTextEditor.TextArea.Document.Replace(searchResult.Offset, searchResult.Length, strDoc);
-                        // Restarting after the inserted text plus one character keeps the
-                        // replacement from being matched again. For a replacement of length 3 at
-                        // offset 10, the next search starts at 14.
-                        nStart = searchResult.Offset + strDoc.Length + 1;
+                        // Restarting right after the inserted text keeps the replacement from
+                        // being matched again; an empty match moves one character further. For a
+                        // replacement of length 3 at offset 10, the next search starts at 13.
+                        nStart = searchResult.Offset + strDoc.Length + (searchResult.Length == 0 ? 1 : 0);
                         var line = _avalonEditControl.AvalonTextEditor.TextArea.Document.GetLineByOffset(searchResult.Offset);
                         var strLine = _avalonEditControl.AvalonTextEditor.TextArea.Document.GetText(line.Offset, line.Length);
                         // The reported length is that of the inserted text, not the original
@@ -764,7 +764,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
                     else
                     {
                         _avalonEditControl.AvalonTextEditor.TextArea.Document.Replace(searchResult.Offset, searchResult.Length, strReplace);
-                        nStart = searchResult.Offset + strReplace.Length + 1;
+                        nStart = searchResult.Offset + strReplace.Length + (searchResult.Length == 0 ? 1 : 0);
                         var line = _avalonEditControl.AvalonTextEditor.TextArea.Document.GetLineByOffset(searchResult.Offset);
                         var strDoc = _avalonEditControl.AvalonTextEditor.TextArea.Document.GetText(line.Offset, line.Length);
                         strReplaceResult.Add($"{line.LineNumber}<°1>{searchResult.Offset - line.Offset}<°2>{strDoc}<°3>{strReplace.Length}");
