@@ -621,7 +621,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
                     int nEndFile = strLine.LastIndexOf('\"');
                     if (nStartFile != -1 && nEndFile != -1)
                     {
-                        string strIncludeFile = strLine.Substring(nStartFile + 1, nEndFile - nStartFile - 1);
+                        string strIncludeFile = strLine.Substring(nStartFile + 1, Math.Max(0, nEndFile - nStartFile - 1));
                         string strIncludePath = string.Empty;
                         if(!_avalonEditCallback.IsIncludeFile(strIncludeFile, ref strIncludePath))
                         {
