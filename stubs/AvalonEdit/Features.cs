@@ -170,6 +170,7 @@ namespace ICSharpCode.AvalonEdit.Search
     {
         public TextArea TextArea { get; private set; }
         public static SearchPanel Install(TextArea textArea) => new SearchPanel { TextArea = textArea };
+        public void Uninstall() => TextArea = null;
     }
 }
 

@@ -149,6 +149,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
             }
           }
         }
+        searchPanel.Uninstall();
       }
       else if (bControl & bShift && virtualKey == Keys.W.GetHashCode())  //  delete word
       {
@@ -646,6 +647,8 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
         if (_undefinedCodeMapClient != null)
         {
           // 해당 파일이 변경되면 UndefinedCodeColorizer에 처리하도록 전달해야 함.
+          if (_undefinedCodeColorizer != null)
+            _avalonEditControl.AvalonTextEditor.TextArea.TextView.LineTransformers.Remove(_undefinedCodeColorizer);
           _undefinedCodeColorizer = new UndefinedCodeColorizer(_undefinedCodeMapClient.UndefinedCodeMapInstance, strFileName, _avalonEditControl.AvalonTextEditor.TextArea);
 
           _avalonEditControl.AvalonTextEditor.TextArea.TextView.LineTransformers.Add(_undefinedCodeColorizer);
@@ -805,7 +808,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
           }
         }
 
-        if (Math.Abs(_avalonEditControl.AvalonTextEditor.TextArea.FontSize - dFontSize) > 0.000001)
+        if (Math.Abs(_avalonEditControl.AvalonTextEditor.TextArea.FontSize - dFontSize * 4 / 3) > 0.000001)
         {
           // The size is given in points and WPF uses 96-per-inch units, so it is multiplied by
           // 4/3; for example 9 pt becomes 12.
@@ -845,7 +848,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
           }
         }
 
-        if (Math.Abs(_avalonEditControl.AvalonTextEditor2.TextArea.FontSize - dFontSize) > 0.000001)
+        if (Math.Abs(_avalonEditControl.AvalonTextEditor2.TextArea.FontSize - dFontSize * 4 / 3) > 0.000001)
         {
           _avalonEditControl.AvalonTextEditor2.TextArea.FontSize = dFontSize * 4 / 3;
           if (ShowCodeNavigation)
