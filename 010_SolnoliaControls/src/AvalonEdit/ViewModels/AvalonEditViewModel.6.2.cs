@@ -769,12 +769,12 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
                     break;
                 }
 
-                // This is overwritten on every line, so the result is the absolute offset of "("
-                // on the topmost line joined, or -1 if that line has none.
-                nNewFunctionStart = strTextUnder.IndexOf('(');
-                if (nNewFunctionStart > -1)
+                // This is overwritten on every line that has "(", so the result is the absolute
+                // offset of "(" on the topmost joined line that has one, or -1 if none has.
+                int nParenPos = strTextUnder.IndexOf('(');
+                if (nParenPos > -1)
                 {
-                    nNewFunctionStart = docLine.Offset + nNewFunctionStart;
+                    nNewFunctionStart = docLine.Offset + nParenPos;
                 }
 
                 strLineText = strTextUnder + strLineText;
