@@ -56,7 +56,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
 						_avalonEditControl.AvalonTextEditor.TextArea.Document.Replace(result.Offset, result.Length, f);
 						// The search resumes after the inserted text, so a replacement that itself
 						// contains the pattern is not found again and the loop cannot run forever.
-						nStartPos = result.Offset + f.Length + 1;
+						nStartPos = result.Offset + f.Length + (result.Length == 0 ? 1 : 0);
 
 						var line = _avalonEditControl.AvalonTextEditor.TextArea.Document.GetLineByOffset(result.Offset);
 						var strLine = _avalonEditControl.AvalonTextEditor.TextArea.Document.GetText(line.Offset, line.Length);
@@ -67,7 +67,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
 					else // normal
 					{
 						_avalonEditControl.AvalonTextEditor.TextArea.Document.Replace(result.Offset, result.Length, strReplace);
-						nStartPos = result.Offset + strReplace.Length + 1;
+						nStartPos = result.Offset + strReplace.Length + (result.Length == 0 ? 1 : 0);
 
 						var line = _avalonEditControl.AvalonTextEditor.TextArea.Document.GetLineByOffset(result.Offset);
 						var strLine = _avalonEditControl.AvalonTextEditor.TextArea.Document.GetText(line.Offset, line.Length);
@@ -589,7 +589,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
 
 				var nPosBeg = strLine.IndexOf('"');
 				var nPosEnd = strLine.LastIndexOf('"');
-				if (nPosBeg == -1 || nPosEnd == -1)
+				if (nPosBeg == -1 || nPosEnd == -1 || nPosEnd == nPosBeg)
 				{
 					_strIncludeDocument = string.Empty;
 					return false;
