@@ -255,6 +255,20 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
 			}
 			_bColorizeIfdef = bColorizeIfdef;
 
+			// Handlers are detached first so that each one is attached at most once.
+			_avalonEditControl.AvalonTextEditor.TextArea.TextView.ScrollOffsetChanged -= TextViewOnScrollOffsetChanged;
+			_avalonEditControl.CNCanvas.MouseEnter -= CNCanvasOnMouseEnter;
+			_avalonEditControl.CNCanvas.MouseLeave -= CNCanvasOnMouseLeave;
+			_avalonEditControl.CNCanvas.MouseUp -= CNCanvasOnMouseUp;
+			_avalonEditControl.CNCanvas.MouseLeftButtonDown -= CNCanvasOnMouseLeftButtonDown;
+			_avalonEditControl.CNThumb.DragDelta -= ThumbDragDelta;
+			_avalonEditControl.AvalonTextEditor2.TextArea.TextView.ScrollOffsetChanged -= TextViewOnScrollOffsetChanged2;
+			_avalonEditControl.CNCanvas2.MouseEnter -= CNCanvasOnMouseEnter2;
+			_avalonEditControl.CNCanvas2.MouseLeave -= CNCanvasOnMouseLeave2;
+			_avalonEditControl.CNCanvas2.MouseUp -= CNCanvasOnMouseUp2;
+			_avalonEditControl.CNCanvas2.MouseLeftButtonDown -= CNCanvasOnMouseLeftButtonDown2;
+			_avalonEditControl.CNThumb2.DragDelta -= ThumbDragDelta2;
+
 			if (ShowCodeNavigation)
 			{
 				// The strip editor shares the main editor's Document instance, so every edit shows
