@@ -171,6 +171,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
             // reference to it.
             if (_bColorizeIfdef == true)
             {
+                _avalonEditControl.AvalonTextEditor.TextArea.TextView.LineTransformers.Remove(_ifDefMakroColorizer);
                 _ifDefMakroColorizer = new IfDefMakroColorizer(_avalonEditControl);
                 _avalonEditControl.AvalonTextEditor.TextArea.TextView.LineTransformers.Add(_ifDefMakroColorizer);
             }
