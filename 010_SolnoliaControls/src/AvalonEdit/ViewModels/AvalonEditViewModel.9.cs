@@ -112,7 +112,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
 
                 if (!currentTextEditor.TextArea.Selection.IsEmpty)
                 {
-                    strToken = _avalonEditControl.AvalonTextEditor.TextArea.Selection.GetText();
+                    strToken = currentTextEditor.TextArea.Selection.GetText();
                 }
                 else
                 {
