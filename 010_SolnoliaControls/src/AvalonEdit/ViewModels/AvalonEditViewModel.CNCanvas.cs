@@ -477,7 +477,8 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
                 // The setter always raises PropertyChanged, even when the value does not change.
                 int block = value;
                 // stmt below might be faulty
-                _blockSize = block * (EndLine - StartLine) / (int)(_avalonEditControl.AvalonTextEditorCN.ViewportHeight / _avalonEditControl.AvalonTextEditorCN.TextArea.TextView.DefaultLineHeight - block);
+                int divisor = (int)(_avalonEditControl.AvalonTextEditorCN.ViewportHeight / _avalonEditControl.AvalonTextEditorCN.TextArea.TextView.DefaultLineHeight - block);
+                _blockSize = block * (EndLine - StartLine) / (divisor == 0 ? 1 : divisor);
                 OnPropertyChanged("BlockSize");
             }
         }
@@ -534,7 +535,8 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
             {
                 int block = value;
                 // stmt below might be faulty
-                _blockSize2 = block * (EndLine2 - StartLine2) / (int)(_avalonEditControl.AvalonTextEditorCN2.ViewportHeight / _avalonEditControl.AvalonTextEditorCN2.TextArea.TextView.DefaultLineHeight - block);
+                int divisor = (int)(_avalonEditControl.AvalonTextEditorCN2.ViewportHeight / _avalonEditControl.AvalonTextEditorCN2.TextArea.TextView.DefaultLineHeight - block);
+                _blockSize2 = block * (EndLine2 - StartLine2) / (divisor == 0 ? 1 : divisor);
                 OnPropertyChanged("BlockSize2");
             }
         }
