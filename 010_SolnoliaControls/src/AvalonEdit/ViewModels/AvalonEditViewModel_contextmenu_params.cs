@@ -679,7 +679,12 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
                 // strLineText now holds the collected earlier lines followed by the caret line,
                 // joined without separators. This index points into that joined text, not into the
                 // document; document positions come from nAddPrevIndex.
-                nOffsetIn = strLineText.LastIndexOf("(", StringComparison.CurrentCulture);
+                int nCaretInJoined = strLineText.Length - (documentLine.Length - nOffsetInLine);
+                nOffsetIn = (nAddPrevIndex == -1) ? -1 : FindEnclosingOpenParenIndex(strLineText, nCaretInJoined);
+                if (nOffsetIn != -1)
+                {
+                    nAddPrevIndex += nOffsetIn - strLineText.IndexOf('(');
+                }
                 bMultiLine = true;
             }
             else
