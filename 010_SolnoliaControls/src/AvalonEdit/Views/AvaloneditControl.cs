@@ -653,7 +653,7 @@ namespace Solnolia.Controls.AvalonEdit.Views
                                     continue;
                                 }
 
-                                if (offset + 1 > length)
+                                if (offset + 1 >= length)
                                 {
                                     break;
                                 }
