@@ -245,8 +245,11 @@ namespace Solnolia.Controls.AvalonEdit.Views
                     if(strTok == "*")
                         bInBlockComment = true;
                     else
+                    {
                         //might be an expression, back up out of this token
                         nCurIdx = nOldIdx + 1;
+                        strTok = "(";
+                    }
                 }
                 else if(strTok == "/")
                 {
@@ -256,8 +259,11 @@ namespace Solnolia.Controls.AvalonEdit.Views
                     if(strTok == "/" && !bInBlockQuote)
                         bInLineComment = true;
                     else
+                    {
                         //might be an expression, back up out of this token
                         nCurIdx = nOldIdx + 1;
+                        strTok = "/";
+                    }
                 }
                 else if(strTok == "*" && bInBlockComment)
                 {
