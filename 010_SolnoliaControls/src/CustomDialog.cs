@@ -250,8 +250,10 @@ namespace Solnolia.Controls
 			}
 
 			int result = Show(owner, control, caption, buttons, defaultButton);
-			// If the dialog closes without a button click, result is -1 and this indexing throws
-			// IndexOutOfRangeException.
+			// If the dialog closes without a button click, result is -1 and Cancel is returned,
+			// as a form closed that way reports.
+			if (result < 0)
+				return DialogResult.Cancel;
 			return resultMap[msgBoxButtons][result];
 		}
 

@@ -44,6 +44,17 @@ namespace JetControls.Tests
         }
 
         [Fact]
+        public void CustomDialogClosedWithoutAButtonGivesCancel()
+        {
+            var content = new Label { Text = "Overwrite the file?", Size = new Size(200, 40) };
+            WhenOpen(() => OpenForm("Closed"), form => form.Close());
+
+            var result = CustomDialog.Instance.Show(null, content, "Closed", MessageBoxButtons.YesNo, MessageBoxDefaultButton.Button1);
+
+            Assert.Equal(DialogResult.Cancel, result);
+        }
+
+        [Fact]
         public void GaugeDrawsTheValueBarInTheLimitedColorOutsideTheLimits()
         {
             using (var gauge = new GaugeControl { Size = new Size(240, 24), LimitMin = 10, LimitMax = 80, GaugeColor = Color.Blue, GaugeColorLimited = Color.Red })
