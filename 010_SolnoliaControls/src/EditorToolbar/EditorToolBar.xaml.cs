@@ -31,12 +31,12 @@ namespace Solnolia.Controls.EditorToolbar
 
         public static DependencyProperty ModuleNameColorProperty = DependencyProperty.Register("ModuleNameColor", typeof(Brush), typeof(EditorToolBar), new PropertyMetadata(null));
 
-        public static DependencyProperty ModuleNameFontWeightProperty = DependencyProperty.Register("ModuleNameFontWeight", typeof(FontWeight), typeof(EditorToolBar), new PropertyMetadata(null));
+        public static DependencyProperty ModuleNameFontWeightProperty = DependencyProperty.Register("ModuleNameFontWeight", typeof(FontWeight), typeof(EditorToolBar), new PropertyMetadata(FontWeights.Normal));
 
         /// <summary>
-        /// Default metadata is null while the type is int; the constructor sets the working value.
+        /// Default metadata is the int default; the constructor sets the working value.
         /// </summary>
-        public static DependencyProperty TitleWidthProperty = DependencyProperty.Register("TitleWidth", typeof(int), typeof(EditorToolBar), new PropertyMetadata(null));
+        public static DependencyProperty TitleWidthProperty = DependencyProperty.Register("TitleWidth", typeof(int), typeof(EditorToolBar), new PropertyMetadata(default(int)));
 
         public static DependencyProperty ItemsProperty = DependencyProperty.Register("Items", typeof(ObservableCollection<BarItem>), typeof(EditorToolBar), new PropertyMetadata(null));
         #endregion
