@@ -410,6 +410,7 @@ namespace Solnolia.Controls
                 var inverseBrush = new SolidBrush(Color.FromArgb(197, 53, 103));
                 drawLimit(false, LimitMin, Enabled ? (LimitMinReached ? inverseBrush : Brushes.Black) : Brushes.Gainsboro);
                 drawLimit(true, LimitMax, Enabled ? (LimitMaxReached ? inverseBrush : Brushes.Black) : Brushes.Gainsboro);
+                inverseBrush.Dispose();
             }
 
             if (TrailingIndicatorsVisible)
@@ -417,6 +418,10 @@ namespace Solnolia.Controls
                 drawLine(TrailingIndicatorMin, trailingIndicatorPen);
                 drawLine(TrailingIndicatorMax, trailingIndicatorPen);
             }
+
+            trailingIndicatorPen.Dispose();
+            zeroLinePen.Dispose();
+            gaugeBrush.Dispose();
         }
 
         /// <summary>
