@@ -445,8 +445,9 @@ namespace Solnolia.Controls.Intellisense
         AddItemSorted(completionData, 0, completionData.Count, macroName, Get("Resources/IntelliMacro.png"), desc);
       }
 
-      // Project macros are listed by their full name. This loop dereferences symbols, so a project
-      // without symbols throws here.
+      // Project macros are listed by their full name. The loop is skipped for a project without
+      // symbols.
+      if (symbols != null)
       foreach (var symbol in symbols.GetSymbols())
       {
         if (symbol.Class == SymbolClass.sClassMacro)
