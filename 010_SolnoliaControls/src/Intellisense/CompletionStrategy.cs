@@ -389,7 +389,8 @@ namespace Solnolia.Controls.Intellisense
                         }
                         AddItemSorted(retval, 0, retval.Count, name, Get("Resources/IntelliMacro.png"), strDesc);
                     }
-                    // symbols must not be null at this point, since it is dereferenced here.
+                    // Project macros are listed only when the project has a symbol container.
+                    if (symbols != null)
                     foreach (var symbol in symbols.GetSymbols())
                     {
                         if (symbol.Class == SymbolClass.Macro)
