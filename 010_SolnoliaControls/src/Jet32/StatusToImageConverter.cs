@@ -1,7 +1,7 @@
 using Solnolia.Common.Jet32;
 using System;
 using System.Collections.Generic;
-using System.Drawing;
+using System.Windows.Media;
 using System.Windows.Data;
 
 namespace Solnolia.Controls.Jet32
