@@ -447,12 +447,15 @@ namespace Solnolia.Controls.Options.ViewModel
             #region Interface Options
             SerialPort = _iOptions.Options.ControllerOptions.SerialConnectionParam.COMPort;
             SerialTimeout = _iOptions.Options.ControllerOptions.SerialConnectionParam.Timeout;
+            SerialBaudrate = _iOptions.Options.ControllerOptions.SerialConnectionParam.Baudrate;
             CanInterfaceIndex = _iOptions.Options.ControllerOptions.CanConnectionParam.CanInterfaceIndex;
             CanDeviceIndex = _iOptions.Options.ControllerOptions.CanConnectionParam.CanDeviceIndex;
             CanNodeID = _iOptions.Options.ControllerOptions.CanConnectionParam.NodeId;
             CanTimeout = _iOptions.Options.ControllerOptions.CanConnectionParam.Timeout;
+            CanBaudrate = _iOptions.Options.ControllerOptions.CanConnectionParam.Baudrate;
             EthernetPort = _iOptions.Options.ControllerOptions.EthernetConnectionParam.Port;
             EthernetTimeout = _iOptions.Options.ControllerOptions.EthernetConnectionParam.Timeout;
+            EthernetIpAddress = _iOptions.Options.ControllerOptions.EthernetConnectionParam.IP.ToString();
             SerialDefaultBaudrate = _iOptions.Options.InterfaceOptions.SerialDefaultParameters.Baudrate.ToString();
             SerialDefaultPort = _iOptions.Options.InterfaceOptions.SerialDefaultParameters.COMPort;
             SerialDefaultTimeout = _iOptions.Options.InterfaceOptions.SerialDefaultParameters.Timeout;
@@ -613,10 +616,11 @@ namespace Solnolia.Controls.Options.ViewModel
             var serialConnectionParam = new JetConnectionParam.Serial(PcomIdInt, SerialPort, 0, SerialBaudrate, SerialTimeout, false);
             _iOptions.Options.ControllerOptions.SerialConnectionParam = serialConnectionParam;
             var canConnectionParam = new JetConnectionParam.JetCAN(PcomIdInt, CanNodeID, 0/*Timeout*/, CanBaudrate, CanTimeout, 0, 0, CanDeviceIndex, CanInterfaceIndex, false, false);
+            _iOptions.Options.ControllerOptions.CanConnectionParam = canConnectionParam;
             // IPAddress.Parse throws FormatException when EthernetIpAddress is not a valid
-            // address, which stops the rest of Transmit. This object is built but not assigned to
-            // any option.
+            // address, which stops the rest of Transmit.
             var ethernetConnectionParam = new JetConnectionParam.Ethernet(PcomIdInt, System.Net.IPAddress.Parse(EthernetIpAddress), EthernetPort, EthernetTimeout, false, false);
+            _iOptions.Options.ControllerOptions.EthernetConnectionParam = ethernetConnectionParam;
             // Defaults
             int.TryParse(SerialDefaultBaudrate, out int serialBaudrate);
             _iOptions.Options.InterfaceOptions.SerialDefaultParameters = new JetConnectionParam.Serial(PcomIdInt, SerialDefaultPort, 0, serialBaudrate, SerialDefaultTimeout, false);
