@@ -86,12 +86,13 @@ namespace Solnolia.Controls.OsUpdate.ViewModel
         //---------------------------------------------------------
         public void OnSelectOs()
         {
-            SelectedOsFile = _osUpdateModel.SelectOs();
+            var selectedOsFile = _osUpdateModel.SelectOs();
 
             // A cancelled file dialog yields an empty string and leaves the table and message
             // untouched.
-            if (!String.IsNullOrEmpty(SelectedOsFile))
+            if (!String.IsNullOrEmpty(selectedOsFile))
             {
+                SelectedOsFile = selectedOsFile;
                 var moduleInfos = _osUpdateModel.GetCompatibleModules(SelectedOsFile);
                 // Fills in CurrentOs on the same OsInfo objects, so it must run before the rows
                 // are copied.
