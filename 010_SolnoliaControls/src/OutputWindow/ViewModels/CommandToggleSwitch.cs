@@ -43,15 +43,15 @@ namespace Solnolia.Controls.OutputWindow.ViewModels
             if (sender is CommandToggleSwitch ctSwitch)
             {
                 // e.Property is the DependencyProperty that changed, so this compares it with the
-                // current command value.
-                if (e.Property.Equals(ctSwitch.CheckCommand))
+                // command properties.
+                if (e.Property.Equals(CheckCommandProperty) && e.NewValue is ICommand)
                 {
                     // The handler is added each time this branch runs and is never removed.
                     ctSwitch.CheckCommand.CanExecuteChanged +=((s, args)=> ctSwitch.IsEnabled = ctSwitch.IsChecked == true && ctSwitch.CheckCommand.CanExecute(null));
                 }
                 else
                 {
-                    if (e.Property.Equals(ctSwitch.UnCheckCommand))
+                    if (e.Property.Equals(UnCheckCommandProperty) && e.NewValue is ICommand)
                     {
                         ctSwitch.UnCheckCommand.CanExecuteChanged += ((s, args) => ctSwitch.IsEnabled = ctSwitch.IsChecked != true && ctSwitch.UnCheckCommand.CanExecute(null));
                     }
