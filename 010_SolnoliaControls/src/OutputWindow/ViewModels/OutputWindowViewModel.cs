@@ -466,6 +466,10 @@ namespace Solnolia.Controls.OutputWindow.ViewModels
         public int SelectMessage(int index)
         {
             // The index is clamped to the valid range; the last index is the placeholder row.
+            if (traceMessages.Count == 0)
+            {
+                return -1;
+            }
             if (index > traceMessages.Count - 1)
             {
                 index = traceMessages.Count - 1;
