@@ -1,3 +1,4 @@
+using System.Linq;
 using Solnolia.Common.ProjectSettings;
 using Solnolia.Common.Workspace;
 using Solnolia.Controls.ProjectSettings.ViewModel;
@@ -43,6 +44,23 @@ namespace JetControls.Tests
             Assert.Equal("out", viewModel.OutputDir);
             Assert.True(ProjectsSettings.GetProjectSettings("Conveyor").Modified);
             Assert.Null(ProjectsSettings.GetProjectSettings("Other"));
+        }
+
+        [Fact]
+        public void TheAutoIncludedFilesOfAConfigurationKeepTheirFlagsAcrossSwitches()
+        {
+            ProjectsSettings.ClearProjectSettings();
+            NewConfig("Release", "out").IncludeSettings.AutoIncludedFiles.Add(new IncludeEntry("motion.stxp", false));
+            NewConfig("Debug", "dbg").IncludeSettings.AutoIncludedFiles.Add(new IncludeEntry("motion.stxp", true));
+
+            var viewModel = new ProjectSettingsViewModel("Conveyor", "Debug");
+            Assert.True(viewModel.IncludedFilesEntries.Single().IsChecked); // as the dialog's list shows it
+            viewModel.SelectedConfiguration = "Release";
+            Assert.False(viewModel.IncludedFilesEntries.Single().IsChecked);
+            viewModel.SelectedConfiguration = "Debug";
+
+            Assert.False(Config("Release").IncludeSettings.AutoIncludedFiles.Single().Included);
+            Assert.True(Config("Debug").IncludeSettings.AutoIncludedFiles.Single().Included);
         }
     }
 }

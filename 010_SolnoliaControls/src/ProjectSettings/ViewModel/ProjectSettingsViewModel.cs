@@ -348,6 +348,7 @@ namespace Solnolia.Controls.ProjectSettings.ViewModel
             Encrypt = cfgSettings.LibrarySettings.Encrypt;
             LibraryPassword = cfgSettings.LibrarySettings.LibraryPassword;
             IncludeAllLibFiles = cfgSettings.LibrarySettings.IncludeAllLibFiles;
+            IncludedFilesEntries = null;
         }
 
         /// <summary>
@@ -1500,8 +1501,8 @@ namespace Solnolia.Controls.ProjectSettings.ViewModel
         public List<CheckedListIncludedFileEntry> _includedFilesEntries;
 
         /// <summary>
-        /// Built once, on first read, from the configuration selected at that time. Later project
-        /// or configuration switches do not rebuild it unless the setter replaces it.
+        /// Built on first read, from the configuration selected at that time. Update clears it, so
+        /// a project or configuration switch rebuilds it on the next read.
         /// </summary>
         public IEnumerable<CheckedListIncludedFileEntry> IncludedFilesEntries
         {
