@@ -68,6 +68,12 @@ namespace Solnolia.Controls.ProjectWizard
 
         public void Dispose()
         {
+            if (_comSink != null)
+            {
+                OnOkEvent -= _comSink.OnOk;
+                OnCancelEvent -= _comSink.OnCancel;
+                GetNewFileTypesEvent -= _comSink.GetNewFileTypes;
+            }
             try
             {
                 // FinalReleaseComObject drops every reference held by the runtime wrapper; a
