@@ -1065,9 +1065,9 @@ namespace Solnolia.Controls.ProjectWizard
               _pwClient.AddStringParameter("Libraries", strTrimmed);
             }
 
-            // CPUListSelIndex must point inside CPUList; the index operator throws on an empty
-            // list or an index out of range.
-            var collectionItem = CPUList[CPUListSelIndex];
+            // A negative CPUListSelIndex means no product is selected; otherwise it must point
+            // inside CPUList, the index operator throws on an empty list or an index out of range.
+            var collectionItem = CPUListSelIndex >= 0 ? CPUList[CPUListSelIndex] : null;
             if (collectionItem != null)
             {
               _pwClient.AddStringParameter("ControllerID", collectionItem.ID);
@@ -1277,7 +1277,7 @@ namespace Solnolia.Controls.ProjectWizard
       }
 
       // Request new file types
-      _pwClient.GetNewFileTypes(AddToPrjName, false, out var strFileNameList, out var strFileTypes, out var strExt, out var _, out var strClsIds, out var _);
+      _pwClient.GetNewFileTypes(AddToPrjName, false, out var strFileNameList, out var strFileTypes, out var strExt, out var _, out var strClsIds, out var strIsStx);
 
       // File
       if (!string.IsNullOrEmpty(strFileNameList) && !string.IsNullOrEmpty(strFileTypes))
@@ -1286,6 +1286,7 @@ namespace Solnolia.Controls.ProjectWizard
         var listFileNames = strFileNameList.Split('|').ToList();
         FileExt = strExt.Split('|').ToList();
         FileClsIds = strClsIds.Split('|').ToList();
+        FilesDocIsStx = strIsStx.Split('|').ToList();
 
         if (FileTypes.Count == listFileNames.Count)
         {
@@ -1334,7 +1335,7 @@ namespace Solnolia.Controls.ProjectWizard
         var tmp = (AddModeProp == AddModeEnum.AddToCurrentWorkspace) ? PrjLocationAddToCurrentWorkspace + "\\" + textBox.Text : PrjLocationCreateNewWorkspace + (CreateProjectFolderChecked ? "\\" + textBox.Text : "");
         // A leading backslash is removed when the base path is empty, so a name "A" gives "A"
         // instead of "\A".
-        ProjectLocation = tmp.TrimStart('\\');
+        ProjectLocation = tmp.StartsWith(@"\\") ? tmp : tmp.TrimStart('\\');
         // The base paths are restored because setting ProjectLocation changes them through
         // ProjectLocationOnTextChanged.
         PrjLocationAddToCurrentWorkspace = tmpAddToWorkspace;
