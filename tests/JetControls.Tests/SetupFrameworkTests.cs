@@ -20,6 +20,11 @@ namespace JetControls.Tests
         }
     }
 
+    /// <summary>The header page of the test layout.</summary>
+    public class HeaderSetupPage : SetupPage
+    {
+    }
+
     /// <summary>A setup container as the module setups of 009/019 derive it: pages from a setup layout XML.</summary>
     public class TestSetup : SetupContainerBase
     {
@@ -99,6 +104,33 @@ namespace JetControls.Tests
 
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
             control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+        [Fact]
+        public void RebuiltPagesLeaveNoPageShown()
+        {
+            using (var form = new Form { ClientSize = new System.Drawing.Size(700, 400), Text = "Setup" })
+            {
+                var setup = ShowSetup("TestFamily", form);
+                Assert.True(setup.ShowTopicById(@"\Controller\Gauge"));
+
+                setup.SetHardware(new TestModule("TestFamily"), null); // the pages are built anew
+
+                Assert.Equal(SetupTopic.EmptyTopic, setup.CurrentTopic);
+                Assert.Empty(Descendants(form).OfType<GaugeSetupPage>());
+            }
+        }
+
+        [Fact]
+        public void AValidModuleAfterAnInvalidOneShowsItsHeader()
+        {
+            using (var form = new Form { ClientSize = new System.Drawing.Size(700, 400), Text = "Setup" })
+            {
+                var setup = ShowSetup("OtherFamily", form);
+                setup.SetHardware(new TestModule("TestFamily"), null);
+
+                Assert.True(Descendants(form).OfType<HeaderSetupPage>().Single().Visible);
+            }
+        }
 
         [Fact]
         public void AnInvalidModuleGetsTheErrorPage()

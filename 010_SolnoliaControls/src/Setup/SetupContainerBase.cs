@@ -372,12 +372,14 @@ namespace Solnolia.Controls.Setup
             {
                 _headerHelper.SetActive(false);
                 _headerHelper.DisposeControl();
+                _headerHelper.Dispose();
                 _headerHelper = null;
             }
             if (_footerHelper != null)
             {
                 _footerHelper.SetActive(false);
                 _footerHelper.DisposeControl();
+                _footerHelper.Dispose();
                 _footerHelper = null;
             }
         }
@@ -478,6 +480,7 @@ namespace Solnolia.Controls.Setup
                 _headerPanel.Location = new Point(0, 0);
                 _headerPanel.Controls.Clear();
                 _headerPanel.Controls.Add(header);
+                _headerPanel.Visible = true;
                 _headerPanel.ResumeLayout();
                 _headerPanel.BringToFront();
             }
@@ -506,6 +509,7 @@ namespace Solnolia.Controls.Setup
                 _footerPanel.Location = new Point(0, Height - _footerPanel.Height);
                 _footerPanel.Controls.Clear();
                 _footerPanel.Controls.Add(footer);
+                _footerPanel.Visible = true;
                 _footerPanel.ResumeLayout();
                 _footerPanel.BringToFront();
             }
@@ -706,6 +710,11 @@ namespace Solnolia.Controls.Setup
                             }
                         }
 
+                        if (_headerHelper != null)
+                            _headerHelper.Dispose();
+                        if (_footerHelper != null)
+                            _footerHelper.Dispose();
+
                         var headerInfo = setupInfo.HeaderInfo;
                         if (headerInfo != null && headerInfo.Available)
                         {
@@ -737,6 +746,10 @@ namespace Solnolia.Controls.Setup
                     // The error page is shown at once because no other topic exists to select.
                     _setupCardPanel.ShowTopic(setupPageInfo.Topic);
 
+                    if (_headerHelper != null)
+                        _headerHelper.Dispose();
+                    if (_footerHelper != null)
+                        _footerHelper.Dispose();
                     _headerHelper = null;
                     _footerHelper = null;
                     UpdateLayout();
@@ -981,8 +994,10 @@ namespace Solnolia.Controls.Setup
                     {
                         value.DisposeControl();
                     }
+                    value.Dispose();
                 }
                 _pageMap.Clear();
+                _currentPage = null;
             }
 
             public bool ShowTopic(string topicID)
