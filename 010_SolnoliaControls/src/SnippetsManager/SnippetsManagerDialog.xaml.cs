@@ -198,10 +198,9 @@ namespace Solnolia.Controls.SnippetsManager
                 SnippetIntellisense = _currentSnippet.GetIntellisenseEntry();
 
                 EditorPreview.Clear();
-                // The null-forgiving operator assumes every listed snippet has an insert block.
-                // Both loaded snippets that lack an InsertBlock element and duplicates of them
-                // break that assumption.
-                EditorPreview.Document.Insert(0, _currentSnippet.GetInsertBlock()!);
+                // Loaded snippets that lack an InsertBlock element, and duplicates of them, have no
+                // insert block, so an empty text is shown for them.
+                EditorPreview.Document.Insert(0, _currentSnippet.GetInsertBlock() ?? String.Empty);
                 // Resetting IsModified here keeps the loaded text from counting as a user edit.
                 EditorPreview.IsModified = false;
                 _dirty = false;
@@ -423,7 +422,16 @@ namespace Solnolia.Controls.SnippetsManager
             {
                 var localModified = _currentSnippet.GetIntellisenseEntry() != SnippetIntellisense;
 
-                SaveSnippetData(_currentSnippet);
+                var snippet = _currentSnippet;
+                SaveSnippetData(snippet);
+
+                if (localModified)
+                {
+                    EditorPreview.IsModified = false;
+                    _snippetsList.Remove(snippet);
+                    var newIndex = AddSnippetSorted(0, _snippetsList.Count, snippet, _snippetsList);
+                    SelectedSnippetIndex = newIndex;
+                }
             }
         }
 
