@@ -167,7 +167,7 @@ namespace Solnolia.Controls
                 // Any file with this ID supplies the node, so all files for one ID are expected to
                 // share the same target.
                 IBusNode node = cfgfilesCopy
-                                    .First(c => c.Target.BusNodeID == busNodID)
+                                    .First(c => c.Target != null && c.Target.BusNodeID == busNodID)
                                     .Target;
 
                 // Dictionary keys are paths: "\\" plus the node ID for a node, with the group path
@@ -181,7 +181,7 @@ namespace Solnolia.Controls
 
             }
 
-            List<DownloadFileInfo> paramsList = new List<DownloadFileInfo>(cfgfilesCopy);
+            List<DownloadFileInfo> paramsList = new List<DownloadFileInfo>(cfgfilesCopy.Where(c => c.Target != null));
             // Files are sorted by node, then by group order, then by remote path, so that folders
             // and files appear in that order within each node.
             paramsList.Sort(Compare);
