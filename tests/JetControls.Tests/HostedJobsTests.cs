@@ -107,6 +107,14 @@ namespace JetControls.Tests
         }
 
         [Fact]
+        public void SortingInPlaceOrdersEqualItemsToo()
+        {
+            var list = new Solnolia.Controls.WPF.ObservableCollectionEx<string>(new[] { "b", "a", "b", "a" });
+            list.Sort(s => s);
+            Assert.Equal(new[] { "a", "a", "b", "b" }, list);
+        }
+
+        [Fact]
         public void AnInactiveLineIsFoundInTheRangeOfItsFileThatHoldsIt()
         {
             // The undefined-code map keeps a file's ranges as one SourceRange with the others chained to it.

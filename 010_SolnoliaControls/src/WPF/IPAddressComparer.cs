@@ -158,11 +158,15 @@ namespace Solnolia.Controls.WPF
             // Fixes every target index before Move starts rearranging Items.
             var sortedItemsList = sortedItems.ToList();
 
-            foreach (var item in sortedItemsList)
+            var equality = EqualityComparer<T>.Default;
+            for (int i = 0; i < sortedItemsList.Count; i++)
             {
                 // Example: [c,a,b] sorts to [a,b,c]. Moving a from 1 to 0 gives [a,c,b], then b
                 // from 2 to 1 gives [a,b,c], and c is already at 2.
-                Move(IndexOf(item), sortedItemsList.IndexOf(item));
+                int oldIndex = i;
+                while (!equality.Equals(Items[oldIndex], sortedItemsList[i]))
+                    oldIndex++;
+                Move(oldIndex, i);
             }
         }
     }
