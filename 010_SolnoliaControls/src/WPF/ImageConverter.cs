@@ -26,7 +26,7 @@ namespace Solnolia.Controls.WPF
          try
          {
             if (_bitmapFrame == null)
-               using (var icon = Icon.ExtractAssociatedIcon(@"c:\temp\test.docx"))
+               using (var icon = Icon.ExtractAssociatedIcon(GetSampleDocumentPath()))
                using (var bitmap = icon.ToBitmap())
                {
                   var stream = new MemoryStream();
@@ -42,6 +42,14 @@ namespace Solnolia.Controls.WPF
          {
             return Binding.DoNothing;
          }
+      }
+
+      private static string GetSampleDocumentPath()
+      {
+         var path = Path.Combine(Path.GetTempPath(), "test.docx");
+         if (!File.Exists(path))
+            File.WriteAllBytes(path, new byte[0]);
+         return path;
       }
 
       public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
