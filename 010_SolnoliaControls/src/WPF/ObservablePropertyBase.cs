@@ -17,10 +17,10 @@ namespace Solnolia.Controls.WPF
     ///            }
     ///        }
     /// </summary>
-    public class ObservablePropertyBase
+    public class ObservablePropertyBase : INotifyPropertyChanged
     {
         /// <summary>
-        /// This class does not declare INotifyPropertyChanged, so WPF bindings will not subscribe
+        /// This class declares INotifyPropertyChanged, so WPF bindings subscribe
         /// to this event through the interface.
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;
