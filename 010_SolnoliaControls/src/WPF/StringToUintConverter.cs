@@ -30,12 +30,12 @@ namespace Solnolia.Controls.WPF
            {
                uint i;
                if (!uint.TryParse(value as string, out i))
-                   return 0;
+                   return 0u;
 
                return i;
            }
 
-           return 0;
+           return 0u;
        }
 
     }
