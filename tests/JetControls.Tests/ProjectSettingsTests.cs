@@ -47,6 +47,18 @@ namespace JetControls.Tests
         }
 
         [Fact]
+        public void AStoredFileNameWithAnInvalidPathCharacterIsMarkedAsAnError()
+        {
+            ProjectsSettings.ClearProjectSettings();
+            NewConfig("Debug", "dbg").GeneralSettings.DataDumpFileName = "du\0mp.da";
+
+            var viewModel = new ProjectSettingsViewModel("Conveyor", "Debug"); // loads a stored name without throwing
+
+            Assert.False(viewModel.AreNoErrors);
+            Assert.Equal("du\0mp.da", viewModel.DataDumpFileName);
+        }
+
+        [Fact]
         public void TheAutoIncludedFilesOfAConfigurationKeepTheirFlagsAcrossSwitches()
         {
             ProjectsSettings.ClearProjectSettings();

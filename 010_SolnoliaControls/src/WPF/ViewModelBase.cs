@@ -112,7 +112,7 @@ namespace Solnolia.Controls.WPF
         {
             // Also rejects names with no base name, e.g. ".txt" or "C:\dir\", where
             // GetFileNameWithoutExtension returns empty.
-            if (string.IsNullOrEmpty(Path.GetFileNameWithoutExtension(newValue)) || string.IsNullOrEmpty(newValue) || newValue.IndexOfAny(Path.GetInvalidPathChars()) >= 0 || newValue.Length > 248)
+            if (string.IsNullOrEmpty(newValue) || newValue.IndexOfAny(Path.GetInvalidPathChars()) >= 0 || newValue.Length > 248 || string.IsNullOrEmpty(Path.GetFileNameWithoutExtension(newValue)))
             {
                 if (!_errors.ContainsKey(property))
                 {
