@@ -73,6 +73,7 @@ public class LiveViewClient : ILiveViewClient
         // Creates a fresh callback per connection, so events from the previous callback are not
         // carried over.
         _liveViewCallback = new LiveViewCallback();
+        _liveViewCallback.Init();
         _liveViewCallback.Connect(unknown);
         _bShowOnInit = bShow;
         RunManagedClient();
@@ -281,9 +282,9 @@ public class LiveViewClient : ILiveViewClient
         {
             _liveViewHostView.Invoke(new Action(() =>
             {
-                // Selection happens only when the host view has focus, otherwise the call does
-                // nothing.
-                if (_liveViewHostView.Focused)
+                // Selection happens only when the host view or one of its child controls has focus,
+                // otherwise the call does nothing.
+                if (_liveViewHostView.ContainsFocus)
                     _liveViewHostView.SelectAll();
             }));
         }
