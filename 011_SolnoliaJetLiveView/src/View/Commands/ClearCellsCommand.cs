@@ -17,6 +17,8 @@ namespace Solnolia.JetLiveView.View.Commands
         private LiveViewView _liveViewView;
         private readonly List<ObservableWatch> _selectedObservableWatches;
         private readonly int _firstSelectedRowIdx;
+        private readonly List<string> _rememberedNames = new List<string>();
+        private readonly List<int> _selectedRowIdxs = new List<int>();
 
         public ClearCellsCommand(LiveViewView liveViewView, ObservableWatch? oWatchToDelete = null)
         {
@@ -29,6 +31,13 @@ namespace Solnolia.JetLiveView.View.Commands
             }
             else
                 _selectedObservableWatches = _liveViewView.GridListView.SelectedItems.OfType<ObservableWatch>().ToList();
+
+            var allWatches = ((LiveViewViewModel)_liveViewView.DataContext)._observableWatches.ToList();
+            foreach (var selectedWatch in _selectedObservableWatches)
+            {
+                _rememberedNames.Add(selectedWatch.Name);
+                _selectedRowIdxs.Add(allWatches.IndexOf(selectedWatch));
+            }
 
             // Position of the grid's SelectedItem in the watch list, matched with Equals; undo
             // reinserts from here.
@@ -57,14 +66,12 @@ namespace Solnolia.JetLiveView.View.Commands
 
         public void ExecuteUndo()
         {
-            // Watches go back as one block in captured order: first index 3 with two watches gives
-            // rows 3 and 4.
-            var rowIdxToInsert = _firstSelectedRowIdx;
+            // Watches go back, lowest first, at the rows they held when the command was built.
             //new selected
-            foreach (var observableWatch in _selectedObservableWatches)
+            foreach (var i in Enumerable.Range(0, _selectedObservableWatches.Count).OrderBy(i => _selectedRowIdxs[i]))
             {
-                ((LiveViewViewModel) _liveViewView.DataContext)._observableWatches.Insert(rowIdxToInsert, observableWatch);
-                rowIdxToInsert++;
+                _selectedObservableWatches[i].Name = _rememberedNames[i];
+                ((LiveViewViewModel) _liveViewView.DataContext)._observableWatches.Insert(_selectedRowIdxs[i], _selectedObservableWatches[i]);
             }
 
             _liveViewView.RefreshData();
@@ -121,10 +128,9 @@ namespace Solnolia.JetLiveView.View.Commands
             foreach (var watch in _selectedObservableWatches)
             {
                 var lvViewModel = (LiveViewViewModel)_liveViewView.DataContext;
-                // Undo writes by list position, not through the captured objects: first row 5 with
-                // three watches restores rows 5, 6 and 7 from names 0, 1 and 2. The rows must
-                // still sit where they were.
-                lvViewModel._observableWatches[rowIdx].Name = _rememberedNames[rowIdx - _firstSelectedRowIdx];
+                // Undo writes through the captured objects, taking each name by its offset from
+                // the first row.
+                watch.Name = _rememberedNames[rowIdx - _firstSelectedRowIdx];
                 rowIdx++;
             }
             _liveViewView.RefreshData();
