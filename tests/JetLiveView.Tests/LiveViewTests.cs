@@ -58,6 +58,16 @@ namespace JetLiveView.Tests
         }
 
         [Fact]
+        public void OldToolRowsOfFourCellsArePastedWithoutForcedColumn()
+        {
+            var data = new Solnolia.JetLiveView.View.ConvertJS60ClipboardData(
+                new DevExpress.XtraExport.Helpers.ClipboardData("1\tcounter\tint\t5\n2\tbig\tint\t7"));
+            Assert.Equal(3, data.Rows.Count);
+            Assert.Equal("big", data.Rows[2].Cells[2]);
+            Assert.Null(data.Rows[2].Cells[3]);
+        }
+
+        [Fact]
         public void ValueWrittenOnTheControllerReadsBackWithItsOwnType()
         {
             var csy = Path.GetFullPath("values.csy");

@@ -53,7 +53,7 @@ namespace Solnolia.JetLiveView.View
                     {
                         arr[2] = r.Cells[1] != null ? r.Cells[1] : string.Empty;
 
-                        if (r.Cells.Length < 4)
+                        if (r.Cells.Length < 5)
                         {
                             data.Add(new ClipboardRow(arr, 0));
                         }
