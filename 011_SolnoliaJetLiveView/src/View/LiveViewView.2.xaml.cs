@@ -129,6 +129,7 @@ namespace Solnolia.JetLiveView.View
         {
             Loaded -= LiveViewView_Loaded;
             KeyDown -= LiveViewView_KeyDown;
+            if (ViewModel != null) ViewModel.PropertyChanged -= OnViewModelPropertyChanged;
             TreeListView1.NodeExpanded -= TreeListView1_NodeExpanded;
             TreeListView1.NodeCollapsed -= TreeListView1_NodeCollapsed;
             GridListView.CurrentItemChanged -= GridListView_CurrentItemChanged;
@@ -269,6 +270,7 @@ namespace Solnolia.JetLiveView.View
         {
             if (DataContext is LiveViewViewModel vm)
             {
+                vm.PropertyChanged -= OnViewModelPropertyChanged;
                 vm.PropertyChanged += OnViewModelPropertyChanged;
                 vm.RefreshAfterLoad();
             }
@@ -723,6 +725,7 @@ namespace Solnolia.JetLiveView.View
 
         private void TreeListView1_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
+            _buttonAlreadyPressed = false;
             if (GridListView.SelectedItems.Count > 1) GridListView.SelectedItems.Clear();
 
             if (ViewModel != null && ViewModel.CurrentObservableWatch != null &&
@@ -920,7 +923,7 @@ namespace Solnolia.JetLiveView.View
             {
                 CompletionData completionData = new CompletionData
                 {
-                    Text = "item {0}",
+                    Text = completionItem.Text,
                     Image = completionItem.Image,
                     Description = completionItem.Description,
                     Snippet = completionItem.Snippet,
@@ -1453,7 +1456,7 @@ namespace Solnolia.JetLiveView.View
                         if (e.Key == Key.OemPeriod)
                         {
                             Action action = () =>
-                                ShowIntellisense(((object)GridListView.CurrentCellValue).ToString(), false);
+                                ShowIntellisense(((object)GridListView.CurrentCellValue)?.ToString(), false);
                             Dispatcher.BeginInvoke(action);
                         }
                     }
