@@ -139,6 +139,8 @@ namespace Solnolia.JetLiveView.View
             this.GridListView.CurrentItemChanged -= this.GridListView_CurrentItemChanged;
             TreeListView1.CustomScrollAnimation -= this.TreeListView1_CustomScrollAnimation;
             ComponentDispatcher.ThreadIdle -= ComponentDispatcher_ThreadIdle;
+            if (this.ViewModel != null)
+                this.ViewModel.PropertyChanged -= this.OnViewModelPropertyChanged;
 
             this._viewModel = null;
             this._scrollViewer = null;
@@ -155,9 +157,9 @@ namespace Solnolia.JetLiveView.View
 
         private void OnScrollChanged(object sender, ScrollChangedEventArgs e)
         {
-            // A zero offset is ignored here. The scroll animation handler also refreshes
-            // _currentOffset from the data presenter.
-            if (e.VerticalOffset == 0.0) return;
+            // A zero offset without a vertical change is ignored here. The scroll animation
+            // handler also refreshes _currentOffset from the data presenter.
+            if (e.VerticalOffset == 0.0 && e.VerticalChange == 0.0) return;
             _currentOffset = e.VerticalOffset;
             CalculateFirstAndLastVisibleRow();
         }
@@ -277,6 +279,7 @@ namespace Solnolia.JetLiveView.View
         private void LiveViewView_Loaded(object sender, RoutedEventArgs e)
         {
             if (this.DataContext is LiveViewViewModel vm) {
+                vm.PropertyChanged -= this.OnViewModelPropertyChanged;
                 vm.PropertyChanged += this.OnViewModelPropertyChanged;
                 vm.RefreshAfterLoad();
             }
@@ -1731,7 +1734,9 @@ namespace Solnolia.JetLiveView.View
                     // Right from the first column (the row number) jumps straight to column 1.
                     if (GridListView.CurrentColumn.ActualVisibleIndex < 1 && Keyboard.IsKeyDown(Key.Right))
                     {
-                        GridListView.CurrentColumn.ActualVisibleIndex = 1;
+                        var nextColumn = GridListView.Columns.FirstOrDefault(c => c.ActualVisibleIndex == 1);
+                        if (nextColumn != null)
+                            GridListView.CurrentColumn = nextColumn;
                         e.Handled = true;
                     }
                     return;
