@@ -649,12 +649,11 @@ namespace Solnolia.JetLiveView.ViewModel
                 _indirect = value;
 
                 ValueUpdateItem oldValueUpdateItem = _valueUpdateItem;
-                // Here ForcedType and Name are passed in the other order than in
-                // RefreshUpdateItem, and the access mode is taken from Name; a change to either
-                // call has to keep this in mind.
-                _valueUpdateItem = new ValueUpdateItem(_resolvedVar, ForcedType, Name,
+                // Name and ForcedType are passed in the same order as in RefreshUpdateItem; a
+                // change to either call has to keep this in mind.
+                _valueUpdateItem = new ValueUpdateItem(_resolvedVar, Name, ForcedType,
                     new ValueChangedHandler(ValueReadHandler), new AddressChangedHandler(AddressReadHandler),
-                    _model, value && !Derefed, _timer, UiTypes.ForceTypeToAccessMode(Name, _resolvedVar), (ForcedType == "forcedTask"));
+                    _model, value && !Derefed, _timer, UiTypes.ForceTypeToAccessMode(ForcedType, _resolvedVar), (ForcedType == "task"));
 
                 _viewModel.ExchangeUpdateItem(oldValueUpdateItem, _valueUpdateItem);
 
@@ -684,9 +683,9 @@ namespace Solnolia.JetLiveView.ViewModel
                 DisplayType = value ? "Timer" : Type;
 
                 ValueUpdateItem oldValueUpdateItem = _valueUpdateItem;
-                _valueUpdateItem = new ValueUpdateItem(_resolvedVar, ForcedType, Name,
+                _valueUpdateItem = new ValueUpdateItem(_resolvedVar, Name, ForcedType,
                     new ValueChangedHandler(ValueReadHandler), new AddressChangedHandler(AddressReadHandler),
-                    _model, _indirect && !Derefed, value, UiTypes.ForceTypeToAccessMode(Name, _resolvedVar), (ForcedType == "forcedTask"));
+                    _model, _indirect && !Derefed, value, UiTypes.ForceTypeToAccessMode(ForcedType, _resolvedVar), (ForcedType == "task"));
 
                 _viewModel.ExchangeUpdateItem(oldValueUpdateItem, _valueUpdateItem);
 
@@ -1617,9 +1616,8 @@ namespace Solnolia.JetLiveView.ViewModel
                 if(Resolver != null)
                     if (Resolver.Resolve(ref resolvedVar, Name.Replace(_resolvedVar.GetRangeDescription(), String.Empty) + "[0][0]"))
                     {
-                        // The pattern "[0]" is a regex character class, so it counts every '0'
-                        // character in the name, not "[0]" pairs.
-                        return System.Text.RegularExpressions.Regex.Matches(Name, "[0]").Count + (_resolvedVar.Type.BaseType.IsAnyString() ? 1 : 2);
+                        // Each opening index bracket in the name counts as one dimension.
+                        return System.Text.RegularExpressions.Regex.Matches(Name, @"\[").Count + (_resolvedVar.Type.BaseType.IsAnyString() ? 1 : 2);
                     }
             }
             return 0;
