@@ -1725,7 +1725,7 @@ namespace Solnolia.JetLiveView.ViewModel
                     if (Resolver.Resolve(ref v, Name.Replace(_resolvedVar.GetRangeDescription(),
                         string.Empty) + "[0][0]"))
                     {
-                        return Regex.Matches(Name, "[0]").Count +
+                        return Regex.Matches(Name, @"\[0\]").Count +
                                (_resolvedVar.Type.BaseType.IsAnyString() ? 1 : 2);
                     }
             }
