@@ -80,6 +80,8 @@ namespace Solnolia.JetLiveView.ViewModel
 
         public void UpdateFromModel(ILiveViewModel model, LiveViewViewModel viewModel)
         {
+            bool savedLockNotification = false;
+            bool lockSaved = false;
             try
             {
                 ClearItems();
@@ -105,13 +107,13 @@ namespace Solnolia.JetLiveView.ViewModel
                 int lastDepth = 0;
                 int lastID = parentPath[0];
                 int insertIndex = 0;
-                bool savedLockNotification = false;
                 // Notifications stay locked while rows are rebuilt and expanded, and the previous
                 // lock state is put back at the end.
                 if (_viewModel._observableWatches != null)
                 {
                     savedLockNotification = _viewModel._observableWatches.LockNotifications;
                     _viewModel._observableWatches.LockNotifications = true;
+                    lockSaved = true;
                 }
 
                 foreach (Watch w in model.Watches)
@@ -181,9 +183,11 @@ namespace Solnolia.JetLiveView.ViewModel
             }
             catch (Exception ex)
             {
-                // Errors are only logged; the list may be left half built, and the lock is not
-                // restored if an exception occurs.
+                // Errors are only logged; the list may be left half built, and the previous lock
+                // state is put back if an exception occurs.
                 Console.WriteLine(ex);
+                if (lockSaved && _viewModel._observableWatches != null)
+                    _viewModel._observableWatches.LockNotifications = savedLockNotification;
             }
         }
 
@@ -426,10 +430,9 @@ namespace Solnolia.JetLiveView.ViewModel
                             // In case of a complex watch variable (i.e. observableWatch.Variable.HierarchyData.HierarchyState==HierarchyState.ChildCount),
                             // there is a child place holder which shows how many childs there are. That's why this has to be expanded!
 
-                            ObservableWatch checkChildCountPlaceHolder = this[i];
-                            // Throws if the parent is the last row; this is caught only by callers
-                            // that catch it.
-                            if (checkChildCountPlaceHolder.Variable.Name != null)
+                            ObservableWatch checkChildCountPlaceHolder = i < Count ? this[i] : null;
+                            // If the parent is the last row there is no placeholder to check.
+                            if (checkChildCountPlaceHolder != null && checkChildCountPlaceHolder.Variable.Name != null)
                             {
                                 if (checkChildCountPlaceHolder.Variable.Name.Equals(PLACEHOLDER_MARKER))
                                 {
@@ -620,6 +623,7 @@ namespace Solnolia.JetLiveView.ViewModel
                             if (continueOffset > 0)
                             {
                                 continueOffset--;
+                                child = child.Next;
                             }
                             else
                             {
@@ -666,8 +670,8 @@ namespace Solnolia.JetLiveView.ViewModel
                                     }
                                 }
                                 j++;
-                                // child only advances in this branch, so while continueOffset > 0
-                                // the loop sees the same node each time.
+                                // child advances in both branches, so skipped members are passed
+                                // over as well.
                                 child = child.Next;
                             }
                         }
