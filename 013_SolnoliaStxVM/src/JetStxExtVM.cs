@@ -521,6 +521,7 @@ namespace Solnolia.StxVM
         private bool _isProgramRunning;
         private string _programName;
         private Thread _updateThread;
+        private readonly object _updateLock = new object();
 
         private bool _isIntialized;
 		
@@ -557,7 +558,7 @@ namespace Solnolia.StxVM
         public bool InitSolnoliaVM(string strAppDir, int nPcomPortDefault, int nDebugPortDefault, string id)
         {
             // A second call after a successful initialization is refused. A failed init leaves the
-            // flag false, so it can be retried, and each try starts another update thread.
+            // flag false, so it can be retried; the update thread starts only on success.
             if (_isIntialized)
                 return false;
 
@@ -612,24 +613,11 @@ namespace Solnolia.StxVM
 
             // Start background thread for updating program info
             // (unfortunately the driver has no callback function for it :-/ )
-            _updateThread = new Thread(() =>
-            {
-                // The loop ends when events are disabled, by DeinitSolnoliaVM or
-                // TerminateInterpreter. A later enable does not restart it.
-                while (_eventHandler.Enabled)
-                {
-                    UpdateProgramState();
+            if (nRetVal == 0)
+                EnsureUpdateThread();
 
-                    Thread.Sleep(750);
-                }
-
-                _updateThread = null;
-            });
-
-            _updateThread.Start();
-
-            // The thread is started even when native init fails, so polling runs until events are
-            // disabled.
+            // The thread is started only when native init succeeds, so polling runs until events
+            // are disabled.
             _isIntialized = (nRetVal == 0);
 
             Trace.WriteLineIf(Settings.TraceSwitchStxVM.TraceError && (!_isIntialized), "*** ERROR (Initializing STXEXT-VM): " + nRetVal.ToString());
@@ -666,8 +654,9 @@ namespace Solnolia.StxVM
             if (nRetVal == 0)
             {
                 // Starting the interpreter enables events again after an earlier terminate. It
-                // does not restart the polling thread.
+                // also restarts the polling thread if that has exited.
                 ChangeCallback(true);
+                EnsureUpdateThread();
             }
             else
             {
@@ -739,6 +728,38 @@ namespace Solnolia.StxVM
 
 
         #region "Local helper functions"
+
+        private void EnsureUpdateThread()
+        {
+            lock (_updateLock)
+            {
+                if (_updateThread != null)
+                    return;
+
+                _updateThread = new Thread(() =>
+                {
+                    // The loop ends when events are disabled, by DeinitSolnoliaVM or
+                    // TerminateInterpreter. StartInterpreter starts it again.
+                    while (true)
+                    {
+                        lock (_updateLock)
+                        {
+                            if (!_eventHandler.Enabled)
+                            {
+                                _updateThread = null;
+                                return;
+                            }
+                        }
+
+                        UpdateProgramState();
+
+                        Thread.Sleep(750);
+                    }
+                });
+
+                _updateThread.Start();
+            }
+        }
 
         private void ChangeCallback(bool bEnable)
         {
