@@ -90,6 +90,11 @@ namespace Solnolia.StxVM
             };
 
             Int32 iRetCode = DllJetStxVM.InitSolnoliaVM(ref stInitPara);
+            if (iRetCode != 0)
+            {
+                // Without a working VM, callbacks are switched off again and no poller is started.
+                _eventHandler.Enabled = false;
+            }
 
             // The poller keeps running only while events are enabled. Setting Enabled to false,
             // through TerminateInterpreter or DeinitSolnoliaVM, ends the loop within about 750 ms.
@@ -102,7 +107,10 @@ namespace Solnolia.StxVM
                 }
                 _updateThread = null;
             });
-            _updateThread.Start();
+            if (iRetCode == 0)
+            {
+                _updateThread.Start();
+            }
 
             // Check if the VM is initialized
             _isIntialized = (iRetCode == 0);
