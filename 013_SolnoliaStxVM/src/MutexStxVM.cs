@@ -178,8 +178,9 @@ namespace Solnolia.StxVM
 							}
 							catch (AbandonedMutexException)
 							{
+								_bCanReleaseMutex = true;
 								_mutexResultQueue.Enqueue(MutexResults.AbandonedMutex);
-								return;
+								break;
 							}
 
 							_bCanReleaseMutex = bEnteredWithoutTimeout;

@@ -93,5 +93,35 @@ namespace StxVMProcess32.Tests
             Assert.False(parsed.Exists("Missing"));
             Assert.Throws<ArgumentException>(() => { cla.Add("-PipeName", "X"); });
         }
+
+        /// <summary>The owner of the single-instance mutex ended without releasing it: the next client takes it and gives it back.</summary>
+        [Fact]
+        public void ClientTakesAnAbandonedMutexAndReleasesIt()
+        {
+            SetOutOfProcess("no");
+            Mutex held = null;
+            var owner = new Thread(() => { held = new Mutex(false, "SolnoliaAG_STXVM"); held.WaitOne(); });
+            owner.Start();
+            owner.Join();
+            try
+            {
+                JetVMClient.Create(52000, false).Dispose();
+
+                bool free = false;
+                var next = new Thread(() =>
+                {
+                    using (var mutex = new Mutex(false, "SolnoliaAG_STXVM"))
+                        try { if (free = mutex.WaitOne(0)) mutex.ReleaseMutex(); } catch (AbandonedMutexException) { }
+                });
+                next.Start();
+                next.Join();
+                Assert.True(free);
+            }
+            finally
+            {
+                SetOutOfProcess(null);
+                GC.KeepAlive(held);
+            }
+        }
     }
 }
