@@ -195,11 +195,13 @@ namespace Solnolia.StxVM
 				{
 					Trace.TraceError("Service JetStxVM: endpoint not found - " + ex.Message);
 					StopService();
+					InitParentWatcher();
 				}
 				catch (Exception ex)
 				{
 					Trace.TraceError("Service JetStxVM: startup failed - " + ex.Message);
 					StopService();
+					InitParentWatcher();
 				}
 			}
 
