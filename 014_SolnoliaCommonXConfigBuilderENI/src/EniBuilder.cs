@@ -655,15 +655,14 @@ namespace Solnolia.CommonX.ConfigBuilderENI
 
 
 		/// <summary>
-		/// CopyLinks coming from templates or the patch act as a pattern. If DataToAdd already has
-		/// entries, the method returns at once. With an empty or null list, the loop has nothing to
-		/// copy, so the result is an empty list. Either way, these pattern entries are never
-		/// multiplied per safety axis connection.
+		/// CopyLinks coming from templates or the patch act as a pattern. If DataToAdd is null or
+		/// empty, the method returns at once. Otherwise the pattern entries are copied once per
+		/// safety axis connection with PhysAddr replaced, and the copies replace the pattern list.
 		/// </summary>
 		private void EBIApplyCopyLinks(IEtherCatSlave etherCatSlave, EcEbiSlave ebiSlave)
 		{
 			// Copy Links specified in/overwritten by the ENI?
-			if (ebiSlave.CopyLinks.DataToAdd != null && ebiSlave.CopyLinks.DataToAdd.Count > 0)
+			if (ebiSlave.CopyLinks.DataToAdd == null || ebiSlave.CopyLinks.DataToAdd.Count == 0)
 				return;
 
 			List<Dictionary<string, string>> copyLinks = new List<Dictionary<string, string>>();
@@ -754,8 +753,8 @@ namespace Solnolia.CommonX.ConfigBuilderENI
 
 		#region Custom MDP configuration
 		/// <summary>
-		/// Adds an MDP entry for each module with a nonzero ident. Zero idents are skipped and do
-		/// not use up a slot number, so the slots stay dense: idents {5, 0, 7} give slots 1 and 2.
+		/// Adds an MDP entry for each module with a nonzero ident. Zero idents are skipped but still
+		/// use up a slot number, so slots follow module positions: idents {5, 0, 7} give slots 1 and 3.
 		/// </summary>
 		private static void ProcessMdpSettingsEBI(IEtherCatSlave busSlave, EcEbiSlave slave, Action<TraceLevel, string> messageHandler)
 		{
@@ -767,9 +766,9 @@ namespace Solnolia.CommonX.ConfigBuilderENI
 			int slotNr = 1;
 			foreach (uint moduleIdent in modulIdents)
 			{
+				int curSlot = slotNr++;
 				if (moduleIdent != 0)
 				{
-					int curSlot = slotNr++;
 
 					// Slot  1 == position 1 == moduleIdent aus slot1 == busSlave.EtherCATConfig.Slots[0]
 					IEtherCATSlot ethCatSlot = busSlave.EtherCATConfig.Slots.Count > (curSlot - 1) ? busSlave.EtherCATConfig.Slots[curSlot-1] : null;

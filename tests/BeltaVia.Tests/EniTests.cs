@@ -94,6 +94,22 @@ namespace BeltaVia.Tests
         }
 
         [Fact]
+        public void ModuleSlotsFollowTheModulePositions()
+        {
+            var drive = Slave(1002, 0x20, 1, "Drive");
+            Mock.Get(drive).Setup(s => s.IsMdp).Returns(true);
+            Mock.Get(drive).Setup(s => s.ModuleEtherCATConfigs).Returns(new[] { 5u, 0u, 7u }.Select(ident =>
+            {
+                var module = new Mock<IEtherCATConfiguration>();
+                module.Setup(c => c.ModuleIdent).Returns(ident);
+                return module.Object;
+            }).ToList());
+            var eni = Generate(Slave(1001, 0x1100, 0x110000, "Coupler"), drive);
+            var added = XDocument.Load(Path.Combine(eni.DirectoryName, "ConfigEBI.xml")).Descendants("Mdp").Elements("Add");
+            Assert.Equal(new[] { "1", "3" }, added.Select(a => a.Elements("Value").Single(v => (string)v.Attribute("Name") == "SlotNr").Value));
+        }
+
+        [Fact]
         public void SlaveWithoutEsiFailsWithMessage()
         {
             var eni = Generate(Slave(1001, 0x1100, 0x110000, "Coupler"), Slave(1002, 0x77, 1, "Unknown"));
