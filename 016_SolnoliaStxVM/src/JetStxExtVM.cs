@@ -662,12 +662,12 @@ namespace Solnolia.StxVM
             // InitSolnoliaVM creates this thread, and it starts even when native init fails.
             _updateThread = new Thread(() =>
             {
-                while (_eventHandler.Enabled)
+                while (_eventHandler.Enabled && _updateThread == Thread.CurrentThread)
                 {
                     UpdateProgramState();
                     Thread.Sleep(750);
                 }
-                _updateThread = null;
+                Interlocked.CompareExchange(ref _updateThread, null, Thread.CurrentThread);
             });
             _updateThread.Start();
             // The flag reflects only the native init result; 0 means success.
