@@ -434,9 +434,9 @@ namespace Solnolia.StxVM
                     if ( ctxChannel.State != CommunicationState.Opened )
                     {
                         bool isOpen = false;
-                        // Retries every 100 ms for as long as the endpoint is not found, with no
-                        // upper limit. If the helper never comes up, the constructor blocks. Any
-                        // other exception ends the loop by propagating.
+                        // Retries every 100 ms for as long as the endpoint is not found and the
+                        // helper is still running. If the helper runs but never listens, the
+                        // constructor blocks. Any other exception ends the loop by propagating.
                         while ( !isOpen )
                         {
                             try
@@ -445,6 +445,9 @@ namespace Solnolia.StxVM
                             }
                             catch ( EndpointNotFoundException )
                             {
+                                _vmProcess.Refresh();
+                                if ( _vmProcess.HasExited )
+                                    throw;
                                 Thread.Sleep( 100 );
                                 Trace.WriteLine( "*** Re-Creating WCF channel..." );
                                 // The factory is aborted and rebuilt on each attempt rather than
@@ -454,6 +457,7 @@ namespace Solnolia.StxVM
                                 _pipeFactory.Open();
                                 channel = _pipeFactory.CreateChannel();
                                 ctxChannel = channel as IContextChannel;
+                                ctxChannel.OperationTimeout = new TimeSpan( 0, 10, 0 );
                                 continue;
                             }
                             isOpen = true;
@@ -558,13 +562,16 @@ namespace Solnolia.StxVM
                         }
                         else if (sender is IJetStxVM)
                         {
-                            // Reuses the existing factory for a fresh channel. The new channel is
-                            // not explicitly opened here, so IsCommunicationOK stays false until
-                            // it opens.
+                            // Reuses the existing factory for a fresh channel and opens it, so
+                            // IsCommunicationOK reports true again once it is open. It is opened
+                            // before the handler is hooked, as a failed open faults it again.
                             StxVM = _pipeFactory.CreateChannel();
                             var communicationObject = StxVM as ICommunicationObject;
                             if (communicationObject != null)
+                            {
+                                communicationObject.Open();
                                 communicationObject.Faulted += OnChannelFaulted;
+                            }
                         }
                     }
                 }
