@@ -76,7 +76,7 @@ namespace SecureCode
           {
             using (BinaryReader Reader = new BinaryReader(Crypto))
             {
-              return Reader.ReadBytes(100);
+              return Reader.ReadBytes(content.Length);
             }
           }
         }
