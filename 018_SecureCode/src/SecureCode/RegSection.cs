@@ -117,7 +117,7 @@ namespace SecureCode
     {
       if (Key != null)
       {
-        return Key.GetValue(name, preset).ToString() == "1";
+        return Key.GetValue(name, preset ? "1" : "0").ToString() == "1";
       }
       return preset;
     }
@@ -149,14 +149,14 @@ namespace SecureCode
     {
       if (Key != null)
       {
-        string[] list = new string[Key.ValueCount];
+        List<string> list = new List<string>();
 
-        for (int i = 0; i < Key.ValueCount; i++)
+        for (int i = 0; Key.GetValue(name + i.ToString()) != null; i++)
         {
-          list[i] = Key.GetValue(name + i.ToString()).ToString();
+          list.Add(Key.GetValue(name + i.ToString()).ToString());
         }
 
-        return list;
+        return list.ToArray();
       }
       return null;
     }
