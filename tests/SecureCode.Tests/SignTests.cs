@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -44,6 +45,17 @@ namespace SecureCode.Tests
             var saved = new CodeFile(_file);
             Assert.Equal(24, saved.Version);
             Assert.Equal(signature, saved.Signature);
+        }
+
+        [Fact]
+        public void TraceShowsEachLineBreakOnce()
+        {
+            WriteEprom("V2.3");
+            Call("OpenFile", _file);
+            IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+            var trace = All(_form).OfType<TextBox>().Single(t => t.GetType().Name == "TraceTextBox");
+            for (int i = 0; i < 100 && trace.Text == ""; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.EndsWith("' loaded.\r\n", trace.Text);
         }
 
         [Fact]

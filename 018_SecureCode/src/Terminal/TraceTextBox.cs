@@ -211,7 +211,7 @@ namespace Terminal
 
         private void SendText(string text)
         {
-            if (CRLFOut) text = text.Replace("\r", "\r\n");
+            if (CRLFOut) text = text.Replace("\r\n", "\r").Replace("\r", "\r\n");
             if (SendData != null)
                 SendData(this, new SendEventArgs(text));
         }
@@ -233,7 +233,7 @@ namespace Terminal
                 int width = MaxLineLength;
                 // The first piece fills only what is left of the current line. Every later piece
                 // gets the full width.
-                if (col > 0) width = MaxLineLength - col;
+                if (col > 0) width = Math.Max(MaxLineLength - col, 0);
                 while (text.Length > 0)
                 {
                     // An empty char array makes TrimStart remove leading whitespace, so a wrapped
@@ -293,6 +293,7 @@ namespace Terminal
                                 s = s + c.ToString();
                                 // CR is kept and then LF is added, so the box shows a line break.
                                 c = '\n';
+                                if (i < text.Length && text[i] == '\n') i++;
                             }
                             break;
                         case '\f':
@@ -332,7 +333,8 @@ namespace Terminal
         {
             lock (AppendLock)
             {
-                AppendTimer.Enabled = true;
+                if (InvokeRequired) BeginInvoke((MethodInvoker)(() => AppendTimer.Enabled = true));
+                else AppendTimer.Enabled = true;
                 AppendBuffer.Append(text);
             }
         }
