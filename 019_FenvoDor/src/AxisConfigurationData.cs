@@ -213,11 +213,12 @@ namespace FenvoDor
         /// </summary>
         internal static string[] ToStringArray(ValueRange valueRange)
         {
+            if (valueRange.Max == -1)
+                return null;
             string[] items = new string[valueRange.Max - valueRange.Min + 1];
             for (int i = valueRange.Min; i <= valueRange.Max; i++)
                 items[i - valueRange.Min] = i.ToString(CultureInfo.InvariantCulture);
-            // The array is filled before this check, so it is built and then dropped whenever Max
-            // is -1.
+            // An unused range has already returned null above, so the filled array is returned here.
             return valueRange.Max != -1 ? items : null;
         }
 
