@@ -73,7 +73,7 @@ namespace FenvoDor
 		}
 		public static CheckBoxState SetMixed(this CheckBoxState state, bool value)
 		{
-			return SetQuotient(state, value, 2, 2);
+			return SetQuotient(state, value, 2, 0);
 		}
 
 		/// <summary>
