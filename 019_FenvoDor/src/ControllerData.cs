@@ -441,7 +441,10 @@ namespace FenvoDor
                         }
                         break;
                     case "CANHardwareId":
-                        // Ignored: the stored value is not loaded.
+                        if (int.TryParse(item.InnerText, out var canHardwareId))
+                        {
+                            this.CANHardwareId = canHardwareId;
+                        }
                         break;
                     case "CANIOPort":
                         if (int.TryParse(item.InnerText, out var canIoPort))

@@ -57,6 +57,12 @@ namespace FenvoDor.Tests
         }
 
         [Fact]
+        public void StoredCanHardwareIdIsLoaded()
+        {
+            Assert.Equal(3, Load("<CANHardwareId>3</CANHardwareId>").FindConfiguration("Config1").CData.CANHardwareId);
+        }
+
+        [Fact]
         public void ZeroCycleTimeIsReportedAndNoMCIniWritten()
         {
             var config = Load("<CycleTime>0</CycleTime>").FindConfiguration("Config1");
