@@ -73,16 +73,22 @@ namespace FenvoDor
       SlotGroupPdoIncrement = source.SlotGroupPdoIncrement;
       SlotGroupIndexIncrement = source.SlotGroupIndexIncrement;
       ModuleIdent = source.ModuleIdent;
-      // The lists are assigned by reference, so this instance and the source share the same list
-      // objects.
-      ActivePdoEntries = source.ActivePdoEntries;
-      SubDevices = source.SubDevices;
+      SyncMode = source.SyncMode;
+      Slots.AddRange(source.Slots);
+      IOMappings.IOMappings.AddRange(source.IOMappings.IOMappings);
+      RxPdo = new List<IEtherCATPDO>(source.RxPdo);
+      TxPdo = new List<IEtherCATPDO>(source.TxPdo);
+      ActiveRxPDOs.AddRange(source.ActiveRxPDOs);
+      ActiveTxPDOs.AddRange(source.ActiveTxPDOs);
+      // The lists are copied, so clearing them here does not affect the source.
+      ActivePdoEntries = new List<ActivePDOEntry>(source.ActivePdoEntries);
+      SubDevices = new List<EtherCATSubDevice>(source.SubDevices);
 
       PreviousPortHardwareNodeUid = source.PreviousPortHardwareNodeUid;
       PreviousPortStationAddr = source.PreviousPortStationAddr;
       PreviousPortStationAddrOffset = source.PreviousPortStationAddrOffset;
       PreviousPort = source.PreviousPort;
-      Ports = source.Ports;
+      Ports = new List<Port>(source.Ports);
       // The EoE settings get their own instance, so changing them here does not affect the source.
       _eoeConfig = new EoEConfiguration(source._eoeConfig);
     }
@@ -426,10 +432,9 @@ namespace FenvoDor
         xmlTextWriter.WriteValue(Convert.ToString(RevisionNo));
         xmlTextWriter.WriteEndElement();
 
-        // The EoE element is written only when the device supports EoE and EoE is enabled. After a
-        // reload, a disabled configuration therefore comes back with Enable = true from
-        // ResetToDefaults.
-        if (IsEoESupported && _eoeConfig.Enable)
+        // The EoE element is written only when the device supports EoE. It includes Enable, so a
+        // disabled configuration stays disabled after a reload.
+        if (IsEoESupported)
         {
           xmlTextWriter.WriteStartElement("EoE");
           _eoeConfig.SaveToXml(xmlTextWriter, unknownNodesHandler);
@@ -557,6 +562,21 @@ namespace FenvoDor
 
         if (IOMappings.IOMappings.Count > 0)
           IOMappings.SaveToXml(xmlTextWriter, unknownNodesHandler);
+
+        if (ActivePdoEntries.Count > 0)
+        {
+          xmlTextWriter.WriteStartElement("ActivePdoEntries");
+          foreach (ActivePDOEntry activePdoEntry in ActivePdoEntries)
+          {
+            xmlTextWriter.WriteStartElement("ActivePdoEntry");
+            xmlTextWriter.WriteElementString("PDOName", activePdoEntry.PDOName ?? string.Empty);
+            xmlTextWriter.WriteElementString("PDOIndex", activePdoEntry.PDOIndex.ToString());
+            xmlTextWriter.WriteElementString("PDOEntry", activePdoEntry.PDOEntry ?? string.Empty);
+            xmlTextWriter.WriteElementString("Address", activePdoEntry.Address ?? string.Empty);
+            xmlTextWriter.WriteEndElement();
+          }
+          xmlTextWriter.WriteEndElement();
+        }
 
         // The active-PDO lists are built from the Active flag of RxPdo and TxPdo, not from
         // ActiveRxPDOs and ActiveTxPDOs. The elements are written even when they are empty.

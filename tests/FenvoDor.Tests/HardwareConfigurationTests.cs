@@ -62,6 +62,46 @@ namespace FenvoDor.Tests
             Assert.Equal(3, Load("<CANHardwareId>3</CANHardwareId>").FindConfiguration("Config1").CData.CANHardwareId);
         }
 
+        private static EtherCATConfiguration SaveAndReload(EtherCATConfiguration config)
+        {
+            var text = new StringWriter();
+            using (var writer = new XmlTextWriter(text))
+            {
+                writer.WriteStartElement("EtherCATConfig");
+                config.SaveToXml(writer, new UnknownNodesHandler());
+                writer.WriteEndElement();
+            }
+            var doc = new XmlDocument();
+            doc.LoadXml(text.ToString());
+            var reloaded = new EtherCATConfiguration();
+            reloaded.LoadFromXml(doc.DocumentElement, new UnknownNodesHandler());
+            return reloaded;
+        }
+
+        [Fact]
+        public void DisabledEoEAndActivePdoEntriesSurviveSaveAndReload()
+        {
+            var config = new EtherCATConfiguration { VendorID = 0xB3, ProductCode = 0x6 };
+            ((EtherCATConfiguration.EoEConfiguration)config.EoE).Enable = false;
+            config.AddActivePdoEntry("Outputs", 0x1600, "Out1", "0x7000:1");
+            var reloaded = SaveAndReload(config);
+            Assert.False(reloaded.EoE.Enable);
+            Assert.Equal("0x7000:1", reloaded.ActivePdoEntries.Single().Address);
+        }
+
+        [Fact]
+        public void CopiedEtherCATConfigurationKeepsTheSettingsAndLeavesTheSourceAlone()
+        {
+            var source = new EtherCATConfiguration { VendorID = 2, SyncMode = false };
+            source.IOMappings.IOMappings.Add(new IOMapping { STXVariable = "x", PDOEntry = "Out1" });
+            source.AddActivePdoEntry("Outputs", 0x1600, "Out1", "0x7000:1");
+            var copy = new EtherCATConfiguration(source);
+            Assert.False(copy.SyncMode);
+            Assert.Equal("x", copy.IOMappings.IOMappings.Single().STXVariable);
+            copy.ResetToDefaults();
+            Assert.Single(source.ActivePdoEntries);
+        }
+
         [Fact]
         public void ZeroCycleTimeIsReportedAndNoMCIniWritten()
         {
