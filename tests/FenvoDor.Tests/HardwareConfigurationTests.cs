@@ -102,6 +102,31 @@ namespace FenvoDor.Tests
             Assert.Single(source.ActivePdoEntries);
         }
 
+        private static int[] Block(string text)
+        {
+            var block = new int[64];
+            var bytes = System.Text.Encoding.ASCII.GetBytes(text.PadRight(4 * ((text.Length + 3) / 4), ' '));
+            for (int i = 0; i < bytes.Length / 4; i++)
+                block[i] = BitConverter.ToInt32(bytes, 4 * i);
+            return block;
+        }
+
+        [Fact]
+        public void EtherCATInfoOfAShorterHistoryHoldsNoTextOfTheEarlierRead()
+        {
+            var blocks = new System.Collections.Generic.Queue<int[]>(new[] { Block("one"), Block("two"), Block("three"), new int[64], Block("four"), new int[64] });
+            var register = new Moq.Mock<Solnolia.Common.Jet32.IJet32Register>();
+            register.Setup(r => r.ReadValues<int>(Moq.It.IsAny<uint>(), 64, Moq.It.IsAny<Solnolia.Common.Jet32.Jet32BlockMode>())).Returns(() => blocks.Dequeue());
+            var adapter = new Moq.Mock<Solnolia.Common.Jet32.IJet32Adapter>();
+            adapter.Setup(a => a.ConnectionState).Returns(Solnolia.Common.Jet32.JetConnectionState.Connected);
+            adapter.Setup(a => a.Register).Returns(register.Object);
+            var service = new FenvoDor.EtherCat.Diagnosis.Services.EtherCATInfoService(adapter.Object);
+            Assert.Contains("three", service.GetContent());
+            string second = service.GetContent();
+            Assert.Contains("four", second);
+            Assert.DoesNotContain("three", second);
+        }
+
         [Fact]
         public void ZeroCycleTimeIsReportedAndNoMCIniWritten()
         {

@@ -42,6 +42,7 @@ namespace FenvoDor.EtherCat.Diagnosis.Services
             {
                 return "Jet32Adapter not connected";
             }
+            EthercatErrorsDict.Clear();
             bool resp = GetHistoryRegister(ref EthercatErrorsDict, HISTORY_MODE);
             // The history register goes back to standard mode after reading, whether or not the
             // read worked.
