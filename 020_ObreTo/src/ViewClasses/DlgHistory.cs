@@ -108,7 +108,7 @@ namespace ObreTo.ViewClasses
 
                 item.SubItems.Insert(4, subItem);
                 subItem = new ListViewItem.ListViewSubItem();
-                subItem.Text = changeset.Comment.ToString();
+                subItem.Text = changeset.Comment ?? "";
                 item.SubItems.Insert(5, subItem);
             }
         }
