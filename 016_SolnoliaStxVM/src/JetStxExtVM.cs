@@ -657,19 +657,8 @@ namespace Solnolia.StxVM
             Trace.WriteLineIf(Settings.TraceSwitchStxVM.TraceInfo, "Initialize STXEXT-VM");
             var nRes = DllJetStxExtVM.InitSolnoliaVM(ref jtvmdllPara);
 
-            // Polls program state every 750 ms for as long as events stay enabled. Disabling
-            // events, either through DeinitSolnoliaVM or TerminateInterpreter, ends the loop. Only
-            // InitSolnoliaVM creates this thread, and it starts even when native init fails.
-            _updateThread = new Thread(() =>
-            {
-                while (_eventHandler.Enabled && _updateThread == Thread.CurrentThread)
-                {
-                    UpdateProgramState();
-                    Thread.Sleep(750);
-                }
-                Interlocked.CompareExchange(ref _updateThread, null, Thread.CurrentThread);
-            });
-            _updateThread.Start();
+            // The update thread starts even when native init fails.
+            StartUpdateThread();
             // The flag reflects only the native init result; 0 means success.
             _isIntialized = (nRes == 0);
             Trace.WriteLineIf(Settings.TraceSwitchStxVM.TraceError && (!_isIntialized), "*** ERROR (Initializing STXEXT-VM): " + nRes);
@@ -695,11 +684,12 @@ namespace Solnolia.StxVM
         {
             Trace.WriteLineIf(Settings.TraceSwitchStxVM.TraceInfo, "Start Interpreter");
             var nRes = DllJetStxExtVM.StartInterpreter();
-            // Callbacks are only re-registered after a successful start. StartInterpreter does not
-            // restart the polling thread.
+            // Callbacks are only re-registered after a successful start. Terminate ended the
+            // polling thread, so it is started again.
             if (nRes == 0)
             {
                 ChangeCallback(true);
+                StartUpdateThread();
             }
             else
             {
@@ -755,6 +745,23 @@ namespace Solnolia.StxVM
         }
 
         #region Private Methods
+
+        private void StartUpdateThread()
+        {
+            // Polls program state every 750 ms for as long as events stay enabled. Disabling
+            // events, either through DeinitSolnoliaVM or TerminateInterpreter, ends the loop, and
+            // a thread replaced by a newer one ends at its next check.
+            _updateThread = new Thread(() =>
+            {
+                while (_eventHandler.Enabled && _updateThread == Thread.CurrentThread)
+                {
+                    UpdateProgramState();
+                    Thread.Sleep(750);
+                }
+                Interlocked.CompareExchange(ref _updateThread, null, Thread.CurrentThread);
+            });
+            _updateThread.Start();
+        }
 
         private void ChangeCallback(bool bEnable)
         {
