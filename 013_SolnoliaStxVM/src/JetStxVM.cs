@@ -96,20 +96,9 @@ namespace Solnolia.StxVM
                 _eventHandler.Enabled = false;
             }
 
-            // The poller keeps running only while events are enabled. Setting Enabled to false,
-            // through TerminateInterpreter or DeinitSolnoliaVM, ends the loop within about 750 ms.
-            _updateThread = new Thread(() =>
-            {
-                while (_eventHandler.Enabled)
-                {
-                    UpdateProgramState();
-                    Thread.Sleep(750);
-                }
-                _updateThread = null;
-            });
             if (iRetCode == 0)
             {
-                _updateThread.Start();
+                StartUpdateThread();
             }
 
             // Check if the VM is initialized
@@ -150,8 +139,9 @@ namespace Solnolia.StxVM
             if (retCode == 0)
             {
                 // Callbacks are registered only after a successful start. On failure, the event
-                // state is left as it was.
+                // state is left as it was. Terminate ended the poller, so it is started again.
                 ChangeCallback(true);
+                StartUpdateThread();
             }
             else
             {
@@ -222,6 +212,23 @@ namespace Solnolia.StxVM
         #endregion
 
         #region Private Methods
+
+        private void StartUpdateThread()
+        {
+            // The poller keeps running only while events are enabled. Setting Enabled to false,
+            // through TerminateInterpreter or DeinitSolnoliaVM, ends the loop within about 750 ms.
+            // A poller replaced by a newer one ends at its next check.
+            _updateThread = new Thread(() =>
+            {
+                while (_eventHandler.Enabled && _updateThread == Thread.CurrentThread)
+                {
+                    UpdateProgramState();
+                    Thread.Sleep(750);
+                }
+                Interlocked.CompareExchange(ref _updateThread, null, Thread.CurrentThread);
+            });
+            _updateThread.Start();
+        }
 
         private void ChangeCallback(bool bEnable)
         {

@@ -74,6 +74,45 @@ namespace StxVMProcess32.Tests
             }
         }
 
+        /// <summary>Terminate, then start again: the VM polls again, so its notifications come again.</summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void InProcessClientPollsAgainAfterARestart(bool ext)
+        {
+            SetOutOfProcess("no");
+            var notifies = new List<int>();
+            var dir = Path.Combine(Path.GetTempPath(), "stxvm-test");
+            Directory.CreateDirectory(dir);
+
+            try
+            {
+            using (var client = JetVMClient.Create(52000, ext, false))
+            {
+                client.NotifyEvent += (s, e) => { lock (notifies) notifies.Add(e.Code); };
+                Assert.True(client.InitSolnoliaVM(dir, "Test"));
+                try
+                {
+                    Assert.True(client.StartInterpreter());
+                    Assert.True(client.TerminateInterpreter());
+                    Thread.Sleep(1000);
+                    lock (notifies) notifies.Clear();
+
+                    Assert.True(client.StartInterpreter());
+                    Assert.True(WaitFor(() => { lock (notifies) return notifies.Contains(-3333); }));
+                }
+                finally
+                {
+                    client.DeinitSolnoliaVM();
+                }
+            }
+            }
+            finally
+            {
+                SetOutOfProcess(null);
+            }
+        }
+
         /// <summary>The client hands its settings to the process as a command line that the process parses back.</summary>
         [Fact]
         public void CommandLineOfTheClientParsesBackInTheProcess()
