@@ -416,8 +416,9 @@ namespace Solnolia.StxVM
                 // DO Mapping: E101 -> 0, ... E116 -> 15
                 int nInputIndex = nAddr - 101;
 
-                // Sanity check: valid input range [E101, ..., E116]
-                if ((nInputIndex < 0) || (nInputIndex > 15))
+                // Sanity check: valid input range [E101, ..., E116]; integer or variant reads go
+                // on to the clock registers below.
+                if (((nInputIndex < 0) || (nInputIndex > 15)) && (nType != (int)THARDWARE.hwINT) && (nType != (int)THARDWARE.hwVARIANT))
                     return nType;
 
                 THARDWARE enHardwareType = (THARDWARE)nType;
