@@ -388,6 +388,7 @@ namespace Solnolia.StxVM {
                                 _pipeFactory = CreatePipeFactory();
                                 channel = _pipeFactory.CreateChannel();
                                 context = channel as IContextChannel;
+                                context.OperationTimeout = new TimeSpan(0, 10, 0);
                                 continue;
                             }
 
@@ -495,7 +496,10 @@ namespace Solnolia.StxVM {
                         IJetStxVM jetStxVm = sender as IJetStxVM;
                         if (jetStxVm != null)
                         {
+                            // Opened, so that IsCommunicationOK reports true again; hooked after,
+                            // as a failed open faults the channel again.
                             StxVM = _pipeFactory.CreateChannel();
+                            ((ICommunicationObject)StxVM).Open();
                             ((ICommunicationObject)StxVM).Faulted += OnChannelFaulted;
                         }
                     }
