@@ -449,6 +449,7 @@ namespace Solnolia.StxVM
                 _pipeFactory.Open();
                 proxy = _pipeFactory.CreateChannel();
                 temp = proxy as IContextChannel;
+                temp.OperationTimeout = new TimeSpan(0,10,0);  // 10 min
                 continue;
               }
               opened = true;
@@ -556,6 +557,9 @@ namespace Solnolia.StxVM
               {
                 StxVM = _pipeFactory.CreateChannel();
                 var temp = StxVM as ICommunicationObject;
+                // opened, else every Service API call stays a no-op; watched after, as a failed
+                // open faults it again
+                temp.Open();
                 temp.Faulted += OnChannelFaulted;
               }
             }
