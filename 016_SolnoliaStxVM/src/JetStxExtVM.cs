@@ -657,8 +657,11 @@ namespace Solnolia.StxVM
             Trace.WriteLineIf(Settings.TraceSwitchStxVM.TraceInfo, "Initialize STXEXT-VM");
             var nRes = DllJetStxExtVM.InitSolnoliaVM(ref jtvmdllPara);
 
-            // The update thread starts even when native init fails.
-            StartUpdateThread();
+            // Without a working VM, callbacks are switched off again and no poller is started.
+            if (nRes != 0)
+                _eventHandler.Enabled = false;
+            else
+                StartUpdateThread();
             // The flag reflects only the native init result; 0 means success.
             _isIntialized = (nRes == 0);
             Trace.WriteLineIf(Settings.TraceSwitchStxVM.TraceError && (!_isIntialized), "*** ERROR (Initializing STXEXT-VM): " + nRes);
