@@ -122,6 +122,11 @@ namespace Solnolia.StxVM
             };
 
             var result = VM_FUNC._InitSolnoliaVM(ref para);
+            if (result != 0)
+            {
+                // Without a working VM, callbacks are switched off again and no poller is started.
+                _eventHandler.Enabled = false;
+            }
 
             // Polls program name and state every 750 ms and pushes a notification until events are
             // disabled, then clears its own field.
@@ -136,9 +141,12 @@ namespace Solnolia.StxVM
                 _updateThread = null;
             });
 
-            // The thread starts even when native init fails, so it runs until deinit or
+            // The thread starts only when native init succeeds, and runs until deinit or
             // interpreter termination disables events.
-            _updateThread.Start();
+            if (result == 0)
+            {
+                _updateThread.Start();
+            }
             // The native init returns 0 on success.
             _isIntialized = result == 0;
 
