@@ -132,13 +132,13 @@ namespace Solnolia.StxVM
             // disabled, then clears its own field.
             _updateThread = new Thread(() =>
             {
-                while (_eventHandler.Enabled)
+                while (_eventHandler.Enabled && _updateThread == Thread.CurrentThread)
                 {
                     UpdateProgramState();
                     Thread.Sleep(750);
                 }
 
-                _updateThread = null;
+                Interlocked.CompareExchange(ref _updateThread, null, Thread.CurrentThread);
             });
 
             // The thread starts only when native init succeeds, and runs until deinit or
@@ -198,13 +198,13 @@ namespace Solnolia.StxVM
                 {
                     _updateThread = new Thread(() =>
                     {
-                        while (_eventHandler.Enabled)
+                        while (_eventHandler.Enabled && _updateThread == Thread.CurrentThread)
                         {
                             UpdateProgramState();
                             Thread.Sleep(750);
                         }
 
-                        _updateThread = null;
+                        Interlocked.CompareExchange(ref _updateThread, null, Thread.CurrentThread);
                     });
                     _updateThread.Start();
                 }
