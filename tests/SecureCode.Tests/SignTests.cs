@@ -78,6 +78,14 @@ namespace SecureCode.Tests
         }
 
         [Fact]
+        public void DecryptReturnsTheWholeContent()
+        {
+            var aes = new Aes256("secret");
+            var plain = Enumerable.Range(0, 128).Select(i => (byte)i).ToArray();
+            Assert.Equal(plain, aes.Decrypt(aes.Encrypt(plain, "secret"), "secret"));
+        }
+
+        [Fact]
         public void SignButtonNeedsFourteenDigitsAndAPassword()
         {
             Enter("12345678901234", "");

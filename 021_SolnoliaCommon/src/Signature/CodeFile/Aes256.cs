@@ -58,7 +58,7 @@ namespace Solnolia.Common.Signature.CodeFile
                     {
                         using ( var reader = new BinaryReader( cs ) )
                         {
-                            return reader.ReadBytes( 100 );
+                            return reader.ReadBytes( content.Length );
                         }
                     }
                 }
