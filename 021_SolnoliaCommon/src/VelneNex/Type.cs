@@ -681,13 +681,16 @@ namespace Solnolia.Common.VelneNex
 
                 case SymbolType.otOBJECT:
                     // A derived object writes its base layout first, in the same running offset. A
-                    // virtual root object instead writes "+4" for a 4-byte slot, but does not add
-                    // it to pSize here.
+                    // virtual root object instead writes "+4" for a 4-byte slot and moves pSize
+                    // past it.
                     if (IsDerived())
                         strResult.Append(BaseType.Format(ref pSize));
                     else
                         if (IsVirtual())
-                        strResult.Append("+4");
+                        {
+                            strResult.Append("+4");
+                            pSize += 4;
+                        }
                     pField = Fields._pFirst;
                     // The field list ends at a node that links to itself, so this walk stops
                     // there. Only auto fields add to the layout.
@@ -859,8 +862,8 @@ namespace Solnolia.Common.VelneNex
                             nLen = nLen * 10 + strFormat[i] - '0';
                         i--;
                         // A register string uses the same slot count that Define gives RegSize,
-                        // which is StringCount of the length plus one.
-                        nSize = Symbols.StringCount(nLen + 1);
+                        // which is StringCount of the length.
+                        nSize = Symbols.StringCount(nLen);
                         strTemp.Append($"a{nSize}[i]");
                         nAlign += nSize * 4;
                         break;
