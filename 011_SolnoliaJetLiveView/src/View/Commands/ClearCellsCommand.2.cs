@@ -11,6 +11,8 @@ namespace Solnolia.JetLiveView.View.Commands
         private readonly LiveViewView _liveViewView;
         private readonly List<ObservableWatch> _selectedObservableWatches;
         private readonly int _firstSelectedRowIdx;
+        private readonly List<string> _rememberedNames = new List<string>();
+        private readonly List<int> _selectedRowIdxs = new List<int>();
 
         public ClearCellsCommand(LiveViewView liveViewView, ObservableWatch oWatchToDelete = null)
         {
@@ -22,6 +24,13 @@ namespace Solnolia.JetLiveView.View.Commands
             }
             else
                 _selectedObservableWatches = _liveViewView.GridListView.SelectedItems.OfType<ObservableWatch>().ToList();
+
+            var allWatches = ((LiveViewViewModel)_liveViewView.DataContext)._observableWatches.ToList();
+            foreach (var selectedWatch in _selectedObservableWatches)
+            {
+                _rememberedNames.Add(selectedWatch.Name);
+                _selectedRowIdxs.Add(allWatches.IndexOf(selectedWatch));
+            }
 
             // Counts the position of SelectedItem in the list. If it is not found, the index ends
             // at Count - 1. With an empty list it stays -1, which makes Insert in undo throw.
@@ -41,7 +50,7 @@ namespace Solnolia.JetLiveView.View.Commands
             foreach (var selectedObservableWatch in _selectedObservableWatches)
             {
                 // The name is cleared before the watch is removed. Undo reinserts the same
-                // objects, so they come back with empty names.
+                // objects with the names remembered when the command was built.
                 selectedObservableWatch.Name = "";
                 ((LiveViewViewModel)_liveViewView.DataContext)._observableWatches.Remove(selectedObservableWatch);
             }
@@ -50,13 +59,11 @@ namespace Solnolia.JetLiveView.View.Commands
 
         public void ExecuteUndo()
         {
-            // Undo reinserts the watches one after another from the first selected row. Watches
-            // that were selected far apart come back next to each other.
-            int watchIdx = _firstSelectedRowIdx;
-            foreach (var selectedObservableWatch in _selectedObservableWatches)
+            // Watches go back, lowest first, at the rows they held when the command was built.
+            foreach (var i in Enumerable.Range(0, _selectedObservableWatches.Count).OrderBy(i => _selectedRowIdxs[i]))
             {
-                ((LiveViewViewModel)_liveViewView.DataContext)._observableWatches.Insert(watchIdx, selectedObservableWatch);
-                watchIdx++;
+                _selectedObservableWatches[i].Name = _rememberedNames[i];
+                ((LiveViewViewModel)_liveViewView.DataContext)._observableWatches.Insert(_selectedRowIdxs[i], _selectedObservableWatches[i]);
             }
             _liveViewView.RefreshData();
         }
