@@ -145,9 +145,9 @@ namespace Solnolia.JetLiveView.View
         }
         private void OnScrollChanged(object sender, ScrollChangedEventArgs e)
         {
-            // An offset of exactly 0 is ignored, so the earlier offset is kept when scrolled back
-            // to the top.
-            if (Math.Abs(e.VerticalOffset) == 0) return;
+            // An offset of exactly 0 without a vertical change is ignored; scrolling back to the
+            // top is taken.
+            if (Math.Abs(e.VerticalOffset) == 0 && e.VerticalChange == 0) return;
             _currentOffset = e.VerticalOffset;
             CalculateFirstAndLastVisibleRow();
         }
@@ -1814,7 +1814,9 @@ namespace Solnolia.JetLiveView.View
                     // Right from column 0 jumps straight to column index 1.
                     if (grid.CurrentColumn.ActualVisibleIndex < 1 && Keyboard.IsKeyDown(Key.Right))
                     {
-                        grid.CurrentColumn.ActualVisibleIndex = 1;
+                        var nextColumn = grid.Columns.FirstOrDefault(c => c.ActualVisibleIndex == 1);
+                        if (nextColumn != null)
+                            grid.CurrentColumn = nextColumn;
                         e.Handled = true;
                     }
                     return;
