@@ -533,7 +533,8 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
                 // left. For example, 30 visible lines, EndLine 300, StartLine 1 and 80 viewport
                 // lines give 30 * 299 / 50 = 179. The setter recomputes and notifies even when the
                 // result is unchanged.
-                _blockSize = nBlockSize * (EndLine - StartLine) / (int)(_avalonEditControl.AvalonTextEditorCN.ViewportHeight / _avalonEditControl.AvalonTextEditorCN.TextArea.TextView.DefaultLineHeight - nBlockSize);
+                int nDivisor = (int)(_avalonEditControl.AvalonTextEditorCN.ViewportHeight / _avalonEditControl.AvalonTextEditorCN.TextArea.TextView.DefaultLineHeight - nBlockSize);
+                _blockSize = nBlockSize * (EndLine - StartLine) / (nDivisor == 0 ? 1 : nDivisor);
                 OnPropertyChanged("BlockSize");
             }
         }
@@ -589,7 +590,8 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
             set
             {
                 int nBlockSize = (int)value;
-                _blockSize2 = nBlockSize * (EndLine2 - StartLine2) / (int)(_avalonEditControl.AvalonTextEditorCN2.ViewportHeight / _avalonEditControl.AvalonTextEditorCN2.TextArea.TextView.DefaultLineHeight - nBlockSize);
+                int nDivisor = (int)(_avalonEditControl.AvalonTextEditorCN2.ViewportHeight / _avalonEditControl.AvalonTextEditorCN2.TextArea.TextView.DefaultLineHeight - nBlockSize);
+                _blockSize2 = nBlockSize * (EndLine2 - StartLine2) / (nDivisor == 0 ? 1 : nDivisor);
                 OnPropertyChanged("BlockSize2");
             }
         }
