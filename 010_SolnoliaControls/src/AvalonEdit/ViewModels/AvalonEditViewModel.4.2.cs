@@ -97,6 +97,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
                         break;
                     }
                 }
+                panel.Uninstall();
             }
             else if ((bCtrlPressed && bShiftPressed) && (nKeyCode == Keys.W.GetHashCode()))
             {
@@ -475,6 +476,8 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
             {
                 if (_undefinedCodeMapClient != null)
                 {
+                    if (_undefinedCodeColorizer != null)
+                        _avalonEditControl.AvalonTextEditor.TextArea.TextView.LineTransformers.Remove(_undefinedCodeColorizer);
                     _undefinedCodeColorizer =
                         new UndefinedCodeColorizer(_undefinedCodeMapClient.UndefinedCodeMapInstance, strFileName, _avalonEditControl.AvalonTextEditor.TextArea);
                     _avalonEditControl.AvalonTextEditor.TextArea.TextView.LineTransformers.Add(_undefinedCodeColorizer);
@@ -621,7 +624,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
                         _avalonEditControl.AvalonTextEditorCN.TextArea.FontFamily = new FontFamily(strFontName);
                     }
                 }
-                if (Math.Abs(_avalonEditControl.AvalonTextEditor.TextArea.FontSize - dFontSize) > 1e-06)
+                if (Math.Abs(_avalonEditControl.AvalonTextEditor.TextArea.FontSize - dFontSize * 16.0 / 12.0) > 1e-06)
                 {
                     // The size is scaled by 16/12, from points to WPF device-independent units at
                     // 96 per inch, so 12 becomes 16.
@@ -661,7 +664,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
                         _avalonEditControl.AvalonTextEditorCN2.TextArea.FontFamily = new FontFamily(strFontName);
                     }
                 }
-                if (Math.Abs(_avalonEditControl.AvalonTextEditor2.TextArea.FontSize - dFontSize) > 1e-06)
+                if (Math.Abs(_avalonEditControl.AvalonTextEditor2.TextArea.FontSize - dFontSize * 16.0 / 12.0) > 1e-06)
                 {
                     _avalonEditControl.AvalonTextEditor2.TextArea.FontSize = dFontSize * 16.0 / 12.0;
                     if (ShowCodeNavigation)
