@@ -107,8 +107,19 @@ using static Solnolia.Jet64DotNet.Jet32Services;
       else
         _bAdditionalCodeMarkerForBreakpoints = bAdditionalCodeMarkerForBreakpoints;
       _bColorizeIfdef = bColorizeIfdef;
-      // The handlers are added with += every time this runs while code navigation is on. Calling
-      // it again adds them a second time.
+      // The handlers are detached first so that each one is attached at most once.
+      _avalonEditControl.AvalonTextEditor.TextArea.TextView.ScrollOffsetChanged -= TextViewOnScrollOffsetChanged;
+      _avalonEditControl.CNCanvas.MouseEnter -= CNCanvasOnMouseEnter;
+      _avalonEditControl.CNCanvas.MouseLeave -= CNCanvasOnMouseLeave;
+      _avalonEditControl.CNCanvas.MouseUp -= CNCanvasOnMouseUp;
+      _avalonEditControl.CNCanvas.MouseLeftButtonDown -= CNCanvasOnMouseLeftButtonDown;
+      _avalonEditControl.CNThumb.DragDelta -= ThumbDragDelta;
+      _avalonEditControl.AvalonTextEditor2.TextArea.TextView.ScrollOffsetChanged -= TextViewOnScrollOffsetChanged2;
+      _avalonEditControl.CNCanvas2.MouseEnter -= CNCanvasOnMouseEnter2;
+      _avalonEditControl.CNCanvas2.MouseLeave -= CNCanvasOnMouseLeave2;
+      _avalonEditControl.CNCanvas2.MouseUp -= CNCanvasOnMouseUp2;
+      _avalonEditControl.CNCanvas2.MouseLeftButtonDown -= CNCanvasOnMouseLeftButtonDown2;
+      _avalonEditControl.CNThumb2.DragDelta -= ThumbDragDelta2;
       if (ShowCodeNavigation) {
         // The navigation pane shares the main editor's document, so it always shows the same text.
         _avalonEditControl.AvalonTextEditorCN.Document                      = _avalonEditControl.AvalonTextEditor.Document;
