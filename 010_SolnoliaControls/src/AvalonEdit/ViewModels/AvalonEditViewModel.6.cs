@@ -266,11 +266,11 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
 					if (bReplaceMode)
 					{
 						if (cmd.Name == "Replace")
-							cmd.Execute(null, null); // wenn der Panel schon offen ist gibt es sonst einen Fehlerdialog
+							cmd.Execute(null, GetFocusedTextEditor().TextArea); // wenn der Panel schon offen ist gibt es sonst einen Fehlerdialog
 					}
 					else if (cmd.Name == "Find")
 					{
-						cmd.Execute(null, null); // wenn der Panel schon offen ist gibt es sonst einen Fehlerdialog
+						cmd.Execute(null, GetFocusedTextEditor().TextArea); // wenn der Panel schon offen ist gibt es sonst einen Fehlerdialog
 					}
 				}
 			}
