@@ -207,14 +207,14 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
                     {
                         if (command.Name == "Replace")
                         {
-                            command.Execute(null, null);
+                            command.Execute(null, GetFocusedTextEditor().TextArea);
                         }
                     }
                     else
                     {
                         if (command.Name == "Find")
                         {
-                            command.Execute(null, null);
+                            command.Execute(null, GetFocusedTextEditor().TextArea);
                         }
                     }
                 }
