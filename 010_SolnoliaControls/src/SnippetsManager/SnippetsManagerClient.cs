@@ -124,6 +124,8 @@ namespace Solnolia.Controls.SnippetsManager
 
     public void Dispose()
     {
+      if (_comSink != null)
+        OnOkEvent -= _comSink.OnOk;
       try
       {
         // A nonzero count means other references remain, and the fields are then left set. A null
