@@ -100,6 +100,12 @@ namespace Solnolia.Controls.RenamePreview
 
         public void Dispose()
         {
+            if (this._comSink != null)
+            {
+                this.OnOkEvent -= this._comSink.OnOk;
+                this.OnCancelEvent -= this._comSink.OnCancel;
+                this.CloseFeedbackDialogEvent -= this._comSink.CloseFeedbackDialog;
+            }
             try
             {
                 // We don't want to use Marshal.ReleaseComObject(RCW),
