@@ -1198,9 +1198,9 @@ namespace Solnolia.Common.Hardware
                             }
                         }
 
-                        // Only coordinates 1 to 3 are recorded. Members with other coordinate
-                        // values are ignored here.
-                        bool[] coordMap = new bool[3];
+                        // Coordinates 1 to the dimension (at least 3) are recorded. Members with
+                        // other coordinate values are ignored here.
+                        bool[] coordMap = new bool[Math.Max(3, kindDim)];
 
                         foreach (IAxisGroupMemberInfo member in axisGroup.Members)
                         {
