@@ -448,7 +448,7 @@ namespace Solnolia.Common
                         }
 
                         // all coordinates found
-                        bool[] coordinates = new[] { false, false, false };
+                        bool[] coordinates = new bool[Math.Max(3, geoTypeValue)];
                         foreach (var member in group.Members)
                         {
                             coordinates[member.Coordinate - 1] = true;
