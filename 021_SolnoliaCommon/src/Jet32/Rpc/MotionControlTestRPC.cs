@@ -50,9 +50,9 @@ namespace Solnolia.Common.Jet32.Rpc
         int mcFctId = int.Parse(mcFctItem.ID.Substring(4, 2));
         header = new RpcGenericData<McRpcHeader>(new McRpcHeader(mcClsId, mcObjID, mcFctId));
         this.paramList = new List<IJetDataItemInfo>(paramList);
-        // The payload order is ordinal ID order, so the server must expect the same order. Note
-        // that the type descriptor and size loop below walks the unsorted constructor argument.
-        // Both only add up types, so the size total does not depend on order.
+        // The payload order is ordinal ID order, so the server must expect the same order. The
+        // type descriptor and size loop below walks the sorted field, so the descriptor letters
+        // follow the same order as the marshalled bytes.
         this.paramList.Sort((info1, info2) => string.Compare(info1.ID, info2.ID, StringComparison.Ordinal));
         valueMap = new Dictionary<IJetDataItemInfo, object>();
         string s = header.TypeDescriptor;
@@ -60,7 +60,7 @@ namespace Solnolia.Common.Jet32.Rpc
         // Each int adds "i" and 4 bytes, each float or double adds "d" and 8 bytes. For example, a
         // header plus two ints and one double is the header size + 16 bytes. Any other item type
         // is rejected here, so the marshal and unmarshal loops only ever see int or double.
-        foreach (IJetDataItemInfo info in paramList)
+        foreach (IJetDataItemInfo info in this.paramList)
         {
           // Every parameter starts as null, which is sent as the "not set" sentinel until the
           // indexer assigns a value. A duplicate item in the list throws here.
