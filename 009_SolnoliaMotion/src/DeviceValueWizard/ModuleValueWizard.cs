@@ -997,8 +997,9 @@ namespace Solnolia.Motion.DeviceValueWizard
             form.CancelButton = btnCancel;
 
             DialogResult result = form.ShowDialog(owner);
-            // Disposing the form is expected to dispose its child controls too, so this control
-            // should not be shown again after this call.
+            // The control is taken out before the form is disposed, so it is not disposed with
+            // the form and a later ShowDialog call can host it in a new form.
+            form.Controls.Remove(this);
             form.Dispose();
             form = null;
             return result;
