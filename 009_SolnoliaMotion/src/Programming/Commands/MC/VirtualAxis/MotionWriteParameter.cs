@@ -116,9 +116,9 @@ namespace Solnolia.Motion.Programming.Commands.MC.VirtualAxis
                 case 2:
                 {
                     // The wizard's slope index is stored in the reverse order of the emitted
-                    // value: 0 becomes 2, 1 stays 1, and 2 becomes 0. A missing key defaults to 0
-                    // and so becomes 2; -1 is left unchanged and written as the "-1" wildcard.
-                    int slopeType = GetIntParameter( wizardParam, "_7905", 0 );
+                    // value: 0 becomes 2, 1 stays 1, and 2 becomes 0. A missing key defaults to -1,
+                    // which is left unchanged and written as the "-1" wildcard.
+                    int slopeType = GetIntParameter( wizardParam, "_7905", -1 );
                     if ( slopeType != -1 )
                         wizardParam[ "_7905" ] = System.Convert.ToString( 2 - slopeType );
 
