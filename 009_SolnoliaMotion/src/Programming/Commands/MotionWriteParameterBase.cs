@@ -383,11 +383,11 @@ namespace Solnolia.Motion.Programming.Commands
                 
                     // Parameter Positionierung
                 case 5:
-                    int positionMode = GetIntParameter(param, "_7905", 0);
+                    int positionMode = GetIntParameter(param, "_7905", -1);
                     // The wizard's slope type order is reversed before emitting: 0 becomes 2, 1
                     // stays 1, and 2 becomes 0. A value of -1 marks an unset entry and is left
-                    // alone so it stays the placeholder. A missing key reads as 0 and is written
-                    // back as "2".
+                    // alone so it stays the placeholder. A missing key reads as -1 and so stays
+                    // unset.
                     if(positionMode != -1)
                     {
                         param["_7905"] = Convert.ToString(2-positionMode); // 0 -> 2; 1 -> 1; 2 -> 0
