@@ -927,9 +927,8 @@ namespace Solnolia.Motion.Setup.Model {
         IAxis axis = dataModel.Axis;
         Version osVersion = GetAxisOsVersion(axis);
 
-        // Comparing against null never matches, because GetAxisOsVersion always returns a Version
-        // object. This branch is never taken.
-        if (osVersion == (Version)null && axis.Info.IsExternalAxisJX2) {
+        // GetAxisOsVersion gives 0.0 for an empty version string, so that case is checked as well.
+        if ((osVersion == (Version)null || string.IsNullOrEmpty(axis.Version)) && axis.Info.IsExternalAxisJX2) {
           //No OS version found. Search in AxisCompatiblity.xml for MaxOSVersion of NC-Axes
           List<Version> verSortedList = new List<Version>(axis.Info.OSVersions);
           verSortedList.Sort();
