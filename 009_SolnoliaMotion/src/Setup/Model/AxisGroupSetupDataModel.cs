@@ -432,6 +432,7 @@ namespace Solnolia.Motion.Setup.Model
 			{
 				lock (_syncLock)
 				{
+					Controller = controller;
 					// A null axis group is replaced by a placeholder, so Name and JetModule never
 					// dereference null.
 					AxisGroup = axisGroup ?? NoAxisGroup;
