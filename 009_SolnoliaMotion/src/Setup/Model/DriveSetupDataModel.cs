@@ -1400,7 +1400,7 @@ namespace Solnolia.Motion.Setup.Model
                 var validEnumOptions = new List<IJetEnumOption>();
                 var valueInfo = Context.GetValueInfo(ItemInfo);
                 // Only JetMove10xx drives offer every option; all others get option 1 alone.
-                if (driveType.IsJetMove10xx)
+                if ((driveType != null) && driveType.IsJetMove10xx)
                 {
                     validEnumOptions.AddRange(valueInfo.EnumItem.Options);
                 }
