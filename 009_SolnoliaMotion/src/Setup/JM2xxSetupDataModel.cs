@@ -1090,8 +1090,8 @@ namespace Solnolia.Motion.Setup
 
                 var isLinear = mechanismType == MechanismType.Linear;
                 double result = 0;
-                // The ratio here is DR195/DR194, the inverse of the gearbox factor used for speed.
-                double ratio = (dr195.Value / dr194.Value);
+                // The ratio here is DR194/DR195, the same gearbox factor used for speed.
+                double ratio = (dr194.Value / dr195.Value);
 
                 if (isLinear)
                 {
