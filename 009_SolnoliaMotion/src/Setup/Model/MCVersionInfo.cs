@@ -10,16 +10,15 @@ namespace Solnolia.Motion.Setup.Model {
         public MCVersionInfo(string versionString) {
             Version = NumberUtilities.ParseVersion(versionString);
 
-            // Packs the four parts into one byte each, Major highest, so IDs compare in version
-            // order only while every part stays within 0..255; a part of -1 from an unset Build or
-            // Revision sets every bit.
-            VersionID = Version.Major << 24 | Version.Minor << 16 | Version.Build << 8 | Version.Revision;
+            // Combines the first three parts in the thresholds' form, e.g. 17.957.462 gives
+            // 17,957,462.
+            VersionID = Version.Major * 1000000 + Version.Minor * 1000 + Version.Build;
         }
 
         public MCVersionInfo(int version0, int version1) {
-            // A second number above 1000 is taken as an already complete ID; otherwise, for
+            // A second number of 100000 or more is taken as an already complete ID; otherwise, for
             // example, 3 and 5 give 300005.
-            VersionID = version1 > 1000 ?
+            VersionID = version1 >= 100000 ?
                 version1 :
                 version0 * 100000 + version1;
 
