@@ -297,6 +297,7 @@ namespace Solnolia.Motion.Setup
                         node2.InnerText = node.InnerText;
                     }
                 }
+                doc2.Save(xmlFile);
             }
 
             return doc2;
