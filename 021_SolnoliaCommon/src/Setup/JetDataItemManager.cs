@@ -693,9 +693,8 @@ namespace Solnolia.Common.Setup
       {
         get
         {
-          // "> 0" fails for bit 31, whose mask is negative. This is noted only as what the
-          // expression computes.
-          return (_baseItem.Value & _bitmask) > 0;
+          // "!= 0" also sees bit 31, whose mask is negative.
+          return (_baseItem.Value & _bitmask) != 0;
         }
         set
         {
@@ -1317,12 +1316,14 @@ namespace Solnolia.Common.Setup
     }
 
     /// <summary>
-    /// Double-checked creation: the first lookup runs without the lock, the second runs inside it.
-    /// An ID with no matching info returns null instead of throwing.
+    /// Double-checked creation: the first lookup runs under the lock as well, the second inside
+    /// the inner lock. An ID with no matching info returns null instead of throwing.
     /// </summary>
     public IJetDataItemBase CreateItem(String jetID)
     {
       IJetDataItemBase result = null;
+      lock (syncCreateItem)
+      {
       if (items.ContainsKey(jetID))
       {
         result = items[jetID];
@@ -1345,6 +1346,7 @@ namespace Solnolia.Common.Setup
             result = (items.ContainsKey(jetID)) ? items[jetID] : null;
           }
         }
+      }
       }
       return result;
     }
