@@ -197,9 +197,9 @@ namespace Solnolia.Common.Setup {
                             _executionThread.Start();
                         }
                     }
-                    else {
-                        // The queue is empty here, so the context entry is dropped and the next
-                        // Enqueue creates a new one.
+                    else if (_executionThread == null) {
+                        // The queue is empty and no worker runs, so the context entry is dropped
+                        // and the next Enqueue creates a new one.
                         DeleteQueue(_context);
                     }
                 }
@@ -228,9 +228,11 @@ namespace Solnolia.Common.Setup {
                 finally {
                     // Clearing the thread before StartExecution lets it start a new worker when
                     // commands arrived during shutdown, or delete the queue when none are left.
-                    lock (this)
-                        _executionThread = null;
-                    StartExecution();
+                    lock (map) {
+                        lock (this)
+                            _executionThread = null;
+                        StartExecution();
+                    }
                 }
             }
         }
