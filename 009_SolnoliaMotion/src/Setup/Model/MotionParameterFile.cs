@@ -461,7 +461,7 @@ namespace Solnolia.Motion.Setup.Model {
           // Fill with file contents of extended parameter file
           var extFileName = file.FullName.Replace(".da", "_ExtPara.txt");
 
-          if (File.Exists(extFileName)) {
+          if (extFileName != file.FullName && File.Exists(extFileName)) {
             // append content of extended parameter fil
             using (StreamReader sr = new StreamReader(extFileName)) {
               uint registerNumber = controller.ControllerType.Motion.JX2.GetRegister(dataModel.Axis);
@@ -955,7 +955,7 @@ namespace Solnolia.Motion.Setup.Model {
           // Fill with file contents of extended parameter file
           var extFileName = file.FullName.Replace(".ini", "_ExtPara.txt");
 
-          if (File.Exists(extFileName)) {
+          if (extFileName != file.FullName && File.Exists(extFileName)) {
             // append content of extended parameter fil
             using (StreamReader sr = new StreamReader(extFileName)) {
               ds.WriteLine("-----------------------------------------------------");
