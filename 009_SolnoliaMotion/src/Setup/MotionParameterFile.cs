@@ -1033,7 +1033,7 @@ namespace Solnolia.Motion.Setup
 
                     // look for a source file name with extension "_ExtPara.txt" containing extended parameters
                     string extPara = file.FullName.Replace(".da", "_ExtPara.txt");
-                    if (File.Exists(extPara))
+                    if (extPara != file.FullName && File.Exists(extPara))
                     {
                         using (StreamReader extendedReader = new StreamReader(extPara))
                         {
@@ -1694,7 +1694,7 @@ namespace Solnolia.Motion.Setup
 
                     // look for a source file name with extension "_ExtPara.txt" containing extended parameters
                     string extPara = file.FullName.Replace(".ini", "_ExtPara.txt");
-                    if (File.Exists(extPara))
+                    if (extPara != file.FullName && File.Exists(extPara))
                     {
                         using (StreamReader extendedReader = new StreamReader(extPara))
                         {
