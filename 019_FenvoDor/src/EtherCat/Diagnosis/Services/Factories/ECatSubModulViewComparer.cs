@@ -45,14 +45,12 @@ namespace FenvoDor.EtherCat.Diagnosis.Services.Factories
             unchecked
             {
                 // Seed 17 and multiplier 23 give the usual prime-mix hash. For example, with null
-                // ID and null Name: 17*23 = 391, then 391*23 = 8993, then 8993*23 + ModuleCode's
-                // hash.
+                // Notes: 17*23 = 391, then 391*23 + ModuleCode's hash.
                 var hash = 17;
 
-                // A null ID or Name adds 0, so null members do not throw. A null obj does throw
+                // A null Notes adds 0, so a null member does not throw. A null obj does throw
                 // here.
-                hash = hash * 23 + (obj.ID?.GetHashCode() ?? 0);
-                hash = hash * 23 + (obj.Name?.GetHashCode() ?? 0);
+                hash = hash * 23 + (obj.Notes?.GetHashCode() ?? 0);
                 hash = hash * 23 + obj.ModuleCode.GetHashCode();
                 return hash;
             }
