@@ -239,6 +239,7 @@ namespace FenvoDor.EtherCat.Diagnosis.ViewModel
         private void DataService_SetupModeChanged(object sender, bool setupMode)
         {
             IsSetupMode = setupMode;
+            OnPropertyChanged(nameof(Warnings));
         }
 
         private void DataService_ConfigurationMismatchDetected(object sender, bool mismatchDetected)
