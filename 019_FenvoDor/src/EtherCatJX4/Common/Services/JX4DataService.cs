@@ -163,6 +163,7 @@ namespace FenvoDor.EtherCatJX4.Common.Services
             // timer.
             _isSetUpMode = false;
             m_SetupModeChanges.Clear();
+            _jet32Adapter?.Disconnect();
 
             _loopTimer?.Stop();
             _loopTimer = null;
@@ -222,7 +223,7 @@ namespace FenvoDor.EtherCatJX4.Common.Services
             {
                 _jet32UpdateGroups.Add(jetUpdateGroup);
                 // Otherwise the group is only recorded in the list.
-                if (_jet32Adapter?.ConnectionState == JetConnectionState.Online)
+                if (_jet32Adapter != null)
                 {
                     _jet32Adapter.CyclicUpdate.AddGroup(jetUpdateGroup);
                 }
