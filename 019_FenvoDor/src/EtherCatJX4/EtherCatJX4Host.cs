@@ -174,16 +174,20 @@ namespace FenvoDor.EtherCatJX4
 
                 // Reading the symbols and subscribing to updates happen under the service's lock,
                 // so no update can slip in between the first read and the subscription. The
-                // handler re-reads the full symbol set on every update and is never unsubscribed.
+                // handler holds the form only weakly, re-reads the full symbol set on every update
+                // while the page is open, and is never unsubscribed.
                 lock (symbolService.SyncObject)
                 {
                     var projectSymbols = symbolService.ProjectSymbols(projectConfig);
                     ProcessSymbols(symbolDevicePrefix, projectSymbols);
 
+                    var weakHost = new WeakReference<EtherCatJX4Host>(this);
                     symbolService.SymbolsUpdated += (sender, args) =>
                     {
+                        if (!weakHost.TryGetTarget(out var host) || host.ModulePageViewModel == null)
+                            return;
                         var symbols = symbolService.ProjectSymbols(projectConfig);
-                        ProcessSymbols(symbolDevicePrefix, symbols);
+                        host.ProcessSymbols(symbolDevicePrefix, symbols);
                     };
                 }
             }
@@ -764,6 +768,7 @@ namespace FenvoDor.EtherCatJX4
             }
 
             _hwNode.PropertyChanged -= ModuleNode_PropertyChanged;
+            _hwNode.PropertyChanged -= _hwNode_PropertyChanged;
 
             if (ModuleModel != null)
             {
