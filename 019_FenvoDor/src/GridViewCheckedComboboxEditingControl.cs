@@ -109,10 +109,17 @@ namespace FenvoDor
             }
             else if (strValue.StartsWith("0b"))
             {
-                // Convert.ToInt32 throws on bad binary digits instead of returning false like the
-                // other branches.
-                value = Convert.ToInt32(strValue.Substring(2), 2);
-                bParse = true;
+                // Bad or missing binary digits are treated like a failed parse in the other branches.
+                try
+                {
+                    value = Convert.ToInt32(strValue.Substring(2), 2);
+                    bParse = true;
+                }
+                catch (Exception ex) when (ex is FormatException || ex is ArgumentException || ex is OverflowException)
+                {
+                    value = 0;
+                    bParse = false;
+                }
                 _bBinMode = true;
             }
             else
@@ -192,8 +199,17 @@ namespace FenvoDor
                     base.Text = value;
                     return;
                 }
+                int nValue;
+                bool bParsed = value.StartsWith("0x")
+                    ? int.TryParse(value.Substring(2), NumberStyles.HexNumber, null, out nValue)
+                    : int.TryParse(value, out nValue);
+                if (!bParsed)
+                {
+                    base.Text = value;
+                    return;
+                }
                 //Convert string value to binary
-                StringBuilder sb = new StringBuilder(Convert.ToString(Convert.ToInt32(value), 2), 32);
+                StringBuilder sb = new StringBuilder(Convert.ToString(nValue, 2), 32);
                 int len = sb.Length;
                 int l = 32;
                 if (len <= 8)
