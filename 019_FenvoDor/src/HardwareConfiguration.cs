@@ -399,7 +399,8 @@ namespace FenvoDor
         public void DeleteNodeImpl(HardwareNode hardwareNode, bool notifyConfigChange)
         {
             // The node is removed from the first root list it is found in or from each root's
-            // subtree up to that point; the deletion event fires even when nothing was found.
+            // subtree up to that point; when requested, the deletion event fires even when
+            // nothing was found.
             for (int i = 0; i < GetChildCount(); i++)
             {
                 HardwareNode hwTreeNode = GetChildAt(i);
@@ -410,7 +411,10 @@ namespace FenvoDor
                 }
                 hwTreeNode.DeleteNode(hardwareNode);
             }
-            NotifyHardwareConfigChangedExternal("NodeDeleted", new object(), hardwareNode.UID);
+            if (notifyConfigChange)
+            {
+                NotifyHardwareConfigChangedExternal("NodeDeleted", new object(), hardwareNode.UID);
+            }
         }
 
         public void DeleteNoHostNode(HardwareNode hardwareNode)
@@ -1302,12 +1306,8 @@ namespace FenvoDor
 
             AxisGroupData elem = AxesGroupData[nFrom];
             AxesGroupData.RemoveAt(nFrom);
-            if (nFrom < nTo)
-            {
-                // After removal, items behind nFrom shift down by one, so moving 0 to 2 in a list
-                // of three inserts at index 1, which puts the item before the old last one.
-                nTo--; // since the item has ben removed
-            }
+            // After removal, inserting at nTo leaves the item at index nTo, so moving 0 to 2 in a
+            // list of three puts the item at the last position.
             AxesGroupData.Insert(nTo, elem);
         }
 

@@ -173,5 +173,14 @@ namespace FenvoDor.Tests
                 service.Exit();
             }
         }
+
+        [Fact]
+        public void AxisGroupMovedDownReachesTheLastPlace()
+        {
+            var config = Load("").FindConfiguration("Config1");
+            config.AxesGroupData = new[] { "G1", "G2", "G3" }.Select(n => new AxisGroupData { Name = n }).ToList();
+            config.MoveAxisGroup(0, 2);
+            Assert.Equal(new[] { "G2", "G3", "G1" }, config.AxesGroupData.Select(g => g.Name));
+        }
     }
 }
