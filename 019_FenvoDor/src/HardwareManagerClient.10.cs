@@ -102,7 +102,7 @@ namespace FenvoDor
                     // For PubSub of each bus coupler
                     foreach (var fieldBusNode in listFieldBusNodes)
                     {
-                        // This counts the links of this coupler that are rejected, so the group
+                        // This counts the generated links of this coupler that are rejected, so the group
                         // size stored on its kept links can be reduced afterwards.
                         int nDeletePubSub = 0;
                         // List to keep track of the last Pub or the last Sub, depending on the coupler
@@ -122,7 +122,8 @@ namespace FenvoDor
                             else
                             {
                                 IsDoublePub = true; // If this Id is already in the list or not generated, it means that it is a double. So we compare just after
-                                nDeletePubSub++;
+                                if (pub.GeneratedPubSub)
+                                    nDeletePubSub++;
                             }
                             if (pub.GeneratedPubSub && !IsDoublePub)// If it is a doublon, so we don't want to add it to the list
                             {
@@ -153,7 +154,8 @@ namespace FenvoDor
                             else
                             {
                                 IsDoubleSub = true; // If this Id is already in the list, it means that it is a double. So we compare just after
-                                nDeletePubSub++;
+                                if (sub.GeneratedPubSub)
+                                    nDeletePubSub++;
                             }
                             if (sub.GeneratedPubSub && !IsDoubleSub)// If it is a doublon, so we don't want to add it to the list
                             {
