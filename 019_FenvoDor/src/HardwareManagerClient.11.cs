@@ -854,7 +854,12 @@ namespace FenvoDor
             strFoundItem = string.Empty;
             bool bModified = false;
             HardwareTree hwTree = GetHardwareTree(strPrjName);
-            // An unknown project is not checked for null here.
+            // An unknown project returns with an empty found list.
+            if (hwTree == null)
+            {
+                return;
+            }
+
             foreach (HardwareConfiguration cfg in hwTree.ArrConfigurations)
             {
                 ObservableImmutableList<OPCUASymbol> symbols = cfg.OPCUAServerData.Symbols;

@@ -254,5 +254,15 @@ namespace FenvoDor.Tests
                 Close(client);
             }
         }
+
+        [Fact]
+        public void FindReferenceInOpcUaOfAProjectNotLoadedFindsNothing()
+        {
+            ServiceInitializer.CreateServices();
+            string found = "x";
+            new HardwareManagerClient().DoRenameInOPCUA("NoSuchProject", "axis", "axis1", true, ref found);
+            Assert.Equal(string.Empty, found);
+        }
+
     }
 }
