@@ -150,11 +150,11 @@ namespace FenvoDor
                     var assignments = jetSymMachineFile.Element("Assignments").Elements("Assignment");
                     foreach (XElement c in assignments)
                     {
-                        // Only the first segment after the prefix is kept. For example, "Old.A.B"
-                        // becomes "New.A".
+                        // The prefix is replaced and all segments after it are kept. For example,
+                        // "Old.A.B" becomes "New.A.B".
                         if (c.Attribute("ClassName").Value.StartsWith(oldName + "."))
                         {
-                            c.Attribute("ClassName").Value = newName + "." + c.Attribute("ClassName").Value.Split('.')[1];
+                            c.Attribute("ClassName").Value = newName + c.Attribute("ClassName").Value.Substring(oldName.Length);
                         }
                     }
                     document.Save(strMachineFileName);

@@ -264,5 +264,17 @@ namespace FenvoDor.Tests
             Assert.Equal(string.Empty, found);
         }
 
+        [Fact]
+        public void RenamedMachineKeepsEveryPartOfTheAssignmentsClassNames()
+        {
+            ServiceInitializer.CreateServices();
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "FenvoDorEdit-" + Guid.NewGuid().ToString("N"))).FullName;
+            string oldStxp = Path.Combine(dir, "Conveyor.stxp"), newStxp = Path.Combine(dir, "Belt.stxp"), machines = Path.Combine(dir, "JetDefaultMachines.xb");
+            File.WriteAllText(newStxp, "Conveyor : class;");   // the IDE has renamed the file already
+            File.WriteAllText(machines, "<JetSym-MachineFile><Machines><Machine Name=\"Conveyor\"><Information><Name>Conveyor</Name></Information></Machine></Machines>" +
+                "<Assignments><Assignment ClassName=\"Conveyor.Drive.Axis\" /></Assignments></JetSym-MachineFile>");
+            new HardwareManagerClient().renameMachineInModularAppKit("Prj019", machines, oldStxp, newStxp);
+            Assert.Equal("Belt.Drive.Axis", System.Xml.Linq.XDocument.Load(machines).Root.Element("Assignments").Element("Assignment").Attribute("ClassName").Value);
+        }
     }
 }
