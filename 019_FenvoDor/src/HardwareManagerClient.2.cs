@@ -748,7 +748,7 @@ namespace FenvoDor
       if ((doc.DocumentElement != null) && ((doc.DocumentElement.Name == "HardwareTree") || (doc.DocumentElement.Name == "HardwareTreeEx")))
       {
         hardwareData.LoadFromXml(doc.DocumentElement);
-        this.ValidateHardwareTree(hardwareData, strConfigName, strPrjPath);
+        this.ValidateHardwareTree(hardwareData, strConfigName, path);
       }
       else
       {
