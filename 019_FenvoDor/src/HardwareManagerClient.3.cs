@@ -277,6 +277,8 @@ namespace FenvoDor
                     ));
                 }
             }
+            if (startNodeCollection == null)
+                return null;
             // Each level is matched by exact text (or text plus " *"), never recursively, so every
             // path segment must name a direct child.
             var projectNode = FindTreeNode(strProject, startNodeCollection, false);
