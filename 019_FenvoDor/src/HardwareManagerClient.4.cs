@@ -297,7 +297,7 @@ namespace FenvoDor
                                     // Den neuen ID speichern, da sonst die alten ID's verloren gehen.
                                     // Achtung: Die neuen ID's und ihre Pendants in den Publishern dürfen nicht im Projekt vorkommen, da default von ReadFromNonModbus die
                                     // Subscriber-Ids mit der Publisher-Id der neuen Hardware gleichgesetzt werden. Es kann also zu Widersprüchen kommen.
-                                    publisherIdDirectory.Add(node.ID, node);
+                                    publisherIdDirectory[node.ID] = node;
 
                                     // The publisher is overwritten only after it has been stored
                                     // under its old ID. The dictionary entry holds the same
