@@ -714,13 +714,13 @@ namespace FenvoDor
         private static int CompareAxisData(IAxis ax1, IAxis ax2)
         {
             int result = 1;
-            if ((ax1.BoardNumber != -1) && (ax2.BoardNumber != -1) && (ax1.BoardNumber < ax2.BoardNumber))
+            if ((ax1.BoardNumber != -1) && (ax2.BoardNumber != -1) && (ax1.BoardNumber != ax2.BoardNumber))
             {
-                result = -1;
+                result = (ax1.BoardNumber < ax2.BoardNumber) ? -1 : 1;
             }
-            else if ((ax1.ModuleNumber != -1) && (ax2.ModuleNumber != -1) && (ax1.ModuleNumber < ax2.ModuleNumber))
+            else if ((ax1.ModuleNumber != -1) && (ax2.ModuleNumber != -1) && (ax1.ModuleNumber != ax2.ModuleNumber))
             {
-                result = -1;
+                result = (ax1.ModuleNumber < ax2.ModuleNumber) ? -1 : 1;
             }
             else if ((ax1.SlaveNumber != -1) && (ax2.SlaveNumber != -1) && (ax1.SlaveNumber < ax2.SlaveNumber))
             {
@@ -763,6 +763,10 @@ namespace FenvoDor
             currentConfigNode.AxesData = lAxisData;
             currentConfigNode.AxesGroupData = lAxisGroupData;
             #endregion
+            // View calls are skipped while the view has no window handle, because Invoke needs
+            // one.
+            if (_hardwareManagerView == null || !_hardwareManagerView.IsHandleCreated)
+                return;
             // Each axis is added on the view's UI thread and waits for completion, so tree order
             // follows the GetAxisList order.
             foreach (IAxis axisData in currentConfigNode.GetAxisList())
