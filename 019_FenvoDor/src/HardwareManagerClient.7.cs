@@ -251,16 +251,16 @@ namespace FenvoDor
                 if (bIsStructArray)
                 {
                     handleList.Add(strHandleParentName + "|" + strHandleParentName + nIndex + "|" + strParentName + "[" + nIndex + "]");
-                    HandleStructElements(stxParentSymbol, stxSymbol, nParentOffset + nIndex * nTypeSize, strHandleParentName + nIndex, strParentName + "[" + nIndex + "]", symbolType.BaseType, opcuaSymbol, handleList, symbolList, false);
+                    HandleStructElements(stxParentSymbol, stxSymbol, nParentOffset + (int)(nIndex - nMinIndex) * nTypeSize, strHandleParentName + nIndex, strParentName + "[" + nIndex + "]", symbolType.BaseType, opcuaSymbol, handleList, symbolList, false);
                 }
                 else if (bIsArrayArray)
                 {
                     handleList.Add(strHandleParentName + "|" + strHandleParentName + nIndex + "|" + strParentName + "[" + nIndex + "]");
-                    HandleArrayElements(stxParentSymbol, stxSymbol, nParentOffset + nIndex * nTypeSize, strHandleParentName + nIndex, strParentName + "[" + nIndex + "]", symbolType.BaseType, opcuaSymbol, handleList, symbolList, false);
+                    HandleArrayElements(stxParentSymbol, stxSymbol, nParentOffset + (int)(nIndex - nMinIndex) * nTypeSize, strHandleParentName + nIndex, strParentName + "[" + nIndex + "]", symbolType.BaseType, opcuaSymbol, handleList, symbolList, false);
                 }
                 else
                 {
-                    HandleSimpleElement(stxParentSymbol, stxSymbol, nParentOffset + nIndex * nTypeSize, strHandleParentName + nIndex, strParentName + "[" + nIndex + "]", symbolType.BaseType, opcuaSymbol, string.Empty, handleList, symbolList);
+                    HandleSimpleElement(stxParentSymbol, stxSymbol, nParentOffset + (int)(nIndex - nMinIndex) * nTypeSize, strHandleParentName + nIndex, strParentName + "[" + nIndex + "]", symbolType.BaseType, opcuaSymbol, string.Empty, handleList, symbolList);
                 }
             }
         }
@@ -534,7 +534,7 @@ namespace FenvoDor
                     }
                     else if (index > -1)
                     {
-                        strHandle = "h" + name.Substring(0, index);
+                        strHandle = "h" + name.Substring(0, name.LastIndexOf(".")).Replace(".", string.Empty);
                     }
                     else if (indexArray > -1)
                     {
