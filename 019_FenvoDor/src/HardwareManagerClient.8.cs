@@ -391,7 +391,8 @@ namespace FenvoDor
         if (stream != null)
         {
           SynchronizeHardwareNodes(hwCfg.ArrHardwareNodes, stream.ArrHardwareNodes);
-          _hardwareManagerView.Invoke(new Action(() => _hardwareManagerView.AdjustTreeElements(strPrjName, stream.Name)));
+          if (_hardwareManagerView != null && _hardwareManagerView.IsHandleCreated)
+            _hardwareManagerView.Invoke(new Action(() => _hardwareManagerView.AdjustTreeElements(strPrjName, stream.Name)));
         }
       }
     }
