@@ -106,9 +106,9 @@ namespace FenvoDor
 					// old and the new one.
 					cData.CanOldProtocol = actualControllerType.OldProtocol && actualControllerType.NewProtocol;
 					// The old protocol is forced when the controller only speaks the old one, and
-					// is otherwise taken from the defaults. && binds tighter than ||, so the
-					// defaults can turn it on even for a new-protocol-only controller.
-					cData.OldProtocol = actualControllerType.OldProtocol && !actualControllerType.NewProtocol || defaultControllerData.OldProtocol;
+					// is otherwise taken from the defaults. A controller without the old protocol
+					// never gets it turned on.
+					cData.OldProtocol = actualControllerType.OldProtocol && (!actualControllerType.NewProtocol || defaultControllerData.OldProtocol);
 
 					#region Serial [Baudrate]
 
@@ -814,7 +814,7 @@ namespace FenvoDor
 					string strSrcPath;
 					if (_mapProjectPaths.TryGetValue(strSrcPrjUpper, out strSrcPath))
 					{
-						var strHWTreeFile = strSrcPath;
+						var strHWTreeFile = Path.Combine(strSrcPath, strSrcPrj + ".hardware");
 						var nPos = strHWTreeFile.LastIndexOf("\\", StringComparison.Ordinal);
 						if (nPos > -1)
 						{
