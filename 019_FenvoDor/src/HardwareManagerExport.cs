@@ -545,12 +545,12 @@ namespace FenvoDor
               {
                 if (pdoEntryInfo.RX)
                 {
-                  if (iFirstRxPDOIdx == -1) iFirstRxPDOIdxOfMod = pdoEntryInfo.Idx;
+                  if (iFirstRxPDOIdx == -1) iFirstRxPDOIdx = _pdoEntryInfos.First(p => p.DeviceId == busSlave.DeviceId && p.RX).Idx;
                   if (iFirstRxPDOIdxOfMod == -1) iFirstRxPDOIdxOfMod = pdoEntryInfo.Idx - iFirstRxPDOIdx;
                 }
                 else
                 {
-                  if (iFirstTxPDOIdx == -1) iFirstTxPDOIdxOfMod = pdoEntryInfo.Idx;
+                  if (iFirstTxPDOIdx == -1) iFirstTxPDOIdx = _pdoEntryInfos.First(p => p.DeviceId == busSlave.DeviceId && !p.RX).Idx;
                   if (iFirstTxPDOIdxOfMod == -1) iFirstTxPDOIdxOfMod = pdoEntryInfo.Idx - iFirstTxPDOIdx;
                 }
               }
