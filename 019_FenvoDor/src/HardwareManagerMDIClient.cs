@@ -1191,7 +1191,7 @@ namespace FenvoDor
         internal void AdjustHwNode(HardwareNode newHwNode)
         {
             System.Diagnostics.Trace.WriteLineIf(SpecialOptions.Eval.HardwareManagerDebugMode,
-                                                 $"### MDI-Client: {newHwNode.Name} - {_hwNode.UID} --> {newHwNode.UID}");
+                                                 $"### MDI-Client: {newHwNode.Name} - {_hwNode?.UID} --> {newHwNode.UID}");
 
             _hwNode = newHwNode;
             if (_hardwareManagerMDIView != null && _hardwareManagerMDIView.IsHandleCreated)
