@@ -2049,7 +2049,7 @@ namespace FenvoDor
 
                         // The vendor data comes from the file's Vendor element. Product code and
                         // revision are taken from the matched device.
-                        if (bReadVendorInformation)
+                        if (bReadVendorInformation && hwNodeWithMatchingProductCodeRevisionNo != null)
                         {
                             uint nVendorId = XmlUtilities.GetValue(xmlDoc, "EtherCATInfo/Vendor/Id", (uint)0);
                             string strVendorName = XmlUtilities.GetValue(xmlDoc, "EtherCATInfo/Vendor/Name",
