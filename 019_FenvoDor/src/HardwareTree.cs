@@ -120,6 +120,7 @@ namespace FenvoDor
 		{
 			// Unknown nodes from a previous load are cleared, so they are not written twice.
 			_unknownNodesHandler.Reset();
+			ArrConfigurations.Clear();
 
 			foreach (XmlNode childNode in xmlNode.ChildNodes)
 			{
