@@ -25,6 +25,10 @@ namespace FenvoDor
         {
             var data = new List<IBusNode>();
             var mainController = GetHardwareStructure(hardwareConfiguration, hardwareNodes);
+            if (mainController == null)
+            {
+                return data;
+            }
             data.Add(mainController);
             // SingleOrDefault throws if more than one Ethernet bus master is present;
             // GetBusMasters adds at most one.
@@ -38,8 +42,8 @@ namespace FenvoDor
 
         public static IMainController GetHardwareStructure(IHardwareConfiguration hardwareConfiguration, IEnumerable<HardwareNode> hardwareNodes)
         {
-            // An empty or null node list yields null rather than a placeholder controller. Callers
-            // of GetBusNodes then work with a null main controller.
+            // An empty or null node list yields null rather than a placeholder controller.
+            // GetBusNodes then returns an empty list.
             if ((hardwareNodes == null) || !hardwareNodes.ToList().Any())
             {
                 return null;
@@ -92,7 +96,7 @@ namespace FenvoDor
             protected NetworkNodeBase(NavigationNode navNode)
             {
                 this.navNode = navNode;
-                Uid = navNode.Node.UID;
+                Uid = navNode?.Node.UID ?? -1;
             }
 
             public string InternalID => this.navNode?.Node.ID;
