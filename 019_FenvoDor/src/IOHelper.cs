@@ -28,18 +28,21 @@ namespace FenvoDor
                 if (strIO == "DI" || strIO == "DO" || strIO == "AI" || strIO == "AO" || strIO == "AD" || strIO == "DA")
                 {
                     string strPorts = arrIOs[i].Substring(2);
+                    int nPorts;
+                    if (!int.TryParse(strPorts, out nPorts))
+                        continue;
                     // Only DI and AI count as inputs; DO, AO, AD and DA count as outputs. A later
                     // token overwrites an earlier one of the same direction.
                     if (strIO[1] == 'I')
                     {
-                        // The text after the prefix must be an integer. "DIx" throws
-                        // FormatException, and a bare "DI" throws too, because an empty string
+                        // The text after the prefix must be an integer. "DIx" is skipped,
+                        // and a bare "DI" is skipped too, because an empty string
                         // does not parse.
-                        nInputPorts = Convert.ToInt32(strPorts);
+                        nInputPorts = nPorts;
                     }
                     else
                     {
-                        nOutputPorts = Convert.ToInt32(strPorts);
+                        nOutputPorts = nPorts;
                     }
                 }
             }
