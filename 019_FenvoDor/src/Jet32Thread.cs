@@ -297,6 +297,7 @@ namespace FenvoDor
                         break;
                     case SymbolType.STPointer:
                         result = Solnolia.Jet64DotNet.Jet32.Jet32ReadMemory(_jet32Handle, Solnolia.Jet64DotNet.Jet32.STXCMDOPTDotNet.JC_STX_DATATYPE_INT32, (uint)lAddress, ref tempValue, 4, 0, 0);
+                        lContent = tempValue;
                         break;
                     // Every type without its own case, including Bit, Bool, Float, Double and
                     // String, is read as a 4-byte Int32.
