@@ -101,15 +101,15 @@ namespace FenvoDor
             switch (keyData & Keys.KeyCode)
             {
                 // Handle the Right Arrow.
-                case Keys.Right: if (SelectionLength == 0 && SelectionStart == ToString().Length) goto default; return true;
+                case Keys.Right: if (SelectionLength == 0 && SelectionStart == Text.Length) goto default; return true;
                 // Handle the Left Arrow.
                 case Keys.Left: if (SelectionLength == 0 && SelectionStart == 0) goto default; return true;
                 // Handle the Home and End keys.
-                case Keys.End: case Keys.Home: if (SelectionLength == ToString().Length) goto default; return true;
+                case Keys.End: case Keys.Home: if (SelectionLength == Text.Length) goto default; return true;
                 // Handle navigation with multiple line masked edit box.
                 case Keys.Prior: case Keys.Next: if (!_bValueChanged) goto default; return true;
                 // Handle the Del key for deleting text.
-                case Keys.Delete: if (SelectionLength <= 0 && SelectionStart >= ToString().Length) goto default; return true;
+                case Keys.Delete: if (SelectionLength <= 0 && SelectionStart >= Text.Length) goto default; return true;
                 // Keys not handled above go to the control unless the grid wants them. The
                 // navigation keys reach here only at a boundary, e.g. Left with the caret at 0 and
                 // nothing selected lets the grid move to the previous cell.
