@@ -320,11 +320,11 @@ namespace FenvoDor.MotionSetup.View.Xpf
         public bool IsSetPosition
         {
             // Both radio properties read and write AxisCompound.ActualValue. With no compound,
-            // actual position reads as selected. Each setter selects its own mode.
+            // actual position reads as selected. Each setter stores its value as that mode.
             get => AxisCompound != null && AxisCompound.ActualValue == false;
             set
             {
-                AxisCompound.ActualValue = false;
+                AxisCompound.ActualValue = !value;
                 NotifyPropertyChanged("IsSetPosition");
                 NotifyPropertyChanged("IsActualPosition");
             }
@@ -336,7 +336,7 @@ namespace FenvoDor.MotionSetup.View.Xpf
 
             set
             {
-                AxisCompound.ActualValue = true;
+                AxisCompound.ActualValue = value;
                 NotifyPropertyChanged("IsSetPosition");
                 NotifyPropertyChanged("IsActualPosition");
             }
