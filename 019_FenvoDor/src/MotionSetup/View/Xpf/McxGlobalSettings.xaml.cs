@@ -13,10 +13,11 @@ namespace FenvoDor.MotionSetup.View.Xpf
         private readonly IHardwareConfiguration _hwConfig;
         
         /// <summary>
-        /// Only stores the hardware configuration.
+        /// Loads the XAML content and stores the hardware configuration.
         /// </summary>
         public McxGlobalSettings(IHardwareConfiguration hwConfig)
         {
+            this.InitializeComponent();
             this._hwConfig = hwConfig;
         }
 
