@@ -40,8 +40,8 @@ namespace FenvoDor
         {
             get
             {
-                if (string.IsNullOrEmpty(Text) == false)
-                    return int.Parse(Text);
+                if (string.IsNullOrEmpty(Text) == false && int.TryParse(Text, out var parsed))
+                    return parsed;
                 return 0;
 
             }
