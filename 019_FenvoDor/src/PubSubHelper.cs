@@ -101,7 +101,7 @@ namespace FenvoDor
                         // Any time differing from the common value triggers the message and the
                         // rewrite; when all already match, the project is left unmodified.
                         if (comms[0].CtrlNodePub.CycleTime != cycleTimems || comms[0].CtrlNodeSub.CycleTime != cycleTimems ||
-                            comms[0].BusNodePub.CycleTime != cycleTimems || comms[0].BusNodePub.CycleTime != cycleTimems)
+                            comms[0].BusNodePub.CycleTime != cycleTimems || comms[0].BusNodeSub.CycleTime != cycleTimems)
                         {
                             // The common value is divided by 1000 with integer division before
                             // being shown, so 4500 appears as 4.
@@ -110,7 +110,7 @@ namespace FenvoDor
                             comms[0].CtrlNodePub.CycleTime = cycleTimems;
                             comms[0].CtrlNodeSub.CycleTime = cycleTimems;
                             comms[0].BusNodePub.CycleTime = cycleTimems;
-                            comms[0].BusNodePub.CycleTime = cycleTimems;
+                            comms[0].BusNodeSub.CycleTime = cycleTimems;
                             // Called once per adjusted bus node, so a configuration with several
                             // adjusted nodes notifies several times.
                             notifyProjectModifed();
