@@ -83,6 +83,9 @@ namespace FenvoDor
             Offset = sourcePS.Offset;
             Autorun = sourcePS.Autorun;
             ContainsStatusData = sourcePS.ContainsStatusData;
+            StatusDataCount = sourcePS.StatusDataCount;
+            UseStruct = sourcePS.UseStruct;
+            UseArray = sourcePS.UseArray;
             
             // Copy list of variables
             _listVariables = new List<PSVariable>();
@@ -389,7 +392,7 @@ namespace FenvoDor
             _listVariables.RemoveAt(nFrom);
             // After RemoveAt, the items after nFrom shift down by one, so the target index is
             // reduced to match.
-            if (nFrom <= nTo)
+            if (nFrom < nTo)
                 nTo--;
             _listVariables.Insert(nTo, psVar);
             RefreshRowIndex();
