@@ -210,8 +210,8 @@ namespace FenvoDor
         {
             get { return m_strMask; }
 
-            // Positions are reset here but lengths are not, so setting Mask again adds to the old
-            // lengths. Null throws on the loop. Each field's position is its first letter, and
+            // Positions and lengths are reset here, so setting Mask again starts from scratch.
+            // Null throws on the loop. Each field's position is its first letter, and
             // every occurrence counts toward its length, so a split run such as "b.b" gives
             // position 0 and length 2.
             set
@@ -220,6 +220,9 @@ namespace FenvoDor
                 BusNodeNumberPos = -1;
                 IONumberPos = -1;
                 ModuleNumberPos = -1;
+                BusNodeNumberLength = 0;
+                ModuleNumberLength = 0;
+                IONumberLength = 0;
                 for (int i = 0; i < m_strMask.Length; i++)
                 {
                     switch (m_strMask[i])
