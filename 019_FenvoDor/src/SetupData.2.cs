@@ -99,8 +99,8 @@ namespace FenvoDor
 
         /// <summary>
         /// Adds a register number and default value pair to kvColl for every register in the group
-        /// that has a Default value. Recursion only enters child groups that have groups of their
-        /// own, so the registers of leaf child groups are skipped. Non-numeric numbers or defaults
+        /// that has a Default value. Recursion enters every child group, so the registers of all
+        /// nested groups are included. Non-numeric numbers or defaults
         /// throw.
         /// </summary>
         public void GetDefaults(Group rootGroup, Collection<KeyValuePair<uint, int>> kvColl)
@@ -112,7 +112,7 @@ namespace FenvoDor
                 kvColl.Add(kv);
             }
 
-            foreach (Group childGroup in rootGroup.Groups.Where(childGroup => childGroup.Groups.Count > 0))
+            foreach (Group childGroup in rootGroup.Groups)
                 GetDefaults(childGroup, kvColl);
         }
 
