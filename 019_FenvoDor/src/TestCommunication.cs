@@ -211,11 +211,12 @@ namespace FenvoDor
 
                     osVersion = NumberUtilities.ToSolnoliaVersionString(ucVersion[0], ucVersion[1], ucVersion[2], ucVersion[3]);
 
-                    // Disconnect happens only on a successful read; the failure paths return
-                    // without it.
+                    // Disconnect happens here on a successful read; a failed read disconnects
+                    // below.
                     connectionService.Disconnect(conn);
                     return true;
                 }
+                connectionService.Disconnect(conn);
             }
 
             return false;
@@ -323,6 +324,7 @@ namespace FenvoDor
                 {
                     ret = connectionService.Connect(conn);
                     connectionInfo = conn.ConnectionInfo;
+                    hInterface = conn.Jet32Handle;
                     
                     // udp broadcast failed, connect again
                     if (ret == 0)
