@@ -357,7 +357,8 @@ namespace FenvoDor
                         _hwmClient.PubSubCommunications.FindPubSubCommunications(hardwareTree.ProjectName, hardwareConfiguration.Name, hardwareNode.BusNodeID, listPsc);
                         for (int nLoop = 0; nLoop < nPubSubLoops; nLoop++)
                         {
-                            // With fewer existing communications than passes, psc is null here.
+                            // With fewer existing communications than passes, psc is null here
+                            // and a new communication is created below.
                             PubSubCommunication psc = nLoop < listPsc.Count ? listPsc[nLoop] : null;
                             Publisher busNodePub = null;
                             NodeTag busNodeTag = null;
@@ -439,8 +440,21 @@ namespace FenvoDor
                                 ctrlNodeSub.PrjName = strPrjName;
                                 ctrlNodeSub.ConfigName = strConfigName;
                                 ctrlNodeSub.HostID = hardwareNode.BusNodeID;
-                                psc.CtrlNodePub = busNodePub;
-                                psc.BusNodeSub = ctrlNodeSub;
+                                if (psc == null)
+                                {
+                                    psc = new PubSubCommunication();
+                                    psc.BusNodePrj = hardwareTree;
+                                    psc.BusNodeConfig = hardwareConfiguration;
+                                    psc.CtrlNodePrj = hardwareTree;
+                                    psc.CtrlNodeConfig = hardwareConfiguration;
+                                    psc.AddCommunication(new Publisher() { HostID = hardwareNode.BusNodeID }, new Subscriber() { HostID = "MainController" }, busNodePub, ctrlNodeSub);
+                                    _hwmClient.PubSubCommunications.AddPubSubCommnunication(psc);
+                                }
+                                else
+                                {
+                                    psc.CtrlNodePub = busNodePub;
+                                    psc.BusNodeSub = ctrlNodeSub;
+                                }
                             }
                         }
                     }
