@@ -229,7 +229,7 @@ namespace FenvoDor
                     if (nodeTag != null)
                     {
                         var controllerData = _hwmClient.GetXMLControllerDataFromID(hardwareNode.ID);
-                        if (nodeTag.ControllerObject != null)
+                        if (nodeTag.ControllerObject != null && controllerData != null)
                         {
                             // Under a controller, a system-bus master is shown as EtherCAN, and
                             // any other bus master is used as it is. Under a module, the module's
