@@ -142,11 +142,13 @@ namespace FenvoDor
                 {
                     // The path was already shortened above, so a failed descent leaves it
                     // unchanged for the checks that follow.
+                    var strRemainingPath = strNodePath;
                     tnRet = GetTreeNodeByPath(ref strNodePath, treenode.Nodes);
                     if (tnRet != null)
                     {
                         return tnRet;
                     }
+                    strNodePath = strRemainingPath;
                 }
 
                 // If path elements remain but no child matched them, the search fails rather than
@@ -643,14 +645,17 @@ namespace FenvoDor
                             }
                         }
                     }
-                    // Only the first child with children and a matching module number is searched
-                    // deeper; its result is returned even when null, so later siblings are not
-                    // tried after that descent.
+                    // Children with a matching module number are searched deeper; a failed
+                    // descent falls through to the next sibling.
                     if ((childNode.ArrChildNodes.Count > 0) && (xmlData != null))
                     {
                         if ((xmlData.AxisModuleNumber == -1) || (xmlData.AxisModuleNumber == axisData.ModuleNumber))
                         {
-                            return SearchHostModule(strMID, hardwareConfig, childNode, out hostNode, axisData);
+                            var xmlHostData = SearchHostModule(strMID, hardwareConfig, childNode, out hostNode, axisData);
+                            if (xmlHostData != null)
+                            {
+                                return xmlHostData;
+                            }
                         }
                     }
                 }
@@ -694,7 +699,7 @@ namespace FenvoDor
                     }
                     if (childNode.ArrChildNodes.Count > 0)
                     {
-                        // Unlike the host search, a failed descent here falls through to the next
+                        // As in the host search, a failed descent here falls through to the next
                         // sibling, so the whole tree is searched depth first.
                         var xmlData2 = SearchForBoardNumber(hardwareConfig, childNode, out hostNode, axisData);
                         if ((xmlData2 != null) && (hostNode != null))

@@ -120,5 +120,21 @@ namespace FenvoDor.Tests
                 Close(client);
             }
         }
+
+        [Fact]
+        public void PathWhoseLastElementIsMissingFindsNoNode()
+        {
+            var (client, _) = Open("Prj019.hardware", "Prj019");
+            try
+            {
+                var view = Application.OpenForms.OfType<HardwareManagerView>().Last();
+                string path = "Hardware\\Missing";
+                Assert.Null(view.GetTreeNodeByPath("Prj019", "Config1", ref path));
+            }
+            finally
+            {
+                Close(client);
+            }
+        }
     }
 }
