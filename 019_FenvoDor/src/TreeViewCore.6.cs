@@ -757,10 +757,6 @@ namespace FenvoDor
                 return;
             TreeNode node = rootNode.Nodes[nFrom];
             rootNode.Nodes.RemoveAt(nFrom);
-            if (nFrom < nTo)
-            {
-                nTo--;
-            }
             rootNode.Nodes.Insert(nTo, node);
             _treeView.HideCheckBox(node);
         }
