@@ -553,23 +553,21 @@ namespace FenvoDor
                     if (hwConfig != null)
                     {
                         string strAppName = hwConfig.OPCUAServerData.ApplicationName;
-                        // The OPC UA data is replaced by a fresh object keeping only the
-                        // application name, which clears both server and client in-use state, not
-                        // just the one deleted.
-                        hwConfig.OPCUAServerData = new OPCUAServerData { ApplicationName = strAppName };
+                        // Only the server in-use state is cleared; the client state is kept.
+                        hwConfig.OPCUAServerData.IsInUseServer = false;
 
                         ToolStripMenuItem addMenuItem = new ToolStripMenuItem { Text = Resources.AddOPCUAServer };
                         addMenuItem.Click += this.AddOPCUAServerLabelOnClick;
                         addMenuItem.Tag = hwConfig;
-                        // The parent gets a new menu with both "add" entries, since the reset
-                        // above leaves neither server nor client in use.
+                        // The parent gets a new menu with the "add server" entry, and the "add
+                        // client" entry when no client is in use.
                         parentNode.ContextMenuStrip = new ContextMenuStrip();
                         parentNode.ContextMenuStrip.Items.Add(addMenuItem);
 
                         ToolStripMenuItem addMenuItem2 = new ToolStripMenuItem { Text = Resources.AddOPCUAClient };
                         addMenuItem2.Click += this.AddOPCUAClientLabelOnClick;
                         addMenuItem2.Tag = hwConfig;
-                        if (parentNode.ContextMenuStrip != null)
+                        if (parentNode.ContextMenuStrip != null && !hwConfig.OPCUAServerData.IsInUseClient)
                         {
                             parentNode.ContextMenuStrip.Items.Add(addMenuItem2);
                         }
@@ -617,15 +615,17 @@ namespace FenvoDor
                     if (hwConfig != null)
                     {
                         string strAppName = hwConfig.OPCUAServerData.ApplicationName;
-                        // As with the server, this resets the whole OPC UA data and keeps only the
-                        // application name, so an existing server entry is cleared as well.
-                        hwConfig.OPCUAServerData = new OPCUAServerData { ApplicationName = strAppName };
+                        // As with the server, only the client in-use state is cleared.
+                        hwConfig.OPCUAServerData.IsInUseClient = false;
 
                         ToolStripMenuItem addMenuItem = new ToolStripMenuItem { Text = Resources.AddOPCUAServer };
                         addMenuItem.Click += this.AddOPCUAServerLabelOnClick;
                         addMenuItem.Tag = hwConfig;
                         parentNode.ContextMenuStrip = new ContextMenuStrip();
-                        parentNode.ContextMenuStrip.Items.Add(addMenuItem);
+                        if (!hwConfig.OPCUAServerData.IsInUseServer)
+                        {
+                            parentNode.ContextMenuStrip.Items.Add(addMenuItem);
+                        }
 
                         ToolStripMenuItem addMenuItem2 = new ToolStripMenuItem { Text = Resources.AddOPCUAClient };
                         addMenuItem2.Click += this.AddOPCUAClientLabelOnClick;
@@ -645,8 +645,7 @@ namespace FenvoDor
 
                 CloseOpenMDIWindows(selectedNode);
 
-                // Only the client node is removed from the tree, although the data above no longer
-                // marks the server as in use.
+                // Only the client node is removed from the tree.
                 TreeNode node = GetOPCUANode(parentNode, "OPC UA Client");
                 if (node != null)
                 {
