@@ -179,8 +179,8 @@ namespace FenvoDor
 
           var xmlAxisData = (XmlHardwareData)null;
           // The axis type gives the module and the controller name. The axis is placed only when
-          // its XML hardware data can be found, otherwise it falls through to the standard axis
-          // branch.
+          // its XML hardware data can be found; otherwise the standard axis branch below skips it
+          // too, so it is left out of the tree.
           var t = FindAxisModule(axisData.AxisType, out var strControllerName);
           if (t != null)
             xmlAxisData = _hwmClient.GetXMLControllerData(null, null, strControllerName, t.ID, out _, out _);
@@ -383,9 +383,11 @@ namespace FenvoDor
                   {
                     bMovedMultipleAxis = true;
                     var uModule = FindAxisModule(hnHost.MultipleAxisParameters.AxisType, out var strModuleName);
-                    var xmlMultipleAxisData = _hwmClient.GetXMLControllerData(null, null, strModuleName, uModule.ID, out _, out _);
+                    var xmlMultipleAxisData = uModule != null
+                      ? _hwmClient.GetXMLControllerData(null, null, strModuleName, uModule.ID, out _, out _)
+                      : null;
                     // Fix children of multiple axis, let's move axis one down
-                    bFixChildNodes = xmlMultipleAxisData.IsChildNodeFixed(t.ID);
+                    bFixChildNodes = xmlMultipleAxisData?.IsChildNodeFixed(t.ID) ?? false;
                     bPreserveSlaveNumber = true;
                     bUseBoardParent = false;
                     // An index of -1 means the host is not yet a child, so it is attached and gets
@@ -444,10 +446,10 @@ namespace FenvoDor
             }
           }
 
-          // The axis found no module. It goes under motion control only when the controller has
+          // The axis found no module but has XML hardware data. It goes under motion control only when the controller has
           // motion control at the CPU and offers a matching MC type. Otherwise it goes under
           // "Unassigned Axes".
-          if (bModuleAdded == false)
+          if (bModuleAdded == false && xmlAxisData != null)
           {
             // no own module type -> should be standard axis
             var bShadowAxis = false;

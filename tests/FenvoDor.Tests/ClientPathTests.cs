@@ -136,5 +136,40 @@ namespace FenvoDor.Tests
                 Close(client);
             }
         }
+
+        [Fact]
+        public void ConfigurationCopiedWithAnAxisOfATypeWithoutModuleIsBuiltWithoutError()
+        {
+            var (client, dir) = Open("Prj019.hardware", "Prj019", text => text.Replace("</ControllerData>",
+                "</ControllerData><AxisData><Name>Axis9</Name><AxisType>XX-Unknown</AxisType></AxisData>"));
+            var boxes = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    boxes.Add(box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            try
+            {
+                var cData = client.CreateControllerData();
+                cData.CtrlType = 27;
+                cData.Name = "JC-940-MC";
+                cData.Ethernet = true;
+                cData.EthernetIPAddress = "127.0.0.1";
+                timer.Start();
+                client.CreateNewHardwareConfig("Prj019", "Config2", "main.stxp", cData, "Prj019", "Config1", true, false, 1, dir + "\\");
+                timer.Stop();
+                Assert.Empty(boxes);
+                Assert.Equal(new[] { "Axis9" }, client.GetHardwareConfiguration("Prj019", "Config2").AxesData.Select(a => a.Name));
+            }
+            finally
+            {
+                timer.Dispose();
+                Close(client);
+            }
+        }
     }
 }
