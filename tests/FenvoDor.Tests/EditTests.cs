@@ -276,5 +276,27 @@ namespace FenvoDor.Tests
             new HardwareManagerClient().renameMachineInModularAppKit("Prj019", machines, oldStxp, newStxp);
             Assert.Equal("Belt.Drive.Axis", System.Xml.Linq.XDocument.Load(machines).Root.Element("Assignments").Element("Assignment").Attribute("ClassName").Value);
         }
+
+        [Fact]
+        public void AddGroupAxesDialogWithCascadingOffersTheOtherGroups()
+        {
+            // McGroups: the group page opens the dialog on Techno1 and then turns cascading on, as AxisGroupParametersPage does.
+            var (client, _, _, _) = Open("McGroups");
+            try
+            {
+                var groups = client.GetAllHardwareConfigAxisGroupData("McGroups", "Config1");
+                var axes = client.GetHardwareConfiguration("McGroups", "Config1").AxesData.Cast<Solnolia.Common.Hardware.IAxis>().ToList();
+                using (var dialog = new AddGroupAxesDialog(null, groups.Single(g => g.Name == "Techno1"), axes, groups) { MotionGroupCascading = true })
+                {
+                    var candidates = (ListBox)typeof(AddGroupAxesDialog).GetField("listBoxAxesGroups", Private).GetValue(dialog);
+                    Assert.Contains("Geo1", candidates.Items.Cast<string>());
+                    Assert.DoesNotContain("Techno1", candidates.Items.Cast<string>());
+                }
+            }
+            finally
+            {
+                Close(client);
+            }
+        }
     }
 }

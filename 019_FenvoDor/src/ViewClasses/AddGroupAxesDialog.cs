@@ -210,7 +210,13 @@ namespace FenvoDor.ViewClasses
 		public bool MotionGroupCascading
 		{
 			get { return _bMotionGroupCascading; }
-			set { _bMotionGroupCascading = value; }
+			set
+			{
+				if (value && !_bMotionGroupCascading)
+					foreach (AxisGroupData axisGrpData in _listAxesGroupData.Where(axisGrpData => axisGrpData.Name != _axisGroupData.Name))
+						listBoxAxesGroups.Items.Add(axisGrpData.Name);
+				_bMotionGroupCascading = value;
+			}
 		}
 
         public List<String> ListCompositions
