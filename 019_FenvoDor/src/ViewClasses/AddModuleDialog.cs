@@ -382,7 +382,7 @@ namespace FenvoDor.ViewClasses
                   if (xmlModuleData != null)
                   {
                     // again check if a controller with a compatible controller should be added
-                    bOk = _hwmClient.GetPossibleControllerData(strProjectName, strConfigName, strXmlModuleDataName, defaultData, false);
+                    bOk = _hwmClient.GetPossibleControllerData(strProjectName, strConfigName, xmlModuleData.Name, defaultData, false);
                   }
                 }
               }
