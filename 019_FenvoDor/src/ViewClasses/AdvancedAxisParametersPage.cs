@@ -133,6 +133,7 @@ namespace FenvoDor.ViewClasses
             }
             else if (_axisGroupData != null)
             {
+                RefreshAxisData();
                 // save data into the project file
                 _hwmdiClient.SaveAxisGroupData(filePath, fileName);
                 _hwmdiClient.ChangedAxisGroupData(_axisGroupData, null, true); 
