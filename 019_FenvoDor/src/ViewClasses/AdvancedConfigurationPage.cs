@@ -853,8 +853,8 @@ namespace FenvoDor.ViewClasses
 
         /// <summary>
         /// Starts or stops clock polling. It starts only in setup mode with clock registers present
-        /// and bForceStop false. Calling start twice creates a second thread that overwrites
-        /// _updateThread.
+        /// and bForceStop false. Calling start again while polling runs keeps the existing
+        /// thread.
         /// </summary>
         public void HandleDateTimeButton(bool bForceStop)
         {
@@ -891,14 +891,17 @@ namespace FenvoDor.ViewClasses
                 radioButtonViaNTP.Enabled = !_bSetupMode;
 
                 _bStopUpdateThread = false;
-                _updateThreadStart = RunUpdateClient;
-                _updateThread = new Thread(_updateThreadStart)
+                if (_updateThread == null || !_updateThread.IsAlive)
                 {
-                    IsBackground = true,
-                    Priority = ThreadPriority.BelowNormal,
-                    Name = "SetDateTime_Update_Thread"
-                };
-                _updateThread.Start();
+                    _updateThreadStart = RunUpdateClient;
+                    _updateThread = new Thread(_updateThreadStart)
+                    {
+                        IsBackground = true,
+                        Priority = ThreadPriority.BelowNormal,
+                        Name = "SetDateTime_Update_Thread"
+                    };
+                    _updateThread.Start();
+                }
 
                 // start timer
                 _dtTimer.Start();
