@@ -1096,7 +1096,7 @@ namespace FenvoDor.ViewClasses
                             if (_axisGroupData.PathControl)
                             {
                                 // The copy is inserted before the old row is removed. The old row
-                                // is at index nIndex because nIndex > nInsertIndex here.
+                                // is then at index nIndex + 1 because nIndex > nInsertIndex here.
                                 var row = new object[] { aRow.Cells[0].Value.ToString(), aRow.Cells[1].Value.ToString() };
                                 dataGridViewAxes.Rows.Insert(nInsertIndex, row);
                             }
@@ -1106,7 +1106,7 @@ namespace FenvoDor.ViewClasses
                                 dataGridViewAxes.Rows.Insert(nInsertIndex, row);
                             }
 
-                            dataGridViewAxes.Rows.RemoveAt(nIndex);
+                            dataGridViewAxes.Rows.RemoveAt(nIndex + 1);
                             _axisGroupData.MoveAxis(strAxis, nInsertIndex);
                         }
                         bFound = true;
