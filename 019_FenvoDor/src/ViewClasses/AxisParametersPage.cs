@@ -1298,8 +1298,8 @@ namespace FenvoDor.ViewClasses
             else
             {
                 var type = Solnolia.Common.Hardware.AxisType.GetByName(_axisConfigurationData.AxisType);
-                // An unknown type counts as a system bus dummy. In the EtherCAT check below, type
-                // is then null for an unknown type.
+                // An unknown type counts as a system bus dummy. The EtherCAT check below then
+                // leaves the slave connection buttons disabled.
                 bool isDummy = ReferenceEquals(type, null) || type.IsSystembusDummy;
                 radioButtonLinear.Enabled = !isDummy;
                 radioButtonRotatory.Enabled = !isDummy;
@@ -1308,9 +1308,9 @@ namespace FenvoDor.ViewClasses
 
                 SetMultipleAxisParameters(_multipleAxisParameters);
                 radioButtonSlaveConnected.Enabled = _axisConfigurationData.SimulationAvailable
-                                                    && type.CompatibilityEtherCAT && _axisData.Simulation && !_bIsMultipleAxis;
+                                                    && !ReferenceEquals(type, null) && type.CompatibilityEtherCAT && _axisData.Simulation && !_bIsMultipleAxis;
                 radioButtonSlaveNotConnected.Enabled = _axisConfigurationData.SimulationAvailable
-                                                       && type.CompatibilityEtherCAT && _axisData.Simulation && !_bIsMultipleAxis;
+                                                       && !ReferenceEquals(type, null) && type.CompatibilityEtherCAT && _axisData.Simulation && !_bIsMultipleAxis;
             }
             UpdateSimulationVisibility(_axisConfigurationData.AxisType);
 
