@@ -1023,13 +1023,13 @@ namespace FenvoDor.ViewClasses
             textBoxNoOfIndices3.Text = textBoxNoOfRegisters3.Text;
 
             textBoxNoOfRegisters1.Text = textBoxNoOfRegisters5.Text;
-            textBoxNoOfIndices1.Text = textBoxLastRegister5.Text;
+            textBoxNoOfIndices1.Text = textBoxNoOfRegisters5.Text;
 
-            textBoxNoOfRegisters8.Text = textBoxLastRegister4.Text;
-            textBoxNoOfIndices4.Text = textBoxLastRegister4.Text;
+            textBoxNoOfRegisters8.Text = textBoxNoOfRegisters4.Text;
+            textBoxNoOfIndices4.Text = textBoxNoOfRegisters4.Text;
 
-            textBoxNoOfRegisters2.Text = textBoxLastRegister6.Text;
-            textBoxNoOfIndices2.Text = textBoxLastRegister6.Text;
+            textBoxNoOfRegisters2.Text = textBoxNoOfRegisters6.Text;
+            textBoxNoOfIndices2.Text = textBoxNoOfRegisters6.Text;
         }
 
         /// <summary>
@@ -1054,7 +1054,10 @@ namespace FenvoDor.ViewClasses
         /// </summary>
         public void FormIsClosing()
         {
-            RemoveChengedPubSubDelegates();
+            if (_changedPubSubMethod != null)
+            {
+                RemoveChengedPubSubDelegates();
+            }
         }
       
 		private void ButtonCreateDataOnClick( object sender, EventArgs eventArgs )
@@ -1324,15 +1327,14 @@ namespace FenvoDor.ViewClasses
 		}
 
 		/// <summary>
-		/// Empty text reads as 0; any other text goes through Convert.ToInt32, which throws on text
-		/// that is not an integer.
+		/// Empty text reads as 0; text that is not an integer also reads as 0.
 		/// </summary>
 		private int GetTextBoxValue( [ NotNull ] TextBox tb )
 		{
 			int nValue = 0;
 			if (!string.IsNullOrEmpty( tb.Text ))
 			{
-				nValue = Convert.ToInt32( tb.Text );
+				int.TryParse( tb.Text, out nValue );
 			}
 			return nValue;
 		}
