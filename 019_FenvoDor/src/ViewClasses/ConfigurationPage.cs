@@ -2211,6 +2211,7 @@ namespace FenvoDor.ViewClasses
                 Timeout = cData.CANTimeout;
                 Baudrate = cData.CANBaudrate;
                 CANDeviceIdx = cData.CANDeviceIdx;
+                CANInterfaceIdx = cData.CANInterfaceIdx;
             }
             else if (Jetway)
             {
@@ -2255,6 +2256,8 @@ namespace FenvoDor.ViewClasses
             _cData.CANTimeout = cData.CANTimeout;
             _cData.CANIOPort = cData.CANIOPort;
             _cData.CANInterrupt = cData.CANInterrupt;
+            _cData.CANDeviceIdx = cData.CANDeviceIdx;
+            _cData.CANInterfaceIdx = cData.CANInterfaceIdx;
         }
 
         public IControllerData GetControllerData()
