@@ -325,9 +325,13 @@ namespace FenvoDor.ViewClasses
 
         private void GetSelectButtonClick(object sender, EventArgs e)
         {
-            // If a folder node is selected, its Tag is not a ProductComboboxEntry. Both results
-            // are then null, even though the dialog still returns OK.
-            var productEntry = _controllerTreeView.GetTreeView.SelectedNode.Tag as ProductComboboxEntry;
+            // If a folder node or no node is selected, there is no ProductComboboxEntry, and the
+            // dialog stays open.
+            var productEntry = _controllerTreeView.GetTreeView.SelectedNode?.Tag as ProductComboboxEntry;
+            if (productEntry == null)
+            {
+                return;
+            }
             SelectedController = productEntry?.ControllerInstance;
             SelectedProduct = productEntry;
             DialogResult = DialogResult.OK;
