@@ -187,7 +187,10 @@ namespace FenvoDor.ViewClasses
 
         private void OnDisposed()
         {
-            _hardwareNode.PropertyChanged -= OnHardwareNodePropertyChanged;
+            if (_hardwareNode != null)
+            {
+                _hardwareNode.PropertyChanged -= OnHardwareNodePropertyChanged;
+            }
         }
 
         public void SetHwNode(HardwareNode hwNode)
@@ -419,6 +422,15 @@ namespace FenvoDor.ViewClasses
                                 bContentIsNotANumber = true;
                             }
                         }
+                        else
+                        {
+                            bool bResultIp;
+                            iValue = (int) IPHelper.ParseIPAddress(strContent, true, out bResultIp);
+                            if (!bResultIp)
+                            {
+                                bContentIsNotANumber = true;
+                            }
+                        }
                         if (!bContentIsNotANumber)
                         {
                             if (_connection != null)
@@ -516,6 +528,15 @@ namespace FenvoDor.ViewClasses
                                 }
                             }
                             else if (!int.TryParse(numberString, out iValue))
+                            {
+                                bContentIsNotANumber = true;
+                            }
+                        }
+                        else
+                        {
+                            bool bResultIp;
+                            iValue = (int) IPHelper.ParseIPAddress(oContent.ToString(), true, out bResultIp);
+                            if (!bResultIp)
                             {
                                 bContentIsNotANumber = true;
                             }
@@ -1358,10 +1379,10 @@ namespace FenvoDor.ViewClasses
                 if (nResult == 0)
                 {
                     uint dwLastError = Jet32GetLastError();
-                    // The connect is retried every 250 ms for as long as the last error is the
-                    // gateway-not-started code. Any other failure ends the loop, and the method
-                    // returns 0.
-                    while ((dwLastError == ErrorGatewayServiceNotStarted) && (nResult == 0))
+                    // Off the UI thread, the connect is retried every 250 ms for as long as the
+                    // last error is the gateway-not-started code. Any other failure, or a call on
+                    // the UI thread, ends the loop, and the method returns 0.
+                    while ((dwLastError == ErrorGatewayServiceNotStarted) && (nResult == 0) && InvokeRequired)
                     {
                         Thread.Sleep(250);
                         nResult = connectionService.Connect(_connection);
@@ -1618,7 +1639,7 @@ namespace FenvoDor.ViewClasses
             // This stays true for exactly one pass, so the first pass reads the registers even
             // before anything has changed.
             var bDestroyArray = true;
-            while (!_bStopUpdateThread)
+            while (!_bStopUpdateThread && _updateThread == Thread.CurrentThread)
             {
                 // A missing connection counts as status 0, which sends the loop into the reconnect
                 // branch.
@@ -1636,18 +1657,21 @@ namespace FenvoDor.ViewClasses
                         if (_nConnected == 0 && !_bStopUpdateThread)
                         {
                             Thread.Sleep(1000);
-                            foreach (RegisterRow registerRow in _listVisibleRows)
+                            lock (_listVisibleRows)
                             {
-                                int row;
-                                uint nRegister;
-                                string strDisplay;
-                                string strType;
-                                RegisterValues values;
-                                bool bReadOnly;
-                                registerRow.GetRegisterRow(out row, out strDisplay, out strType, out nRegister, out values, out bReadOnly);
-                                if (dataGridViewSetup.IsHandleCreated && row < dataGridViewSetup.Rows.Count && _bSetupMode)
+                                foreach (RegisterRow registerRow in _listVisibleRows)
                                 {
-                                    dataGridViewSetup.BeginInvoke(_setValueMethod, row, 2, int.MinValue, strDisplay, strType, values, string.Empty, 0f, true, bReadOnly);
+                                    int row;
+                                    uint nRegister;
+                                    string strDisplay;
+                                    string strType;
+                                    RegisterValues values;
+                                    bool bReadOnly;
+                                    registerRow.GetRegisterRow(out row, out strDisplay, out strType, out nRegister, out values, out bReadOnly);
+                                    if (dataGridViewSetup.IsHandleCreated && row < dataGridViewSetup.Rows.Count && _bSetupMode)
+                                    {
+                                        dataGridViewSetup.BeginInvoke(_setValueMethod, row, 2, int.MinValue, strDisplay, strType, values, string.Empty, 0f, true, bReadOnly);
+                                    }
                                 }
                             }
                         }
@@ -1782,7 +1806,7 @@ namespace FenvoDor.ViewClasses
                                 if (_bMultipleCallSupported)
                                 {
                                     long bAbortionFlag = 0;
-                                    int nNumber = _listVisibleRows.Count;
+                                    int nNumber = arrIndex.Count;
                                     if (nNumber > 0)
                                     {
                                         // Each native result slot is taken as 24 bytes, the size
@@ -1790,11 +1814,13 @@ namespace FenvoDor.ViewClasses
                                         // buffer is zeroed first, so slots the call leaves
                                         // unwritten read as type 0 and not as stray memory.
                                         IntPtr pValues = Marshal.AllocHGlobal(nNumber * 24);
+                                        try
+                                        {
                                         MemSet(pValues, 0x00, nNumber * 24);
                                         // Passing arrCtrlDest[0] by ref hands the native side the
                                         // start of the whole array. That only works while the
                                         // entries it reads are contiguous, and nNumber counts
-                                        // every visible row, including rows skipped above.
+                                        // only the packed entries.
                                         int nResult = Jet32ReadMultipleRawDataEx2(_connection.Jet32Handle, nNumber, ref arrCtrlDest[0],
                                             pValues, ref bAbortionFlag, 1);
                                         object[] values = null;
@@ -1863,10 +1889,10 @@ namespace FenvoDor.ViewClasses
                                                     value, true, bReadOnly);
                                             }
                                         }
-                                        // The buffer is released only when the read succeeded, so
-                                        // the free depends on nResult.
-                                        if (nResult != 0)
+                                        }
+                                        finally
                                         {
+                                            // The buffer is released whatever the read result.
                                             Marshal.FreeHGlobal(pValues);
                                         }
                                     }
@@ -2884,7 +2910,10 @@ namespace FenvoDor.ViewClasses
                 }
                 // The temporary connection is closed after the download. Because _nConnected was
                 // never set, the page stays offline.
-                Disconnect();
+                if (Disconnect() != 0)
+                {
+                    SetButtonState(true);
+                }
                 return;
             }
             var strError = Resources.ConnectionErrorPS + ": " + ControllerDataProp.EthernetIPAddress;
