@@ -136,9 +136,9 @@ namespace FenvoDor.ViewClasses
                 lblUnitBootDelayMulticast.Visible = false;
 
                 // Without multicast controls the download button takes the slot of the first
-                // hidden row and is hidden.
+                // hidden row and stays visible.
                 buttonDownload.Location = labelMulticastNumber.Location;
-                buttonDownload.Visible = false;
+                buttonDownload.Visible = true;
             }
         }
 
