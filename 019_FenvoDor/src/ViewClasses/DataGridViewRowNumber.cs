@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace FenvoDor.ViewClasses
@@ -17,6 +18,9 @@ namespace FenvoDor.ViewClasses
     /// </summary>
     public int MaxNumber { get; set; }
     #endregion
+
+    [DllImport("user32.dll")]
+    private static extern bool DestroyIcon(System.IntPtr hIcon);
 
     public DataGridViewRowNumber()
         : base()
@@ -55,12 +59,23 @@ namespace FenvoDor.ViewClasses
       // one.
       if (e.RowIndex >= MaxNumber)
       {
-        Icon icon = Icon.FromHandle(Bitmap.FromHicon(Solnolia.Controls.Properties.Resources.WarningIcon.Handle).GetHicon());
-
-        int x = e.RowBounds.X + 2;
-        int y = e.RowBounds.Y + 2;
-        Rectangle rect = new Rectangle(x, y, 16, 16);
-        e.Graphics.DrawIcon(icon, rect);
+        System.IntPtr hIcon;
+        using (Bitmap bitmap = Bitmap.FromHicon(Solnolia.Controls.Properties.Resources.WarningIcon.Handle))
+          hIcon = bitmap.GetHicon();
+        try
+        {
+          using (Icon icon = Icon.FromHandle(hIcon))
+          {
+            int x = e.RowBounds.X + 2;
+            int y = e.RowBounds.Y + 2;
+            Rectangle rect = new Rectangle(x, y, 16, 16);
+            e.Graphics.DrawIcon(icon, rect);
+          }
+        }
+        finally
+        {
+          DestroyIcon(hIcon);
+        }
       }
     }
 
