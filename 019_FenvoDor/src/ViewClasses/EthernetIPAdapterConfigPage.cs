@@ -317,7 +317,8 @@ namespace FenvoDor.ViewClasses
                 //	Set flag that the Project is modificated
                 _mdiView.GetProjectConfig(out string projectName, out _);
                 // Only the project name from the view is used to mark that project as modified.
-                _hwmdiClient.HWMClient.SetProjectModified(projectName, true, true);
+                if (_hwmdiClient != null && _hwmdiClient.HWMClient != null)
+                    _hwmdiClient.HWMClient.SetProjectModified(projectName, true, true);
             }
 
             // Cleared after the write, so later focus or click events do not flag the project
