@@ -563,7 +563,7 @@ namespace FenvoDor.ViewClasses
                 {
                     comboBoxDataSource.Items.Insert(0, "-- No Data Source --");
                 }
-                comboBoxDataSource.SelectedIndex = 0;
+                comboBoxDataSource.SelectedItem = "-- No Data Source --";
             }
 
             Linear = _axisData.Linear;
