@@ -34,6 +34,7 @@ namespace FenvoDor.ViewClasses
     private static readonly Color warnColor = JetColors.DisconnectedBackground;
 
     private HardwareNode _parentNode;
+    private readonly HardwareConfiguration _hwConfig;
 
     private IContainer components;
     private MyLabel labelDevice;
@@ -155,7 +156,8 @@ namespace FenvoDor.ViewClasses
       // FillData runs before the TextChanged and SelectedIndexChanged handlers are attached.
       // Filling the controls therefore does not set _bModified or write back to the node.
       FillData();
-      GetHardwareConfiguration().HardwareConfigChangedExternal += HwConfigOnHardwareConfigChangedExternal;
+      _hwConfig = GetHardwareConfiguration();
+      _hwConfig.HardwareConfigChangedExternal += HwConfigOnHardwareConfigChangedExternal;
 
       textBoxDeviceName.TextChanged += DataModified;
       textBoxDeviceName.TextChanged += CheckDeviceName;
@@ -358,6 +360,7 @@ namespace FenvoDor.ViewClasses
     private void OnDisposed(object sender, EventArgs args)
     {
       _hwNode.PropertyChanged -= OnPropertyChanged;
+      _hwConfig.HardwareConfigChangedExternal -= HwConfigOnHardwareConfigChangedExternal;
     }
 
     /// <summary>
@@ -493,10 +496,11 @@ namespace FenvoDor.ViewClasses
                 deviceNode = deviceNodes[0];
               }
 
-              // Slots are appended to any existing slot list rather than replacing it.
+              // Slots replace any existing slot list.
               var slotNodes = deviceNode.SelectNodes("Slots/Slot");
               if (slotNodes != null)
               {
+                _hwNode.EtherCATConfig.Slots.Clear();
                 // check for slots
                 _hwNode.EtherCATConfig.HasSlots = slotNodes.Count > 0;
                 if (_hwNode.EtherCATConfig.HasSlots)
@@ -620,6 +624,7 @@ namespace FenvoDor.ViewClasses
               }
 
               // read PDO entries (must be done after choosing slot or subdevice)
+              _hwNode.EtherCATConfig.ActivePdoEntries.Clear();
               _hwNode.EtherCATConfig.RxPdo.Clear();
               var rxPdoNodes = deviceNode.SelectNodes("RxPdo");
               if (rxPdoNodes != null)
