@@ -2865,6 +2865,11 @@ namespace FenvoDor.ViewClasses
                                 _controllerSetupPage.CheckSetupMode();
                                 _controllerSetupPage.SetGroupRow(null);
                                 break;
+                            case "Diagnostic":
+                                HandleControllerSetupClicks(null,
+                                                          _controllerDiagnosticPage,
+                                                          _controllerSetupPage);
+                                break;
                             case "Outputs":
                                 ShowPage(_do16OutputPage);
                                 _do16OutputPage.SetSetupMode(setupMode);
