@@ -67,10 +67,9 @@ namespace FenvoDor.ViewClasses
                     for (int index = tag.HardwareNode.ArrChildNodes.Count - 1; index >= 0; index--)
                     {
                         HardwareNode hwChildNode = tag.HardwareNode.ArrChildNodes[index];
-                        // Only listFixedModules is checked here, not
-                        // listFixedModulesWithProductID. So children listed only in the product-ID
-                        // list are deleted, even though they do not trigger the question above.
-                        if (hwChildNode != null && !listFixedModules.Contains(hwChildNode.ID))
+                        // Both fixed lists are checked here, matching the check that triggers the
+                        // question above, so fixed children are kept.
+                        if (hwChildNode != null && !listFixedModules.Contains(hwChildNode.ID) && !listFixedModulesWithProductID.Contains(hwChildNode.ID))
                         {
                             TreeNode treeNodeModule = _hwmClient.FindTreeNodeWithHardwareNode(treeNodeSelected.Nodes, true, hwChildNode);
                             if (treeNodeModule != null)
