@@ -130,5 +130,29 @@ namespace FenvoDor.Tests
                 client.EndHardwareManagerViewConnection();
             }
         }
+
+        private static HardwareManagerView OpenEmptyWindow(out IHardwareManagerClient client)
+        {
+            ServiceInitializer.CreateServices();
+            client = new HardwareManagerClient();
+            client.LoadXMLRootData();
+            client.ConnectToHardwareManagerView(Marshal.GetIUnknownForObject(new Mock<IHardwareManagerCallback>().Object), true, IntPtr.Zero, false);
+            return System.Windows.Forms.Application.OpenForms.OfType<HardwareManagerView>().Last();
+        }
+
+        [Fact]
+        public void DeleteKeyWithNoNodeSelectedDoesNothing()
+        {
+            var view = OpenEmptyWindow(out var client);
+            try
+            {
+                view.HardwareManagerTreeViewKeyDown(view, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Delete));
+            }
+            finally
+            {
+                client.EndHardwareManagerViewConnection();
+                System.Windows.Forms.Application.DoEvents();
+            }
+        }
     }
 }

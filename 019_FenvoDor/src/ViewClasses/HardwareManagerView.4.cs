@@ -273,6 +273,8 @@ namespace FenvoDor.ViewClasses
               }
             }
 
+            _treeViewCore.DropTargetPosition = -1;
+
             if (hardwareNode.HasChildNode(hwSourceNode.ID) && !bExcluded)
               if ((hardwareNode.MaxChildCount == -1) || (targetTreeNode.Nodes.Count < hardwareNode.MaxChildCount))
               {
@@ -309,8 +311,9 @@ namespace FenvoDor.ViewClasses
                 break;
               case TreeViewCore.DropPosition.Before:
               case TreeViewCore.DropPosition.After:
-                // The index is read from Parent before the null check below, so a root-level
-                // target throws here.
+                // A root-level target has no parent list to insert into, so it is refused.
+                if (targetTreeNode.Parent == null)
+                  break;
                 _treeViewCore.DropTargetPosition = targetTreeNode.Parent.Nodes.IndexOf(targetTreeNode);
 
                 if (_treeViewCore.PropDropPosition == TreeViewCore.DropPosition.After)
@@ -456,7 +459,7 @@ namespace FenvoDor.ViewClasses
 					var selectedNode = HardwareManagerTreeView.SelectedNode;
 
           //Checking the type of module selected
-          var parentNodeSelectedNode = selectedNode.Parent;
+          var parentNodeSelectedNode = selectedNode?.Parent;
           if (parentNodeSelectedNode == null)
           {
             break;
