@@ -65,7 +65,7 @@ namespace FenvoDor.ViewClasses
             TreeNode nodeHardware = _treeViewCore.AddHardwareNode(nodeConfig);
             TreeNode nodeMotion = null;
             // hwConfig is always null in this branch, so this test never passes and no motion
-            // control node is created here; nodeMotion stays null for the calls below.
+            // control node is created here; it is created once the model entry exists below.
             if ((hwConfig != null) && (hwConfig.CData != null))
             {
               if (hwConfig.CData.ControllerType.Motion.MC.IsSupported == true)
@@ -84,6 +84,12 @@ namespace FenvoDor.ViewClasses
             hwConfig = hwTree.FindConfiguration(strConfig);
             if (hwConfig != null)
             {
+              if ((nodeMotion == null) && (hwConfig.CData != null) &&
+                  (hwConfig.CData.ControllerType.Motion.MC.IsSupported == true))
+              {
+                nodeMotion = _treeViewCore.AddMotionControlNode(strPrjName, strConfig, nodeConfig);
+              }
+
               if (hwConfig.ArrMotionControlNodes.Count > 0)
               {
                 _treeViewCore.AddHardwareTreeElement(nodeMotion, hwConfig.ArrMotionControlNodes, null, hwConfig, false, false);
@@ -278,6 +284,7 @@ namespace FenvoDor.ViewClasses
 
       if (destCData.CanCAN == true)
       {
+        destCData.CAN = sourceCData.CAN;
         destCData.CANNodeId = sourceCData.CANNodeId;
         destCData.CANHardwareId = sourceCData.CANHardwareId;
         destCData.CANBaudrate = sourceCData.CANBaudrate;
@@ -286,11 +293,11 @@ namespace FenvoDor.ViewClasses
         destCData.CANInterrupt = sourceCData.CANInterrupt;
       }
 
-      // If none of Ethernet, Jetway, PCPPLC or Serial ended up on, one connection is switched on
+      // If none of Ethernet, CAN, Jetway, PCPPLC or Serial ended up on, one connection is switched on
       // so the controller always has one. The order tried is Ethernet, then CAN, then Serial, and
-      // Serial is the fallback when no capability is set. CAN is not part of this check, so a
-      // controller whose only connection is CAN still counts as having none.
+      // Serial is the fallback when no capability is set.
       if ((destCData.Ethernet == false) &&
+          (destCData.CAN == false) &&
           (destCData.Jetway == false) &&
           (destCData.PCPPLC == false) &&
           (destCData.Serial == false))
