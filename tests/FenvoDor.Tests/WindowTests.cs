@@ -154,5 +154,23 @@ namespace FenvoDor.Tests
                 System.Windows.Forms.Application.DoEvents();
             }
         }
+
+        [Fact]
+        public void PingOfAnEmptyAddressListReturns()
+        {
+            var view = OpenEmptyWindow(out var client);
+            try
+            {
+                List<System.Net.IPAddress> pingable = null;
+                var ping = System.Threading.Tasks.Task.Run(() => view.PingIPAdr(new List<string>(), out pingable));
+                Assert.True(ping.Wait(10000));
+                Assert.Empty(pingable);
+            }
+            finally
+            {
+                client.EndHardwareManagerViewConnection();
+                System.Windows.Forms.Application.DoEvents();
+            }
+        }
     }
 }

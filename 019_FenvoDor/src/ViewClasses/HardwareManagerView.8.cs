@@ -91,6 +91,10 @@ namespace FenvoDor.ViewClasses
                                     strController = newController.ArrJetSymNames[0];
                                     gotControllerData = _hwmClient.GetPossibleControllerData(configTag.PrjName, configTag.ConfigName, strController, cData, false);
                                 }
+                                if (!gotControllerData)
+                                {
+                                    cData = null;
+                                }
                                 if (gotControllerData)
                                 {
                                     var hardwareConfiguration = _hwmClient.GetHardwareConfiguration(configTag.PrjName, configTag.ConfigName);
@@ -239,6 +243,10 @@ namespace FenvoDor.ViewClasses
                         {
                             strController2 = newController.ArrJetSymNames[0];
                             gotControllerData = _hwmClient.GetPossibleControllerData(configTag.PrjName, configTag.ConfigName, strController2, cData, false);
+                        }
+                        if (!gotControllerData)
+                        {
+                            cData = null;
                         }
                         if (gotControllerData)
                         {
@@ -871,7 +879,7 @@ namespace FenvoDor.ViewClasses
                     var cAxes = axesData.Count - 1;
                     foreach (var childHWNode in originalNodeTag.HardwareNode.ArrChildNodes)
                     {
-                        if (cAxes < axesData.Count)
+                        if (cAxes >= 0 && cAxes < axesData.Count)
                         {
                             var origAxisData = axesData[cAxes];
                             var axis = hwConfig.FindAxis(childHWNode.Key);
@@ -1074,9 +1082,13 @@ namespace FenvoDor.ViewClasses
         {
             // The counters and the event are reset on every call, so the total and the number of
             // finished pings always refer to this call's list only.
-            _nNodeCounter = listPingNodes.Count;
+            _nNodeCounter = listPingNodes.Count(strAdr => IPAddress.TryParse(strAdr, out _));
             _nPingCounter = 0;
             _eventPingsCompleted = new ManualResetEvent(false);
+            if (_nNodeCounter == 0)
+            {
+                _eventPingsCompleted.Set();
+            }
             _listPingSuccessfully = new List<IPAddress>();
             foreach (var iPAdr in listPingNodes)
             {
