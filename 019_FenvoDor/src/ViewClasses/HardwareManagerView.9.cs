@@ -262,7 +262,7 @@ namespace FenvoDor.ViewClasses
 			if (hwRootNode.ArrChildNodes.Count > nCtrlPos)
 			{
 				HardwareConfiguration hwConfig = _treeViewCore.FindConfigNode(rootNode, out _, out _, false);
-				for (int i = 0; i < hwRootNode.ArrChildNodes.Count; ++i)
+				for (int i = nCtrlPos; i < hwRootNode.ArrChildNodes.Count; ++i)
 				{
 					HardwareNode hwChildNode = hwRootNode.ArrChildNodes[i];
 
