@@ -174,5 +174,34 @@ namespace FenvoDor.Tests
                 System.Windows.Forms.Application.DoEvents();   // the client disposes its window through the message loop
             }
         }
+
+        [Fact]
+        public void RenamedBusNodeRenamesItsPublisherSubscriberLinks()
+        {
+            string dir = NewProject("FenvoDorRename");
+            var client = Open(dir, true);
+            try
+            {
+                var view = System.Windows.Forms.Application.OpenForms.OfType<HardwareManagerView>().Last();
+                client.GetXMLControllerData(null, "C23", null, null, out Controller busNode, out _);
+                view.AddEthernetModuleMethod(busNode, null, 1, view.FindControllerNode("Prj019", "Config1").Parent);
+                var psc = client.PubSubCommunications.Single();
+                var hwBusNode = client.GetHardwareConfiguration("Prj019", "Config1").ArrHardwareNodes.Single(node => node.ID == "C23");
+                // The user renames the bus node on its page twice; the second old name ends with an "a".
+                foreach (string name in new[] { "Linea", "Lineb" })
+                {
+                    string oldName = hwBusNode.BusNodeName;
+                    hwBusNode.BusNodeName = name;
+                    view.AdjustPubSubVariablesName("Prj019", "Config1", hwBusNode, oldName);
+                    Assert.Equal(new[] { "PubFrom" + name, "SubFrom" + name, "PubTo" + name, "SubTo" + name },
+                        new[] { psc.BusNodePub.Name, psc.CtrlNodeSub.Name, psc.CtrlNodePub.Name, psc.BusNodeSub.Name });
+                }
+            }
+            finally
+            {
+                client.EndHardwareManagerViewConnection();
+                System.Windows.Forms.Application.DoEvents();
+            }
+        }
     }
 }

@@ -435,14 +435,12 @@ namespace FenvoDor.ViewClasses
 				if (item.BusNodePub.Name.StartsWith("PubFrom"))
 				{
 					// A trailing "a" marks the reverse-order link; it is kept across the rename.
-					// TrimEnd removes every trailing "a", so an old name that itself ends in "a"
-					// never matches.
-					bool bReverseOrder = item.BusNodePub.Name.EndsWith("a");
+					bool bReverseOrder = item.BusNodePub.Name.EndsWith(strOldName + "a");
 
-					// remove a if it was reverse order
-					string strName = item.BusNodePub.Name.Substring(7).TrimEnd('a');
+					// accept a if it was reverse order
+					string strName = item.BusNodePub.Name.Substring(7);
 
-					if (strName == strOldName)
+					if ((strName == strOldName) || (strName == strOldName + "a"))
 					{
 						string oldName = item.BusNodePub.Name;
 						item.BusNodePub.Name = "PubFrom" + hwBusNode.BusNodeName + (bReverseOrder ? "a" : string.Empty);
@@ -463,13 +461,13 @@ namespace FenvoDor.ViewClasses
 				if (item.CtrlNodeSub.Name.StartsWith("SubFrom"))
 				{
 					// The reverse-order flag for the controller's subscriber is read from the bus
-					// node's publisher name, so the two stay paired.
-					bool bReverseOrder = item.BusNodePub.Name.EndsWith("a");
+					// node's publisher name, already renamed above, so the two stay paired.
+					bool bReverseOrder = item.BusNodePub.Name.EndsWith(hwBusNode.BusNodeName + "a");
 
-					// remove a if it was reverse order
-					string strName = item.CtrlNodeSub.Name.Substring(7).TrimEnd('a');
+					// accept a if it was reverse order
+					string strName = item.CtrlNodeSub.Name.Substring(7);
 
-					if (strName == strOldName)
+					if ((strName == strOldName) || (strName == strOldName + "a"))
 					{
 						string oldName = item.CtrlNodeSub.Name;
 						item.CtrlNodeSub.Name = "SubFrom" + hwBusNode.BusNodeName + (bReverseOrder ? "a" : string.Empty);
@@ -494,12 +492,12 @@ namespace FenvoDor.ViewClasses
 
 				if (item.CtrlNodePub.Name.StartsWith("PubTo"))
 				{
-					bool bReverseOrder = item.CtrlNodePub.Name.EndsWith("a");
+					bool bReverseOrder = item.CtrlNodePub.Name.EndsWith(strOldName + "a");
 
-					// remove a if it was reverse order
-					string strName = item.CtrlNodePub.Name.Substring(5).TrimEnd('a');
+					// accept a if it was reverse order
+					string strName = item.CtrlNodePub.Name.Substring(5);
 
-					if (strName == strOldName)
+					if ((strName == strOldName) || (strName == strOldName + "a"))
 					{
 						string oldName = item.CtrlNodePub.Name;
 						item.CtrlNodePub.Name = "PubTo" + hwBusNode.BusNodeName + (bReverseOrder ? "a" : string.Empty);
@@ -517,14 +515,14 @@ namespace FenvoDor.ViewClasses
 
 				if (item.BusNodeSub.Name.StartsWith("SubTo"))
 				{
-					// As for SubFrom above, the flag comes from the controller's PubTo name rather
-					// than from this subscriber's own name.
-					bool bReverseOrder = item.CtrlNodePub.Name.EndsWith("a");
+					// As for SubFrom above, the flag comes from the controller's PubTo name, already
+					// renamed, rather than from this subscriber's own name.
+					bool bReverseOrder = item.CtrlNodePub.Name.EndsWith(hwBusNode.BusNodeName + "a");
 
-					// remove a if it was reverse order
-					string strName = item.BusNodeSub.Name.Substring(5).TrimEnd('a');
+					// accept a if it was reverse order
+					string strName = item.BusNodeSub.Name.Substring(5);
 
-					if (strName == strOldName)
+					if ((strName == strOldName) || (strName == strOldName + "a"))
 					{
 						string oldName = item.BusNodeSub.Name;
 						item.BusNodeSub.Name = "SubTo" + hwBusNode.BusNodeName + (bReverseOrder ? "a" : string.Empty);
