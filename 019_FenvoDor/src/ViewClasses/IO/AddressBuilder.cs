@@ -59,6 +59,8 @@ namespace FenvoDor.ViewClasses.IO
             _busNodeNumber = -1;
             _etherCatNodeNumber = -1;
             _moduleNumber = 0;
+            _carrierNumber = -1;
+            _carrierModuleNumber = -1;
 
             // Without a controller id, the data is looked up from the configured controller type
             // instead.
@@ -86,7 +88,7 @@ namespace FenvoDor.ViewClasses.IO
                         var parentHwData = ServiceProvider.Get<IHardwareService>().HardwareData.GetHardwareDataByID(nodeParent.ID);
                         // Under an M701 parent, the parent's own masks replace the controller's,
                         // but only when its register mask is set.
-                        if (Equals(parentHwData.ID, "M701"))
+                        if (Equals(parentHwData?.ID, "M701"))
                         {
                             if (parentHwData.RegisterNumberMask != null &&
                                 !string.IsNullOrEmpty(parentHwData.RegisterNumberMask.Mask))
@@ -111,13 +113,13 @@ namespace FenvoDor.ViewClasses.IO
                                 if (carrier?.ExtensionInfo != null)
                                 {
                                     // Carrier numbers are taken from the last sibling up to this
-                                    // node that has extension info. They are not reset at the
-                                    // start of Refresh, so stale values can carry over.
+                                    // node that has extension info. They are reset to -1 at the
+                                    // start of Refresh.
                                     _carrierNumber = carrier.ExtensionInfo.BoardNumber;
                                     _carrierModuleNumber = carrier.ExtensionInfo.ModuleNumber;
                                 } 
 
-                                if (parentHwData.IsChildNodeFixed(nodeChild.ID))
+                                if (parentHwData != null && parentHwData.IsChildNodeFixed(nodeChild.ID))
                                 {
                                     j--;
                                 }
