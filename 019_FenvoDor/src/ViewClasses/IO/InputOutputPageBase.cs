@@ -224,7 +224,8 @@ namespace FenvoDor.ViewClasses.IO
         void OnDisposed()
         {
             _addrBuilder.ConfigurationChanged -= OnAddressBuilderConfigurationChanged;
-            _hwNode.PropertyChanged -= OnHardwareNodePropertyChanged;
+            if (_hwNode != null)
+                _hwNode.PropertyChanged -= OnHardwareNodePropertyChanged;
             _hwConfig.HardwareConfigChangedExternal -= OnHardwareConfigChanged;
             // Stops the timer and, if still connected, disconnects. The block below repeats the
             // disconnect inside a try so a failing adapter cannot abort disposal of the items.
@@ -400,7 +401,7 @@ namespace FenvoDor.ViewClasses.IO
         public void SetSetupMode(bool bSetupMode)
         {
             SetVisibleTimer(bSetupMode);
-            if (!bSetupMode && _jet32Adapter.ConnectionState != JetConnectionState.Disconnected)
+            if (!bSetupMode && _jet32Adapter != null && _jet32Adapter.ConnectionState != JetConnectionState.Disconnected)
             {
                 _jet32Adapter.Disconnect();
                 _jet32Adapter.CyclicUpdate.RemoveGroup(_doJetUpdateGroup);
