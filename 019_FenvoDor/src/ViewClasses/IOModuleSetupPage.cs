@@ -187,8 +187,9 @@ namespace FenvoDor.ViewClasses
 
     /// <summary>
     /// Writes one bool declaration per address from nStart to nEnd inclusive, using setup rows
-    /// taken from index 0. For example, nStart=4, nEnd=5 on input gives "%ix 4" and "%ix 5" from
-    /// rows 0 and 1. -1 on either end means there is no range, and nothing is written.
+    /// taken from index 0 for inputs and after the input rows for outputs. For example, nStart=4,
+    /// nEnd=5 on input gives "%ix 4" and "%ix 5" from rows 0 and 1. -1 on either end means there
+    /// is no range, and nothing is written.
     /// </summary>
     public void WriteIORange(StreamWriter sw, int nStart, int nEnd, bool bInput)
     {
@@ -201,7 +202,7 @@ namespace FenvoDor.ViewClasses
 
       for (int nIndex = nStart; nIndex <= nEnd; nIndex++)
       {
-        int nRow = nIndex - nStart;
+        int nRow = nIndex - nStart + (bInput ? 0 : _nInputPorts);
         // Addresses beyond the available rows are skipped silently.
         if (nRow < _hardwareNode.ArrSetupRows.Count)
         {
