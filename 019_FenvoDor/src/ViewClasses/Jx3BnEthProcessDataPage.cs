@@ -376,6 +376,8 @@ namespace FenvoDor.ViewClasses
     /// </summary>
     private void ListViewJx3BnEthSubOnTopItemChanged(object sender, EventArgs eventArgs)
     {
+      if (listViewJCPub.TopItem == null || listViewJx3BnEthSub.TopItem == null)
+        return;
       if (listViewJCPub.TopItem.Index != listViewJx3BnEthSub.TopItem.Index)
       {
         if (listViewJx3BnEthSub.TopItem.Index < listViewJCPub.Items.Count) //not the last item
@@ -386,6 +388,8 @@ namespace FenvoDor.ViewClasses
     }
     private void ListViewJcPubOnTopItemChanged(object sender, EventArgs eventArgs)
     {
+      if (listViewJx3BnEthSub.TopItem == null || listViewJCPub.TopItem == null)
+        return;
       if (listViewJx3BnEthSub.TopItem.Index != listViewJCPub.TopItem.Index)
       {
         if (listViewJCPub.TopItem.Index < listViewJx3BnEthSub.Items.Count) //not the last item
@@ -400,6 +404,8 @@ namespace FenvoDor.ViewClasses
     /// </summary>
     private void ListViewJcSubOnTopItemChanged(object sender, EventArgs eventArgs)
     {
+      if (listViewJx3BnEthPub.TopItem == null || listViewJCSub.TopItem == null)
+        return;
       if (listViewJx3BnEthPub.TopItem.Index != listViewJCSub.TopItem.Index)
       {
         if (listViewJCSub.TopItem.Index < listViewJx3BnEthPub.Items.Count) //not the last item
@@ -410,6 +416,8 @@ namespace FenvoDor.ViewClasses
     }
     private void ListViewJx3BnEthPubOnTopItemChanged(object sender, EventArgs eventArgs)
     {
+      if (listViewJCSub.TopItem == null || listViewJx3BnEthPub.TopItem == null)
+        return;
       if (listViewJCSub.TopItem.Index != listViewJx3BnEthPub.TopItem.Index)
       {
         if (listViewJx3BnEthPub.TopItem.Index < listViewJCSub.Items.Count) //not the last item
