@@ -145,6 +145,9 @@ namespace FenvoDor.ViewClasses
 		/// </summary>
 		private void WebBrowserMotionSetupNavigated(object sender, WebBrowserNavigatedEventArgs e)
 		{
+			// The new page gets its own document and the clip box again at the next poll.
+			_htmlDoc = null;
+			_browserClipRect = new Rectangle(-1, -1, -1, -1);
 			if (_frameUrl == null)
 				_frameUrl = e.Url;
 		}
@@ -194,15 +197,9 @@ namespace FenvoDor.ViewClasses
 					// Blocks the UI thread for up to about 3 seconds, checking every 200 ms,
 					// before loading.
 					WaitWhileBusy(3000);
-					// If the same URL is already loaded, it is refreshed instead of navigated to.
-					if (webBrowserMotionSetup.Url != null && Equals(webBrowserMotionSetup.Url, new Uri(_strURL)))
-					{
-						webBrowserMotionSetup.Refresh();
-					}
-					else
-					{
-						webBrowserMotionSetup.Navigate(_strURL);
-					}
+					// Also an already loaded URL is navigated to, not refreshed: a refresh raises no
+					// Navigated or DocumentCompleted.
+					webBrowserMotionSetup.Navigate(_strURL);
 				}
 
 			}
@@ -281,8 +278,10 @@ namespace FenvoDor.ViewClasses
 			HtmlDocument doc = webBrowserMotionSetup.Document;
 			if (doc != null)
 			{
-				// Assumes the page script returns a bool. Any other result makes the cast throw.
-				bResult = (bool)doc.InvokeScript("OnCanClose");
+				// Only a bool returned by the page script changes the result.
+				object objResult = doc.InvokeScript("OnCanClose");
+				if (objResult is bool)
+					bResult = (bool)objResult;
 			}
 			return bResult;
 		}
