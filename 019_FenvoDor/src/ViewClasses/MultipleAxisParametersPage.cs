@@ -262,7 +262,7 @@ namespace FenvoDor.ViewClasses
         {
             // Fields are disabled only for a simulated axis that is not connected; any other
             // combination enables them.
-            bool bEnable = !(_axis.Simulation && !_axis.SlaveConnected);
+            bool bEnable = _axis == null || !(_axis.Simulation && !_axis.SlaveConnected);
             // An empty address list means the comboboxes were never filled or were filled while
             // disabled, so they are rebuilt, which also sets the enabled state.
             if (cbPrevPortAddr.Items.Count == 0)
@@ -426,7 +426,7 @@ namespace FenvoDor.ViewClasses
                 // Entries are added only when fields are enabled; a leading empty entry lets the
                 // user clear the selection. In every other case both comboboxes end up empty and
                 // disabled.
-                if (!(_axis.Simulation && !_axis.SlaveConnected))
+                if (_axis == null || !(_axis.Simulation && !_axis.SlaveConnected))
                 {
                     cbPrevPortAddr.Enabled = true;
                     cbPrevPort.Enabled = true;
@@ -769,7 +769,7 @@ namespace FenvoDor.ViewClasses
                         }
                     }
 
-                    _hwmdiClient.HWMClient.ResortSystembusAxes(projConfigName, profileDbName, _axis.Name, false);
+                    _hwmdiClient.HWMClient.ResortSystembusAxes(projConfigName, profileDbName, child1Name, false);
                     _hwmdiClient.HWMClient.UpdateMultipleAxisWindows(axes.Cast<IAxis>().ToList(), projConfigName, profileDbName);
                 }
             }
