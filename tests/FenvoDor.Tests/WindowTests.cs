@@ -172,5 +172,18 @@ namespace FenvoDor.Tests
                 System.Windows.Forms.Application.DoEvents();
             }
         }
+
+        [Fact]
+        public void NtpDialogOkKeepsAStoredOffsetThatTheListLacks()
+        {
+            var cData = new ControllerData { NTPServerName = "pool.ntp.org", NTPTimeout = 5, NTPTimeOffsetHours = -3, NTPTimeOffsetMinutes = -30 };
+            using (var dialog = new NTPClientConfigurationDialog(cData))
+            {
+                typeof(NTPClientConfigurationDialog).GetMethod("ButtonOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, dialog.DialogResult);
+                Assert.Equal(-3, cData.NTPTimeOffsetHours);
+                Assert.Equal(-30, cData.NTPTimeOffsetMinutes);
+            }
+        }
     }
 }

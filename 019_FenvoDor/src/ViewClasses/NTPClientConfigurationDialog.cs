@@ -78,12 +78,12 @@ namespace FenvoDor.ViewClasses
                 _cData.NTPTimeout = nT;
             }
 
-            if (int.TryParse(comboBoxTimeOffsetHours.SelectedItem.ToString(), out int nTH))
+            if (int.TryParse(comboBoxTimeOffsetHours.SelectedItem?.ToString(), out int nTH))
             {
                 _cData.NTPTimeOffsetHours = nTH;
             }
 
-            if (int.TryParse(comboBoxTimeOffsetMinutes.SelectedItem.ToString(), out int nTM))
+            if (int.TryParse(comboBoxTimeOffsetMinutes.SelectedItem?.ToString(), out int nTM))
             {
                 _cData.NTPTimeOffsetMinutes = nTM;
             }
