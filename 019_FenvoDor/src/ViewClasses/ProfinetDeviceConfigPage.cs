@@ -66,7 +66,7 @@ namespace FenvoDor.ViewClasses
             {
                 return;
             }
-            if (_hwNode != null)
+            if (_hwNode != null && _hwNode.ProfinetDeviceConfig != null)
             {
                 _hwNode.ProfinetDeviceConfig.NameOfStation = textBoxStationName.Text;
                 _hwNode.ProfinetDeviceConfig.ConfiguationByController = checkBoxConfigurationByController.Checked;
@@ -136,7 +136,7 @@ namespace FenvoDor.ViewClasses
             if (!bOk)
             {
                 //Reset to old value
-                textBoxStationName.Text = _hwNode.ProfinetDeviceConfig.NameOfStation;
+                textBoxStationName.Text = _hwNode.ProfinetDeviceConfig?.NameOfStation;
                 // Clearing the flag here stops a later LeaveCurrentControl from saving anything
                 // after a rejected name, because the reset above has just set it through
                 // TextChanged.
