@@ -170,7 +170,8 @@ namespace FenvoDor.ViewClasses
             {
                 // Converts milliseconds to microseconds: 3 is stored as 3000. The offset has no
                 // range check.
-                _pub.Offset = nTemp * 1000;
+                if (nTemp != _pub.Offset / 1000)
+                    _pub.Offset = nTemp * 1000;
             }
             else
             {
@@ -224,7 +225,8 @@ namespace FenvoDor.ViewClasses
 
             if (int.TryParse(textBoxOffset.Text, out nTemp))
             {
-                _pub.Offset = nTemp * 1000;
+                if (nTemp != _pub.Offset / 1000)
+                    _pub.Offset = nTemp * 1000;
             }
             else
             {
