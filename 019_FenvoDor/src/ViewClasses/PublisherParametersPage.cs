@@ -206,9 +206,9 @@ namespace FenvoDor.ViewClasses
             // locks the fields for generated publishers.
             _bEnableAutomaticMode = _bEnableAutomaticMode && pub.GeneratedPubSub;
             textBoxID.Enabled = !_bEnableAutomaticMode;
-            // This overrides the mode-based setting above, so a generated automatic publisher
+            // This combines with the mode-based setting above, so a generated automatic publisher
             // always has its cycle time locked.
-            textBoxCycle.Enabled = !_bEnableAutomaticMode;
+            textBoxCycle.Enabled = pub.Mode == Publisher.PublisherMode.Cyclic && !_bEnableAutomaticMode;
         }
 
         public void RemoveChangedPubSubDelegates()
