@@ -87,7 +87,10 @@ namespace FenvoDor.ViewClasses
 
             // The grid limits its rows to the most registers one publisher may carry for this
             // module.
-            dataGridViewVariables.MaxNumber = _xmlModuleData.MaxRegsInOnePub;
+            if (_xmlModuleData != null)
+            {
+                dataGridViewVariables.MaxNumber = _xmlModuleData.MaxRegsInOnePub;
+            }
 
             dataGridViewVariables.EnableHeadersVisualStyles = false;
             dataGridViewVariables.CellValueChanged += DataGridViewVariablesCellValueChanged;
@@ -413,7 +416,7 @@ namespace FenvoDor.ViewClasses
                     {
                         // A found symbol only marks the cell that differs, either the data type or
                         // the address.
-                        if (varContent != dataRow.Cells[1].Value.ToString())
+                        if (varContent != Convert.ToString(dataRow.Cells[1].Value))
                         {
                             dataRow.Cells[1].Style.ForeColor = Color.Red;
                         }
