@@ -474,9 +474,13 @@ namespace FenvoDor.ViewClasses
 
         private void OnPageHandleCreated(object sender, EventArgs e)
         {
-            foreach (string strMsg in StxVM.GetLogMessages())
+            var vm = StxVM;
+            if (vm != null)
             {
-                AddMessageText(strMsg);
+                foreach (string strMsg in vm.GetLogMessages())
+                {
+                    AddMessageText(strMsg);
+                }
             }
             // The subscription waits for the handle because the handler posts work with
             // BeginInvoke, which needs a window handle. FormIsClosing has to remove it, because
