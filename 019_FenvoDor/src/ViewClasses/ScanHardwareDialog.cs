@@ -884,6 +884,16 @@ namespace FenvoDor.ViewClasses
 
 					AllPingsCompleted();
 				}
+				else
+				{
+					labelScanning.Text = Properties.Resources.ScanCompleted;
+					labelScanning.Invalidate();
+
+					Cursor = Cursors.Default;
+					ControlBox = true;
+					Closing -= ScanHardwareDialogClosing;
+					buttonScan.Enabled = true;
+				}
 			}
 		}
 		#endregion
@@ -905,7 +915,7 @@ namespace FenvoDor.ViewClasses
 		/// </summary>
 		private void IPPingCompleted(object sender, PingCompletedEventArgs e)
 		{
-			if ((int)e.Reply.Status == 0) // 0 -> Success
+			if (e.Reply != null && (int)e.Reply.Status == 0) // 0 -> Success
 			{
 				// lock access to list of controllers
 				Monitor.Enter(_listIPAddresses);
@@ -3400,8 +3410,11 @@ namespace FenvoDor.ViewClasses
 					{
 						Controller selectedController = dlg.SelectedController;
 						ProductComboboxEntry selectedProduct = dlg.SelectedProduct;
-						ProductId = selectedProduct.Id;
-						ProdName = selectedProduct.ToString();
+						if (selectedProduct != null)
+						{
+							ProductId = selectedProduct.Id;
+							ProdName = selectedProduct.ToString();
+						}
 
 						// The tree is rebuilt only if a controller and a product were chosen and
 						// the product ID changed. Picking the same product again changes nothing.
