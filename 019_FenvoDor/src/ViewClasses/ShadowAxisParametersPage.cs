@@ -689,7 +689,7 @@ namespace FenvoDor.ViewClasses
                 // not guaranteed to be the placeholder.
                 comboBoxDataSource.Items.Insert(0, "-- No Data Source --");
               }
-              comboBoxDataSource.SelectedIndex = 0;
+              comboBoxDataSource.SelectedItem = "-- No Data Source --";
             }
           }
         }
@@ -702,7 +702,7 @@ namespace FenvoDor.ViewClasses
           comboBoxDataSource.Items.Insert(0, "-- No Data Source --");
         }
 
-        comboBoxDataSource.SelectedIndex = 0;
+        comboBoxDataSource.SelectedItem = "-- No Data Source --";
       }
 
       if (_axisData.Info.IsSenderAxis)
