@@ -89,9 +89,9 @@ namespace FenvoDor.ViewClasses
 
             this.textBoxMulticastGroup.Text = _sub.MulticastGroup.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
-            // If the stored mode is 1 and the on-demand item was not added, this index is out of
-            // range for the combo box.
-            this.comboBoxMode.SelectedIndex = _sub.Mode;
+            // If the stored mode is 1 and the on-demand item was not added, this index would be out
+            // of range for the combo box, so cyclic is shown instead.
+            this.comboBoxMode.SelectedIndex = (_sub.Mode < this.comboBoxMode.Items.Count) ? _sub.Mode : 0;
 
             this.textBoxOffset.Text = System.Convert.ToString(_sub.Offset);
         }
