@@ -65,9 +65,9 @@ namespace FenvoDor.ViewClasses
             _bSuspendEvents = false;
             _hwConfig = hwConfig;
             _bEnableAutomaticMode = false;
-            // Stored cycle times are kept at 1000 times the displayed value, so the minimum is
-            // scaled the same way: an argument of 2 gives 2000.
-            _nCycleTimeMinValue = nCycleTimeMinValue*1000;
+            // Stored cycle times are kept at 1000 times the displayed value, but the minimum is
+            // compared with the displayed value, so it is kept unscaled.
+            _nCycleTimeMinValue = nCycleTimeMinValue;
             if (_nCycleTimeMinValue > 0)
             {
                 var toolTip = new ToolTip();
