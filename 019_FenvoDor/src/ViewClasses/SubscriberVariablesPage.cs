@@ -88,6 +88,7 @@ namespace FenvoDor.ViewClasses
 				// is absent, and row building and hint handling depend on it.
 				_arrCheckBoxColumns.Remove(GenerateVariable.Index);
 				dataGridViewVariables.Columns.RemoveAt(GenerateVariable.Index);
+				_arrCheckBoxColumns = new List<int> { Active.Index, SetValueOnError.Index };
 				_generateVariableOffset = 1;
 			}
 
@@ -123,7 +124,8 @@ namespace FenvoDor.ViewClasses
 			_hwmdiClient.HWMClient.AddPublisherRemovedCallback(PublisherRemoved);
 
 			// Caps the numbered rows at the module's maximum register count for one subscriber.
-			dataGridViewVariables.MaxNumber = _xmlModuleData.MaxRegsInOneSub;
+			if (_xmlModuleData != null)
+				dataGridViewVariables.MaxNumber = _xmlModuleData.MaxRegsInOneSub;
 			dataGridViewVariables.EnableHeadersVisualStyles = false;
 
 			dataGridViewVariables.CellValueChanged += DataGridViewVariablesCellValueChanged;
@@ -134,6 +136,7 @@ namespace FenvoDor.ViewClasses
 			dataGridViewVariables.AllowUserToDeleteRows = false;
 			dataGridViewVariables.AllowUserToResizeRows = false;
 			dataGridViewVariables.DataError += DataGridViewVariablesDataError;
+			dataGridViewVariables.CellValidating += DataGridViewVariablesCellValidating;
 			dataGridViewVariables.CellClick += DataGridViewVariablesCellClick;
 			dataGridViewVariables.ColumnHeaderMouseClick += DataGridViewVariablesColumnHeaderMouseClick;
 			dataGridViewVariables.SelectionChanged += DataGridViewVariablesSelectionChanged;
@@ -259,7 +262,8 @@ namespace FenvoDor.ViewClasses
 				strDataType = dataType.ToString();
 			}
 
-			if (!CompatibleTypes(e.FormattedValue.ToString(), strDataType))
+			// A row with no publisher variable has no remote type, so any local type is accepted.
+			if (strDataType != string.Empty && !CompatibleTypes(e.FormattedValue.ToString(), strDataType))
 			{
 				MessageBox.Show(Resources.TypesNotCompatible, _hwmdiClient.HWMClient.AppName);
 				e.Cancel = true;
@@ -281,7 +285,7 @@ namespace FenvoDor.ViewClasses
 		public void EditIntellisense()
 		{
 			// Completion is offered only in column 1, LocalName.
-			if (dataGridViewVariables.CurrentCell.ColumnIndex == 1)
+			if (dataGridViewVariables.CurrentCell != null && dataGridViewVariables.CurrentCell.ColumnIndex == 1)
 			{
 				var dataGridRect = dataGridViewVariables.GetCellDisplayRectangle(dataGridViewVariables.CurrentCell.ColumnIndex, dataGridViewVariables.CurrentCell.RowIndex, false);
 				var point = new Point(dataGridRect.Left, dataGridRect.Bottom);
@@ -309,7 +313,7 @@ namespace FenvoDor.ViewClasses
 
 		public void IntellisenseDotPressed()
 		{
-			if (dataGridViewVariables.CurrentCell.ColumnIndex == 1)
+			if (dataGridViewVariables.CurrentCell != null && dataGridViewVariables.CurrentCell.ColumnIndex == 1)
 			{
 				var dataGridRect = dataGridViewVariables.GetCellDisplayRectangle(dataGridViewVariables.CurrentCell.ColumnIndex, dataGridViewVariables.CurrentCell.RowIndex, false);
 				var point = new Point(dataGridRect.Left, dataGridRect.Bottom);
