@@ -460,11 +460,11 @@ namespace FenvoDor.ViewClasses
                 }
                 if (_doJetTemp1StateItem != null)
                 {
-                    BeginInvoke(new Action(() => UpdateModuleState(_doJetTemp1StateItem.OnlineValue)));
+                    BeginInvoke(new Action(() => UpdateTempState(Min, _doJetTemp1StateItem.OnlineValue)));
                 }
                 if (_doJetTemp2StateItem != null)
                 {
-                    BeginInvoke(new Action(() => UpdateModuleState(_doJetTemp1StateItem.OnlineValue)));
+                    BeginInvoke(new Action(() => UpdateTempState(Max, _doJetTemp2StateItem.OnlineValue)));
                 }
                 if (_doJetLimit1MinItem != null)
                 {
