@@ -789,7 +789,7 @@ namespace FenvoDor.ViewClasses
 
             try
             {
-                var nRegister = Convert.ToUInt32(strRegister);
+                var nRegister = Convert.ToUInt32(regValue);
                 SetRegisterValue(nRegister, symbolType, strValue, cellType, out var bFormatError);
                 if (bFormatError)
                 {
@@ -818,13 +818,13 @@ namespace FenvoDor.ViewClasses
 
             var nContent = ReFormatValue(strValue, udRow.CellType, out var noFormatError);
             var strType = dataGridViewUserDefinedSetup.Rows[nRow].Cells[3].Value.ToString();
-            var strRegister = dataGridViewUserDefinedSetup.Rows[nRow].Cells[0].Value.ToString();
+            var strRegister = udRow.Number;
 
             try
             {
                 var nRegister = Convert.ToUInt32(strRegister);
                 nContent += nOffset;
-                SetRegisterValue(nRegister, strType, nContent.ToString(CultureInfo.InvariantCulture), udRow.CellType, out noFormatError);
+                SetRegisterValue(nRegister, strType, nContent.ToString(CultureInfo.InvariantCulture), UserDefinedSetupRow.DisplayCellType.Decimal, out noFormatError);
             }
             catch (Exception ex)
             {
@@ -1452,10 +1452,10 @@ namespace FenvoDor.ViewClasses
                     result = string.Format("{0:D}", nValue);
                     break;
                 case UserDefinedSetupRow.DisplayCellType.Hexadecimal:
-                    result = string.Format("0x{0:x8}", nValue);
+                    result = string.Format("0x{0:x8}", (uint) nValue);
                     break;
                 case UserDefinedSetupRow.DisplayCellType.Binary:
-                    string binStr = Convert.ToString(nValue, 2);
+                    string binStr = Convert.ToString((uint) nValue, 2);
                     int len = binStr.Length;
                     for (int i = 0; i < (32 - len); i++)
                     {
@@ -1537,7 +1537,7 @@ namespace FenvoDor.ViewClasses
                 }
                 case "float":
                 {
-                    if(!float.TryParse(strValue, out float nContent))
+                    if(!float.TryParse(strValue, NumberStyles.Float, CultureInfo.InvariantCulture, out float nContent))
                         break;
 
                     nError = Jet32SetFloatRegister(_connection.Jet32Handle, nRegister, nContent);
