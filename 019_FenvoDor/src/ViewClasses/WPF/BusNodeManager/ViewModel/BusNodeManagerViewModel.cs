@@ -1025,7 +1025,10 @@ namespace FenvoDor.ViewClasses.WPF.BusNodeManager.ViewModel
             }
 
             if (record.IsCompatible || record.IsSameType)
+            {
                 MessageBox.Show(Properties.Resources.ChangingMainControllerNotAllowed, Model.AppName, MessageBoxButton.OK, MessageBoxImage.Information);
+                return;
+            }
 
             // Sets AllowDrop on each row, true only where the planned type equals the dragged
             // scanned type.
