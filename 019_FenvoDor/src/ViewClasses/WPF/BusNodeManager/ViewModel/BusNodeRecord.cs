@@ -367,7 +367,7 @@ namespace FenvoDor.ViewClasses.WPF.BusNodeManager.ViewModel
       this(-1, scanned.GNN, "", "", "", "", scanned.GNN, scanned.NodeName, scanned.IpAddress, scanned.Id, ToDisplayName(scanned.Participant), scanned.IsOsUpdateRecommended, onPropertyChanged, iBusNodeManagerViewModel) {}
 
     internal BusNodeRecord(BusNodeRecord record, PropertyChangedEventHandler onPropertyChanged, IBusNodeManagerViewModel iBusNodeManagerViewModel) : 
-      this(-1, record.ScannedGNN, "", "", "", "", record.ScannedGNN, record.TypeScanned, record.IpScanned, record.ID, record.Participant, record.IsOsUpdateRecommended, onPropertyChanged, iBusNodeManagerViewModel) { } 
+      this(-1, record.ScannedGNN, "", "", "", "", record.ScannedGNN, record.TypeScanned, record.IpScanned, record.ControllerId, record.Participant, record.IsOsUpdateRecommended, onPropertyChanged, iBusNodeManagerViewModel) { } 
 
     /// <summary>
     /// Setters run before the manager view model is stored, so ValidateValue returns true and
