@@ -54,6 +54,12 @@ namespace FenvoDor.ViewClasses.WPF.ExportDeclarationsDialog
     public void Dispose()
     {
       //// Release callback
+      if (_comSink != null)
+      {
+        OnCloseEvent -= _comSink.OnClose;
+        OnExportEvent -= _comSink.OnExport;
+      }
+
       try
       {
         // If references to the sink remain, the method returns early and keeps the fields set.
