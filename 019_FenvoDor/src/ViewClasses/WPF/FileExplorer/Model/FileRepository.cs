@@ -234,8 +234,8 @@ namespace FenvoDor.ViewClasses.WPF.FileExplorer.Model
                         // get extented file size information for large files
                         if (Jet32GetLastError() == 536876007u)
                         {
-                            // In this branch dwSize stays 0, so the dwSize >= 2/3 checks below
-                            // never match, and the text is always decoded with code page 850.
+                            // In this branch dwSize stays 0, so the byte order mark checks below
+                            // use the number of bytes read instead.
                             byte[] byBuffer = new byte[102400];
 
                             int iBytesRead = 0;
@@ -280,11 +280,11 @@ namespace FenvoDor.ViewClasses.WPF.FileExplorer.Model
                             {
                                 // determine encoding of the first three bytes
                                 // (according to http://msdn.microsoft.com/en-us/library/ms243264(v=vs.110).aspx)
-                                if (dwSize >= 2 && byBuffer[0] == 0xFF && byBuffer[1] == 0xFE)
+                                if (iBufferSize >= 2 && byBuffer[0] == 0xFF && byBuffer[1] == 0xFE)
                                 {
                                     strFileContent = Encoding.Unicode.GetString(byBuffer, 0, iBufferSize);
                                 }
-                                else if (dwSize >= 3 && byBuffer[0] == 0xEF && byBuffer[1] == 0xBB && byBuffer[2] == 0xBF)
+                                else if (iBufferSize >= 3 && byBuffer[0] == 0xEF && byBuffer[1] == 0xBB && byBuffer[2] == 0xBF)
                                 {
                                     strFileContent = Encoding.UTF8.GetString(byBuffer, 0, iBufferSize);
                                 }
