@@ -367,6 +367,12 @@ namespace FenvoDor.ViewClasses.WPF.FileExplorer.View
                 var isRootFolder = folderViewModel.IsRootFolder(treeViewFolders.SelectedItem);
                 var isSystemFolder = folderViewModel.IsSystemFolder(treeViewFolders.SelectedItem);
 
+                if (sender is ContextMenu openedMenu)
+                {
+                    foreach (Control item in openedMenu.Items)
+                        item.IsEnabled = true;
+                }
+
                 // A system folder gets every menu item disabled; a root folder gets only Delete
                 // disabled.
                 if (isRootFolder || isSystemFolder)
@@ -383,8 +389,8 @@ namespace FenvoDor.ViewClasses.WPF.FileExplorer.View
                     }
                 }
 
-                // An empty folder cannot be uploaded. Items disabled here are never enabled again
-                // in this handler.
+                // An empty folder cannot be uploaded. Items disabled here stay disabled until the
+                // menu opens again.
                 if (folderViewModel.IsEmptyFolder(treeViewFolders.SelectedItem))
                 {
                     if (sender is ContextMenu menu)
