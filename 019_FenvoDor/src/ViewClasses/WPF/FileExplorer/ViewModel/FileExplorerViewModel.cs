@@ -305,10 +305,18 @@ namespace FenvoDor.ViewClasses.WPF.FileExplorer.ViewModel
             FileContent = Properties.Resources.StillGettingFileContent;
             // The read runs on a worker thread. The result and the flag reset are marshalled back
             // to the dispatcher captured in the constructor, because bound properties must be set
-            // on the UI thread. If the read throws, the flag stays false.
+            // on the UI thread. If the read throws, the view is cleared and the flag is still reset.
             System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
-                string strFileContent = _fileRepository.GetFileContent(file.FullPath);
+                string strFileContent = string.Empty;
+                try
+                {
+                    strFileContent = _fileRepository.GetFileContent(file.FullPath);
+                }
+                catch (Exception)
+                {
+                    strFileContent = string.Empty;
+                }
 
                 DispatcherObject.Invoke(new Action(() =>
                 {
