@@ -63,11 +63,15 @@ namespace FenvoDor.ViewClasses.WPF.FileExplorer.ViewModel
 
             if (_folderRepository.DeleteFolder(folder))
             {
-                // Only the parent's child list is updated. A top-level folder with no parent stays
-                // in Folders after a successful delete.
+                // A folder with a parent is removed from the parent's child list; a top-level
+                // folder with no parent is removed from Folders.
                 if (folder.ParentFolder != null)
                 {
                     folder.ParentFolder.Folders.Remove(folder);
+                }
+                else
+                {
+                    Folders.Remove(folder);
                 }
             }
             else
