@@ -202,7 +202,7 @@ namespace FenvoDor.ViewClasses.WPF.GenericEtherCAT
                 List<string> sub2ListStr = new List<string>();
                 var subAddr2 = addr + 2;
                 sub2ListStr.Add(subAddr2.ToString());
-                _sender.SetSubDevice1List(sub2ListStr);
+                _sender.SetSubDevice2List(sub2ListStr);
                 _sender.SetSubDevice2(subAddr2.ToString());
             }
         }
@@ -579,7 +579,7 @@ namespace FenvoDor.ViewClasses.WPF.GenericEtherCAT
                 List<string> sub2ListStr = new List<string>();
                 var subAddr2 = addr + 2;
                 sub2ListStr.Add(subAddr2.ToString());
-                sender.SetSubDevice1List(sub2ListStr);
+                sender.SetSubDevice2List(sub2ListStr);
                 sender.SetSubDevice2(subAddr2.ToString());
             }
 
@@ -1115,6 +1115,10 @@ namespace FenvoDor.ViewClasses.WPF.GenericEtherCAT
             _commDataService?.Exit();
             _commDataService = null;
 
+            if (_hwConfig != null)
+            {
+                _hwConfig.HardwareConfigChangedExternal -= HwConfigOnHardwareConfigChangedExternal;
+            }
             _hwConfig = null;
             _mdiClient = null;
             _mdiView = null;
