@@ -277,8 +277,8 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.Model.MAK.IO
                         accessMode = AccessMode.eWrite;
                         break;
                     case IOTypes.COMBINED:
-                        // Combined IOs use the same write mode as outputs.
-                        accessMode = AccessMode.eWrite; //im Client lesen und Schreiben.
+                        // Combined IOs are read and written.
+                        accessMode = AccessMode.eReadWrite; //im Client lesen und Schreiben.
                         break;
                     default:
                         throw new ArgumentOutOfRangeException();
