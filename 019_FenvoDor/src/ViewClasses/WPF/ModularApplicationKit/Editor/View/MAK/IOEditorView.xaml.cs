@@ -22,10 +22,10 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.View.MAK
 
 		public List<string> ExpandedRowValues { get; private set; }
 		private DevExpress.Data.Filtering.BinaryOperator classBinaryOperator =
-			new DevExpress.Data.Filtering.BinaryOperator("ClassName", string.Empty, BinaryOperatorType.Equal);
+			new DevExpress.Data.Filtering.BinaryOperator("ClassName", string.Empty, BinaryOperatorType.NotEqual);
 
 		private DevExpress.Data.Filtering.BinaryOperator variableBinaryOperator =
-			new DevExpress.Data.Filtering.BinaryOperator("VariableModel", string.Empty, BinaryOperatorType.Equal);
+			new DevExpress.Data.Filtering.BinaryOperator("VariableModel", string.Empty, BinaryOperatorType.NotEqual);
 
 		private HardwareManagerMDIClient _mdiClient;
 
