@@ -256,7 +256,7 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.View.MAK
                 {
                     var newMachine = new MachineModel(machine)
                     {
-                        Position = e.GetPosition(diagramControl)
+                        Position = diagramControl.PointToDocument(e.GetPosition(diagramControl))
                     };
 
                     // A drop creates a machine only when none exists yet or the view is unlimited.
@@ -537,6 +537,12 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.View.MAK
 
                     ConfirmationDialogBox dia = new ConfirmationDialogBox("Delete",
                         "Do you want to remove the following machine?\n\n" + inform, null);
+
+                    // e is null when the delete command calls this method directly.
+                    if (e != null)
+                    {
+                        e.Cancel = true;
+                    }
 
                     if (dia.ShowDialog() == true)
                     {
