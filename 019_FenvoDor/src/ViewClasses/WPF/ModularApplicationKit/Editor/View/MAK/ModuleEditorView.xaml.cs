@@ -385,8 +385,8 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.View.MAK
                                 {
                                     // The dialog lists every slot on the begin item whose required
                                     // type matches the dropped module's InstanceDataType. Machine
-                                    // labels are numbered from 1. Module labels use the raw index,
-                                    // which already includes the top-point offset, so in both
+                                    // labels are numbered from 1. Module labels add one for the
+                                    // top-point offset, so in both
                                     // cases the label number maps back to BeginItemPointIndex by
                                     // the parse further down.
                                     int indexList = 0;
@@ -401,7 +401,7 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.View.MAK
                                             }
                                             else
                                             {
-                                                connectorList.Add("Connector " + indexList);
+                                                connectorList.Add("Connector " + (indexList + 1));
                                             }
                                         }
                                         indexList++;
@@ -479,7 +479,7 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.View.MAK
                                     {
                                         beginViewModel.Model.SubModules.Remove(oldModuleModel);
 
-                                        (((DiagramContentItem)e.Connector.BeginItem).DataContext as ModelViewModel).Model.Parameters.First(param => param.Value.Equals(oldModuleModel.Name)).Value = string.Empty;
+                                        (((DiagramContentItem)e.Connector.BeginItem).DataContext as ModelViewModel).Model.Parameters.First(param => oldModuleModel.Name.Equals(param.Value)).Value = string.Empty;
                                         _MachineModel.SetModified();
                                     }
                                 }
