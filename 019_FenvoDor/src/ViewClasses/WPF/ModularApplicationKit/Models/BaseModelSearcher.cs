@@ -76,8 +76,8 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Models
                                     machinedesc.Attribute("Name").Value, machinedesc.Attribute("ClassName").Value,
                                     machinedesc.Attribute("ClassPath").Value, lib, machinedesc.Attribute("TemplatePath").Value, machinedesc.Attribute("UID")?.Value);
                                 // Element("RequiredSubModules") returns null when that element is
-                                // absent, and calling Elements on it then throws.
-                                var requiredModules = machinedesc.Element("RequiredSubModules").Elements("Module");
+                                // absent, and requiredModules is then null.
+                                var requiredModules = machinedesc.Element("RequiredSubModules")?.Elements("Module");
                                 if (requiredModules != null)
                                 {
                                     // Positions must run 1..N with no gaps, for example Position
@@ -86,10 +86,10 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Models
                                     for (int i = 1; i <= requiredModules.Count(); i++)
                                     {
                                         // Maps each required slot's Group to the InstanceDataType
-                                        // of the first Module with that Group, so
+                                        // of the first Module with that Group that declares one, so
                                         // RequiredSubModuleTypes is ordered by Position.
                                         machine.RequiredSubModuleTypes.Add(doc.Descendants("Modules").Descendants("Module").First
-                                            (module => module.Attribute("Group").Value.Equals(requiredModules.Where
+                                            (module => module.Attribute("InstanceDataType") != null && module.Attribute("Group").Value.Equals(requiredModules.Where
                                             (requiredModule => requiredModule.Attribute("Position").Value.Equals(i.ToString()))
                                             .First().Attribute("Group").Value)).Attribute("InstanceDataType").Value);
                                     }
@@ -280,10 +280,10 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Models
             {
                 foreach (string parameter in parameters.Split(','))
                 {
-                    // With "VAR_IN x : T", splitting on spaces gives more than two parts and the
+                    // With "VAR_IN x : T", splitting on spaces gives more than one part and the
                     // second one is taken as the name.
                     string name = parameter.Split(':')[0].Trim();
-                    if (name.Split(' ').Count() > 2)
+                    if (name.Split(' ').Count() > 1)
                     {
                         name = name.Split(' ')[1].Trim();
                     }
