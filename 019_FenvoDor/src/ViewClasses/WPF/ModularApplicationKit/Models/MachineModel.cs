@@ -109,7 +109,9 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Models
                     ClassPath,
                     Library,
                     UID)
-        { }
+        {
+            this.CodePath = CodePath;
+        }
         #endregion
 
         #region Methods
