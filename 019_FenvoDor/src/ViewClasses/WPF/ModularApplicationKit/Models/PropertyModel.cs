@@ -64,6 +64,7 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Models
             Name = propertyModel.Name;
             value = propertyModel.Value;
             DefaultValue = propertyModel.DefaultValue;
+            ExtraValue = propertyModel.ExtraValue;
             Type = propertyModel.Type;
             ModelType = propertyModel.ModelType;
         }
