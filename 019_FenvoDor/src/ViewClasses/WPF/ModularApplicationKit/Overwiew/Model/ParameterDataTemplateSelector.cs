@@ -21,14 +21,14 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Overwiew.Model
                     {
                         // The match is exact and case-sensitive against the parsed parameter type,
                         // so extra spacing or other casing falls through to null.
-                        if (propertyModel.Type.Equals("pointer to MCAxis"))
+                        if ("pointer to MCAxis".Equals(propertyModel.Type))
                         {
                             if (element.FindResource("AxisComboBoxDataTemplate") is DataTemplate dataTemplate)
                             {
                                 return dataTemplate;
                             }
                         }
-                        if (propertyModel.Type.Equals("pointer to MCTechno"))
+                        if ("pointer to MCTechno".Equals(propertyModel.Type))
                         {
                             if (element.FindResource("MCTechnoGroupComboBoxDataTemplate") is DataTemplate dataTemplate)
                             {
