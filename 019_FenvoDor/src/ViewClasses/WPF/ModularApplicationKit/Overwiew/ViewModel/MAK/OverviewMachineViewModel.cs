@@ -187,9 +187,8 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Overwiew.ViewModel.MAK
         /// </summary>
         public void isModuleIdExisting(Object obj, TextChangedEventArgs e)
         {
-            if (obj is TextBox textBox && textBox.Text.Trim().Length > 0)
+            if (obj is TextBox textBox && textBox.Text.Trim().Length > 0 && int.TryParse(textBox.Text, out int ID))
             {
-                int ID = int.Parse(textBox.Text);
                 saveTextBox = textBox;
                 checkModuleIDCommand.Execute(ID);
             }
