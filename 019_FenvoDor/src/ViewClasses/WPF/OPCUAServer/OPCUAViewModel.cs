@@ -86,6 +86,7 @@ namespace FenvoDor.ViewClasses.WPF.OPCUAServer
             if (_bUseFunctions)
             {
                 _functions = new ObservableImmutableList<ObservableOPCUAFunction>();
+                CreateLibraryFileIndexSet();
                 CreateFunctions();
             }
 
@@ -183,15 +184,15 @@ namespace FenvoDor.ViewClasses.WPF.OPCUAServer
 
                                     // Converts a segment-placed address by locating the segment
                                     // whose 4-byte-unit range holds it. The offset is SymbAdr / 4
-                                    // - OptAddress4, and it must be strictly positive and below
+                                    // - OptAddress4, and it must be zero or more and below
                                     // EndAddress - OptAddress. For example, with segment values
                                     // 14592,16384,12000 and SymbAdr 48400, the offset is 12100 -
                                     // 12000 = 100, which lies inside 0..1792, so the result is
-                                    // 12100 + 14592 = 26692. An offset of exactly zero does not
-                                    // match.
-                                    if ((SymbAdr / 4 - OptAddress4) > 0 && ((SymbAdr / 4 - OptAddress4) < (EndAddress - OptAddress)))
+                                    // 100 + 14592 = 14692. An offset of exactly zero also
+                                    // matches.
+                                    if ((SymbAdr / 4 - OptAddress4) >= 0 && ((SymbAdr / 4 - OptAddress4) < (EndAddress - OptAddress)))
                                     {
-                                        itemToAdd.Address = (Int32)((SymbAdr / 4) + OptAddress);
+                                        itemToAdd.Address = (Int32)((SymbAdr / 4 - OptAddress4) + OptAddress);
                                         break;
                                     }
                                 }
@@ -237,10 +238,10 @@ namespace FenvoDor.ViewClasses.WPF.OPCUAServer
                     symb.OPCUASymbol = itemToAdd;
 
                     // Saved entries are refreshed from the current symbol table, because type,
-                    // address and access may change between compiles. Note that this path stores
-                    // the raw Addr without the segment conversion used for new entries.
+                    // address and access may change between compiles. The address gets the same
+                    // segment conversion used for new entries.
                     symb.OPCUASymbol.DataType = stxSymbol.Type.GetName();
-                    symb.OPCUASymbol.Address = stxSymbol.Addr;
+                    symb.OPCUASymbol.Address = ConvertSegmentAddress(stxSymbol, SegmentTypeSymbols);
                     symb.OPCUASymbol.Access = (int)stxSymbol.GetAccessMode();
 
                     // Instead of displaying "Array" in the OPCUAServer config, display the base type if it can be found
@@ -306,6 +307,24 @@ namespace FenvoDor.ViewClasses.WPF.OPCUAServer
                     _symbols.Add(newObs);
                 }
             }
+        }
+
+        Int32 ConvertSegmentAddress(Symbol stxSymbol, List<Symbol> segmentTypeSymbols)
+        {
+            int SymbAdr = stxSymbol.Addr;
+            if (stxSymbol.GetAccessMode() != AccessMode.SegmentOptRW) return SymbAdr;
+            foreach (Symbol SegmentTypSymb in segmentTypeSymbols)
+            {
+                string[] Addr = SegmentTypSymb.Value.StringValue.Split(',');
+                Int64.TryParse(Addr[0], out Int64 OptAddress);
+                Int64.TryParse(Addr[1], out Int64 EndAddress);
+                Int64.TryParse(Addr[2], out Int64 OptAddress4);
+                if ((SymbAdr / 4 - OptAddress4) >= 0 && ((SymbAdr / 4 - OptAddress4) < (EndAddress - OptAddress)))
+                {
+                    return (Int32)((SymbAdr / 4 - OptAddress4) + OptAddress);
+                }
+            }
+            return SymbAdr;
         }
 
         String FormatParams(Symbol param)
@@ -985,6 +1004,7 @@ namespace FenvoDor.ViewClasses.WPF.OPCUAServer
 
             if (_bUseFunctions)
             {
+                CreateLibraryFileIndexSet();
                 CreateFunctions();
             }
         }
