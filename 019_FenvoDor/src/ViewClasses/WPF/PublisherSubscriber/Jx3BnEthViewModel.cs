@@ -136,6 +136,11 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
             if (!_pubSubCompatible)
             {
                 UpdateValues();
+                if (_pubSubCompatible)
+                {
+                    ApplyJx3ComSettings(_jx3BnEthSettings);
+                    OnPropertyChanged(string.Empty);
+                }
             }
         }
 
