@@ -130,8 +130,8 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
                         // The second telegram starts one telegram size after the first. Example:
                         // start 100 puts it at 164.
                         _listComPsc[1].CtrlNodePub.SetStartRegister(_jcStartRegister1 + TelegramSize);
-                        _listComPsc[0].CtrlNodeSub.SetStartRegister(_jx3ComStartRegister1);
-                        _listComPsc[1].CtrlNodeSub.SetStartRegister(_jx3ComStartRegister1 + TelegramSize);
+                        _listComPsc[0].BusNodeSub.SetStartRegister(_jx3ComStartRegister1);
+                        _listComPsc[1].BusNodeSub.SetStartRegister(_jx3ComStartRegister1 + TelegramSize);
                         _setProjectModifiedCommand.Execute(null);
                     }
                 }
@@ -1073,7 +1073,8 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
                     _nMulticastGroup != _listComPsc[0].BusNodeSub.MulticastGroup ||
                     _nMulticastGroup != _listComPsc[1].BusNodeSub.MulticastGroup)
                 {
-                    MulticastGroup = _nMulticastGroup; // updates all values to show equality to the user
+                    _nMulticastGroup = unchecked(_nMulticastGroup + 1);
+                    MulticastGroup = _listComPsc[0].CtrlNodePub.MulticastGroup; // updates all values to show equality to the user
                 }
 
                 _deviceNameForeground = Brushes.White;
