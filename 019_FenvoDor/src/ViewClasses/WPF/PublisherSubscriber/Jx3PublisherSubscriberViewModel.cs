@@ -61,7 +61,7 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
                 if (_bIsPublisher)
                 {
                     // A publisher view only fills _publisher; the subscriber fields and both
-                    // variable lists stay null, so CheckAllData below is reached with a null list.
+                    // variable lists stay null, so CheckAllData below returns at once.
                     _publisher = _bIsCtrlNode ? _psc.CtrlNodePub : _psc.BusNodePub;
                 }
                 else
@@ -177,6 +177,9 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
         /// </summary>
         private void CheckAllData()
         {
+            if (_subscriberPublisherVariables == null)
+                return;
+
             // With no variables both flags become true, because the seed of the aggregation is
             // true.
             _bAllActive = _subscriberPublisherVariables.Aggregate(true, (current, subVar) => current & subVar.Active);
