@@ -24,6 +24,7 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
             DoubleClickMaximizeEnabled = true;
             KeyDown += OnKeyDown;  // accessibility of close window function when pressing escape
             Loaded += OnLoaded;  // to set widths for two datagrids
+            Unloaded += OnUnloaded;  // to detach the width handlers again
         }
 
         /// <summary>
@@ -76,10 +77,30 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
                 DataGrid2.Columns[i].Width = DataGrid1.Columns[i].ActualWidth;
 
                 // and set properties to changed values later on
+                Descriptor.RemoveValueChanged(DataGrid1.Columns[i], DataGrid1ColumnWidthPropertyChanged);
                 Descriptor.AddValueChanged(DataGrid1.Columns[i], DataGrid1ColumnWidthPropertyChanged);
                 // Both directions are hooked, so a change in one grid writes the other and can
                 // come back; the loop ends once both widths are equal.
+                Descriptor.RemoveValueChanged(DataGrid2.Columns[i], DataGrid2ColumnWidthPropertyChanged);
                 Descriptor.AddValueChanged(DataGrid2.Columns[i], DataGrid2ColumnWidthPropertyChanged);
+            }
+        }
+
+        /// <summary>
+        /// remove the width handlers of both datagrids
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void OnUnloaded(object sender, RoutedEventArgs e)
+        {
+            var Descriptor = DependencyPropertyDescriptor.FromProperty(DataGridColumn.ActualWidthProperty, typeof(DataGridColumn));
+            foreach (DataGridColumn column in DataGrid1.Columns)
+            {
+                Descriptor.RemoveValueChanged(column, DataGrid1ColumnWidthPropertyChanged);
+            }
+            foreach (DataGridColumn column in DataGrid2.Columns)
+            {
+                Descriptor.RemoveValueChanged(column, DataGrid2ColumnWidthPropertyChanged);
             }
         }
 
