@@ -127,10 +127,10 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
 
         public void RemovePubSubCommunications(HardwareTree hwTree, IHardwareConfiguration hwConfig, string strHostId)
         {
-            // Unlike the lookup, this query does not check BusNodePrj or BusNodeConfig for null.
+            // Like the lookup, this query skips communications whose BusNodePrj or BusNodeConfig is null.
             // Matches are collected into a list first because removing them while enumerating the
             // collection would throw.
-            List<PubSubCommunication> pubSubRemove = (from psc in _pubSubCommunications where psc.BusNodePrj.ProjectName == hwTree.ProjectName && psc.BusNodeConfig.Name == hwConfig.Name where psc.BusNodePub.HostID == strHostId && psc.BusNodeSub.HostID == strHostId select psc).ToList();
+            List<PubSubCommunication> pubSubRemove = (from psc in _pubSubCommunications where psc.BusNodePrj != null && psc.BusNodeConfig != null && psc.BusNodePrj.ProjectName == hwTree.ProjectName && psc.BusNodeConfig.Name == hwConfig.Name where psc.BusNodePub.HostID == strHostId && psc.BusNodeSub.HostID == strHostId select psc).ToList();
             foreach (PubSubCommunication psc in pubSubRemove)
             {
                 _pubSubCommunications.Remove(psc);
@@ -139,11 +139,11 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
 
         public void RemovePubSubCommunications(string strPrjName)
         {
-            // Names are compared ignoring case, and both the bus node and controller node projects
+            // Names are compared ignoring case, and either the bus node or the controller node project
             // must have that name.
             List<PubSubCommunication> pubSubRemove = (from psc in _pubSubCommunications 
-                                                      where psc.BusNodePrj != null && string.Compare(psc.BusNodePrj.ProjectName, strPrjName, System.StringComparison.OrdinalIgnoreCase) == 0 && 
-                                                            psc.CtrlNodePrj != null && string.Compare(psc.CtrlNodePrj.ProjectName, strPrjName, System.StringComparison.OrdinalIgnoreCase) == 0
+                                                      where (psc.BusNodePrj != null && string.Compare(psc.BusNodePrj.ProjectName, strPrjName, System.StringComparison.OrdinalIgnoreCase) == 0) || 
+                                                            (psc.CtrlNodePrj != null && string.Compare(psc.CtrlNodePrj.ProjectName, strPrjName, System.StringComparison.OrdinalIgnoreCase) == 0)
                                                       select psc).ToList();
             foreach (PubSubCommunication psc in pubSubRemove)
             {
