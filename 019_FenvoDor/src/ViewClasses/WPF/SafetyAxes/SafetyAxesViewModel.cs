@@ -57,14 +57,15 @@ namespace FenvoDor.ViewClasses.WPF.SafetyAxes
 		{
 			if (eventargs.Property == "NodeDeleted")
 			{
-				// A deleted multi-axis module removes each child axis. Its entry stays in
-				// _multipleAxesUIDs, so adding the same UID again throws in Dictionary.Add.
+				// A deleted multi-axis module removes each child axis. Its entry is removed from
+				// _multipleAxesUIDs, so the same UID can be added again.
 				if (_multipleAxesUIDs.TryGetValue(eventargs.NodeUID, out var uids))
 				{
 					foreach (var uid in uids)
 					{
 						RemoveSafetyAxis(uid);
 					}
+					_multipleAxesUIDs.Remove(eventargs.NodeUID);
 				}
 				else
 				{
@@ -278,8 +279,8 @@ namespace FenvoDor.ViewClasses.WPF.SafetyAxes
 			foreach (var otherSafetyAxis in _safetyAxes)
 			{
 				// Axes that share a station address are the same device, so they are always
-				// switched together.
-				if (otherSafetyAxis != safetyAxis && otherSafetyAxis.StationAddress == safetyAxis.StationAddress && otherSafetyAxis.Assigned != safetyAxis.Assigned)
+				// switched together; the placeholder "---" of negative slave numbers names no device.
+				if (otherSafetyAxis != safetyAxis && safetyAxis.StationAddress != "---" && otherSafetyAxis.StationAddress == safetyAxis.StationAddress && otherSafetyAxis.Assigned != safetyAxis.Assigned)
 				{
 					otherSafetyAxis.Assigned = safetyAxis.Assigned;
 				}
