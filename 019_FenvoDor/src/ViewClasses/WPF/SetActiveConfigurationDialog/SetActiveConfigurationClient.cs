@@ -135,7 +135,7 @@ namespace FenvoDor.ViewClasses.WPF.SetActiveConfigurationDialog
             // Entries are built as "project - config", so exactly one dash yields the two parts. A
             // name that itself contains a dash gives more parts, and then no new parameters are
             // stored.
-            var split = _setActiveConfigurationDialogViewModel.ActiveConfig.Split('-');
+            var split = (_setActiveConfigurationDialogViewModel.ActiveConfig ?? string.Empty).Split('-');
             if (split.Length == 2)
             {
                 AddStringParameter("NewActivePrj", split[0].Trim(' '));
