@@ -218,8 +218,10 @@ namespace FenvoDor
                                 foreach (XmlNode hwInfoNode in hwInfoNodes)
                                 {
                                     // Attributes is null for non-element nodes such as comments or
-                                    // whitespace text. A comment inside HardwareInfo or DataNodes
-                                    // would therefore throw at GetNamedItem.
+                                    // whitespace text, so such nodes inside HardwareInfo or DataNodes
+                                    // are skipped.
+                                    if (hwInfoNode.NodeType != XmlNodeType.Element)
+                                        continue;
                                     HWInfoNode hwNode = new HWInfoNode();
 
                                     XmlNode idAttr = hwInfoNode.Attributes.GetNamedItem("ID");
@@ -292,6 +294,8 @@ namespace FenvoDor
                                 XmlNodeList dataNodes = xmlNode.ChildNodes;
                                 foreach (XmlNode dataNode in dataNodes)
                                 {
+                                    if (dataNode.NodeType != XmlNodeType.Element)
+                                        continue;
                                     Node node = new Node();
 
                                     // When the Fixed attribute is missing, the node keeps the
