@@ -304,8 +304,8 @@ namespace FenvoDor
 				i++;
 			}
 
-			// Ethernet modules are never added to the combo, so the index set here is the module's
-			// position in _ethernetModules, not a combo index.
+			// Ethernet modules are not part of the product list, so a matching module is added to
+			// the combo if missing and then selected.
 			if (!found)
 			{
 				i = 0;
@@ -318,7 +318,10 @@ namespace FenvoDor
 					}
 					if (productEntry.Id == productId)
 					{
-						_cbProducts.SelectedIndex = i;
+						int comboIndex = _cbProducts.Items.IndexOf(productEntry);
+						if (comboIndex < 0)
+							comboIndex = _cbProducts.Items.Add(productEntry);
+						_cbProducts.SelectedIndex = comboIndex;
 						if (PictureBoxProduct != null)
 						{
 							PictureBoxProduct.Image = ResourceBitmap.CreateBitmap(productEntry.IconUri);
@@ -483,9 +486,9 @@ namespace FenvoDor
         
 		private bool IsMobileController(string id)
 		{
-			// Returns false when no product has this id.
+			// Returns false when no product has this controller id.
 			return _cbProducts.Items.OfType<ProductComboboxEntry>()
-				.Where(productEntry => productEntry.Id == id)
+				.Where(productEntry => productEntry.ControllerID == id)
 				.Select(productEntry => productEntry.Sector == "mobile")
 				.FirstOrDefault();
         }

@@ -298,5 +298,28 @@ namespace FenvoDor.Tests
                 Close(client);
             }
         }
+
+        [Fact]
+        public void MobileControllerGetsTheMobileProductsRecommended()
+        {
+            // Prj019's JC-360-MC (C28) is the controller of the mobile product P28 (ProjectTemplates.xml).
+            var (client, _, _, _) = Open();
+            try
+            {
+                var cData = new ControllerData(client.GetHardwareConfiguration("Prj019", "Config1").CData);
+                client.FillControllerEntries(cData, "Prj019", true);
+                using (var change = new ChangeControllerDialog(true, cData, false))
+                {
+                    var box = (CustomComboBox)change.Controls.Find("comboBoxProducts", true).Single();
+                    var products = (TreeView)box.DropDownControl.Controls.Find("treeViewControllers", true).Single();
+                    var recommended = products.Nodes.Cast<TreeNode>().Single(n => n.Text == "Recommended controllers");
+                    Assert.Equal(new[] { "Controller C28" }, recommended.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                }
+            }
+            finally
+            {
+                Close(client);
+            }
+        }
     }
 }
