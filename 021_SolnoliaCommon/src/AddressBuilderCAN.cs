@@ -37,15 +37,15 @@ namespace Solnolia.Common {
                 // the template, which NumberInfo later uses to cut the field back out of an
                 // address.
                 Group group = match.Groups[0];
-                if (group.Value.StartsWith("b")) {
+                if (group.Value.StartsWith("b", StringComparison.OrdinalIgnoreCase)) {
                     boardInfo = new NumberInfo(0, group);
                     sb.Append(boardInfo.FormatString);
                 }
-                else if (group.Value.StartsWith("m")) {
+                else if (group.Value.StartsWith("m", StringComparison.OrdinalIgnoreCase)) {
                     moduleInfo = new NumberInfo(1, group);
                     sb.Append(moduleInfo.FormatString);
                 }
-                else if (group.Value.StartsWith("s")) {
+                else if (group.Value.StartsWith("s", StringComparison.OrdinalIgnoreCase)) {
                     slaveInfo = new NumberInfo(2, group);
                     sb.Append(slaveInfo.FormatString);
                 }
