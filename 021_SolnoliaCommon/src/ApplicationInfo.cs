@@ -51,8 +51,8 @@ namespace Solnolia.Common
       // Falls back to the application folder when the edition has no bin folder.
       Jet32ControllersXmlDir = Directory.Exists(jet32ControllerDir) ? new DirectoryInfo(jet32ControllerDir) : ApplicationDir;
 
-      // InstallationDir must be assigned before this point, because GetEditionPath falls back to
-      // it.
+      // InstallationDir must be assigned before this point, because it is passed to
+      // GetEditionPath.
       HardwareDir = new DirectoryInfo(GetEditionPath(InstallationDir, "Hardware"));
       WizardDir = new DirectoryInfo(Path.Combine(InstallationDir.FullName, "Wizard"));
       SetupDir = new DirectoryInfo(Path.Combine(InstallationDir.FullName, "Setup"));
@@ -90,14 +90,14 @@ namespace Solnolia.Common
     }
 
     /// <summary>
-    /// Prefers the folder of that name under Editions\JetSym. Otherwise it uses the folder of the
-    /// same name directly in InstallationDir.
+    /// Prefers the folder or file of that name under Editions\JetSym. Otherwise it uses the entry of the
+    /// same name directly in installationDir.
     /// </summary>
     private static string GetEditionPath(DirectoryInfo installationDir, string dirName)
     {
       var editionDir = Path.Combine(installationDir.FullName, RelativeEditionPath, dirName);
       
-      return Directory.Exists(editionDir) ? editionDir : Path.Combine(InstallationDir.FullName, dirName);
+      return Directory.Exists(editionDir) || File.Exists(editionDir) ? editionDir : Path.Combine(installationDir.FullName, dirName);
     }
     
     public static string ApplicationName { get; private set; }
