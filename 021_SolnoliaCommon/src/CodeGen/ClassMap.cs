@@ -88,6 +88,7 @@ namespace Solnolia.Common.CodeGen
       Undefined = -1
     }
 
+    [Serializable]
     private class ObjectMap
     {
       private string _defaultStxClass;
