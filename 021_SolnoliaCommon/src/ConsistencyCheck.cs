@@ -451,7 +451,8 @@ namespace Solnolia.Common
                         bool[] coordinates = new bool[Math.Max(3, geoTypeValue)];
                         foreach (var member in group.Members)
                         {
-                            coordinates[member.Coordinate - 1] = true;
+                            if (member.Coordinate >= 1 && member.Coordinate <= coordinates.Length)
+                                coordinates[member.Coordinate - 1] = true;
                         }
                         // Each coordinate from 1 up to geoTypeValue that no member uses adds its
                         // own message.
