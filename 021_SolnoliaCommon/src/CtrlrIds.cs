@@ -16,6 +16,9 @@ public class CtrlrIds
     {
       _controllerIds = System.Enum.GetValues(typeof(Solnolia.Common.Hardware.ControllerID)).Cast<ControllerID>(); 
     }
-    System.Linq.Enumerable.All(_controllerIds, id => id != eControllerId);
+    if (System.Linq.Enumerable.All(_controllerIds, id => id != eControllerId))
+    {
+      throw new System.ArgumentOutOfRangeException(nameof(eControllerId));
+    }
   }
 }
