@@ -86,6 +86,24 @@ namespace JetInterop.Tests
             Assert.False(licensing.IsServiceOnly());
             Assert.Equal("", licensing.GetLicenseExpiringString());
         }
+
+        [Fact]
+        public void DaFiles_ResolveRegistersWritesBackAVarWithoutValue()
+        {
+            string csy = Path.GetTempFileName(), da = Path.GetTempFileName();
+            File.WriteAllBytes(csy, TestFiles.RegisterSymbols(("nSpeed", 1000)));
+            File.WriteAllText(da, "<JetSymSTX-DataDump Version=\"2.0\"><Project Name=\"M\"><Vars>" +
+                "<Var Name=\"\" Type=\"INT\" Addr=\"1000\" /><Var Name=\"\" Type=\"INT\" Addr=\"1001\" Val=\"2\" /></Vars></Project></JetSymSTX-DataDump>");
+            var notifications = new NotificationsAdapter();
+            notifications.NotifyInitInstance(IntPtr.Zero);
+            notifications.NotifySymbolsChanged("M", "Default", true, csy);
+
+            Assert.True(new DaFilesAdapter().ResolveRegisters(da));
+
+            var vars = XDocument.Load(da).Root.Element("Project").Element("Vars").Elements("Var").ToArray();
+            Assert.Equal(new[] { "nSpeed", "" }, vars.Select(v => (string)v.Attribute("Name")));
+            Assert.Equal(new[] { null, "2" }, vars.Select(v => (string)v.Attribute("Val")));
+        }
     }
 }
 

@@ -82,7 +82,8 @@ namespace Solnolia.Common.DaFile
                     // The invariant culture keeps numbers free of locale separators, so the file
                     // reads back the same on any machine.
                     xmlWriter.WriteAttributeString("Addr", da.Address.ToString(CultureInfo.InvariantCulture));
-                    xmlWriter.WriteAttributeString("Val", da.Value.ToString(CultureInfo.InvariantCulture));
+                    if (da.Value != null)
+                        xmlWriter.WriteAttributeString("Val", da.Value.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
                 }
 
