@@ -15,9 +15,9 @@ namespace Solnolia.Common.DataTypes
         /// </summary>
         static AxisInfo()
         {
-            // CodeBase is a URI, so the folder keeps its "file:" prefix. The relative path points
+            // CodeBase is a URI, so it is turned into a local path first. The relative path points
             // to a Hardware folder next to the assembly's folder.
-            var assemblyFolder = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase);
+            var assemblyFolder = Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().CodeBase).LocalPath);
             var fileMotionXml = Path.Combine(assemblyFolder, @"..\Hardware\Motion.xml");
             if (File.Exists(fileMotionXml))
             {
