@@ -48,7 +48,7 @@ namespace Solnolia.Common.DataTypes
         /// <summary>
         /// Array containing all download groups
         /// </summary>
-        public static readonly string[] AllGroups = new [] { GROUP_ROOT, GROUP_PROGRAM, GROUP_CONFIG, GROUP_BACKUP, GROUP_PARAM };
+        public static readonly string[] AllGroups = new [] { GROUP_ROOT, GROUP_PROGRAM, GROUP_CONFIG, GROUP_BACKUP, GROUP_PARAM, GROUP_RESOURCES };
 
         #endregion
 
