@@ -86,5 +86,22 @@ namespace JetCommon.Tests
             Assert.False(File.Exists(Path.Combine(root, "escaped.txt")));
             Assert.Equal(new[] { Path.Combine(root, "installed", "ExampleLib.libdesc") }, libDescFiles);
         }
+
+        [Fact]
+        public void ProjectContext_LoadsTheLibrariesOfAWspFileSavedAfterTheFirstRead()
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
+            var libDesc = Path.Combine(dir.FullName, "ExampleLib.libdesc");
+            File.WriteAllText(libDesc, LibDesc);
+            var config = new Moq.Mock<Solnolia.Common.DataTypes.IHardwareConfiguration>();
+            config.Setup(c => c.Name).Returns("Config1");
+            var context = new Solnolia.Common.DataTypes.ProjectContext(Solnolia.Common.DataTypes.ProjectType.STX, "Machine", dir, config.Object);
+            Assert.Empty(context.Libraries);
+
+            File.WriteAllText(Path.Combine(dir.FullName, "Machine.wsp"),
+                $"<Workspace><File IsGroup=\"1\"><Name>Library</Name><Files><File><Name>{libDesc}</Name></File></Files></File></Workspace>");
+
+            Assert.Equal("ExampleLib", Assert.Single(context.Libraries).Name);
+        }
     }
 }

@@ -79,9 +79,9 @@ namespace Solnolia.Common.DataTypes
 		private bool WspFileHasChanged()
 		{
 			bool changed = false;
+			wspFile.Refresh();
 			if (wspFile.Exists)
 			{
-				wspFile.Refresh();
 				// wspFileTimeStamp starts at DateTime.MinValue, so the first check after the file
 				// appears always reports a change.
 				changed = (wspFileTimeStamp.CompareTo(wspFile.LastWriteTime) < 0);
@@ -91,7 +91,7 @@ namespace Solnolia.Common.DataTypes
 
 		private void UpdateLibraryInfo()
 		{
-			if (wspFile.Exists && WspFileHasChanged())
+			if (WspFileHasChanged() && wspFile.Exists)
 			{
 				try
 				{
