@@ -511,7 +511,7 @@ namespace Solnolia.Common.DataTypes.Serialization
                 }
             }
 
-            return result;
+            return -1;
         }
 
         #endregion // Common XML utilities
