@@ -438,15 +438,15 @@ namespace Solnolia.Common
                             while (!bEndLoop && iWork < strText.Length)
                             {
                                 char ch2 = strText[iWork];
-                                // A 's' right after a unit letter finishes the token. This is what
+                                // A 's' right after an 'm' finishes the token. This is what
                                 // turns "m" followed by "s" into "ms".
-                                if (bHadTimeSpec && ch2 == 's')
+                                if (bHadTimeSpec && ch2 == 's' && char.ToLower(strText[iWork - 1]) == 'm')
                                 {
                                     sbIdent.Append(ch2);
                                     bEndLoop = true;
                                     break;
                                 }
-                                if (char.IsDigit(ch2))
+                                if (char.IsDigit(ch2) || ch2 == '.')
                                 {
                                     sbIdent.Append(ch2);
                                     iWork++;
@@ -461,8 +461,8 @@ namespace Solnolia.Common
                                         iWork++;
                                         // An 'm' can be minutes or the start of "ms", so the loop
                                         // keeps scanning after it. Any other unit letter ends the
-                                        // token.
-                                        if (chLower != 'm')
+                                        // token unless a digit follows.
+                                        if (chLower != 'm' && !(iWork < strText.Length && char.IsDigit(strText[iWork])))
                                         {
                                             bEndLoop = true;
                                         }
@@ -811,7 +811,7 @@ namespace Solnolia.Common
                 int index = 0;
 
                 // The prefix check is case-sensitive. The caller always passes "T#".
-                if (strIdent.StartsWith("t#") || strIdent.StartsWith("T#"))
+                if (strIdent.Length > 2 && (strIdent.StartsWith("t#") || strIdent.StartsWith("T#")))
                 {
                     index = 2;
                     char ch = strIdent[index];
@@ -881,19 +881,19 @@ namespace Solnolia.Common
             }
 
             /// <summary>
-            /// Unlike the other branches, the binary branch throws when no digits follow "0b" and
-            /// when a value is out of range. A hex value that is out of range gives 0.
+            /// Unlike the other branches, the binary branch throws when a value is out of range.
+            /// A hex value that is out of range gives 0, as does a prefix with no digits.
             /// </summary>
             private int GetInt(string strText)
             {
                 int ret;
-                if (strText.StartsWith("0x"))
+                if (strText.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
                 {
                     int.TryParse(strText.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out ret);
                 }
-                else if (strText.StartsWith("0b"))
+                else if (strText.StartsWith("0b", StringComparison.OrdinalIgnoreCase))
                 {
-                    ret = Convert.ToInt32(strText.Substring(2), 2);
+                    ret = strText.Length > 2 ? Convert.ToInt32(strText.Substring(2), 2) : 0;
                 }
                 else
                 {
