@@ -90,7 +90,7 @@ namespace Solnolia.Common.Hardware.BusNodeScanner
         /// </summary>
         public void IpPingCompleted(object sender, PingCompletedEventArgs e)
         {
-            if (e.Reply.Status == IPStatus.Success)
+            if (e.Error == null && e.Reply != null && e.Reply.Status == IPStatus.Success)
             {
                 Monitor.Enter(_ipNodes);
                 _ipNodes.Add(e.Reply.Address.ToString());
