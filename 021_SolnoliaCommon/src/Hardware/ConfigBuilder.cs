@@ -1170,9 +1170,10 @@ namespace Solnolia.Common.Hardware
                     {
                         var technoIndex = techno.ObjectNumber - controller.Motion.MC.OffsetTechnoID;
                         var technoMcType = HardwareConfigurationUtilities.IsMasterFollower(techno) ? 1 : -1;
-                        // Unlike MCSetup.ini, members with unresolved axes are kept here, so every
-                        // member name must resolve to an axis.
+                        // As in MCSetup.ini, members whose axis name no longer resolves are
+                        // dropped, so that the Axis property is never null below.
                         var technoMembers = techno.Members.Select(m => new TechnoMember(hardwareConfig.GetAxisByName(m.Name), m)).ToList();
+                        technoMembers.RemoveAll(m => m.Axis == null);
                         // if tec.Type == MasterSlave, then master must be first member (default) - sort order to compensate wrong order
                         if (technoMcType == 1)
                         {
@@ -1684,7 +1685,7 @@ namespace Solnolia.Common.Hardware
             }
 
             /// <summary>
-            /// Any exception makes this return null instead of a document.
+            /// Any exception is passed on to the caller.
             /// </summary>
             private static XmlDocument CreateConfigXmlFromTemplate(int cycleTimeUS, IBusMaster etherCatBusMaster, string esiPath, string eniFileName)
             {
@@ -1748,6 +1749,7 @@ namespace Solnolia.Common.Hardware
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
                 return null;
             }
