@@ -51,9 +51,9 @@ namespace Solnolia.Common.Hardware
             // An image is only created for non-empty data, so Image stays null otherwise.
             if (imageData != null && imageData.Length > 0)
             {
-                using (var stream = new MemoryStream(imageData))
+                var stream = new MemoryStream(imageData);
                 {
-                    // The stream is disposed right after loading here.
+                    // The stream stays open for the lifetime of the image.
                     Image = Image.FromStream(stream);
                 }
             }
