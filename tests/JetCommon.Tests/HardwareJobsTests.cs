@@ -94,5 +94,29 @@ namespace JetCommon.Tests
 
             Assert.Contains("JC-340: IP-Address is invalid: 0.0.0.0", report.Issues);
         }
+
+        [Fact]
+        public void HardwareConfigCheck_ReportsAnEtherCATAxisDeviceWithoutIdThatIsNoConfiguredAxis()
+        {
+            var hw = Config();
+            var controller = Mock.Get(hw.Object.MainController);
+            controller.Setup(c => c.ControllerType).Returns(ControllerType.Get(27));
+            controller.Setup(c => c.Name).Returns("JC-940-MC");
+            var device = new Mock<IDevice> { DefaultValue = DefaultValue.Empty };
+            device.Setup(d => d.Name).Returns("Axis9");
+            device.Setup(d => d.ModuleFamily).Returns("Axis");
+            device.Setup(d => d.DeviceID).Returns(-1);
+            var slave = new Mock<IEtherCATModule> { DefaultValue = DefaultValue.Empty };
+            slave.Setup(s => s.StationAddress).Returns(1001);
+            slave.Setup(s => s.Devices).Returns(new[] { device.Object });
+            var master = new Mock<IBusMaster> { DefaultValue = DefaultValue.Empty };
+            master.Setup(m => m.Type).Returns(BusType.EtherCAT);
+            master.Setup(m => m.Slaves).Returns(new IBusSlave[] { slave.Object });
+            controller.Setup(c => c.BusMasters).Returns(new[] { master.Object });
+
+            var report = HardwareConfigCheck.Check("Project1", hw.Object);
+
+            Assert.Contains(report.Issues, issue => issue.Contains("Axis9"));
+        }
     }
 }

@@ -215,7 +215,7 @@ namespace Solnolia.Common.Hardware
         /// </summary>
         private class MCGlobal
         {
-            private const int DEFAULT_CYCLE_TIME = 4; // [ms]
+            private const int DEFAULT_CYCLE_TIME = 4000; // [us]
             private const int DEFAULT_MULTICAST_NO = 0;
             private readonly IAxisGroup _mcGlobal;
 
@@ -1413,7 +1413,10 @@ namespace Solnolia.Common.Hardware
                 if (numberSet.Count < 3)
                 {
                     IAxisGroup group = hardwareConfig.GetAxisGroupList().SingleOrDefault(HardwareConfigurationUtilities.IsMCGlobal);
-                    report.AddMessage(group, Texts.Issue_InvalidMCGlobalSettings);
+                    if (group != null)
+                        report.AddMessage(group, Texts.Issue_InvalidMCGlobalSettings);
+                    else
+                        report.AddMessage(hardwareConfig, hardwareConfig.Controller, Texts.Issue_InvalidMCGlobalSettings);
                 }
             }
 
@@ -1694,7 +1697,10 @@ namespace Solnolia.Common.Hardware
                     {
                         string idErrMessage = string.Format(Texts.Issue_InvalidDeviceID, slaveNo);
                         IAxis axis = hardwareConfig.GetAxisByName(noEcId.Name);
-                        report.AddMessage(axis, idErrMessage);
+                        if (axis != null)
+                            report.AddMessage(axis, idErrMessage);
+                        else
+                            report.AddMessage(hardwareConfig, ctrl, string.Format("{0}: {1}", noEcId.Name, idErrMessage));
                     }
 
                     allAxes.AddRange(axisUserNameList.Select(hardwareConfig.GetAxisByName).Where(ax => ax != null));
