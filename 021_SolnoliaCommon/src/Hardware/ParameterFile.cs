@@ -223,7 +223,7 @@ namespace Solnolia.Common.Hardware
                 string line;
                 while ((line = sr.ReadLine()) != null)
                 {
-                    if (string.IsNullOrEmpty(line))
+                    if (string.IsNullOrWhiteSpace(line))
                     {
                         continue;
                     }
