@@ -47,9 +47,11 @@ namespace Solnolia.Common.Hardware
                         {
                             int productNameIndex2 = sb.ToString().IndexOf('-', productNameIndex + 1);
                             // The product name is the text before the second '-'. With only one
-                            // '-', IndexOf returns -1, Substring throws, and the outer catch
-                            // returns false.
-                            productName = sb.ToString().Substring(0, productNameIndex2);
+                            // '-', no name is taken and the product is found by the controller's ID.
+                            if (productNameIndex2 != -1)
+                            {
+                                productName = sb.ToString().Substring(0, productNameIndex2);
+                            }
                         }
                     }
                 }
@@ -67,7 +69,10 @@ namespace Solnolia.Common.Hardware
                         if (productNameIndex != -1)
                         {
                             int productNameIndex2 = productNameRead.IndexOf('-', productNameIndex + 1);
-                            productName = productNameRead.Substring(0, productNameIndex2);
+                            if (productNameIndex2 != -1)
+                            {
+                                productName = productNameRead.Substring(0, productNameIndex2);
+                            }
                         }
                     }
 
