@@ -77,9 +77,9 @@ namespace Solnolia.Common.Hardware
                 }
             }
 
-            // Recursion only enters child groups that have child groups of their own. Registers of
-            // a leaf child group, one with no subgroups, are never added.
-            foreach (var childGroup in rootGroup.Groups.Where(childGroup => childGroup.Groups.Count > 0))
+            // Recursion enters every child group, so registers of leaf child groups are added as
+            // well.
+            foreach (var childGroup in rootGroup.Groups)
             {
                 GetDefaults(childGroup, kvColl);
             }
