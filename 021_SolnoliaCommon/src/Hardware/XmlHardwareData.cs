@@ -228,7 +228,7 @@ namespace Solnolia.Common.Hardware
         readonly List<XmlHardwareData> others = new List<XmlHardwareData>();
         readonly List<XmlCurrentControllerData> currentControllers = new List<XmlCurrentControllerData>();
         readonly Dictionary<string, ControllerID> idToIndex = new Dictionary<string, ControllerID> { { "C36", ControllerID.JC_24x_STX }, { "C37", ControllerID.JC_24x_STX }, { "C38", ControllerID.JC_24x_STX }, { "C45", ControllerID.JM_D203_JC_24x_STX }, { "C46", ControllerID.JM_D203_JC_24x_STX } };
-         readonly Dictionary<string, int> idToModuleCode = new Dictionary<string, int>();
+         static readonly Dictionary<string, int> idToModuleCode = new Dictionary<string, int>();
         
         readonly Dictionary<string, bool> BetaHardware = new Dictionary<string, bool>
         {
@@ -675,10 +675,10 @@ namespace Solnolia.Common.Hardware
             #endregion
 
             // Runs last so that an explicit ModuleCode element in the file always wins. The code
-            // table is only used when the file leaves ModuleCode at its default of -1. On
-            // instances created from one file the table is empty, so this fallback only fills a
-            // code on an instance whose table was filled first.
-            if (ModuleCode < 0 && idToModuleCode.ContainsKey(ID))
+            // table is only used when the file leaves ModuleCode at its default of -1. The table
+            // is shared by all instances and filled by the catalogue constructor, so this fallback
+            // only fills a code once the catalogue has loaded it.
+            if (ModuleCode < 0 && ID != null && idToModuleCode.ContainsKey(ID))
                 ModuleCode = idToModuleCode[ID];
         }
 
