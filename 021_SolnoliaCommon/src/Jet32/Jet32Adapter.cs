@@ -957,6 +957,7 @@ namespace Solnolia.Common.Jet32
                                 : ConnectResult.failed);
                         }
 
+                        PendingConnectResultActions.Clear();
                         IsRunningConnectAsync = false;
                     }
                 }
