@@ -73,7 +73,9 @@ namespace Solnolia.Common.Jet32
             // away, before any other native call can change it.
             if (!success)
             {
-                throw new Jet32Exception("Reading pdo failed", Solnolia.Jet64DotNet.Jet32.Jet32GetLastError());
+                var lastError = Solnolia.Jet64DotNet.Jet32.Jet32GetLastError();
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(intBuffer);
+                throw new Jet32Exception("Reading pdo failed", lastError);
             }
 
             byte[] byteRead = new byte[usedDataLength];
@@ -149,7 +151,9 @@ namespace Solnolia.Common.Jet32
 
                 if (!success)
                 {
-                    throw new Jet32Exception("Writing pdo failed", Solnolia.Jet64DotNet.Jet32.Jet32GetLastError());
+                    var lastError = Solnolia.Jet64DotNet.Jet32.Jet32GetLastError();
+                    System.Runtime.InteropServices.Marshal.FreeHGlobal(intPointer);
+                    throw new Jet32Exception("Writing pdo failed", lastError);
                 }
 
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(intPointer);
@@ -215,9 +219,11 @@ namespace Solnolia.Common.Jet32
             if (!success)
             {
                 // Different error code occurs when no MOTN-Slave card is inserted, controller pretends to have an object not the attributes of the object
-                if (Solnolia.Jet64DotNet.Jet32.Jet32GetLastError() != 0x20001008)
+                var lastError = Solnolia.Jet64DotNet.Jet32.Jet32GetLastError();
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(intBuffer);
+                if (lastError != 0x20001008)
                 {
-                    throw new Jet32Exception("Reading sdo failed", Solnolia.Jet64DotNet.Jet32.Jet32GetLastError());
+                    throw new Jet32Exception("Reading sdo failed", lastError);
                 }
 
                 // For better usability return 0 if no MOTN-Slave card is inserted
@@ -286,7 +292,9 @@ namespace Solnolia.Common.Jet32
 
                 if (!success)
                 {
-                    throw new Jet32Exception("Writing sdo failed", Solnolia.Jet64DotNet.Jet32.Jet32GetLastError());
+                    var lastError = Solnolia.Jet64DotNet.Jet32.Jet32GetLastError();
+                    System.Runtime.InteropServices.Marshal.FreeHGlobal(intPointer);
+                    throw new Jet32Exception("Writing sdo failed", lastError);
                 }
 
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(intPointer);
@@ -305,8 +313,8 @@ namespace Solnolia.Common.Jet32
         }
 
         /// <summary>
-        /// Expects bytes already in host order. Signed 8-bit types are returned as an unsigned
-        /// byte, so a bus value of -1 arrives as 255.
+        /// Expects bytes already in host order. Signed 8-bit types are returned as a signed
+        /// byte, so a bus value of -1 arrives as -1.
         /// </summary>
         private static object ConvertToType<T>(EtherCatDataType dataType, byte[] bytesDw)
         {
@@ -324,11 +332,13 @@ namespace Solnolia.Common.Jet32
                 case EtherCatDataType.BIT7:
                 case EtherCatDataType.BIT8:
                 case EtherCatDataType.BITARR8:
-                case EtherCatDataType.INTEGER8:
-                case EtherCatDataType.SINT:
                 case EtherCatDataType.UNSIGNED8:
                 case EtherCatDataType.USINT:
                     return bytesDw[0];
+
+                case EtherCatDataType.INTEGER8:
+                case EtherCatDataType.SINT:
+                    return unchecked((sbyte)bytesDw[0]);
 
                 case EtherCatDataType.WORD:
                 case EtherCatDataType.UNSIGNED16:
@@ -423,13 +433,15 @@ namespace Solnolia.Common.Jet32
                 case EtherCatDataType.BIT7:
                 case EtherCatDataType.BIT8:
                 case EtherCatDataType.BITARR8:
-                case EtherCatDataType.INTEGER8:
-                case EtherCatDataType.SINT:
                 case EtherCatDataType.UNSIGNED8:
                 case EtherCatDataType.USINT:
-                    // Convert.ToByte throws for values outside 0..255, so a negative SINT value
+                    // Convert.ToByte throws for values outside 0..255, so such a value
                     // fails here and the write returns false.
                     return new[] {Convert.ToByte(value)};
+
+                case EtherCatDataType.INTEGER8:
+                case EtherCatDataType.SINT:
+                    return new[] {unchecked((byte)Convert.ToSByte(value))};
 
                 case EtherCatDataType.WORD:
                 case EtherCatDataType.UNSIGNED16:
