@@ -161,7 +161,17 @@ namespace Solnolia.Common.Jet32
                     WriteValueX<UInt16>((UInt16)Convert.ChangeType(value, typeof(UInt16)));
                     break;
                 case CANopenDataType.Unsigned32:
-                    WriteValueX<UInt32>((UInt32)Convert.ChangeType(value, typeof(UInt32)));
+                    UInt32 u32;
+                    try
+                    {
+                        u32 = (UInt32)Convert.ChangeType(value, typeof(UInt32));
+                    }
+                    catch (OverflowException)
+                    {
+                        Int32 tmp = (Int32)Convert.ChangeType(value, typeof(Int32));
+                        u32 = BitConverter.ToUInt32(BitConverter.GetBytes(tmp), 0);
+                    }
+                    WriteValueX<UInt32>(u32);
                     break;
                 case CANopenDataType.Real32:
                     WriteValueX<float>((float)Convert.ChangeType(value, typeof(float)));
