@@ -223,7 +223,7 @@ namespace Solnolia.Common.Jet32
 
         public void WriteValue<T>(T value)
         {
-            // "int64" and unknown types have no case here, so such writes do nothing and throw
+            // Unknown types have no case here, so such writes do nothing and throw
             // nothing.
             switch (_dataType)
             {
@@ -238,6 +238,10 @@ namespace Solnolia.Common.Jet32
             case "int32":
             case "int":
                 WriteValueX<Int32>((Int32)Convert.ChangeType(value, typeof(Int32)));
+                break;
+
+            case "int64":
+                WriteValueX<Int64>((Int64)Convert.ChangeType(value, typeof(Int64)));
                 break;
 
             case "uint8":
