@@ -135,8 +135,10 @@ namespace Solnolia.Common.Jet32.RemoteAccess
                 int stringLength = index - nStartIndex;
                 strRetVal = "'" + enc.GetString(pBuffer, nStartIndex, stringLength) + "'";
             }
-            else if (pType.IsByte() || pType.IsInt8())
+            else if (pType.IsByte())
                 strRetVal = Convert.ToString(pBuffer[nStartIndex]);
+            else if (pType.IsInt8())
+                strRetVal = Convert.ToString(unchecked((sbyte)pBuffer[nStartIndex]));
             else if (pType.IsBool())
                 strRetVal = BitConverter.ToBoolean(pBuffer, nStartIndex) ? "true" : "false";
             else if (pType.IsChar())
@@ -173,7 +175,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess
                 {
                     // A property is written only when the checksums are not reported unequal and
                     // the context enables properties.
-                    if (!variable._pVariables.GetChecksumsUnequal() && context.EnableProperties)
+                    if (!variable._pVariables.GetChecksumsUnequal() && context != null && context.EnableProperties)
                     {
                         return Jet32Property.WriteProperty(context, variable, ref value);
                     }
