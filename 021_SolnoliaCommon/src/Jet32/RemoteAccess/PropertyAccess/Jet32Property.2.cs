@@ -50,8 +50,9 @@ namespace Solnolia.Common.Jet32.RemoteAccess.PropertyAccess
 
             int nAddr = variable._nAddr;
             bool bAddrOk = false;
-            // The getter's access mode is read before the null check on _pGet below, so a null
-            // getter throws here rather than being skipped.
+            // A null getter is rejected before its access mode is read.
+            if (variable._pGet == null)
+                return false;
             Solnolia.Common.Jet32.RemoteAccess.VariableAccess.ReadVariable.CalculateAddress(ref nAddr, variable._pGet.GetAccessMode(), ref bAddrOk, context, null);
             if (!bAddrOk)
                 return false;
@@ -139,7 +140,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.PropertyAccess
                             break;
                         case SymbolType.otINT8:
                             {
-                                value.IntValue = rgIn[0];
+                                value.IntValue = (sbyte)rgIn[0];
                                 value.StringValue = $"{value.IntValue}";
                             }
                             break;
@@ -197,9 +198,12 @@ namespace Solnolia.Common.Jet32.RemoteAccess.PropertyAccess
                             break;
                         case SymbolType.otSTRING:
                             {
-                                // The whole buffer is decoded, including the padding and index
-                                // bytes that follow the string.
-                                System.Byte[] resultConvert = Encoding.Convert(Encoding.ASCII, Encoding.UTF8, rgIn);
+                                // Only the string's own bytes are decoded, up to the first null or
+                                // the type's memory size.
+                                int nLen = Array.IndexOf(rgIn, (byte)0, 0, nByteVectorSize);
+                                if (nLen < 0)
+                                    nLen = nByteVectorSize;
+                                System.Byte[] resultConvert = Encoding.Convert(Encoding.ASCII, Encoding.UTF8, rgIn, 0, nLen);
                                 value.StringValue = Encoding.UTF8.GetString(resultConvert, 0, resultConvert.Length) ?? "";
                             }
                             break;
@@ -401,11 +405,10 @@ namespace Solnolia.Common.Jet32.RemoteAccess.PropertyAccess
                     case Solnolia.Common.VelneNex.SymbolType.otSTRING:
                         {
                             // The string is converted to ASCII before packing, so non-ASCII
-                            // characters are replaced; its length is not checked against the
-                            // buffer.
+                            // characters are replaced; it is cut to the type's memory size.
                             System.Byte[] unicode = Encoding.Unicode.GetBytes(value.StringValue);
                             System.Byte[] resultConvert = Encoding.Convert(Encoding.Unicode, Encoding.ASCII, unicode);
-                            for (int nSize = 0; nSize < resultConvert.Length; nSize++)
+                            for (int nSize = 0; nSize < resultConvert.Length && nSize < nByteVectorSize; nSize++)
                             {
                                 rgOut[n + nSize] = resultConvert[nSize];
                             }
