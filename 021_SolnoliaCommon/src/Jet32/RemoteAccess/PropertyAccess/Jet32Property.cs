@@ -152,7 +152,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.PropertyAccess
                             value.StringValue = string.Format("{0}U", value.UintValue);
                             break;
                         case SymbolType.otINT8:
-                            value.IntValue = memory[0];
+                            value.IntValue = (sbyte)memory[0];
                             value.StringValue = (string.Format("{0}", value.IntValue));
                             break;
                         case SymbolType.otINT16:
