@@ -131,9 +131,10 @@ namespace Solnolia.Common.Jet32.RemoteAccess.PropertyAccess
                         }
                         else if (t.IsAnyString())
                         {
-                            // Decodes to the end of the data and trims only trailing zero
-                            // characters.
-                            return new System.Text.ASCIIEncoding().GetString(data, offs, data.Length - offs).TrimEnd('\0');
+                            // Decodes up to the first zero byte, or to the end of the data if
+                            // there is none.
+                            int end = Array.IndexOf(data, (byte)0, offs);
+                            return new System.Text.ASCIIEncoding().GetString(data, offs, (end < 0 ? data.Length : end) - offs).TrimEnd('\0');
                         }
                         else if (t.IsByte() || t.IsInt8())
                         {
