@@ -147,7 +147,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
             // followed and produces the fixed text instead of a value.
             if (IsIndirect)
             {
-                if (t != 0)
+                if (!(t is string) && t != 0)
                 {
                     // The address is read as a 32-bit register value, and UsedType decides how the
                     // target value is interpreted.
