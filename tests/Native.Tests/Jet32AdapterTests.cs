@@ -49,5 +49,20 @@ namespace Native.Tests
             Assert.Equal(IllegalHandle, ex.LastError);
             Assert.Equal(JetConnectionState.Broken, adapter.ConnectionState);
         }
+
+        [Fact]
+        public void SetBitRequestOnARegisterVariableSetsThatBit()
+        {
+            AddConnectionService();
+            var adapter = Jet32Adapter.Get(new JetConnectionParam.Ethernet(254, IPAddress.Loopback, 50000, 1000));
+            adapter.Connect();
+            adapter.Register.WriteValue(1000125u, 0x10);
+
+            var variable = new Variable(SymbolType.otINT32, AccessMode.acREGISTER, 1000125);
+            Assert.True(WriteVariable.WriteSingleVariable(new Solnolia.Common.Jet32.API.Jet32(), adapter.Context, variable,
+                new Value { IntValue = 0x11, SetBitValue = 0 }));
+            Assert.Equal(0x11, adapter.Register.ReadValue<int>(1000125u));
+            adapter.Disconnect();
+        }
     }
 }

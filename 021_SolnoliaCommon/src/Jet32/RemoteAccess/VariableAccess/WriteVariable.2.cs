@@ -243,7 +243,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     // is sent as 12 34.
                     if (BitConverter.IsLittleEndian)
                     {
-                        if (variable._enAccess == AccessMode.acDMDP || variable._enAccess == AccessMode.acDMPTRSPINDEXED)
+                        if (tmpType == AccessMode.acDMDP || tmpType == AccessMode.acDMPTRSPINDEXED)
                             byteArray = byteArray.Reverse().ToArray();
                     }
 
@@ -295,6 +295,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                         {
                             switch (variable._enAccess)
                             {
+                                case AccessMode.acREGISTER:
                                 case AccessMode.acREGBIT:
                                 case AccessMode.acMAPBIT:
                                     var bitNumber = value.SetBitValue != -1
@@ -319,15 +320,15 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     }
                     else
                     {
-                        // The buffer holds 8 bytes, but only 4 are written. After reversal on
-                        // little-endian hosts, the low 32 bits sit in the last 4 bytes.
+                        // The buffer holds 8 bytes, but only 4 are written. Only the low 32 bits
+                        // are copied into it, so they sit in the first 4 bytes.
                         var dwordPtr = Marshal.AllocHGlobal(Marshal.SizeOf(ui64Data));
 
-                        byteArray = System.BitConverter.GetBytes(ui64Data);
+                        byteArray = System.BitConverter.GetBytes((uint)ui64Data);
                         if (BitConverter.IsLittleEndian)
                         {
-                            if (variable._enAccess == AccessMode.acDMDP ||
-                                variable._enAccess == AccessMode.acDMPTRSPINDEXED)
+                            if (tmpType == AccessMode.acDMDP ||
+                                tmpType == AccessMode.acDMPTRSPINDEXED)
                                 byteArray = byteArray.Reverse().ToArray();
                         }
 
@@ -366,7 +367,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                         byteArray = System.BitConverter.GetBytes(ui64Data);
                         if (BitConverter.IsLittleEndian)
                         {
-                            if (variable._enAccess == AccessMode.acDMDP || variable._enAccess == AccessMode.acDMPTRSPINDEXED)
+                            if (tmpType == AccessMode.acDMDP || tmpType == AccessMode.acDMPTRSPINDEXED)
                                 byteArray = byteArray.Reverse().ToArray();
                         }
 
