@@ -253,11 +253,12 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     {
                         if (value.SetBitValue != -1 || value.ClearBitValue != -1)
                         {
-                            // A bit request is only acted on for input or output variables. For
-                            // any other access mode nothing is written and the method returns
-                            // false.
+                            // A bit request is only acted on for register, input or output
+                            // variables. For any other access mode nothing is written and the
+                            // method returns false.
                             switch (variable._enAccess)
                             {
+                                case AccessMode.acREGISTER:
                                 case AccessMode.acIN:
                                 case AccessMode.acOUT:
                                     // If both a set bit and a clear bit are given, the set bit
