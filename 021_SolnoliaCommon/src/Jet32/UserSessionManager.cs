@@ -119,6 +119,8 @@ namespace Solnolia.Common.Jet32
 
 			private readonly IHardwareConfiguration _hwConfig;
 			private bool LoggerIsRunning;
+			private bool? _pendingLoggerOnline;
+			private readonly object _loggerRequestSync = new object();
 
 			static UserSession()
 			{
@@ -254,14 +256,18 @@ namespace Solnolia.Common.Jet32
 
 			internal void SetLoggerOnline(bool online)
 			{
-				// A request arriving while a previous one is still running is dropped, not queued,
-				// so an offline request can be lost during a slow online.
-				if (LoggerIsRunning)
+				// A request arriving while a previous one is still running is kept and applied once
+				// that one finishes; only the latest such request is kept.
+				lock (_loggerRequestSync)
 				{
-					return;
-				}
+					if (LoggerIsRunning)
+					{
+						_pendingLoggerOnline = online;
+						return;
+					}
 
-				LoggerIsRunning = true;
+					LoggerIsRunning = true;
+				}
 
 				// Runs in the background so connecting to the logger does not block the caller;
 				// exceptions are not observed here.
@@ -297,7 +303,18 @@ namespace Solnolia.Common.Jet32
 					}
 					finally
 					{
-						LoggerIsRunning = false;
+						bool? next;
+						lock (_loggerRequestSync)
+						{
+							LoggerIsRunning = false;
+							next = _pendingLoggerOnline;
+							_pendingLoggerOnline = null;
+						}
+
+						if (next.HasValue)
+						{
+							SetLoggerOnline(next.Value);
+						}
 					}
 				});
 			}
