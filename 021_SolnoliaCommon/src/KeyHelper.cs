@@ -80,11 +80,12 @@ namespace Solnolia.Common
       }
       else if(bIsAltDown)
       {
-        if (e.Key == Key.F7 || e.Key == Key.F4 ||
-            e.Key == Key.D4 || e.Key == Key.D0 ||
-            e.Key == Key.D2 || e.Key == Key.D1 ||
-            e.Key == Key.D5 || e.Key == Key.D6 ||
-            e.Key == Key.F5 || (e.Key == Key.System && e.SystemKey == Key.Return))
+        Key altKey = e.Key == Key.System ? e.SystemKey : e.Key;
+        if (altKey == Key.F7 || altKey == Key.F4 ||
+            altKey == Key.D4 || altKey == Key.D0 ||
+            altKey == Key.D2 || altKey == Key.D1 ||
+            altKey == Key.D5 || altKey == Key.D6 ||
+            altKey == Key.F5 || (e.Key == Key.System && e.SystemKey == Key.Return))
         {
           bReturn = true;
         }
