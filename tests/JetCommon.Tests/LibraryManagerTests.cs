@@ -103,5 +103,18 @@ namespace JetCommon.Tests
 
             Assert.Equal("ExampleLib", Assert.Single(context.Libraries).Name);
         }
+
+        [Fact]
+        public void InstallAllLibraries_LibraryWithATwoPartVersionIsFound()
+        {
+            var root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            MakePackage(Path.Combine(root, "lib"), ("ExampleLib.libdesc", LibDesc.Replace("1.0.0.0", "1.2")), ("ExampleLib/ExampleLib.stxp", "// lib"));
+            var client = NewClient(root);
+
+            client.InstallAllLibraries();
+
+            Assert.True(client.CheckRequiredLib("ExampleLib", "C24", false, out var libDescFile));
+            Assert.Equal(Path.Combine(root, "installed", "ExampleLib.libdesc"), libDescFile);
+        }
     }
 }

@@ -102,7 +102,7 @@ namespace Solnolia.Common.LibraryManager
             // the same identity.
             var extension = _betaExt == 0 ? string.Empty : $"-{_betaExt}";
             var strStatus = _betaStatus ? $" (Beta{extension})" : string.Empty;
-            return string.Format("{0} v{1}" + strStatus, Name, Version.ToString(4));
+            return string.Format("{0} v{1}" + strStatus, Name, Version.ToString());
         }
 
         /// <summary>
