@@ -31,7 +31,7 @@ namespace Solnolia.Common.LibraryManager
                 try
                 {
                     const string jetsym = "JetSym";
-                    strFilepaname = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), jetsym, "lib"), libdescPath.Substring("$(LibRoot)".Length));
+                    strFilepaname = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), jetsym, "lib"), libdescPath.Substring("$(LibRoot)".Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
                 }
                 catch (Exception ex)
                 {
