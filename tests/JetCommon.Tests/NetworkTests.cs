@@ -112,5 +112,41 @@ namespace JetCommon.Tests
                 Assert.Contains(messages, e => e.Channel == LoggerConstants.LOG_CHANNEL_JETSYM && e.Message.Message.StartsWith("Invalid message format"));
             }
         }
+
+        [Fact]
+        public void LoggerClient_RaisesEachEscapeMessageAfterTraceTextOnce()
+        {
+            ServiceInitializer.CreateServices();
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            var messages = new List<LoggerEventArgs>();
+            var server = Task.Run(() =>
+            {
+                using (var client = listener.AcceptTcpClient())
+                {
+                    var data = Encoding.ASCII.GetBytes("task 2 failed\u001b5:one\u001b6:two\u001b7:three\r\n");
+                    client.GetStream().Write(data, 0, data.Length);
+                    Thread.Sleep(1500);
+                }
+            });
+            using (var logger = new LoggerClient())
+            {
+                logger.LoggerMessage += (s, e) => { lock (messages) messages.Add(e); };
+                logger.Configure(ControllerType.Get(24), IPAddress.Loopback, port, 2000);
+                logger.SetOnline(true);
+                for (int i = 0; i < 50 && messages.Count < 4; i++)
+                    Thread.Sleep(50);
+                logger.SetOnline(false);
+            }
+            listener.Stop();
+            lock (messages)
+            {
+                Assert.Contains(messages, e => e.Channel == LoggerConstants.LOG_CHANNEL_STX_TRACE && e.Message.Message == "task 2 failed");
+                Assert.Contains(messages, e => e.Channel == 5 && e.Message.Message == "one");
+                Assert.Contains(messages, e => e.Channel == 6 && e.Message.Message == "two");
+                Assert.Single(messages, e => e.Channel == 7 && e.Message.Message == "three");
+            }
+        }
     }
 }

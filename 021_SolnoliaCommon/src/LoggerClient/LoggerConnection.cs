@@ -149,20 +149,22 @@ namespace Solnolia.Common.LoggerClient
         {
             // Twice the receive size so that an incomplete frame left over from one read still has
             // room for the next full read.
+            var client = tcpClient;
             var buffer = new byte[tcpClient.ReceiveBufferSize * 2];
             int idx = 0;
 
             var readBuffer = new byte[tcpClient.ReceiveBufferSize];
-            while (tcpClient.Connected)      // poll connection state
+            while (client == tcpClient && client.Connected)      // poll connection state
             {
                 try
                 {
                     // Sleeps briefly when nothing is waiting, so an idle connection does not make
                     // the loop spin.
-                    if (tcpClient.Available == 0) Thread.Sleep(250);
+                    if (client.Available == 0) Thread.Sleep(250);
 
                     Array.Clear(readBuffer, 0, readBuffer.Length);
-                    int recvBytes = tcpClient.GetStream().Read(readBuffer, 0, readBuffer.Length);
+                    int recvBytes = client.GetStream().Read(readBuffer, 0, readBuffer.Length);
+                    if (client != tcpClient) break;
                     // A zero-byte read means the remote side closed the connection.
                     if (recvBytes == 0) // connection aborted
                     {
@@ -171,6 +173,7 @@ namespace Solnolia.Common.LoggerClient
                         break;
                     }
 
+                    if (idx + recvBytes > buffer.Length) Array.Resize(ref buffer, Math.Max(buffer.Length * 2, idx + recvBytes));
                     Array.Copy(readBuffer, 0, buffer, idx, recvBytes);
                     idx += recvBytes;
 
@@ -218,6 +221,7 @@ namespace Solnolia.Common.LoggerClient
                 }
                 catch (Exception ex)
                 {
+                    if (client != tcpClient) break;
                     if (!tcpClient.Connected)
                     {
                         Disconnect();
@@ -403,8 +407,9 @@ namespace Solnolia.Common.LoggerClient
                         // info message is from start up to ESC
                         var info = message.Substring(0, infoMsgStartPos);
                         MessageReceived?.Invoke(this, new MessageReceivedEventArgs(LoggerConstants.LOG_CHANNEL_STX_TRACE, info));
-                        var escapedMessage = message.Substring(infoMsgStartPos);
-                        ProcessEscapeMessage(escapedMessage + CRLF);
+                        // each escape message up to the next ESC is raised on its own
+                        foreach (var escapedMessage in infoMsg.Substring(infoMsgStartPos + 1).Split(ESC))
+                            ProcessEscapeMessage(ESC + escapedMessage + CRLF);
                     }
                     // Splitting on CRLF removed the terminator, so it is appended again because
                     // the regex requires a trailing CRLF.
