@@ -78,8 +78,8 @@ namespace Solnolia.Common.LoggerClient
                 if ((_startIdx > _endIdx) || (_readIdx < _writeIdx))
                 {
                     // Refills the buffer before a record could run past the written data, because
-                    // one record can span up to MAX_LOGGER_PARAMCOUNT values.
-                    if (_writeIdx < (_readIdx + LoggerMessageData.MAX_LOGGER_PARAMCOUNT))
+                    // one record can span up to MAX_LOGGER_PARAMCOUNT + 3 values.
+                    if (_writeIdx < (_readIdx + LoggerMessageData.MAX_LOGGER_PARAMCOUNT + 3))
                     {
                         Refresh();
                     }
