@@ -285,6 +285,11 @@ namespace Solnolia.Common.OS
                      return rpce != null ? ("RPC error " + rpce.ErrorCode) : "-.-.-.--";
                   }
                }
+               finally
+               {
+                  if (connection.ConnectionState == JetConnectionState.Open)
+                     connection.Disconnect();
+               }
             }
          }
          else
@@ -299,6 +304,11 @@ namespace Solnolia.Common.OS
                }
                catch (Exception)
                { return "-.-.-.--"; }
+               finally
+               {
+                  if (connection.ConnectionState == JetConnectionState.Open)
+                     connection.Disconnect();
+               }
             }
 
             // Ethernet axes replace the given register.
@@ -347,7 +357,7 @@ namespace Solnolia.Common.OS
                strOsVersion = NumberUtilities.ToSolnoliaVersionString((byte)(value1 >> 24), (byte)((value1 << 8) >> 24), (byte)((value1 << 16) >> 24), (byte)((value1 << 24) >> 24));
             }
          }
-         // Only paths that reach this point disconnect.
+         // Paths that reach this point disconnect here.
          if (connection.ConnectionState == JetConnectionState.Open)
             connection.Disconnect();
 
