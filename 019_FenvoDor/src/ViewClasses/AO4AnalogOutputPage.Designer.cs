@@ -6,6 +6,13 @@ namespace FenvoDor.ViewClasses
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && _bSetupMode)
+            {
+                _bSetupMode = false;
+                _jet32Adapter.ConnectionStateChanged -= Jet32AdapterOnConnectionStateChanged;
+                _jet32Adapter.CyclicUpdate.RemoveGroup(_doJetUpdateGroup);
+                _jet32Adapter.Disconnect();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
