@@ -1702,7 +1702,7 @@ namespace FenvoDor.ViewClasses
 
         public void EditIntellisense()
         {
-            if (dataGridViewUserDefinedSetup.CurrentCell.ColumnIndex == 0)
+            if (dataGridViewUserDefinedSetup.CurrentCell != null && dataGridViewUserDefinedSetup.CurrentCell.ColumnIndex == 0)
             {
                 var cellBoundingRect = dataGridViewUserDefinedSetup.GetCellDisplayRectangle(dataGridViewUserDefinedSetup.CurrentCell.ColumnIndex, dataGridViewUserDefinedSetup.CurrentCell.RowIndex, false);
                 var p = new Point(cellBoundingRect.Left, cellBoundingRect.Bottom);
@@ -1730,7 +1730,7 @@ namespace FenvoDor.ViewClasses
 
         public void IntellisenseDotPressed()
         {
-            if (dataGridViewUserDefinedSetup.CurrentCell.ColumnIndex == 0)
+            if (dataGridViewUserDefinedSetup.CurrentCell != null && dataGridViewUserDefinedSetup.CurrentCell.ColumnIndex == 0)
             {
                 var cellBoundingRect = dataGridViewUserDefinedSetup.GetCellDisplayRectangle(dataGridViewUserDefinedSetup.CurrentCell.ColumnIndex, dataGridViewUserDefinedSetup.CurrentCell.RowIndex, false);
                 var p = new Point(cellBoundingRect.Left, cellBoundingRect.Bottom);
