@@ -149,14 +149,13 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Overwiew.ViewModel.MAK
             }
         }
         /// <summary>
-        /// The whole text is parsed, not the trimmed text. The view's input filter is what keeps it
-        /// to digits.
+        /// The whole text is parsed, not the trimmed text. The view's input filter keeps it to
+        /// digits; text that is no int (e.g. too many digits) triggers no lookup.
         /// </summary>
         public void isModuleIdExisting(Object obj, TextChangedEventArgs e)
         {
-            if (obj is TextBox textBox && textBox.Text.Trim().Length>0)
+            if (obj is TextBox textBox && textBox.Text.Trim().Length>0 && int.TryParse(textBox.Text, out int ID))
             {
-                int ID = int.Parse(textBox.Text);
                 saveTextBox = textBox;
                 checkModuleIDCommand.Execute(ID);
             }
