@@ -1131,6 +1131,11 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
             if (!_pubSubCompatible)
             {
                 UpdateValues();
+                if (_pubSubCompatible)
+                {
+                    ApplyJx3ComSettings(_jx3ComSettings);
+                    OnPropertyChanged(string.Empty);
+                }
             }
         }
         #endregion
