@@ -30,17 +30,16 @@ namespace Solnolia.Common {
 
             for (Match match = regex.Match(offSetTemplate); match.Success; match = match.NextMatch()) {
                 Group group = match.Groups[0];
-                // The check is case-sensitive while the regex is not, so upper-case letters become
-                // literal text in the format.
-                if (group.Value.StartsWith("o")) {
+                // Like the regex, the check ignores case, so upper-case letters are fields too.
+                if (group.Value.StartsWith("o", StringComparison.OrdinalIgnoreCase)) {
                     objNoInfo = new NumberInfo(0, group);
                     sb.Append(objNoInfo.FormatString);
                 }
-                else if (group.Value.StartsWith("f")) {
+                else if (group.Value.StartsWith("f", StringComparison.OrdinalIgnoreCase)) {
                     fctInfo = new NumberInfo(1, group);
                     sb.Append(fctInfo.FormatString);
                 }
-                else if (group.Value.StartsWith("p")) {
+                else if (group.Value.StartsWith("p", StringComparison.OrdinalIgnoreCase)) {
                     paramInfo = new NumberInfo(2, group);
                     sb.Append(paramInfo.FormatString);
                 }
