@@ -36,19 +36,18 @@ namespace Solnolia.Common.Hardware
             {
                 var g = m.Groups[0];
 
-                // StartsWith is case-sensitive, so uppercase letters fall through to the else
-                // branch and are copied as literal text.
-                if (g.Value.StartsWith("b"))
+                // Like the regex, StartsWith ignores case, so uppercase letters are fields too.
+                if (g.Value.StartsWith("b", StringComparison.OrdinalIgnoreCase))
                 {
                     _boardInfo = new NumberInfo(0, g);
                     sb.Append(_boardInfo.FormatString);
                 }
-                else if (g.Value.StartsWith("m"))
+                else if (g.Value.StartsWith("m", StringComparison.OrdinalIgnoreCase))
                 {
                     _moduleInfo = new NumberInfo(1, g);
                     sb.Append(_moduleInfo.FormatString);
                 }
-                else if (g.Value.StartsWith("s"))
+                else if (g.Value.StartsWith("s", StringComparison.OrdinalIgnoreCase))
                 {
                     _slaveInfo = new NumberInfo(2, g);
                     sb.Append(_slaveInfo.FormatString);
