@@ -524,11 +524,11 @@ namespace VelneNex
 
                 // The resident value is divided by 4 before the range test, and a later matching
                 // segment overrides an earlier one. Example: entry 100, length 300, origin 10 and
-                // resident 80 give 20, so 20 - 10 = 10 lies inside (0, 200) and the result is 20 +
-                // 100 = 120. If no segment matches, the result is 0.
-                if ((resident / 4 - origin > 0) && (resident / 4 - origin < length - entry))
+                // resident 80 give 20, so 20 - 10 = 10 lies inside [0, 200) and the result is 10 +
+                // 100 = 110. If no segment matches, the result is 0.
+                if ((resident / 4 - origin >= 0) && (resident / 4 - origin < length - entry))
                 {
-                    address = (uint)(resident / 4 + entry);
+                    address = (uint)(resident / 4 - origin + entry);
                 }
             }
 
