@@ -91,10 +91,10 @@ namespace Solnolia.Common.Workspace
         private bool WspFileHasChanged()
         {
             bool hasChanged = false;
+            // Refresh is needed because FileInfo caches Exists and LastWriteTime from its first read.
+            _wspFile.Refresh();
             if (_wspFile.Exists)
             {
-                // Refresh is needed because FileInfo caches LastWriteTime from its first read.
-                _wspFile.Refresh();
                 // The stored timestamp starts at DateTime.MinValue, so the first check after
                 // creation always reports a change.
                 hasChanged = (_wspFileTimeStamp.CompareTo(_wspFile.LastWriteTime) < 0);
@@ -104,7 +104,7 @@ namespace Solnolia.Common.Workspace
 
         private void UpdateLibraryInfo()
         {
-            if (_wspFile.Exists && WspFileHasChanged())
+            if (WspFileHasChanged() && _wspFile.Exists)
             {
                 try
                 {
