@@ -350,7 +350,7 @@ namespace Solnolia.Motion.Data
                 var n2n3limit = controllerInfo.Motion.JX2.GetSlaveLimitMC(mcGlobal.CycleTime);
 
                 // The limit depends on the MC cycle time. If no MC global group exists, MCGlobal
-                // uses cycle time 4.
+                // uses cycle time 4000 (4 ms in us).
                 if (n2n3limit <= 6)
                 {
                     var slavesToCheck = new ValueRange(8, 9);
@@ -929,12 +929,12 @@ namespace Solnolia.Motion.Data
 
         /// <summary>
         /// Reads cycle time and multicast number from the single MC global group. If there is none,
-        /// it uses cycle time 4 and multicast 0. SingleOrDefault throws if more than one MC global
+        /// it uses cycle time 4000 (4 ms in us) and multicast 0. SingleOrDefault throws if more than one MC global
         /// group exists.
         /// </summary>
         private class MCGlobal
         {
-            private const int DEFAULT_CYCLE_TIME = 4;
+            private const int DEFAULT_CYCLE_TIME = 4000; // [us]
             private const int DEFAULT_MULTICAST_NO = 0;
             private readonly IAxisGroup mcGlobal;
 
