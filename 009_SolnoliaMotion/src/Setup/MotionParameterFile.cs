@@ -1461,7 +1461,7 @@ namespace Solnolia.Motion.Setup
                     string line;
                     while ((line = reader.ReadLine()) != null)
                     {
-                        if (string.IsNullOrEmpty(line))
+                        if (string.IsNullOrWhiteSpace(line))
                         {
                             continue;
                         }
