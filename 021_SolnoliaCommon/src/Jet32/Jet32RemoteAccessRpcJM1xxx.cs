@@ -254,7 +254,17 @@ namespace Solnolia.Common.Jet32
 
             case "uint":
             case "uint32":
-                WriteValueX<UInt32>((UInt32)Convert.ChangeType(value, typeof(UInt32)));
+                UInt32 u32;
+                try
+                {
+                    u32 = (UInt32)Convert.ChangeType(value, typeof(UInt32));
+                }
+                catch (OverflowException)
+                {
+                    Int32 tmp = (Int32)Convert.ChangeType(value, typeof(Int32));
+                    u32 = BitConverter.ToUInt32(BitConverter.GetBytes(tmp), 0);
+                }
+                WriteValueX<UInt32>(u32);
                 break;
 
             case "float":
