@@ -136,9 +136,13 @@ namespace Solnolia.Common.Jet32.RemoteAccess.PropertyAccess
                             int end = Array.IndexOf(data, (byte)0, offs);
                             return new System.Text.ASCIIEncoding().GetString(data, offs, (end < 0 ? data.Length : end) - offs).TrimEnd('\0');
                         }
-                        else if (t.IsByte() || t.IsInt8())
+                        else if (t.IsByte())
                         {
                             return data[offs];
+                        }
+                        else if (t.IsInt8())
+                        {
+                            return unchecked((sbyte)data[offs]);
                         }
                         else if (t.IsBool())
                         {
