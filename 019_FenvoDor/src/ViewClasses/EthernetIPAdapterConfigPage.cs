@@ -285,8 +285,8 @@ namespace FenvoDor.ViewClasses
             if (!_bModified)
                 return;
 
-            // With no node, nothing is written, but the pending flag is still cleared below.
-            if (_hwNode != null)
+            // With no node or configuration, nothing is written, but the pending flag is still cleared below.
+            if (_hwNode != null && _hwNode.EthernetIPAdapterConfig != null)
             {
                 //  Network configuration
                 if (this.radioButtonFixedValues.Checked)
