@@ -66,6 +66,12 @@ namespace FenvoDor.ViewClasses.WPF.SetActiveConfigurationDialog
 
         public void Dispose()
         {
+            if (_comSink != null)
+            {
+                OnOkEvent -= _comSink.OnOk;
+                OnCancelEvent -= _comSink.OnCancel;
+            }
+
             try
             {
                 // Releases every reference held by the wrapper; if the count is still above zero
