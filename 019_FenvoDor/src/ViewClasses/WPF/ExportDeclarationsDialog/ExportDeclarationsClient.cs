@@ -211,7 +211,7 @@ namespace FenvoDor.ViewClasses.WPF.ExportDeclarationsDialog
       // This expects the "Project - Config" text from the view model. A name that contains another
       // '-' splits into more than two parts, the parameters are left unchanged, and the export
       // event is still raised.
-      string[] splittedString = _exportDeclarationsDialogViewModel.ActiveConfig.Split('-');
+      string[] splittedString = (_exportDeclarationsDialogViewModel.ActiveConfig ?? string.Empty).Split('-');
 
       if (splittedString.Length == 2)
       {
