@@ -115,8 +115,8 @@ namespace FenvoDor.ViewClasses
         }
 
         /// <summary>
-        /// Does nothing when there is no publisher. The combo must already hold an item for the
-        /// stored mode, or setting SelectedIndex throws.
+        /// Does nothing when there is no publisher. If the combo holds no item for the stored mode,
+        /// cyclic is shown instead.
         /// </summary>
         public void FillData()
         {
@@ -127,7 +127,7 @@ namespace FenvoDor.ViewClasses
             // Offset is stored in microseconds and shown in milliseconds. Integer division drops
             // the remainder, so a stored 2500 shows as 2.
             textBoxOffset.Text = Convert.ToString(_pub.Offset / 1000);
-            comboBoxMode.SelectedIndex = (int)_pub.Mode;
+            comboBoxMode.SelectedIndex = ((int)_pub.Mode < comboBoxMode.Items.Count) ? (int)_pub.Mode : 0;
             textBoxRepetitions.Text = _pub.Repeat.ToString(CultureInfo.InvariantCulture);
         }
 
