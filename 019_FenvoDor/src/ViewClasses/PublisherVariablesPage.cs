@@ -478,7 +478,7 @@ namespace FenvoDor.ViewClasses
         private void EditIntellisense()
         {
             // Completion only applies to the name column.
-            if (dataGridViewVariables.CurrentCell.ColumnIndex == 0)
+            if (dataGridViewVariables.CurrentCell != null && dataGridViewVariables.CurrentCell.ColumnIndex == 0)
             {
                 Rectangle rcCell = dataGridViewVariables.GetCellDisplayRectangle(
                     dataGridViewVariables.CurrentCell.ColumnIndex,
@@ -516,7 +516,7 @@ namespace FenvoDor.ViewClasses
 
         private void IntellisenseDotPressed()
         {
-            if (dataGridViewVariables.CurrentCell.ColumnIndex == 0)
+            if (dataGridViewVariables.CurrentCell != null && dataGridViewVariables.CurrentCell.ColumnIndex == 0)
             {
                 Rectangle rcCell = dataGridViewVariables.GetCellDisplayRectangle(
                     dataGridViewVariables.CurrentCell.ColumnIndex,
