@@ -106,6 +106,7 @@ namespace Solnolia.Common.Signature.CodeFile
 
          // Keeps the last eight characters so the id never runs into the CRC field, e.g.
          // "ABCDEFGHIJ" becomes "CDEFGHIJ".
+         id = id ?? string.Empty;
          if (id.Length > 8)
          {
             id = id.Remove(0, id.Length - 8);
