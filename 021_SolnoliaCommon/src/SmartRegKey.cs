@@ -1,3 +1,4 @@
+using System;
 using System.Globalization;
 using Microsoft.Win32;
 
@@ -52,7 +53,7 @@ namespace Solnolia.Common
 
         public double GetDouble(string name, double dDefault)
         {
-            var doubleVal = _registryKey.GetValue(name, dDefault).ToString();
+            var doubleVal = Convert.ToString(_registryKey.GetValue(name, dDefault), _numberFormatInfo);
             double result;
             return double.TryParse(doubleVal, NumberStyles.Number, _numberFormatInfo, out result) ? result : dDefault;
         }
