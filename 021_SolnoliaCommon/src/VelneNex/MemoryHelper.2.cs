@@ -56,6 +56,7 @@ namespace Solnolia.Common.VelneNex
                 _thread.Priority = ThreadPriority.AboveNormal;
                 _thread.Name = "MemoryHelper_ConnectAsync_Thread";
                 _thread.Start();
+                dwTimeOfLastTryToConnect = Environment.TickCount;
                 // Always reports false while the thread has only just started; the result is
                 // picked up by a later call.
                 return false;
@@ -65,7 +66,7 @@ namespace Solnolia.Common.VelneNex
                 if (!LastConnectWasSuccessful)
                     return false;
 
-                // The attempt time is only refreshed here, on a call made after a successful
+                // The attempt time is also refreshed here, on a call made after a successful
                 // connect.
                 dwTimeOfLastTryToConnect = Environment.TickCount;
                 return LastConnectWasSuccessful;
