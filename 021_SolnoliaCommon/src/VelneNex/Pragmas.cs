@@ -713,9 +713,9 @@ namespace Solnolia.Common.VelneNex
 							// update list
 							lock(_lockObject)
 							{
-								// Dictionary.Add throws on a name already present. The key is not
+								// A name already present is replaced. The key is not
 								// upper-cased here, though IsObsolete looks names up upper-cased.
-								_obsoletes.Add(pragmaParams[nIndex], pragmaParams[nIndex + 1]);
+								_obsoletes[pragmaParams[nIndex]] = pragmaParams[nIndex + 1];
 							}
 						}
 						nIndex++; nCount++;
@@ -732,8 +732,8 @@ namespace Solnolia.Common.VelneNex
 							lock(_lockObject)
 							{
 								// Task names are stored upper-case to match the ForceID lookup. A
-								// second TASK_ID for the same name makes Add throw.
-								_taskID.Add(pragmaParams[nIndex].ToUpper(), nTaskID);
+								// second TASK_ID for the same name replaces the first.
+								_taskID[pragmaParams[nIndex].ToUpper()] = nTaskID;
 							}
 						}
 						nIndex++; nCount++;
