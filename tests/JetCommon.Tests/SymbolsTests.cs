@@ -63,5 +63,24 @@ namespace JetCommon.Tests
             Assert.Equal(0, symbols.Read(WriteSymbolFile("STX Symbol Info V9.9")));
             Assert.Null(symbols.Find.Symbol("pt"));
         }
+
+        [Fact]
+        public void Serialize_OldFileWithIntellisenseFlagSetsNoHighFlag()
+        {
+            // a version 18 record of var "v" whose 32-bit flags word has bit 31 (IntelliSense) set
+            var stream = new MemoryStream();
+            using (var w = new BinaryWriter(stream, Encoding.ASCII, true))
+            {
+                w.Write((byte)SymbolClass.ocVAR); w.Write((byte)1); w.Write((byte)'v'); w.Write((byte)0);
+                for (int i = 0; i < 16; i++) w.Write(i == 4 ? unchecked((int)0x80000000) : 0);
+                w.Write((byte)0); w.Write((ushort)0); w.Write(0.0); w.Write(0);
+            }
+            stream.Position = 0;
+            var symbol = new Symbol();
+            symbol.Serialize(new BinaryReader(stream), 18);
+
+            Assert.True(symbol.IsIntellisense());
+            Assert.False(symbol.IsDM());
+        }
     }
 }

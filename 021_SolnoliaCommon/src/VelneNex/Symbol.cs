@@ -1549,7 +1549,7 @@ namespace Solnolia.Common.VelneNex
             }
             else
             {
-                Flags = binReader.ReadInt32();
+                Flags = binReader.ReadUInt32();
             }
             Addr = binReader.ReadInt32();
             Invoke = binReader.ReadInt32();
