@@ -82,5 +82,16 @@ namespace JetCommon.Tests
             Assert.True(symbol.IsIntellisense());
             Assert.False(symbol.IsDM());
         }
+
+        [Fact]
+        public void FormatSTXSymbol_ShowsInt64ConstantValue()
+        {
+            var symbols = new Solnolia.Common.VelneNex.Symbols();
+            var big = symbols.AddSymbol(SymbolClass.ocCONST, "Big", false);
+            big.Type = symbols._int64Type;
+            big.Value.Int64Value = 5000000000;
+
+            Assert.EndsWith("5000000000", symbols.FormatSTXSymbol(big));
+        }
     }
 }

@@ -629,6 +629,9 @@ namespace Solnolia.Common.VelneNex
                 case SymbolType.otINT32:
                     _sbDesc.Append("Int");
                     break;
+                case SymbolType.otINT64:
+                    _sbDesc.Append("Int64");
+                    break;
                 case SymbolType.otFLOAT:
                     _sbDesc.Append("Float");
                     break;
@@ -836,6 +839,12 @@ namespace Solnolia.Common.VelneNex
                 case SymbolType.otPOINTER:
                     _sbDesc.AppendFormat("{0}", pConst.Value.IntValue);
                     break;
+                case SymbolType.otINT64:
+                    _sbDesc.AppendFormat("{0}", pConst.Value.Int64Value);
+                    break;
+                case SymbolType.otQWORD:
+                    _sbDesc.AppendFormat("{0}", (ulong)pConst.Value.Int64Value);
+                    break;
                 case SymbolType.otDWORD:
                     _sbDesc.AppendFormat("{0}", (pConst.Value.UintValue));
                     break;
@@ -1017,9 +1026,9 @@ namespace Solnolia.Common.VelneNex
             FormatType(pProp.Type);
             _sbDesc.Append(" {get ");
             _sbDesc.Append(pProp.Get.Name.GetIdent());
-            // Set is initialised to the guard rather than null, so the set part is written even
-            // when there is no setter.
-            if (pProp.Set != null)
+            // Set is initialised to the guard rather than null, so a property without a setter
+            // is recognised by the guard.
+            if (pProp.Set != null && !pProp.Set.IsTail())
             {
                 _sbDesc.Append(", set ");
                 _sbDesc.Append(pProp.Set.Name.GetIdent());
