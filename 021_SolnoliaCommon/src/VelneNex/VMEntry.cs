@@ -8,7 +8,7 @@ namespace Solnolia.Common.VelneNex
 
         public VMEntry(string strMethod, int nID) : base(strMethod)
         {
-            _nID = 0;
+            _nID = nID;
         }
 
         public VMEntry(VMEntry other) : base(other)
