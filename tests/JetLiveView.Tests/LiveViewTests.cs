@@ -91,5 +91,14 @@ namespace JetLiveView.Tests
             Assert.Equal(-70000, Convert.ToInt32(read));
             model.Close();
         }
+
+        [Fact]
+        public void StringValueBeginningWithHexPrefixKeepsItsText()
+        {
+            var variable = new Variable(SymbolType.otSTRING, AccessMode.acABSOLUTE, 0x40);
+            var value = variable.CreateValue("0x10 to 0x20", out bool wrongFormat, out bool overflow);
+            Assert.False(wrongFormat || overflow);
+            Assert.Equal("0x10 to 0x20", value.StringValue);
+        }
     }
 }

@@ -1371,13 +1371,18 @@ namespace Solnolia.Common.VelneNex
                         // would add FramePtr again, so the variable must not already be absolute.
                         _nAddr += pContext.FramePtr;
                         IntPtr phReferencedData = Marshal.AllocHGlobal(Marshal.SizeOf(_nAddr));
-                        Jet64DotNet.Jet32.Jet32ReadMemoryEx2(pContext.HInterface,
+                        if (Jet64DotNet.Jet32.Jet32ReadMemoryEx2(pContext.HInterface,
                                         Jet64DotNet.Jet32.STXCMDOPTDotNet.eSTXtypLONG,
                                         (uint)_nAddr, phReferencedData,
                             Marshal.SizeOf(_nAddr), /* Count as int!!! */
-                                        0, 0, 0);
-
-                        _nAddr = Marshal.ReadInt32(phReferencedData);
+                                        0, 0, 0) != 0)
+                        {
+                            _nAddr = Marshal.ReadInt32(phReferencedData);
+                        }
+                        else if (pContext.IsConnected())
+                        {
+                            _bRequestFailed = true;
+                        }
                         Marshal.FreeHGlobal(phReferencedData);
                         _enAccess = AccessMode.acABSOLUTE;
                     }
@@ -1459,10 +1464,15 @@ namespace Solnolia.Common.VelneNex
             isWrongFormat = false;
             isOverflow = false;
 
+            SymbolType enPrefixType = forcedType != SymbolType.otVOID
+                                      ? forcedType
+                                      : (this.Type != null ? this.Type.SymbolType : SymbolType.otVOID);
+            Boolean isText = enPrefixType == SymbolType.otSTRING || enPrefixType == SymbolType.otRSTRING;
+
             // Prefix stripping uses Replace, so every "0b"/"0B" in the text is removed, not just
             // the leading one. Base 2 or 16 applies only to the integer cases that pass numBase;
             // the dotted, floating, date and string forms ignore it.
-            if(strValue.StartsWith("0b") || strValue.StartsWith("0B"))
+            if(!isText && (strValue.StartsWith("0b") || strValue.StartsWith("0B")))
             {
                 strValue = strValue.Replace("0b", "");
                 strValue = strValue.Replace("0B", "");
@@ -1471,7 +1481,7 @@ namespace Solnolia.Common.VelneNex
 
             // This runs after the binary check, so an input such as "0b0x1F" ends up as base 16
             // with both prefixes gone.
-            if (strValue.StartsWith("0x") || strValue.StartsWith("0X"))
+            if (!isText && (strValue.StartsWith("0x") || strValue.StartsWith("0X")))
             {
                 strValue = strValue.Replace("0x", "");
                 strValue = strValue.Replace("0X", "");
