@@ -334,8 +334,13 @@ namespace Solnolia.Common.VelneNex
 							nParenthesis++;
 						break;
 					case ')':
-						if ((bInString == false) && (nParenthesis == 0))
-							nBracket--;
+						if (bInString == false)
+						{
+							if (nParenthesis == 0)
+								nBracket--;
+							else
+								nParenthesis--;
+						}
 						break;
 					case ',':
 						if ((bInString == false) && (nParenthesis == 0))
@@ -442,7 +447,8 @@ namespace Solnolia.Common.VelneNex
 							// and this pointers.
 							Variables tmpVariables = new Variables(GetSymbols())
 							{
-								_pContext = _pContext
+								_pContext = _pContext,
+								_pScope = _pScope
 							};
 							tmpVariables.SetVariable(tmpVar, _strIdent.GetIdent());
 							string conString = _strIdent.GetIdent();
