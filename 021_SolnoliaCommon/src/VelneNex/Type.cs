@@ -1182,7 +1182,7 @@ namespace Solnolia.Common.VelneNex
             if (nVersion >= 20)
                 Flags = binReader.ReadInt64();
             else
-                Flags = binReader.ReadInt32();
+                Flags = binReader.ReadUInt32();
             // TypeId, FirstLine, LastLine and File come after Flags in the record, so they shift
             // by four bytes between the two flag widths.
             TypeId = binReader.ReadInt32();
