@@ -776,8 +776,8 @@ namespace VelneNex
 
         /// <summary>
         /// Field order must match the file layout: class byte, name, comment, then sixteen 32-bit
-        /// values and the value record. Flags are read as a signed 32-bit value, so fINTELLISENSE
-        /// comes in sign-extended and still tests as set.
+        /// values and the value record. Flags are read as an unsigned 32-bit value, so fINTELLISENSE
+        /// comes in as 0x80000000 and sets no higher bit.
         /// </summary>
         public void Serialize(BinaryReader binReader)
         {
@@ -801,7 +801,7 @@ namespace VelneNex
             _nRegSize = binReader.ReadInt32();
             _nMemOffs = binReader.ReadInt32();
             _nRegOffs = binReader.ReadInt32();
-            _dwFlags = binReader.ReadInt32();
+            _dwFlags = binReader.ReadUInt32();
             _lAddr = binReader.ReadInt32();
             _nInvoke = binReader.ReadInt32();
             _nByte = binReader.ReadInt32();
