@@ -1369,7 +1369,7 @@ namespace VelneNex
             _nLength = binReader.ReadInt32();
             _nOffset = binReader.ReadInt32();
 
-            _dwFlags = binReader.ReadInt32();
+            _dwFlags = binReader.ReadUInt32();
             _nTypeID = binReader.ReadInt32();
 
             _nFirstLine = binReader.ReadInt32();
