@@ -1275,14 +1275,16 @@ namespace Solnolia.Common.VelneNex
 
             if (BaseType == null && otherType.BaseType != null)
                 return false;
-            // BaseType is assumed non-null on both sides here. A void base on one side only makes
-            // the types unequal.
-            if (BaseType.SymbolType != SymbolType.otVOID)
+            if (BaseType != null && otherType.BaseType == null)
+                return false;
+            // A base on one side only makes the types unequal, and so does a void base on one
+            // side only. Two null bases are equal.
+            if (BaseType != null && BaseType.SymbolType != SymbolType.otVOID)
             {
-                if (BaseType != null && !BaseType.DeepEquals(otherType.BaseType, visited))
+                if (!BaseType.DeepEquals(otherType.BaseType, visited))
                     return false;
             }
-            else if (otherType.BaseType.SymbolType != SymbolType.otVOID)
+            else if (BaseType != null && otherType.BaseType.SymbolType != SymbolType.otVOID)
                 return false;
 
 
