@@ -1302,7 +1302,7 @@ namespace Solnolia.Common.Setup
 
     public virtual bool Exists(String jetID)
     {
-      return items.ContainsKey(jetID);
+      return LookUpItem(jetID) != null;
     }
 
     protected abstract ISetupContext SetupContext { get; }
@@ -1311,7 +1311,7 @@ namespace Solnolia.Common.Setup
     {
       get
       {
-        return items.ContainsKey(jetID) ? items[jetID] : null;
+        return LookUpItem(jetID);
       }
     }
 
@@ -1562,12 +1562,16 @@ namespace Solnolia.Common.Setup
 
     protected JetDataItemBase GetDataItem(String jetID)
     {
-      if (items.ContainsKey(jetID))
-      {
-        return items[jetID];
-      }
+      return LookUpItem(jetID);
+    }
 
-      return null;
+    private JetDataItemBase LookUpItem(String jetID)
+    {
+      lock (syncCreateItem)
+      {
+        JetDataItemBase item;
+        return items.TryGetValue(jetID, out item) ? item : null;
+      }
     }
 
     protected List<JetDataItemBase> DataItems

@@ -101,16 +101,14 @@ namespace Solnolia.Motion.Setup.Model.DataItems
 
         public virtual bool Exists(string jetID)
         {
-            return items.ContainsKey(jetID);
+            return LookUpItem(jetID) != null;
         }
 
         public virtual IJetDataItemBase this[string jetID]
         {
             get
             {
-                if (!items.ContainsKey(jetID))
-                    return null;
-                return items[jetID];
+                return LookUpItem(jetID);
             }
         }
 
@@ -342,9 +340,15 @@ namespace Solnolia.Motion.Setup.Model.DataItems
 
         protected JetDataItemBase GetDataItem(string jetID)
         {
-            if (!items.ContainsKey(jetID))
-                return null;
-            return items[jetID];
+            return LookUpItem(jetID);
+        }
+
+        private JetDataItemBase LookUpItem(string jetID)
+        {
+            lock (syncCreateItem)
+            {
+                return items.TryGetValue(jetID, out var item) ? item : null;
+            }
         }
 
         /// <summary>
