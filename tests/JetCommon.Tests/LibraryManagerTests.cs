@@ -116,5 +116,20 @@ namespace JetCommon.Tests
             Assert.True(client.CheckRequiredLib("ExampleLib", "C24", false, out var libDescFile));
             Assert.Equal(Path.Combine(root, "installed", "ExampleLib.libdesc"), libDescFile);
         }
+
+        [Fact]
+        public void ProjectContext_ReadsTheMainProgramOfAWspFileSavedAfterTheFirstRead()
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
+            var config = new Moq.Mock<Solnolia.Common.Hardware.IHardwareConfiguration>();
+            config.Setup(c => c.Name).Returns("Config1");
+            var context = new Solnolia.Common.Workspace.ProjectContext(Solnolia.Common.Workspace.ProjectType.STX, "Machine", dir, config.Object);
+            Assert.Equal(string.Empty, context.GetMainProgram());
+
+            File.WriteAllText(Path.Combine(dir.FullName, "Machine.wsp"),
+                "<Workspace><General><MainProgramFile>src/Main.stxp</MainProgramFile></General></Workspace>");
+
+            Assert.Equal("Main", context.GetMainProgram());
+        }
     }
 }

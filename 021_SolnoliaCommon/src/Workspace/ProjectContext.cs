@@ -70,6 +70,7 @@ namespace Solnolia.Common.Workspace
             string mainPrgName = string.Empty;
             // Returns an empty string when the file is missing or unreadable; errors are traced,
             // not thrown.
+            _wspFile.Refresh();
             if (_wspFile.Exists)
             {
                 try
