@@ -9,7 +9,7 @@ using Solnolia.Motion.Interop;
 
 namespace IdeHost
 {
-    // Part 009 (ZenriLix), H7: the motion adapters the IDE binds through Solnolia.Interop.Motion.
+    // Part 009 (ZenriLix): the motion adapters the IDE binds through Solnolia.Interop.Motion.
     // The IDE hands every call its hardware manager client (019's FenvoDor.HardwareManagerClient) as
     // an IUnknown; the adapters load the configuration <projectDir>/<project>.hardware through it.
     public static partial class Jobs
@@ -28,7 +28,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H7 consistency check: MotionCheck &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; [DEU|ENU] [axis] — prints the report,
+        /// Consistency check: MotionCheck &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; [DEU|ENU] [axis] — prints the report,
         /// the language texts of the report's message 90032 and of controller error 1, runs CheckMcxMode and, with an
         /// axis, deletes the axis's setup temp files (Temp_&lt;axis&gt;.da_/.ini_) in the project copy the other motion
         /// jobs use (&lt;temp&gt;/IdeHost009/&lt;project&gt;/&lt;config&gt;/Temp).
@@ -57,7 +57,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H7 converter: MotionConvert &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; &lt;wizardFile&gt;... — each file
+        /// Converter: MotionConvert &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; &lt;wizardFile&gt;... — each file
         /// holds one wizard text (the //{{ ... //}} block of the source); prints its ST code and the library.
         /// </summary>
         public static int MotionConvert(string[] args)
@@ -118,7 +118,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H7 command logger: MotionLog &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; &lt;wizardFile&gt; — loads the project in the
+        /// Command logger: MotionLog &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; &lt;wizardFile&gt; — loads the project in the
         /// hardware manager, logs the command converted from the wizard text and prints the log file.
         /// </summary>
         public static int MotionLog(string[] args)
@@ -140,7 +140,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H7 motion-command wizard (WinForms, xvfb-run): MotionWizard &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; &lt;command&gt;
+        /// Motion-command wizard (WinForms, xvfb-run): MotionWizard &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; &lt;command&gt;
         /// [wizardFile] [seconds] — loads the project in the hardware manager, opens the wizard dialog with the persistence
         /// of the wizard text (the &lt;Persistence&gt; element of the file), closes it with OK after the seconds (default 3)
         /// and prints the wizard text it hands back.
@@ -163,7 +163,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H7 oscilloscope value wizard (WinForms, xvfb-run): MotionOsciWizard &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; [seconds]
+        /// Oscilloscope value wizard (WinForms, xvfb-run): MotionOsciWizard &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; [seconds]
         /// [variableXml] — loads the project in the hardware manager, opens the value wizard, prints the modules it lists,
         /// picks the second entry (with no variable given, the first axis after "No module"), closes it with OK after the seconds (default 3) and prints the variable it hands back;
         /// then determines the scope value of that module's register number (DetermineScopeValue, address type 1) and
@@ -204,7 +204,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H8 motion setup (WinForms, the Hardware Manager's axis window): MotionSetup &lt;hardwareFile&gt; &lt;axis&gt; [seconds] [topicIndex]
+        /// Motion setup (WinForms, the Hardware Manager's axis window): MotionSetup &lt;hardwareFile&gt; &lt;axis&gt; [seconds] [topicIndex]
         /// — loads the project's hardware file as the Hardware Manager does (019 HardwareTree), creates the axis setup
         /// container (MotionSetup.Create), hands it the axis and the project, shows its form online (SetSetupMode(true),
         /// as the IDE does when connected: the controller stand-in at the file's loopback address), prints its topics,
@@ -277,7 +277,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H8 BNEC setup (WinForms, the Hardware Manager's window of a BNEC bus node, M701): BnecSetup &lt;hardwareFile&gt; [seconds] [topicIndex]
+        /// BNEC setup (WinForms, the Hardware Manager's window of a BNEC bus node, M701): BnecSetup &lt;hardwareFile&gt; [seconds] [topicIndex]
         /// — loads the hardware file as MotionSetup does, creates the BNEC setup container (BnecSetup.BnecSetupX) for the
         /// first BNEC device of the EtherCAT master, shows it online (the controller stand-in at the file's loopback
         /// address), prints its topics, opens the topic of the given index (default the last), prints the shown items'

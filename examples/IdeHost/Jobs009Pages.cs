@@ -8,11 +8,11 @@ using Solnolia.Motion.Setup.View.WinForms.ItemControls;
 
 namespace IdeHost
 {
-    // Part 009 (ZenriLix), H8: the JM2xx drive pages of the motion setup.
+    // Part 009 (ZenriLix): the JM2xx drive pages of the motion setup.
     public static partial class Jobs
     {
         /// <summary>
-        /// H8 motion setup with the JM2xx drive pages: MotionSetupPages &lt;hardwareFile&gt; &lt;axis&gt; [seconds] [topicIndex]
+        /// Motion setup with the JM2xx drive pages: MotionSetupPages &lt;hardwareFile&gt; &lt;axis&gt; [seconds] [topicIndex]
         /// — points the RPC test pages' controller address setting (Motion\Eval RpcControllerIP, which the pages read in
         /// place of their fixed 192.168.10.x addresses) at this machine, then opens the axis setup as MotionSetup does.
         /// </summary>
@@ -26,7 +26,7 @@ namespace IdeHost
         static IEnumerable<Control> AllControls(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(AllControls));
 
         /// <summary>
-        /// H8 motion setup online: MotionSetupOnline &lt;hardwareFile&gt; &lt;axis&gt; &lt;topicIndex&gt; &lt;itemId&gt; &lt;value&gt; [seconds]
+        /// Motion setup online: MotionSetupOnline &lt;hardwareFile&gt; &lt;axis&gt; &lt;topicIndex&gt; &lt;itemId&gt; &lt;value&gt; [seconds]
         /// — the controller stand-in (stubs/native) at the hardware file's loopback address first holds 4711 in the item's
         /// register (the axis's register number, as the setup computes it); the setup opens online as in MotionSetup, the
         /// host prints each number box of the shown page with its register and text, types the value into the item's box

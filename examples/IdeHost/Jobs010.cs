@@ -12,7 +12,7 @@ using Solnolia.Controls.SnippetsManager;
 
 namespace IdeHost
 {
-    // Part 010 (JetControls): the COM clients of the source editor and its dialogs (H11, H12), called as the IDE calls them.
+    // Part 010 (JetControls): the COM clients of the source editor and its dialogs, called as the IDE calls them.
     // Their windows are WPF; where it does not load (Mono has no PresentationCore/PresentationFramework) a job says so and
     // ends with exit code 2.
     public partial class CallbackSink : IRenamePreviewCallback, IProjectWizardCallback, IOutputWindowCallback, ISnippetsManagerCallback, IAvalonEditCallback
@@ -101,7 +101,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H12: RenamePreview &lt;old&gt; &lt;new&gt; &lt;scope&gt; &lt;file|text|line|offset&gt;... [seconds] — the host hands the
+        /// RenamePreview &lt;old&gt; &lt;new&gt; &lt;scope&gt; &lt;file|text|line|offset&gt;... [seconds] — the host hands the
         /// entries of a rename to the rename preview and opens its dialog over the main window; the user confirms (OnOk)
         /// or cancels (OnCancel) there.
         /// </summary>
@@ -133,7 +133,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H12: ProjectWizard [key=value]... [seconds] — the host hands its parameters to the project wizard (numbers as int
+        /// ProjectWizard [key=value]... [seconds] — the host hands its parameters to the project wizard (numbers as int
         /// parameters), opens the wizard over the main window and reads the parameters back when it is closed.
         /// </summary>
         public static int ProjectWizard(string[] args)
@@ -175,7 +175,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H11: UndefinedCode &lt;file&gt; &lt;startLine&gt; &lt;endLine&gt; [&lt;startLine&gt; &lt;endLine&gt;]... — the host feeds the
+        /// UndefinedCode &lt;file&gt; &lt;startLine&gt; &lt;endLine&gt; [&lt;startLine&gt; &lt;endLine&gt;]... — the host feeds the
         /// inactive (#ifdef) ranges of a file to the undefined-code map (IUndefinedCodeMapClient) and hands the map to the
         /// source editor, which opens the file and greys out each line that the map finds in a range.
         /// </summary>
@@ -198,7 +198,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H12: OutputWindow — the host docks the output pane (its window is WPF), sizes it and closes it; the pane calls the
+        /// OutputWindow — the host docks the output pane (its window is WPF), sizes it and closes it; the pane calls the
         /// host back (CloseMFCPopupMenu) when the user opens its context menu.
         /// </summary>
         public static int OutputWindow(string[] args)
@@ -221,7 +221,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H12: Snippets [seconds] — the host opens the snippets manager (autotext editor) over the main window; the user
+        /// Snippets [seconds] — the host opens the snippets manager (autotext editor) over the main window; the user
         /// edits the snippets there, and the dialog sends OnOk with whether they changed.
         /// </summary>
         public static int Snippets(string[] args)
@@ -251,7 +251,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H11: Editor &lt;file&gt; [word] — the host connects the source editor window, opens the file, searches the word,
+        /// Editor &lt;file&gt; [word] — the host connects the source editor window, opens the file, searches the word,
         /// sets a breakpoint, edits and reads the text back.
         /// </summary>
         public static int Editor(string[] args)

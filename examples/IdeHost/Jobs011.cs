@@ -12,7 +12,7 @@ namespace IdeHost
     public static partial class Jobs
     {
         /// <summary>
-        /// H10: LiveView &lt;symbols.csy&gt; &lt;watch.xml&gt; &lt;saved.xml&gt; &lt;controllerIp&gt; &lt;variable&gt; &lt;value&gt; — the
+        /// LiveView &lt;symbols.csy&gt; &lt;watch.xml&gt; &lt;saved.xml&gt; &lt;controllerIp&gt; &lt;variable&gt; &lt;value&gt; — the
         /// LiveView document (model only; its WPF view does not run here): opens the watch file, goes online
         /// to the controller, writes the value to the variable and reads it back, saves the document.
         /// </summary>

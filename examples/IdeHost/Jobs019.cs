@@ -99,7 +99,7 @@ namespace IdeHost
     public static partial class Jobs
     {
         /// <summary>
-        /// H8 (start/stop the STX VM): Stx019VM &lt;projectDir&gt; [project] — the IDE's new STX VM project through the Hardware
+        /// Start/stop the STX VM: Stx019VM &lt;projectDir&gt; [project] — the IDE's new STX VM project through the Hardware
         /// Manager client (MONO_IOMAP=all, xvfb-run): LoadProject answers -1 (no hardware file yet), CreateNewHardwareConfig
         /// gives configuration Config1 the STX VM controller on 127.0.0.1 (the catalogue holds no hardware description of the
         /// STX VM: the window's message box is answered), then, with the VM in the process (IDE setting STXVM\OutOfProcess = no),
@@ -148,7 +148,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H8 (open the hardware window): Hw019Window &lt;projectDir&gt; &lt;project&gt; [seconds] — creates the COM-visible
+        /// Open the hardware window: Hw019Window &lt;projectDir&gt; &lt;project&gt; [seconds] — creates the COM-visible
         /// HardwareManagerClient the way the IDE creates it, connects the callback sink,
         /// opens the hardware window, loads the project's hardware file (&lt;projectDir&gt;/&lt;project&gt;.hardware; MONO_IOMAP=all) with the
         /// workspace's expanded nodes, adds a configuration Config2 with a JC-940-MC and an axis Axis1 to Config1, asks for the axis' node
@@ -254,7 +254,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H8 (scan the network): Hw019Scan &lt;projectDir&gt; &lt;project&gt; [seconds] — opens the hardware window with the
+        /// Scan the network: Hw019Scan &lt;projectDir&gt; &lt;project&gt; [seconds] — opens the hardware window with the
         /// project (MONO_IOMAP=all, xvfb-run) and plays the user: selects the configuration's Hardware node, opens its menu (printing
         /// whether "Scan hardware" is enabled) and clicks "Scan hardware", and in the
         /// dialog chooses the JetIP scan from the local address (127.0.0.1, the controller stand-in answers) and presses Scan;
@@ -352,7 +352,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H8 (load/save a project's hardware configuration, generate its configuration files):
+        /// Load/save a project's hardware configuration, generate its configuration files:
         /// Hw019Config &lt;projectDir&gt; &lt;project&gt; — loads &lt;projectDir&gt;/&lt;project&gt;.hardware into the Hardware Manager
         /// (MONO_IOMAP=all, xvfb-run), prints each configuration's controller and nodes, has the client write each configuration's
         /// files (GenerateConfigFiles: the consistency check and the files its controller's catalogue entry asks for, e.g.
@@ -400,7 +400,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H16 (EtherCAT diagnosis, issue 10): Hw019EcDiagnosis &lt;hardwareFile&gt; &lt;eniFile&gt; — starts the EC-Master
+        /// EtherCAT diagnosis: Hw019EcDiagnosis &lt;hardwareFile&gt; &lt;eniFile&gt; — starts the EC-Master
         /// stand-in's simulated master with the slaves of the ENI file on 127.0.0.1 (the controller's address in the
         /// hardware file, RAS port 6000), builds the diagnosis page's model, data service and view model the way
         /// EtherCATDiagnosisPage does, switches to setup mode and prints what the view model shows.
@@ -444,7 +444,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H8 (publisher/subscriber, OPC UA settings, licence checks): Hw019Services &lt;projectDir&gt; &lt;project&gt; — opens the
+        /// Publisher/subscriber, OPC UA settings, licence checks: Hw019Services &lt;projectDir&gt; &lt;project&gt; — opens the
         /// hardware window with the project (MONO_IOMAP=all, xvfb-run) with publisher/subscriber enabled, adds a JX3-BN-ETH bus node to
         /// Config1's network the way the "add Ethernet module" dialog adds it (its publisher/subscriber pair is made with it), lists
         /// the communications, stops and restarts publisher/subscriber on the controller stand-in (StopPubSub, RestartPubSub); adds Config2 with a JC-940-MC, turns its OPC UA server on with a symbol, renames it, writes the
@@ -537,7 +537,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H8 (setup and oscilloscope file pane, export declarations, set active configuration, overview):
+        /// Setup and oscilloscope file pane, export declarations, set active configuration, overview:
         /// Hw019SetupPane &lt;projectDir&gt; &lt;project&gt; — loads the project into the Hardware Manager, opens the setup pane
         /// (HardwareManagerSetupClient) with a watch and an oscilloscope file of the project, adds, renames and removes files as
         /// the IDE reports them (AddNewSetupFile, RenameFile, DeleteSetupFile, DeleteOsciFile, AddNewOsciFile), removes the project's
@@ -631,7 +631,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H8 (add modules): Hw019AddModules &lt;projectDir&gt; &lt;project&gt; [node] — opens the hardware window with the project
+        /// Add modules: Hw019AddModules &lt;projectDir&gt; &lt;project&gt; [node] — opens the hardware window with the project
         /// (MONO_IOMAP=all, xvfb-run), selects the node (default BNEC, the JX3 bus node behind the EtherCAT master) in Config1 and
         /// picks "Add module" from its menu. That handler also holds the WPF add-module view, so Mono cannot compile it (printed).
         /// The modules then come in the two other ways the window adds them: the BNEC setup's "apply JX3 configuration"
@@ -741,7 +741,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H8 (a node's setup pages): Hw019IoPages &lt;projectDir&gt; &lt;project&gt; [seconds] — loads the project (MONO_IOMAP=all,
+        /// A node's setup pages: Hw019IoPages &lt;projectDir&gt; &lt;project&gt; [seconds] — loads the project (MONO_IOMAP=all,
         /// xvfb-run) and opens, for each IO module of Config1, the page HardwareManagerMDIView creates for the module's LEDPage
         /// (DI16InputPage, DO16OutputPage, AO4AnalogOutputPage, DMSAnalogInputPage, THI2AnalogInputPage, ...), with the same arguments
         /// it passes (the node, its controller's data from FindControllerDataWithHardwareNode, the configuration and the MDI client's
@@ -813,7 +813,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H8 (change and remove controller, module, axis, axis group): Hw019Edit &lt;projectDir&gt; &lt;project&gt; [seconds] — opens the hardware
+        /// Change and remove controller, module, axis, axis group: Hw019Edit &lt;projectDir&gt; &lt;project&gt; [seconds] — opens the hardware
         /// window with the project (MONO_IOMAP=all, xvfb-run) and edits Config1 as the window and its node pages do: gives the DI16 a
         /// user name (the module page: RefreshHightlightedUserName) and removes the DO16 ("Delete module"); adds a JX3-BN-ETH bus
         /// node to the network and removes it ("Delete"); changes the JC-360-MC to a JC-940-MC (the controller's entries filled as the
@@ -1046,7 +1046,7 @@ namespace IdeHost
         }
     }
 
-    // H8 compare and download of a configuration (010's CompareAndDownloadDialog, WPF), which the IDE opens through the
+    // Compare and download of a configuration (010's CompareAndDownloadDialog, WPF), which the IDE opens through the
     // hardware window and through the DownloadConfigurationClient; the client's messages to the host's output pane.
     public partial class CallbackSink : FenvoDor.ViewClasses.WPF.DownloadConfigurationDialog.IDownloadConfigurationClientCallback
     {
@@ -1057,7 +1057,7 @@ namespace IdeHost
     public static partial class Jobs
     {
         /// <summary>
-        /// H8 compare and download: Hw019CompareAndDownload &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; — with the project loaded in the Hardware
+        /// Compare and download: Hw019CompareAndDownload &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; — with the project loaded in the Hardware
         /// Manager client (a copy under /tmp/IdeHost009; MONO_IOMAP=all, xvfb-run), the IDE opens the configuration's compare and
         /// download (ShowCompareAndDownloadDialog) over the hardware window; the user compares, downloads and closes it.
         /// </summary>
@@ -1079,7 +1079,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H8 compare and download: Hw019DownloadConfiguration &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; — with the project loaded in the Hardware
+        /// Compare and download: Hw019DownloadConfiguration &lt;projectDir&gt; &lt;project&gt; &lt;config&gt; — with the project loaded in the Hardware
         /// Manager client (as Hw019CompareAndDownload), the IDE creates the DownloadConfigurationClient, hands in its callback
         /// sink and the configuration (ActivePrj, ActiveConfig) and calls DownloadConfiguration over its main window with no
         /// open connection (Jet32 handle 0); the user compares, downloads and closes the dialog; prints the answer.

@@ -36,7 +36,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H17 controller OS update: OsUpdate &lt;hardwareFile&gt; &lt;osFile&gt; [wrongOsFile] — loads the project's hardware
+        /// Controller OS update: OsUpdate &lt;hardwareFile&gt; &lt;osFile&gt; [wrongOsFile] — loads the project's hardware
         /// configuration (the controller's address is the one in the file), and does what the OS update dialog does
         /// (OsUpdateModel over Solnolia.Common.OS.OsUpdate): lists the modules that fit the OS file, reads their OS version
         /// online, transfers the file to each of them and reads the version again. A wrongOsFile is checked the way the
@@ -85,7 +85,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H17 as the OS update dialog runs it: OsUpdateDialog &lt;hardwareFile&gt; &lt;osFile&gt; [restart] — the dialog's view model
+        /// OS update as the dialog runs it: OsUpdateDialog &lt;hardwareFile&gt; &lt;osFile&gt; [restart] — the dialog's view model
         /// (its WPF view cannot load under Mono) picks the OS file in the file dialog, lists the compatible modules with their
         /// OS version and updates the ticked ones behind the progress dialog; the host answers each window as the user would
         /// (the file name, then "Restart now" if restart is given, else "Restart later"). xvfb-run is needed.
@@ -131,7 +131,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H14: Logger &lt;ip&gt; &lt;port&gt; [seconds] — connects the logger client to the controller's
+        /// Logger &lt;ip&gt; &lt;port&gt; [seconds] — connects the logger client to the controller's
         /// logger at ip:port and prints every message it receives for some seconds.
         /// </summary>
         public static int Logger(string[] args)
@@ -168,7 +168,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H9: LibraryManager &lt;packagesDir&gt; &lt;installDir&gt; [libId controllerId] — installs every
+        /// LibraryManager &lt;packagesDir&gt; &lt;installDir&gt; [libId controllerId] — installs every
         /// *.libpackage of packagesDir/lib into installDir, lists the installed libraries and
         /// checks a required library for a controller.
         /// </summary>
@@ -209,7 +209,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H9 dialog: LibraryManagerDialog &lt;packagesDir&gt; &lt;installDir&gt; [mode] [seconds] — shows the
+        /// Library Manager dialog: LibraryManagerDialog &lt;packagesDir&gt; &lt;installDir&gt; [mode] [seconds] — shows the
         /// Library Manager dialog (0 = install, 1 = use libraries) non-modal for some seconds (X display needed).
         /// </summary>
         public static int LibraryManagerDialog(string[] args)

@@ -18,7 +18,7 @@ namespace IdeHost
     public static partial class Jobs
     {
         /// <summary>
-        /// H1: Interop [helpTopic] — InteropAdapter: GetPath for every DirectoryType, GetWinVersion,
+        /// Interop [helpTopic] — InteropAdapter: GetPath for every DirectoryType, GetWinVersion,
         /// the help viewer, the log (Logger.Init/Write*; prints the log file).
         /// </summary>
         public static int Interop(string[] args)
@@ -47,7 +47,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H1: CopyRegistryPath &lt;sourceKey&gt; &lt;destKey&gt; — writes two values and a sub key below
+        /// CopyRegistryPath &lt;sourceKey&gt; &lt;destKey&gt; — writes two values and a sub key below
         /// HKEY_CURRENT_USER\sourceKey, copies them with InteropAdapter.CopyRegistryPath and lists destKey.
         /// </summary>
         public static int CopyRegistryPath(string[] args)
@@ -76,7 +76,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H1: DaFile &lt;symbols.csy&gt; &lt;dump.da&gt; — the IDE's notifications (init, symbols changed for the
+        /// DaFile &lt;symbols.csy&gt; &lt;dump.da&gt; — the IDE's notifications (init, symbols changed for the
         /// current project), then DaFilesAdapter.ResolveRegisters names the dumped registers; prints the file.
         /// </summary>
         public static int DaFile(string[] args)
@@ -94,7 +94,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H2: RegEx &lt;pattern&gt; &lt;text&gt; [replacement] — RegExHelper: check, match ("index|length@..."), replace.
+        /// RegEx &lt;pattern&gt; &lt;text&gt; [replacement] — RegExHelper: check, match ("index|length@..."), replace.
         /// </summary>
         public static int RegEx(string[] args)
         {
@@ -113,7 +113,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H3: VersionCheck &lt;file.wsw|file.wsp&gt; &lt;currentWorkspaceFileVersion&gt; [show] — VersionCheckerAdapter on a
+        /// VersionCheck &lt;file.wsw|file.wsp&gt; &lt;currentWorkspaceFileVersion&gt; [show] — VersionCheckerAdapter on a
         /// workspace or project (the dialog answers itself: bInvisible; with show it is shown, the host prints its text
         /// and answers [Yes] as the user would; xvfb-run needed).
         /// </summary>
@@ -141,7 +141,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H4: ProjectSettings &lt;project&gt; &lt;config&gt; &lt;includeFile&gt;... — sets project and configuration settings
+        /// ProjectSettings &lt;project&gt; &lt;config&gt; &lt;includeFile&gt;... — sets project and configuration settings
         /// through ProjectSettingsAdapter, adds the include files and reads everything back.
         /// </summary>
         public static int ProjectSettings(string[] args)
@@ -167,7 +167,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H6: MissingLibrary &lt;installedLibsDir&gt; &lt;"Name vX.Y.Z.W"&gt; — what the missing-library dialog
+        /// MissingLibrary &lt;installedLibsDir&gt; &lt;"Name vX.Y.Z.W"&gt; — what the missing-library dialog
         /// decides (answered Yes without showing: bInVisible).
         /// </summary>
         public static int MissingLibrary(string[] args)
@@ -179,7 +179,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H6: ConnectService &lt;controllerIp&gt; — ConnectService opens a controller connection from the host's
+        /// ConnectService &lt;controllerIp&gt; — ConnectService opens a controller connection from the host's
         /// INTERFACEPARAMW (JetIP, controller type 24), prints the CONNECTINFO and disconnects.
         /// </summary>
         public static int ConnectService(string[] args)
@@ -208,7 +208,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H6: HardwareAdapter &lt;pcomId&gt; &lt;fileName&gt; — HardwareAdapter: file name check for the controller's file
+        /// HardwareAdapter &lt;pcomId&gt; &lt;fileName&gt; — HardwareAdapter: file name check for the controller's file
         /// system, business sector of the controller type, hardware configuration changed.
         /// </summary>
         public static int HardwareAdapter(string[] args)
@@ -225,7 +225,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H6: Declarations &lt;file.stxd&gt; &lt;file.stxp&gt; — DeclarationFilesAdapter saves a declaration file as STX code; prints it.
+        /// Declarations &lt;file.stxd&gt; &lt;file.stxp&gt; — DeclarationFilesAdapter saves a declaration file as STX code; prints it.
         /// </summary>
         public static int Declarations(string[] args)
         {
@@ -237,7 +237,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H6: FindReplace &lt;watch.xml&gt; &lt;what&gt; &lt;by&gt; — FindReplaceAdapter on a LiveView document that no window
+        /// FindReplace &lt;watch.xml&gt; &lt;what&gt; &lt;by&gt; — FindReplaceAdapter on a LiveView document that no window
         /// holds: find, where a rename would apply (check only), replace (the document is saved); prints the file.
         /// </summary>
         public static int FindReplace(string[] args)
@@ -254,7 +254,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H6/H11: HwConfig &lt;projectDir&gt; &lt;project&gt; — a HardwareManagerClient (019) loads the project's hardware file
+        /// HwConfig &lt;projectDir&gt; &lt;project&gt; — a HardwareManagerClient (019) loads the project's hardware file
         /// (its window under Xvfb; MONO_IOMAP=all), then LiveViewHwConfig and AvalonEditHwConfig take the IDE's pointers
         /// to that client and to a LiveView / editor client and hand Config1's controller connection to the client
         /// (which keeps it for its view: WPF, not shown here).
@@ -290,7 +290,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H6/H9: CreateLibrary &lt;projectDir&gt; &lt;name&gt; &lt;version&gt; [includeFiles] [versionInfos] [relativePaths] —
+        /// CreateLibrary &lt;projectDir&gt; &lt;name&gt; &lt;version&gt; [includeFiles] [versionInfos] [relativePaths] —
         /// LibraryAdapter packs every file of projectDir into &lt;name&gt;_&lt;version&gt;.libpackage in the installation's
         /// Lib folder (lists separated by '|'); the LibraryManager job then installs it.
         /// </summary>
@@ -305,7 +305,7 @@ namespace IdeHost
         }
 
         /// <summary>
-        /// H5: LicensingAdapter — the licensing adapter's answers (the licence server stand-in refuses).
+        /// LicensingAdapter — the licensing adapter's answers (the licence server stand-in refuses).
         /// </summary>
         public static int LicensingAdapter(string[] args)
         {

@@ -8,7 +8,7 @@ namespace IdeHost
     // reflection (ENI engine stand-in behind it).
     public static partial class Jobs
     {
-        /// <summary>H15: EsiDevices &lt;esiDir&gt; — the devices of the ESI files, as ConfigBuilder.GetDeviceInfo reads them through BeltaVia.</summary>
+        /// <summary>EsiDevices &lt;esiDir&gt; — the devices of the ESI files, as ConfigBuilder.GetDeviceInfo reads them through BeltaVia.</summary>
         public static int EsiDevices(string[] args)
         {
             Console.WriteLine("ENI builder: " + ConfigBuilder.EniBuilderVersion);

@@ -12,7 +12,7 @@ namespace IdeHost
     public static partial class Jobs
     {
         /// <summary>
-        /// H13: SourceControl &lt;projectDir&gt; — maps $/&lt;folder name&gt; to projectDir in a workspace of the
+        /// SourceControl &lt;projectDir&gt; — maps $/&lt;folder name&gt; to projectDir in a workspace of the
         /// stand-in collection, then opens the project, checks a file in, checks it out, diffs, checks
         /// in again, shows the history, undoes a check-out, gets the file back and lists the project.
         /// </summary>

@@ -17,7 +17,7 @@ namespace IdeHost
     public static partial class Jobs
     {
         /// <summary>
-        /// H16: RasDiagnosis &lt;eniFile&gt; [port] — starts the simulated master with the slaves of the
+        /// RasDiagnosis &lt;eniFile&gt; [port] — starts the simulated master with the slaves of the
         /// ENI file on 127.0.0.1:port (default the RAS port), connects the RAS client, prints the
         /// master state and the slave list, switches the master to PREOP and disconnects.
         /// </summary>
