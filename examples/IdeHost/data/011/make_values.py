@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Writes values.csy, an STX symbol file (header line, file list, universe scope) for the LiveView job (H10):
+"""Writes values.csy, an STX symbol file (header line, file list, universe scope) for the LiveView job:
 "counter" (WORD, address 0), "next" (WORD, address 2, counter's neighbour), "big" (INT32, address 4) and
 "speed" (FLOAT, address 8)."""
 import struct, sys
