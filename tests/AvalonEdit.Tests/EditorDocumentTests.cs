@@ -8,7 +8,7 @@ using Xunit;
 namespace AvalonEdit.Tests
 {
     /// <summary>
-    /// The source editor's (H11) search and breakpoints on its document, as AvalonEditViewModel runs them
+    /// The source editor's search and breakpoints on its document, as AvalonEditViewModel runs them
     /// (its view does not load under Mono, which has no WPF).
     /// </summary>
     public class EditorDocumentTests
