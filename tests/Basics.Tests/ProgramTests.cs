@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Basics.Tests
 {
-    /// <summary>P2 GetProductVersion and P3 ChangeLanguageFiles, each run as its program under Mono.</summary>
+    /// <summary>GetProductVersion and ChangeLanguageFiles, each run as its program under Mono.</summary>
     public class ProgramTests
     {
         static string Run(string assemblyName, string workDir, string windir, params string[] args)

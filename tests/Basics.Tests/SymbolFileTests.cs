@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Basics.Tests
 {
-    /// <summary>L1: VelneNex reads a symbol file written here in the layout its readers parse.</summary>
+    /// <summary>VelneNex reads a symbol file written here in the layout its readers parse.</summary>
     public class SymbolFileTests
     {
         // Writes: header line, file list, universe scope with two symbols:
