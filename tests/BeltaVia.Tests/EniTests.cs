@@ -10,7 +10,7 @@ using Xunit;
 
 namespace BeltaVia.Tests
 {
-    /// <summary>H15: ConfigENI.xml for an EtherCAT master with two slaves, as the IDE has 021's ConfigBuilder write it.</summary>
+    /// <summary>ConfigENI.xml for an EtherCAT master with two slaves, as the IDE has 021's ConfigBuilder write it.</summary>
     public class EniTests : IDisposable
     {
         readonly DirectoryInfo _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "beltavia-" + Guid.NewGuid().ToString("N")));
