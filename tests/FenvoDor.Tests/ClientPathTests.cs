@@ -13,7 +13,7 @@ using Xunit;
 
 namespace FenvoDor.Tests
 {
-    /// <summary>H8: what a project keeps and shows when the IDE loads and saves it through HardwareManagerClient, whose
+    /// <summary>What a project keeps and shows when the IDE loads and saves it through HardwareManagerClient, whose
     /// dialogs are owned by the IDE's main window (xvfb-run, MONO_IOMAP=all).</summary>
     public class ClientPathTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace FenvoDor.Tests
 {
-    /// <summary>H8: controller, modules, axes and axis groups changed and removed in the hardware window (xvfb-run, MONO_IOMAP=all).</summary>
+    /// <summary>Controller, modules, axes and axis groups changed and removed in the hardware window (xvfb-run, MONO_IOMAP=all).</summary>
     public class EditTests
     {
         private const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;

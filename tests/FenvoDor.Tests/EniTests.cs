@@ -11,7 +11,7 @@ using Xunit;
 
 namespace FenvoDor.Tests
 {
-    /// <summary>H15: the configuration files and ConfigENI.xml of a project with an EtherCAT master and two devices, written through HardwareManagerClient and BeltaVia.</summary>
+    /// <summary>The configuration files and ConfigENI.xml of a project with an EtherCAT master and two devices, written through HardwareManagerClient and BeltaVia.</summary>
     public class EniTests
     {
         private static HardwareConfiguration Load(string file)

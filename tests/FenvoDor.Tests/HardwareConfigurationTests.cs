@@ -15,7 +15,7 @@ using Xunit;
 
 namespace FenvoDor.Tests
 {
-    /// <summary>H8/H15/H16: a project's hardware file loaded into HardwareConfiguration, its files and its EtherCAT diagnosis.</summary>
+    /// <summary>A project's hardware file loaded into HardwareConfiguration, its files and its EtherCAT diagnosis.</summary>
     public class HardwareConfigurationTests
     {
         private const string HardwareFile = @"<HardwareTreeEx><VersionNr>37</VersionNr><ProjectName>Prj</ProjectName><Config><Name>Config1</Name>

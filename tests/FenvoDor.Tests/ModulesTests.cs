@@ -15,7 +15,7 @@ using Xunit;
 
 namespace FenvoDor.Tests
 {
-    /// <summary>H8: modules added in the hardware window, the IDE's select-module dialog, and the IO pages of a module node (xvfb-run, MONO_IOMAP=all).</summary>
+    /// <summary>Modules added in the hardware window, the IDE's select-module dialog, and the IO pages of a module node (xvfb-run, MONO_IOMAP=all).</summary>
     public class ModulesTests
     {
         private static (HardwareManagerClient, string) Open(string file, string project, bool show)

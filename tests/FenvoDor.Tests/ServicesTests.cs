@@ -15,7 +15,7 @@ using Xunit;
 
 namespace FenvoDor.Tests
 {
-    /// <summary>H8: publisher/subscriber, OPC UA settings, licence checks and the setup pane through the COM clients (xvfb-run, MONO_IOMAP=all).</summary>
+    /// <summary>Publisher/subscriber, OPC UA settings, licence checks and the setup pane through the COM clients (xvfb-run, MONO_IOMAP=all).</summary>
     public class ServicesTests
     {
         private static string NewProject(string name)

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace FenvoDor.Tests
 {
-    /// <summary>H8: the IDE starts and stops the STX VM of a configuration through HardwareManagerClient (in process, through the VM stand-in).</summary>
+    /// <summary>The IDE starts and stops the STX VM of a configuration through HardwareManagerClient (in process, through the VM stand-in).</summary>
     public class StxVmTests
     {
         [Fact]

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace FenvoDor.Tests
 {
-    /// <summary>H8: the hardware window as the IDE drives it through HardwareManagerClient (xvfb-run, MONO_IOMAP=all).</summary>
+    /// <summary>The hardware window as the IDE drives it through HardwareManagerClient (xvfb-run, MONO_IOMAP=all).</summary>
     public class WindowTests
     {
         [Fact]
