@@ -8,7 +8,7 @@ using Xunit;
 
 namespace JetCommon.Tests
 {
-    /// <summary>H9: the Library Manager installs a library package and finds a required library.</summary>
+    /// <summary>The Library Manager installs a library package and finds a required library.</summary>
     public class LibraryManagerTests
     {
         private const string LibDesc = "<?xml version=\"1.0\" encoding=\"utf-8\"?><LibraryDescriptor version=\"1\"><Name>ExampleLib</Name><Version>1.0.0.0</Version></LibraryDescriptor>";

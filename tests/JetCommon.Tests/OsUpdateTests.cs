@@ -12,7 +12,7 @@ using Xunit;
 
 namespace JetCommon.Tests
 {
-    /// <summary>Controller OS update (H17): the OS file is matched to the configuration and sent to the controller stand-in.</summary>
+    /// <summary>Controller OS update: the OS file is matched to the configuration and sent to the controller stand-in.</summary>
     public class OsUpdateTests
     {
         /// <summary>A configuration whose controller (catalogue id C28, uid 1) is reached at 127.0.0.1.</summary>
