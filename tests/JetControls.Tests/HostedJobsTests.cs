@@ -16,7 +16,7 @@ using Xunit;
 namespace JetControls.Tests
 {
     /// <summary>
-    /// The non-view logic of the hosted dialogs (H5 licensing, H11 undefined-code map, H12 output window,
+    /// The non-view logic of the hosted dialogs (licensing, undefined-code map, output window,
     /// snippets manager and project wizard); their windows are WPF and do not run here.
     /// </summary>
     public class HostedJobsTests

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace JetControls.Tests
 {
-    /// <summary>The project settings dialog's view model over the project-settings store (H4).</summary>
+    /// <summary>The project settings dialog's view model over the project-settings store.</summary>
     public class ProjectSettingsTests
     {
         static ConfigSettings Config(string config) => ProjectsSettings.GetConfigSettings(new ProjectConfig("Conveyor", config));
