@@ -10,7 +10,7 @@ using Xunit;
 
 namespace JetLiveView.Tests
 {
-    /// <summary>H10: the LiveView document (model; its WPF view does not run here).</summary>
+    /// <summary>The LiveView document (model; its WPF view does not run here).</summary>
     public class LiveViewTests
     {
         static string Write(string xml)
