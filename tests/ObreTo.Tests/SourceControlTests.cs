@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ObreTo.Tests
 {
-    /// <summary>H13: SCC_TFS_17 as the IDE calls it, against an in-memory collection and a real local folder.</summary>
+    /// <summary>SCC_TFS_17 as the IDE calls it, against an in-memory collection and a real local folder.</summary>
     public class SourceControlTests : IDisposable
     {
         // The local project folder carries the server folder's name, as GetProjectControlledFilesList expects.
