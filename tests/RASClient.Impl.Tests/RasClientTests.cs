@@ -16,7 +16,7 @@ using Xunit;
 
 namespace RASClient.Impl.Tests
 {
-    /// <summary>H16: connect, master state and slave list over RAS, as 019's diagnosis service drives the client.</summary>
+    /// <summary>Connect, master state and slave list over RAS, as 019's diagnosis service drives the client.</summary>
     public class RasClientTests
     {
         static readonly string Eni = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TwoSlaves.eni.xml");
