@@ -11,7 +11,7 @@ using Xunit;
 
 namespace SecureCode.Tests
 {
-    /// <summary>P4: the main form's open/sign handlers as the menu and the Sign button call them.</summary>
+    /// <summary>The main form's open/sign handlers as the menu and the Sign button call them.</summary>
     public class SignTests : IDisposable
     {
         readonly MainForm _form = new MainForm();
