@@ -14,7 +14,7 @@ using Xunit;
 namespace ZenriLix.Tests
 {
     /// <summary>
-    /// H8 BNEC setup (WinForms, run under xvfb-run with MONO_IOMAP=all): the setup container the Hardware Manager opens
+    /// BNEC setup (WinForms, run under xvfb-run with MONO_IOMAP=all): the setup container the Hardware Manager opens
     /// for a BNEC bus node (module family BNEC) builds its pages from BnecSetup.xml; a controller without EtherCAT
     /// gets the error page.
     /// </summary>

@@ -6,7 +6,7 @@ using ConsistencyCheck = Solnolia.Motion.Data.ConsistencyCheck;
 
 namespace ZenriLix.Tests
 {
-    /// <summary>The rules of the motion consistency check (H7) the motion adapter runs.</summary>
+    /// <summary>The rules of the motion consistency check the motion adapter runs.</summary>
     public class ConsistencyCheckTests
     {
         [Fact]

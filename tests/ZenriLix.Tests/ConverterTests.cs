@@ -7,7 +7,7 @@ using Xunit;
 
 namespace ZenriLix.Tests
 {
-    /// <summary>H7 converter: wizard text (WC:Hide) to Motion API ST code.</summary>
+    /// <summary>Converter: wizard text (WC:Hide) to Motion API ST code.</summary>
     public class ConverterTests
     {
         internal static string Wizard(string func, string axis, string axisType, params (string n, string v)[] ps)

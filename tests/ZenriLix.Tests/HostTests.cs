@@ -28,7 +28,7 @@ namespace FenvoDor
 
 namespace ZenriLix.Tests
 {
-    /// <summary>H7 as the IDE calls it: the COM adapters get the hardware manager client as an IUnknown.</summary>
+    /// <summary>The motion adapters as the IDE calls them: the COM adapters get the hardware manager client as an IUnknown.</summary>
     public class HostTests
     {
         static IntPtr Client(IHardwareConfiguration config)

@@ -14,7 +14,7 @@ using Xunit;
 namespace ZenriLix.Tests
 {
     /// <summary>
-    /// H8 motion setup, the JM2xx drive pages (run under xvfb-run with MONO_IOMAP=all): the start page's links open the
+    /// Motion setup, the JM2xx drive pages (run under xvfb-run with MONO_IOMAP=all): the start page's links open the
     /// drive pages of the group, and the header's parameter file commands (AxisCommand, found through the setup
     /// context's command lookup) save and load the axis parameters offline.
     /// </summary>

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace ZenriLix.Tests
 {
-    /// <summary>H14: JetCommon's user session loads this part's logger message parsers by type name and parses the
+    /// <summary>JetCommon's user session loads this part's logger message parsers by type name and parses the
     /// controller's MCX channel with them.</summary>
     public class LoggerParserTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace ZenriLix.Tests
 {
-    /// <summary>H7 command logger: a session writes each converted command with its source place.</summary>
+    /// <summary>Command logger: a session writes each converted command with its source place.</summary>
     public class LoggerTests
     {
         [Fact]

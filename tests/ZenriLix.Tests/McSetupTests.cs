@@ -15,7 +15,7 @@ using Xunit;
 namespace ZenriLix.Tests
 {
     /// <summary>
-    /// H8 motion setup of an MC axis (WinForms, run under xvfb-run with MONO_IOMAP=all): the axis setup container picks
+    /// Motion setup of an MC axis (WinForms, run under xvfb-run with MONO_IOMAP=all): the axis setup container picks
     /// the MC-JM2xx group of MotionSetup.xml from the axis type's module family, its pages bind the MC catalogue's items,
     /// and leaving the pages writes the MC axis parameter file.
     /// </summary>

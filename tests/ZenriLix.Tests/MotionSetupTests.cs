@@ -14,7 +14,7 @@ using Xunit;
 namespace ZenriLix.Tests
 {
     /// <summary>
-    /// H8 motion setup (WinForms, run under xvfb-run with MONO_IOMAP=all): the axis setup container the Hardware
+    /// Motion setup (WinForms, run under xvfb-run with MONO_IOMAP=all): the axis setup container the Hardware
     /// Manager opens for an axis builds its pages from MotionSetup.xml; an axis its controller cannot drive gets
     /// the error page.
     /// </summary>

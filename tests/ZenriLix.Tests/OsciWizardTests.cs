@@ -7,7 +7,7 @@ using Xunit;
 
 namespace ZenriLix.Tests
 {
-    /// <summary>H7 oscilloscope value wizard (WinForms, xvfb-run, MONO_IOMAP=all): the window opens for a configuration.</summary>
+    /// <summary>Oscilloscope value wizard (WinForms, xvfb-run, MONO_IOMAP=all): the window opens for a configuration.</summary>
     public class OsciWizardTests
     {
         [Fact]

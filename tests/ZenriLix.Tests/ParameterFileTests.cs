@@ -9,7 +9,7 @@ using Xunit;
 
 namespace ZenriLix.Tests
 {
-    /// <summary>H8 download: the motion parameter files of a configuration, as the hardware manager's file provider asks for them.</summary>
+    /// <summary>Download: the motion parameter files of a configuration, as the hardware manager's file provider asks for them.</summary>
     public class ParameterFileTests
     {
         [Fact]

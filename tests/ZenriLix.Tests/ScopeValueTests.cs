@@ -6,7 +6,7 @@ using Xunit;
 
 namespace ZenriLix.Tests
 {
-    /// <summary>H7 oscilloscope value of a module's address (MotionWizardProxy.DetermineScopeValue) from the value wizard's catalogue.</summary>
+    /// <summary>Oscilloscope value of a module's address (MotionWizardProxy.DetermineScopeValue) from the value wizard's catalogue.</summary>
     public class ScopeValueTests
     {
         [Fact]

@@ -15,7 +15,7 @@ using Xunit;
 namespace ZenriLix.Tests
 {
     /// <summary>
-    /// H7 motion-command wizard (WinForms, run under xvfb-run with MONO_IOMAP=all): the wizard window
+    /// Motion-command wizard (WinForms, run under xvfb-run with MONO_IOMAP=all): the wizard window
     /// opens a command from its wizard text, and the text it gives back converts to ST code.
     /// </summary>
     public class WizardTests
