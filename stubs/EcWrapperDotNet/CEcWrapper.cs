@@ -62,7 +62,7 @@ namespace EcWrapperDotNet
         public static uint ecwDaqDeinit(uint id) => Release(id);
         public static uint ecwMbxGatewayClntInit(ref InternalTypes.SDN_EC_T_MBX_GATEWAY_CLNT_PARMS p) => 0;
         public static uint ecwMbxGatewayClntDeinit(uint timeout) => 0;
-        public static uint ecwConnectPorts2(uint id, ushort a1, byte p1, ushort a2, byte p2) => (uint)ECError.EC_E_NOTSUPPORTED;
+        public static uint ecwConnectPorts2(uint id, ushort fixedAddress1, byte port1, ushort fixedAddress2, byte port2) => (uint)ECError.EC_E_NOTSUPPORTED;
 
         public static int ecwGetLastWrapperError(ref InternalTypes.SDN_EC_STRING_HLP s) { s.Data = _lastError; return 0; }
 
