@@ -18,7 +18,6 @@ namespace EcWrapperDotNet
         private static readonly HashSet<uint> _instances = new HashSet<uint>();
         private static string _lastError = "";
         private static bool _rasClientOpen;
-        private static RasLink _ras;
         private static readonly Dictionary<uint, RasLink> _rasByInstance = new Dictionary<uint, RasLink>();
 
         public static void ecwSetInstallDir(string dir) { }
