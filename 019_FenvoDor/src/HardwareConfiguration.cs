@@ -356,8 +356,7 @@ namespace FenvoDor
 
         public HardwareNode FindChild(string strID)
         {
-            HardwareNode resultNode = ArrHardwareNodes.FirstOrDefault(hwNode => hwNode.ID == strID);
-            return resultNode;
+            return ArrHardwareNodes.FirstOrDefault(hwNode => hwNode.ID == strID);
         }
 
         public HardwareNode FindChildByDelegate(Func<HardwareNode, bool> predicate)
@@ -479,8 +478,7 @@ namespace FenvoDor
 
         public AxisData FindAxis(string strAxisName)
         {
-            AxisData axisData = AxesData.FirstOrDefault(axisData => axisData.Name == strAxisName);
-            return axisData;
+            return AxesData.FirstOrDefault(axisData => axisData.Name == strAxisName);
         }
 
         public void DeleteAxis(string strAxisName)
@@ -514,8 +512,7 @@ namespace FenvoDor
 
         public AxisGroupData FindAxisGroup(string strAxisGroupName)
         {
-            AxisGroupData axisGroupData = AxesGroupData.FirstOrDefault(axisGroupData => axisGroupData.Name == strAxisGroupName);
-            return axisGroupData;
+            return AxesGroupData.FirstOrDefault(axisGroupData => axisGroupData.Name == strAxisGroupName);
         }
 
         public void DeleteAxisGroup(string strAxisGroupName)
@@ -538,8 +535,7 @@ namespace FenvoDor
 
         public bool IsAxisNameUnique(string strAxisName)
         {
-            bool bResult = AxesData.All(axisData => String.Compare(axisData.Name, strAxisName, StringComparison.OrdinalIgnoreCase) != 0);
-            return bResult;
+            return AxesData.All(axisData => String.Compare(axisData.Name, strAxisName, StringComparison.OrdinalIgnoreCase) != 0);
         }
 
         public string GenerateDefaultAxisName(string strPrefix, bool bTryAlphaFirst = false)
@@ -654,8 +650,7 @@ namespace FenvoDor
                     return hwChildNode;
                 }
             }
-            HardwareNode hwMotionControlNode = ArrMotionControlNodes.FirstOrDefault(hwNodeMC => hwNodeMC.Key == strKey);
-            return hwMotionControlNode;
+            return ArrMotionControlNodes.FirstOrDefault(hwNodeMC => hwNodeMC.Key == strKey);
         }
 
         public HardwareNode FindBusNodeWithUid(int uid)
@@ -666,8 +661,7 @@ namespace FenvoDor
             {
                 return ArrHardwareNodes[0].GetChildAt(0);
             }
-            HardwareNode resultNode = ArrHardwareNodes.FirstOrDefault(hwNode => hwNode.UID == uid );
-            return resultNode;
+            return ArrHardwareNodes.FirstOrDefault(hwNode => hwNode.UID == uid );
         }
 
         public HardwareNode FindHardwareNodeWithUid(int uid)
@@ -1417,8 +1411,7 @@ namespace FenvoDor
 
             // Station names may contain only lowercase letters, digits, hyphens and dots, with at
             // most 240 characters.
-            bool bIsValidName = strName.All(ch => (((ch >= '0') && (ch <= '9')) || ((ch >= 'a') && (ch <= 'z')) || (ch == '-') || (ch == '.')));
-            return bIsValidName;
+            return strName.All(ch => (((ch >= '0') && (ch <= '9')) || ((ch >= 'a') && (ch <= 'z')) || (ch == '-') || (ch == '.')));
         }
 
         public void StartRecordingUserNames()
