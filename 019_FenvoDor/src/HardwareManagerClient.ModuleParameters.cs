@@ -92,8 +92,7 @@ namespace FenvoDor
 
         public List<string> GetProjectNames()
         {
-            var arrPrjNames = _mapHardwareTree.Keys.ToList();
-            return arrPrjNames;
+            return _mapHardwareTree.Keys.ToList();
         }
 
         public string GetJetSymGeneratedFilesPath(string strPrjName)
