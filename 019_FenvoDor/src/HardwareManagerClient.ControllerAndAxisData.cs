@@ -59,7 +59,7 @@ namespace FenvoDor
             {
                 for (int i = hwNode.ArrChildNodes.Count - 1; i >= 0; --i)
                 {
-                    HardwareNode hwSubNode = (HardwareNode)hwNode.ArrChildNodes[i];
+                    HardwareNode hwSubNode = hwNode.ArrChildNodes[i];
                     SearchVirtualAxisHost(hwSubNode, listVirtualAxisHostNodes);
                 }
             }
@@ -82,7 +82,7 @@ namespace FenvoDor
                 // from ArrChildNodes. Counting down keeps the remaining indices valid.
                 for (int i = hwNode.ArrChildNodes.Count - 1; i >= 0; --i)
                 {
-                    HardwareNode hwSubNode = (HardwareNode)hwNode.ArrChildNodes[i];
+                    HardwareNode hwSubNode = hwNode.ArrChildNodes[i];
                     CollectAndRemoveVirtualAxes(hwSubNode, hwNode, listVirtualNodes);
                 }
             }
@@ -277,7 +277,7 @@ namespace FenvoDor
                     {
                         for (int i = nCounter; i < hwNode.ArrChildNodes.Count; ++i)
                         {
-                            HardwareNode hwSubNode = (HardwareNode)hwNode.ArrChildNodes[i];
+                            HardwareNode hwSubNode = hwNode.ArrChildNodes[i];
                             if (hwSubNode != null)
                             {
                                 IAxis axisData = hwConfig.GetAxisByName(hwSubNode.Key);
