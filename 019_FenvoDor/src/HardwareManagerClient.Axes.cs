@@ -516,11 +516,11 @@ namespace FenvoDor
             _defaultControllerData.TryTCP = RegistryHelper.GetTypedValue("Controller", "TryTCP", false);
 
             _defaultControllerData.CtrlType = RegistryHelper.GetTypedValue("Controller", "Type", -1);
-            int num = RegistryHelper.GetTypedValue("Controller", "Version", 0);
+            int nVersion = RegistryHelper.GetTypedValue("Controller", "Version", 0);
             // The registry stores the version as one integer with two decimal digits for the minor
             // part. For example, 312 gives Version(3, 12), which becomes "3.12". The default 0
             // gives "0.0".
-            var version = new Version(num / 100, num % 100);
+            var version = new Version(nVersion / 100, nVersion % 100);
             _defaultControllerData.Version = version.ToString();
 
             int comType = RegistryHelper.GetTypedValue("Controller\\Interfaces", "CurrentType", -1);

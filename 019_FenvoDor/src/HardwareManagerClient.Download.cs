@@ -447,10 +447,10 @@ namespace FenvoDor
 
     public int GetWorkspacePaneState()
     {
-      int num = -1;
+      int nPaneState = -1;
       if(GetWorkspacePaneStateMethod != null)
-        num = GetWorkspacePaneStateMethod();
-      return num;
+        nPaneState = GetWorkspacePaneStateMethod();
+      return nPaneState;
     }
 
     public event SetWorkspacePaneStateDelegate SetWorkspacePaneStateMethod;

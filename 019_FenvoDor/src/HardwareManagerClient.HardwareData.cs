@@ -231,11 +231,11 @@ namespace FenvoDor
       // Everything up to and including the last backslash is treated as the project folder, and
       // the file name is rebuilt as "<project>.hardware". Without a backslash the given path is
       // used unchanged and no folder is recorded.
-      int num = path.LastIndexOf("\\", StringComparison.Ordinal);
-      if (num > -1)
+      int nLastBackslash = path.LastIndexOf("\\", StringComparison.Ordinal);
+      if (nLastBackslash > -1)
       {
-        this._mapProjectPaths[strPrjName.ToUpperInvariant()] = path.Substring(0, num + 1);
-        path = path.Substring(0, num + 1) + strPrjName + ".hardware";
+        this._mapProjectPaths[strPrjName.ToUpperInvariant()] = path.Substring(0, nLastBackslash + 1);
+        path = path.Substring(0, nLastBackslash + 1) + strPrjName + ".hardware";
       }
       hardwareTree.ProductVersion = strProductVersion;
       if (File.Exists(path))
@@ -401,11 +401,11 @@ namespace FenvoDor
       ref string strInvalidControllers)
     {
       string path = strPrjPath;
-      int num = path.LastIndexOf("\\", StringComparison.Ordinal);
-      if (num > -1)
+      int nLastBackslash = path.LastIndexOf("\\", StringComparison.Ordinal);
+      if (nLastBackslash > -1)
       {
-        this._mapProjectPaths[strPrjName.ToUpperInvariant()] = path.Substring(0, num + 1);
-        path = path.Substring(0, num + 1) + strPrjName + ".hardware";
+        this._mapProjectPaths[strPrjName.ToUpperInvariant()] = path.Substring(0, nLastBackslash + 1);
+        path = path.Substring(0, nLastBackslash + 1) + strPrjName + ".hardware";
       }
       this._mapPrjTypes[strPrjName.ToUpperInvariant()] = nPrjType;
       bool isModified = false;

@@ -123,14 +123,14 @@ namespace FenvoDor
 						// Bits 16 to 21 mark the six lowest rates and bits 0 to 4 the five higher
 						// ones. For example 150 (i=0) uses 0x10000 and 9600 (i=6) uses 0x1, while
 						// 115200 (i=10) uses 0x10.
-						var flag = (uint)(i < 6 ? 0X10000L << i : 0X1L << (i - 6));
+						var baudrateBit = (uint)(i < 6 ? 0X10000L << i : 0X1L << (i - 6));
 						var nBaudrateInt = arrBaudratesInt[i];
 						var strBaudrate = nBaudrateInt.ToString(CultureInfo.InvariantCulture);
 
-						if ((actualControllerType.BaudratesSerial & flag) != 0)
+						if ((actualControllerType.BaudratesSerial & baudrateBit) != 0)
 							listBaudrates.Add(strBaudrate);
 
-						if (bBaudratesHighSupported && (actualControllerType.BaudratesSerialHigh & flag) != 0)
+						if (bBaudratesHighSupported && (actualControllerType.BaudratesSerialHigh & baudrateBit) != 0)
 							listBaudratesHigh.Add(strBaudrate);
 					}
 
