@@ -216,8 +216,7 @@ namespace FenvoDor.ViewClasses
 
 			// The object number is looked up before the group is added, so it does not clash with
 			// existing groups of the same type.
-			int num = new HardwareConfigurationWrapper(config).FindUnusedAxisGroupObjectNumber(axisGroupData.AxisGroupType, axisGroupData.Name);
-			axisGroupData.ObjectNumber = num;
+			axisGroupData.ObjectNumber = new HardwareConfigurationWrapper(config).FindUnusedAxisGroupObjectNumber(axisGroupData.AxisGroupType, axisGroupData.Name);
 
 			// Each unit defaults to the first offered entry; an empty list leaves the
 			// AxisGroupData default in place.
@@ -294,8 +293,7 @@ namespace FenvoDor.ViewClasses
                 TechnologyControl = (strAxisGroupType == "MC-Tec")
             };
 
-			int num = new HardwareConfigurationWrapper(config).FindUnusedAxisGroupObjectNumber(axisGroupData.AxisGroupType, axisGroupData.Name);
-			axisGroupData.ObjectNumber = num;
+			axisGroupData.ObjectNumber = new HardwareConfigurationWrapper(config).FindUnusedAxisGroupObjectNumber(axisGroupData.AxisGroupType, axisGroupData.Name);
 
 			if (axisGroupData.Info.UnitChoiceEntries.UnitPositionLinear.Any())
 			{
@@ -552,15 +550,15 @@ namespace FenvoDor.ViewClasses
 				_nFirstMouseDownTime = 0L;
 			}
 
-			TreeNode node2 = e.Node;
+			TreeNode expandedNode = e.Node;
 			// This check runs for every expand, double-click or not; only a node whose tag text is
 			// "ETHSystembus" can be blocked here.
-			if (node2 == null || node2.Tag == null || node2.Tag.ToString() != "ETHSystembus" || e.Action != TreeViewAction.Expand)
+			if (expandedNode == null || expandedNode.Tag == null || expandedNode.Tag.ToString() != "ETHSystembus" || e.Action != TreeViewAction.Expand)
 			{
 				return;
 			}
 
-			HardwareConfiguration hardwareConfiguration = _treeViewCore.FindConfigNode(node2, out string projectName, out string text, bStartWithParent: true);
+			HardwareConfiguration hardwareConfiguration = _treeViewCore.FindConfigNode(expandedNode, out string projectName, out string configName, bStartWithParent: true);
 			if (hardwareConfiguration == null)
 			{
 				return;
@@ -568,7 +566,7 @@ namespace FenvoDor.ViewClasses
 
 			// The Ethernet system bus node opens only when the configuration has advanced
 			// configuration turned on; otherwise the expand is cancelled.
-			if (!_hwmClient.GetAdvancedConfiguration(projectName, text))
+			if (!_hwmClient.GetAdvancedConfiguration(projectName, configName))
 			{
 				e.Cancel = true;
 			}
@@ -598,13 +596,13 @@ namespace FenvoDor.ViewClasses
 			// the CPU cannot be dragged.
 			if (treeNode.Parent != null && treeNode.Parent.Text == _treeViewCore.ResMotionControl)
 			{
-				TreeNode treeNode2 = _hwmClient.FindControllerNode(treeNode);
-				if (treeNode2 != null && treeNode2.Tag != null)
+				TreeNode controllerNode = _hwmClient.FindControllerNode(treeNode);
+				if (controllerNode != null && controllerNode.Tag != null)
 				{
-					NodeTag nodeTag2 = treeNode2.Tag as NodeTag;
-					if (nodeTag2 != null && nodeTag2.HardwareNode != null)
+					NodeTag controllerNodeTag = controllerNode.Tag as NodeTag;
+					if (controllerNodeTag != null && controllerNodeTag.HardwareNode != null)
 					{
-						XmlControllerData xmlHardwareDataFromId = _hwmClient.GetXMLControllerDataFromID(nodeTag2.HardwareNode.ID) as XmlControllerData;
+						XmlControllerData xmlHardwareDataFromId = _hwmClient.GetXMLControllerDataFromID(controllerNodeTag.HardwareNode.ID) as XmlControllerData;
 						if (xmlHardwareDataFromId != null && xmlHardwareDataFromId.MotionControlAtCPU)
 						{
 							return;
