@@ -105,9 +105,9 @@ namespace FenvoDor.ViewClasses
                     var axesNode = selectedNode.Parent.Nodes[0];
                     if (axesNode != null && axesNode.Nodes.Count > 0)
                     {
-                        var tmpTreeNode2 = axesNode.Nodes[0];
-                        if (tmpTreeNode2 != null)
-                            tmpHardwareConfiguration = _treeViewCore.FindConfigNode(tmpTreeNode2, out tmpProjectName, out tmpConfigurationName, false);
+                        var firstAxisNode = axesNode.Nodes[0];
+                        if (firstAxisNode != null)
+                            tmpHardwareConfiguration = _treeViewCore.FindConfigNode(firstAxisNode, out tmpProjectName, out tmpConfigurationName, false);
                     }
                 }
 
@@ -466,7 +466,7 @@ namespace FenvoDor.ViewClasses
 
         public string SearchControllerID(TreeNode tParentNode)
         {
-            var tmp = string.Empty;
+            var strControllerID = string.Empty;
 
             foreach (TreeNode tNode in tParentNode.Nodes)
             {
@@ -478,7 +478,7 @@ namespace FenvoDor.ViewClasses
                         {
                             if (tNodeTag.HardwareNode != null)
                             {
-                                tmp = tNodeTag.HardwareNode.ID;
+                                strControllerID = tNodeTag.HardwareNode.ID;
                                 break;
                             }
                         }
@@ -487,19 +487,19 @@ namespace FenvoDor.ViewClasses
 
                 // Recursion returns the first subtree's result. Later siblings are not searched
                 // once a child with children is reached before a match.
-                if ((tNode.Nodes.Count > 0) && (tmp == string.Empty))
+                if ((tNode.Nodes.Count > 0) && (strControllerID == string.Empty))
                 {
                     return SearchControllerID(tNode);
                 }
             }
 
-            return tmp;
+            return strControllerID;
         }
 
         public void ContextMenuOpenedAddHardware(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            var tmpTreeNode2 = HardwareManagerTreeView.SelectedNode;
-            var tmpHardwareConfiguration = _treeViewCore.FindConfigNode(tmpTreeNode2, out var tmpProjectName, out var tmpConfigurationName, false);
+            var selectedNode = HardwareManagerTreeView.SelectedNode;
+            var tmpHardwareConfiguration = _treeViewCore.FindConfigNode(selectedNode, out var tmpProjectName, out var tmpConfigurationName, false);
             var tControllerType = _hwmClient.GetProjectType(tmpProjectName);
             var advancedConfiguration = _hwmClient.GetAdvancedConfiguration(tmpProjectName, tmpConfigurationName);
 
@@ -605,9 +605,9 @@ namespace FenvoDor.ViewClasses
 
         void AdvancedConfigurationLabelCheckStateChanged(object sender, EventArgs e)
         {
-            var tmpTreeNode2 = HardwareManagerTreeView.SelectedNode;
+            var selectedNode = HardwareManagerTreeView.SelectedNode;
 
-            var tmpHardwareConfiguration = _treeViewCore.FindConfigNode(tmpTreeNode2, out var tmpProjectName, out var tmpConfigurationName, false);
+            var tmpHardwareConfiguration = _treeViewCore.FindConfigNode(selectedNode, out var tmpProjectName, out var tmpConfigurationName, false);
             if (tmpHardwareConfiguration == null)
                 return;
             if (!(sender is ToolStripMenuItem tNode))
@@ -662,10 +662,10 @@ namespace FenvoDor.ViewClasses
 
         public void ContextMenuOpenedAddAdditionalModule(object sender, EventArgs e)
         {
-            var tmpTreeNode2 = HardwareManagerTreeView.SelectedNode;
+            var selectedNode = HardwareManagerTreeView.SelectedNode;
             var addChild = true;
             var deviceMode = false;
-            var selectedObjectId = _treeViewCore.GetObjectID(tmpTreeNode2);
+            var selectedObjectId = _treeViewCore.GetObjectID(selectedNode);
             if (!string.IsNullOrEmpty(selectedObjectId))
             {
                 var xmlHardwareData = _hwmClient.FindXMLControllerData(selectedObjectId);
@@ -673,7 +673,7 @@ namespace FenvoDor.ViewClasses
                 {
                     // A MaxChildCount of -1 means no limit. Otherwise adding is disabled once the
                     // node has that many children.
-                    if ((xmlHardwareData.MaxChildCount != -1) && (xmlHardwareData.MaxChildCount <= tmpTreeNode2.Nodes.Count))
+                    if ((xmlHardwareData.MaxChildCount != -1) && (xmlHardwareData.MaxChildCount <= selectedNode.Nodes.Count))
                     {
                         addChild = false;
                     }
@@ -692,16 +692,16 @@ namespace FenvoDor.ViewClasses
 
         public void ContextMenuOpenedAddAdditionalModuleWithDelete(object sender, EventArgs e)
         {
-            var tmpTreeNode2 = HardwareManagerTreeView.SelectedNode;
+            var selectedNode = HardwareManagerTreeView.SelectedNode;
             var addChild = true;
             var deviceMode = false;
-            var selectedObjectId = _treeViewCore.GetObjectID(tmpTreeNode2);
+            var selectedObjectId = _treeViewCore.GetObjectID(selectedNode);
             if (!string.IsNullOrEmpty(selectedObjectId))
             {
                 var xmlHardwareData = _hwmClient.FindXMLControllerData(selectedObjectId);
                 if (xmlHardwareData != null)
                 {
-                    if ((xmlHardwareData.MaxChildCount != -1) && (xmlHardwareData.MaxChildCount <= tmpTreeNode2.Nodes.Count))
+                    if ((xmlHardwareData.MaxChildCount != -1) && (xmlHardwareData.MaxChildCount <= selectedNode.Nodes.Count))
                     {
                         addChild = false;
                     }
@@ -713,10 +713,10 @@ namespace FenvoDor.ViewClasses
             var showOsUpdate = false;
             // For generic EtherCAT devices, slots decide whether children can be added, which
             // overrides the child-count limit.
-            var isModule = tmpTreeNode2.Tag is NodeTag tag && tag.HardwareNode != null && tag.HardwareNode.EtherCATConfig.IsGenericDevice;
+            var isModule = selectedNode.Tag is NodeTag tag && tag.HardwareNode != null && tag.HardwareNode.EtherCATConfig.IsGenericDevice;
             if (isModule)
             {
-                var selectedNodeTag = tmpTreeNode2.Tag as NodeTag;
+                var selectedNodeTag = selectedNode.Tag as NodeTag;
                 var tmpHardwareNode = selectedNodeTag.HardwareNode;
                 showOsUpdate = tmpHardwareNode.EtherCATConfig.IsGenericDevice;
                 addChild = tmpHardwareNode.EtherCATConfig.HasSlots;
