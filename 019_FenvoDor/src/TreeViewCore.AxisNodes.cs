@@ -786,8 +786,8 @@ namespace FenvoDor
                     // The slot ID is treated as one letter followed by a decimal number; stepping
                     // the number gives the next slot, e.g. "M12" becomes "M13". An ID whose tail
                     // is not numeric throws FormatException here.
-                    var num = Convert.ToInt32(strCurrModuleID.Substring(1));
-                    strCurrModuleID = strCurrModuleID.Substring(0, 1) + Convert.ToString(num + 1);
+                    var nSlotNumber = Convert.ToInt32(strCurrModuleID.Substring(1));
+                    strCurrModuleID = strCurrModuleID.Substring(0, 1) + Convert.ToString(nSlotNumber + 1);
                     name = strPrevModuleID;
                 } while (name != idend);
             }

@@ -434,19 +434,19 @@ namespace FenvoDor
             TreeNode currentNode = treeNode;
             while (currentNode != null)
             {
-                string text = currentNode.Text;
+                string nodeText = currentNode.Text;
                 // eliminate changed state char
-                if (text.Length >= 2 && text.Substring(text.Length - 2) == " *")
+                if (nodeText.Length >= 2 && nodeText.Substring(nodeText.Length - 2) == " *")
                 {
-                    text = text.Substring(0, text.Length - 2);
+                    nodeText = nodeText.Substring(0, nodeText.Length - 2);
                 }
                 if (strPath != string.Empty)
                 {
-                    strPath = text + "\\" + strPath;
+                    strPath = nodeText + "\\" + strPath;
                 }
                 else
                 {
-                    strPath = text;
+                    strPath = nodeText;
                 }
                 currentNode = currentNode.Parent;
             }
