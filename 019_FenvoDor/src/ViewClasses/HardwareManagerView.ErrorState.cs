@@ -178,8 +178,9 @@ namespace FenvoDor.ViewClasses
     #region WndProc
     /// <summary>
     /// Handles three messages for this form's own window only and always passes each message on to
-    /// the base handler. 15 invalidates the form and all child controls, 123 goes to the context
-    /// menu handler, and 528 closes the popup menu when WParam is 513 or 516.
+    /// the base handler. WM_PAINT invalidates the form and all child controls, WM_CONTEXTMENU goes to the
+    /// context menu handler, and WM_PARENTNOTIFY closes the popup menu when WParam is WM_LBUTTONDOWN or
+    /// WM_RBUTTONDOWN.
     /// </summary>
     protected override void WndProc(ref Message m)
     {
@@ -189,16 +190,16 @@ namespace FenvoDor.ViewClasses
         {
           switch (m.Msg)
           {
-            case 15:
+            case WM_PAINT:
               Invalidate(true);
               break;
 
-            case 123:
+            case WM_CONTEXTMENU:
               HandleContextMenu(m);
               break;
 
-            case 528:
-              if ((m.WParam.ToInt64() == 513) || (m.WParam.ToInt64() == 516))
+            case WM_PARENTNOTIFY:
+              if ((m.WParam.ToInt64() == WM_LBUTTONDOWN) || (m.WParam.ToInt64() == WM_RBUTTONDOWN))
               {
                 _hwmClient.CloseMFCPopupMenu(true);
               }
