@@ -290,8 +290,8 @@ namespace FenvoDor
             List<OPCUAFunction> functions = new List<OPCUAFunction>();
             List<string> arrHandles = new List<string>();
             List<string> arrParentHandles = new List<string>();
-            var symbols2 = ServiceProvider.Get<ISymbolService>().CurrentSymbols;
-            foreach (var symbol in symbols2)
+            var currentSymbols = ServiceProvider.Get<ISymbolService>().CurrentSymbols;
+            foreach (var symbol in currentSymbols)
             {
                 if (!symbol.IsPlatforms()
                     && symbol.IsVar()

@@ -508,23 +508,23 @@ namespace FenvoDor
     {
       // Keys are "PROJECT|CONFIG" in upper case, so lookups ignore case; a pair never set reads as
       // false.
-      string strNameUpper1 = strPrjName.ToUpper();
-      string strNameUpper2 = strConfigName.ToUpper();
+      string strPrjNameUpper = strPrjName.ToUpper();
+      string strConfigNameUpper = strConfigName.ToUpper();
       bool bAdvanced;
-      string str = strNameUpper1 + "|" + strNameUpper2;
-      _mapAdvancedConfigurations.TryGetValue(str, out bAdvanced);
+      string strKey = strPrjNameUpper + "|" + strConfigNameUpper;
+      _mapAdvancedConfigurations.TryGetValue(strKey, out bAdvanced);
       return bAdvanced;
     }
 
     public void SetAdvancedConfiguration(string strPrjName, string strConfigName, bool bAdvanced)
     {
-      string strNameUpper1 = strPrjName.ToUpper();
-      string strNameUpper2 = strConfigName.ToUpper();
-      var str = strNameUpper1 + "|" + strNameUpper2;
+      string strPrjNameUpper = strPrjName.ToUpper();
+      string strConfigNameUpper = strConfigName.ToUpper();
+      var strKey = strPrjNameUpper + "|" + strConfigNameUpper;
       // Removes any old entry first so Add does not throw on a duplicate key.
-      if(_mapAdvancedConfigurations.ContainsKey(str))
-        _mapAdvancedConfigurations.Remove(str);
-      _mapAdvancedConfigurations.Add(str,  bAdvanced);
+      if(_mapAdvancedConfigurations.ContainsKey(strKey))
+        _mapAdvancedConfigurations.Remove(strKey);
+      _mapAdvancedConfigurations.Add(strKey,  bAdvanced);
     }
 
     public WindowWrapper UnmanagedParentWindow => _unmanagedParentWindow;

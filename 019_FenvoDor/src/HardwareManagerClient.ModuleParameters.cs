@@ -373,16 +373,16 @@ namespace FenvoDor
         {
             var selectModuleDlg = new SelectModuleDialog(this, strPrj, strConfig);
             if (selectModuleDlg.ShowDialog() != DialogResult.OK) return;
-            // The selected key has the form "UserName (Module)". For "Axis1 (JM-215)", index1 is 6
-            // and index2 is 13, so the module is "JM-215" and the user name is "Axis1".
-            var index1 = selectModuleDlg.KeyNodeSelected.IndexOf('(');
-            var index2 = selectModuleDlg.KeyNodeSelected.LastIndexOf(')');
-            if (index1 != -1 && index2 != -1)
+            // The selected key has the form "UserName (Module)". For "Axis1 (JM-215)", nOpenParen is 6
+            // and nCloseParen is 13, so the module is "JM-215" and the user name is "Axis1".
+            var nOpenParen = selectModuleDlg.KeyNodeSelected.IndexOf('(');
+            var nCloseParen = selectModuleDlg.KeyNodeSelected.LastIndexOf(')');
+            if (nOpenParen != -1 && nCloseParen != -1)
             {
-                strModule = selectModuleDlg.KeyNodeSelected.Substring(index1 + 1, index2 - index1 - 1);
-                // The length index1 - 1 drops the space in front of the parenthesis. A key without
+                strModule = selectModuleDlg.KeyNodeSelected.Substring(nOpenParen + 1, nCloseParen - nOpenParen - 1);
+                // The length nOpenParen - 1 drops the space in front of the parenthesis. A key without
                 // a space before "(" therefore loses its last character.
-                strUserName = selectModuleDlg.KeyNodeSelected.Substring(0, index1 - 1);
+                strUserName = selectModuleDlg.KeyNodeSelected.Substring(0, nOpenParen - 1);
             }
             else
             {
