@@ -759,8 +759,8 @@ namespace FenvoDor
                     }
                     else
                     {
-                        var str2 = "MG" + strCurrModuleID.Substring(1, 1);
-                        data = _hwmClient.GetXMLControllerData(null, null, str2, strCurrModuleID, out _, out module);
+                        var strModuleGroupID = "MG" + strCurrModuleID.Substring(1, 1);
+                        data = _hwmClient.GetXMLControllerData(null, null, strModuleGroupID, strCurrModuleID, out _, out module);
                     }
                     if (data != null)
                     {

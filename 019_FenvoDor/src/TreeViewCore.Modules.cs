@@ -464,20 +464,20 @@ namespace FenvoDor
                             {
                                 // This takes the last axis in the list, which is assumed to be the
                                 // one AddAxis just created.
-                                var ad2 = config.AxesData[config.AxesData.Count - 1];
-                                if (ad2 != null)
+                                var lastAxisData = config.AxesData[config.AxesData.Count - 1];
+                                if (lastAxisData != null)
                                 {
                                     if (parentNode.Parent?.Tag != null)
                                     {
                                         var nodeTag = parentNode.Parent.Tag as NodeTag;
                                         if (nodeTag?.HardwareNode != null)
                                         {
-                                            newHWNode.MultipleAxisParameters.AxisType = ad2.AxisType;
+                                            newHWNode.MultipleAxisParameters.AxisType = lastAxisData.AxisType;
                                             newHWNode.MultipleAxisParameters.Version = hardwareNode.MultipleAxisParameters.Version;
                                             newHWNode.CannotBeChildAxis = false; // this is the child axis, where we click "new axis" - we don't want to create yet another one...
                                         }
-                                        ad2.ForcedSlaveNumber = ad2.SlaveNumber;
-                                        ad2.AutomaticSlaveNumber = true;
+                                        lastAxisData.ForcedSlaveNumber = lastAxisData.SlaveNumber;
+                                        lastAxisData.AutomaticSlaveNumber = true;
                                     }
                                 }
                             }
