@@ -470,9 +470,9 @@ namespace FenvoDor.ViewClasses
           var indexSelectedNode = selectedNode.Index;
           var hardwareDataSelectedNode = GetModuleData(selectedNode);
           var iCount = parentNodeSelectedNode.Nodes.Count;
-          var oldConfigName = string.Empty;
           var oldPrjName = string.Empty;
-          _treeViewCore.FindConfigNode(selectedNode, out oldConfigName, out oldPrjName, false);
+          var oldConfigName = string.Empty;
+          _treeViewCore.FindConfigNode(selectedNode, out oldPrjName, out oldConfigName, false);
           try
           {
             _treeViewCore.DeleteNode(selectedNode, true, true, true);
@@ -482,8 +482,8 @@ namespace FenvoDor.ViewClasses
             // If the delete throws, the following steps are skipped and the tree is left as it is.
             break;
           }
-          if (!string.IsNullOrEmpty(oldConfigName) && !string.IsNullOrEmpty(oldPrjName))
-            _hwmClient.SetTreeNodeErrorState(oldConfigName, oldPrjName);
+          if (!string.IsNullOrEmpty(oldPrjName) && !string.IsNullOrEmpty(oldConfigName))
+            _hwmClient.SetTreeNodeErrorState(oldPrjName, oldConfigName);
           if(parentNodeSelectedNode.Tag != null && null != hardwareDataSelectedNode && !hardwareDataSelectedNode.NoModuleCount)
           {
             // A changed child count shows the delete happened. Only modules that count as modules
@@ -525,11 +525,11 @@ namespace FenvoDor.ViewClasses
       var indexActiveTreeNode = activeTreeNode.Index;
       var hardwareDataActiveTreeNode = GetModuleData(activeTreeNode);
       var iCount = parentNodeActiveTreeNode.Nodes.Count;
-      var oldConfigName1 = string.Empty;
-      var oldPrjName1 = string.Empty;
-      _treeViewCore.FindConfigNode(activeTreeNode, out oldConfigName1, out oldPrjName1, true);
+      var oldPrjName = string.Empty;
+      var oldConfigName = string.Empty;
+      _treeViewCore.FindConfigNode(activeTreeNode, out oldPrjName, out oldConfigName, true);
       _treeViewCore.DeleteNode(activeTreeNode, true, true, true);
-      _hwmClient.SetTreeNodeErrorState(oldConfigName1, oldPrjName1);
+      _hwmClient.SetTreeNodeErrorState(oldPrjName, oldConfigName);
       if (parentNodeActiveTreeNode.Tag != null && null != hardwareDataActiveTreeNode && !hardwareDataActiveTreeNode.NoModuleCount)
       {
         if (iCount != parentNodeActiveTreeNode.Nodes.Count)
