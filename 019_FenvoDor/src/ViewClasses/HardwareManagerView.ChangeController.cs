@@ -237,12 +237,12 @@ namespace FenvoDor.ViewClasses
                         var dictEtherNetBusNodeIDs = DeleteEthernetAxes(networkNode, hardwareConfiguration);
 
                         cData = new ControllerData();
-                        var strController2 = newController.Name;
-                        var gotControllerData = _hwmClient.GetPossibleControllerData(configTag.PrjName, configTag.ConfigName, strController2, cData, false);
+                        var strControllerName = newController.Name;
+                        var gotControllerData = _hwmClient.GetPossibleControllerData(configTag.PrjName, configTag.ConfigName, strControllerName, cData, false);
                         if (!gotControllerData && newController.ArrJetSymNames.Count > 0)
                         {
-                            strController2 = newController.ArrJetSymNames[0];
-                            gotControllerData = _hwmClient.GetPossibleControllerData(configTag.PrjName, configTag.ConfigName, strController2, cData, false);
+                            strControllerName = newController.ArrJetSymNames[0];
+                            gotControllerData = _hwmClient.GetPossibleControllerData(configTag.PrjName, configTag.ConfigName, strControllerName, cData, false);
                         }
                         if (!gotControllerData)
                         {
@@ -361,17 +361,17 @@ namespace FenvoDor.ViewClasses
                                     var controller = networkNode.Nodes[0];
                                     if (controller != null)
                                     {
-                                        var strController1 = _treeViewCore.GetTreeNodePath(controller);
-                                        _hwmClient.AdjustMDIWindowTitle(strController, strController1, "CPU", IntPtr.Zero);
+                                        var strNewControllerPath = _treeViewCore.GetTreeNodePath(controller);
+                                        _hwmClient.AdjustMDIWindowTitle(strController, strNewControllerPath, "CPU", IntPtr.Zero);
                                         if (!string.IsNullOrEmpty(cData.ProductName))
                                         {
                                             // Replacing the node text with the product name makes
                                             // the remembered path match the product name instead
                                             // of the generic controller name.
-                                            strController1 = strController1.Replace(controller.Text, cData.ProductName);
+                                            strNewControllerPath = strNewControllerPath.Replace(controller.Text, cData.ProductName);
                                         }
-                                        _strNewControllerPath = strController1;
-                                        HilightTreeNode(strController1);
+                                        _strNewControllerPath = strNewControllerPath;
+                                        HilightTreeNode(strNewControllerPath);
                                     }
                                 }
                                 if (hardwareConfiguration != null)
@@ -1044,14 +1044,14 @@ namespace FenvoDor.ViewClasses
 
         public void HandleProjectModified(string strPrj, bool bModified)
         {
-            var strSearch1 = strPrj + " " + _treeViewCore.ResSystem;
-            var projectNode = _hwmClient.FindTreeNode(strSearch1, HardwareManagerTreeView.Nodes, false, false, false);
+            var strSearch = strPrj + " " + _treeViewCore.ResSystem;
+            var projectNode = _hwmClient.FindTreeNode(strSearch, HardwareManagerTreeView.Nodes, false, false, false);
             // The project node text gets " *" appended while the project is modified, so the name
             // is searched both without and with that suffix.
             if (projectNode == null)
             {
-                strSearch1 += " *";
-                projectNode = _hwmClient.FindTreeNode(strSearch1, HardwareManagerTreeView.Nodes, false, false, false);
+                strSearch += " *";
+                projectNode = _hwmClient.FindTreeNode(strSearch, HardwareManagerTreeView.Nodes, false, false, false);
             }
             if (projectNode == null)
             {
