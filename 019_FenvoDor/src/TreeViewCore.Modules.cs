@@ -447,7 +447,7 @@ namespace FenvoDor
 
                     if (pd.MDIWindowID == "CANopenMaster")
                         newHWNode.CANopenMasterConfig.HasValues = true;
-                    var config = FindConfigNode(parentNode, out var path, out var nodePath, true);
+                    var config = FindConfigNode(parentNode, out var strPrjName, out var strConfigName, true);
                     if (config != null)
                     {
                         if (pd.MDIWindowID == "CANopenMaster")
@@ -455,7 +455,7 @@ namespace FenvoDor
                         if (HardwareManagerMDIView.IsAxisWindow(pd.MDIWindowID))
                         {
                             AxisData? ad = SearchAxis(config, pd.Name, node.SlaveNr);
-                            AddAxis(false, config, false, false, pd, path, nodePath, newTreeNode, ref newHWNode, module!, newTreeNode, -1, node.SlaveNr, ad, true, true);
+                            AddAxis(false, config, false, false, pd, strPrjName, strConfigName, newTreeNode, ref newHWNode, module!, newTreeNode, -1, node.SlaveNr, ad, true, true);
                             // The axis found in the project is removed after AddAxis, so the same
                             // axis is not matched again by a later fixed child.
                             if (ad != null) config.AxesData.Remove(ad);
