@@ -805,7 +805,7 @@ namespace FenvoDor.ViewClasses
 		/// </summary>
 		private void DeleteAllNodeConfigurationsClick(object sender, EventArgs e)
 		{
-			HardwareConfiguration hwConfig = _treeViewCore.FindConfigNode(HardwareManagerTreeView.SelectedNode, out string strProjectPath, out string strSystemName, false);
+			HardwareConfiguration hwConfig = _treeViewCore.FindConfigNode(HardwareManagerTreeView.SelectedNode, out string strPrjName, out string strConfigName, false);
 			bool bOverwriteAll = true;
 			List<ResultDialogItem> pubSubDAResultItemCollection = new List<ResultDialogItem>();
 			TreeNode tEthernetNode = _hwmClient.FindControllerNode(HardwareManagerTreeView.SelectedNode);
@@ -838,14 +838,14 @@ namespace FenvoDor.ViewClasses
 				SetProgressDialogMinMax(1, nMaxSteps);
 				SetProgressBarText(Resources.StartDeletingPubSub);
 
-				DeleteAllNodeFiles(HardwareManagerTreeView.SelectedNode, hwConfig, strProjectPath, strSystemName, ref bOverwriteAll, pubSubDAResultItemCollection);
+				DeleteAllNodeFiles(HardwareManagerTreeView.SelectedNode, hwConfig, strPrjName, strConfigName, ref bOverwriteAll, pubSubDAResultItemCollection);
 
 				if (tEthernetNode == null && HardwareManagerTreeView.SelectedNode.Tag != null)
 				{
 					if (HardwareManagerTreeView.SelectedNode.Tag is ConfigTag)
 					{
 						// The ModConfig file name is built once and used for every child.
-						string strModConfigDAFile = Path.Combine(_hwmClient.GetJetSymGeneratedFilesPath(strProjectPath), HardwareConfigFiles.CreateFileName("ModConfig{0}.da", string.Empty));
+						string strModConfigDAFile = Path.Combine(_hwmClient.GetJetSymGeneratedFilesPath(strPrjName), HardwareConfigFiles.CreateFileName("ModConfig{0}.da", string.Empty));
 						foreach (TreeNode tChildNode in HardwareManagerTreeView.SelectedNode.Nodes)
 						{
 							SetProgressBarText(Resources.DeleteModConfig);
@@ -859,7 +859,7 @@ namespace FenvoDor.ViewClasses
 							// first child.
 							tEthernetNode = HardwareManagerTreeView.SelectedNode.Nodes[0];
 							SetProgressBarText(Resources.DeleteNetConsistency);
-							DeleteNetConsistencyXML(tEthernetNode, hwConfig, strProjectPath, strSystemName, ref bOverwriteAll, pubSubDAResultItemCollection);
+							DeleteNetConsistencyXML(tEthernetNode, hwConfig, strPrjName, strConfigName, ref bOverwriteAll, pubSubDAResultItemCollection);
 							IncreaseBar(1);
 							HandleCancelState();
 						}
@@ -878,7 +878,7 @@ namespace FenvoDor.ViewClasses
 										XmlHardwareData hardwareData = _hwmClient.GetXMLControllerDataFromID(nodeTag.HardwareNode.ID);
 										if (hardwareData != null && hardwareData.EthernetIPAdapterConfig)
 										{
-											DeleteEthernetIPAdapterConfig(tEthernetChildNode, strProjectPath, strSystemName, ref bOverwriteAll, pubSubDAResultItemCollection);
+											DeleteEthernetIPAdapterConfig(tEthernetChildNode, strPrjName, strConfigName, ref bOverwriteAll, pubSubDAResultItemCollection);
 											IncreaseBar(1);
 											HandleCancelState();
 										}
@@ -891,13 +891,13 @@ namespace FenvoDor.ViewClasses
 				}
 				else if (tEthernetNode != null)
 				{
-					string strModConfigDAFile = Path.Combine(_hwmClient.GetJetSymGeneratedFilesPath(strProjectPath), HardwareConfigFiles.CreateFileName("ModConfig{0}.da", string.Empty));
+					string strModConfigDAFile = Path.Combine(_hwmClient.GetJetSymGeneratedFilesPath(strPrjName), HardwareConfigFiles.CreateFileName("ModConfig{0}.da", string.Empty));
 					SetProgressBarText(Resources.DeleteModConfig);
 					DeleteModConfigDAFile(tEthernetNode, strModConfigDAFile, hwConfig, ref bOverwriteAll, pubSubDAResultItemCollection);
 					IncreaseBar(1);
 					HandleCancelState();
 					SetProgressBarText(Resources.DeleteNetConsistency);
-					DeleteNetConsistencyXML(tEthernetNode, hwConfig, strProjectPath, strSystemName, ref bOverwriteAll, pubSubDAResultItemCollection);
+					DeleteNetConsistencyXML(tEthernetNode, hwConfig, strPrjName, strConfigName, ref bOverwriteAll, pubSubDAResultItemCollection);
 					IncreaseBar(1);
 					HandleCancelState();
 				}

@@ -404,8 +404,8 @@ namespace FenvoDor.ViewClasses {
         /// </summary>
         private void HardwareMenuStripOpened(object sender, EventArgs e) {
             if (HardwareManagerTreeView.SelectedNode.Nodes.Count > 0) {
-                _treeViewCore.FindConfigNode(HardwareManagerTreeView.SelectedNode.Nodes[0], out var strModule, out var strConfig, false);
-                var thisCtrlStruct = _hwmClient.GetMainController(strModule, strConfig);
+                _treeViewCore.FindConfigNode(HardwareManagerTreeView.SelectedNode.Nodes[0], out var strPrj, out var strConfig, false);
+                var thisCtrlStruct = _hwmClient.GetMainController(strPrj, strConfig);
                 if (thisCtrlStruct != null) {
                     var ctrlType = ControllerType.Get(thisCtrlStruct.CtrlType);
                     // The object cast compares the reference with null directly, bypassing any ==
