@@ -36,8 +36,8 @@ namespace FenvoDor.ViewClasses
             if (selectedModule == null || selectedNode == null)
                 return;
 
-            HardwareNode newNode = null;
-            HardwareNode tmpHardwareNode2 = null;
+            HardwareNode parentHwNode = null;
+            HardwareNode newHwNode = null;
 
             bool isMotionMultiAxis = false;
             bool isMotionControl = false;
@@ -57,10 +57,10 @@ namespace FenvoDor.ViewClasses
                 {
                     if (selectedNode.Tag is NodeTag myNodeTag)
                     {
-                        newNode = myNodeTag.HardwareNode;
+                        parentHwNode = myNodeTag.HardwareNode;
                     }
                 }
-                if (newNode != null)
+                if (parentHwNode != null)
                 {
                     var myNodePos = nInsertPos;
                     if ((myNodePos != -1) && TreeViewCore.HasMotionControlChild(selectedNode))
@@ -70,7 +70,7 @@ namespace FenvoDor.ViewClasses
                         // nInsertPos itself is still used for the tree node; -1 (append) stays.
                         myNodePos--;
                     }
-                    tmpHardwareNode2 = newNode.AddNode(selectedModule.ID, selectedModule.Name, myNodePos);
+                    newHwNode = parentHwNode.AddNode(selectedModule.ID, selectedModule.Name, myNodePos);
                 }
             }
 
@@ -90,7 +90,7 @@ namespace FenvoDor.ViewClasses
                 if (!isMotionMultiAxis && !isMotionControl)
                 {
                     tmpTreeNode = _treeViewCore.AddModuleNode(selectedModule, false,
-                        selectedNode, tmpHardwareNode2, newXmlData.MDIWindowID, nInsertPos, true, true,
+                        selectedNode, newHwNode, newXmlData.MDIWindowID, nInsertPos, true, true,
                         _treeViewCore.GetTreeIconIndex(newXmlData.IconName));
                 }
 
@@ -116,29 +116,29 @@ namespace FenvoDor.ViewClasses
                 if (HardwareManagerMDIView.IsAxisWindow(newXmlData.MDIWindowID))
                 {
                     _treeViewCore.AddAxis(false, tmpHardwareConfiguration, isMotionMultiAxis, isMotionControl, newXmlData,
-                        tmpProjectName, tmpConfigurationName, tmpTreeNode, ref tmpHardwareNode2, selectedModule,
-                        selectedNode, nInsertPos, -1, null, true, true, string.Empty, newNode != null && newNode.ID == "C52");
+                        tmpProjectName, tmpConfigurationName, tmpTreeNode, ref newHwNode, selectedModule,
+                        selectedNode, nInsertPos, -1, null, true, true, string.Empty, parentHwNode != null && parentHwNode.ID == "C52");
                 }
 
                 // The CANopen node ID is generated from the parent hardware node, so it needs both
                 // the new node and a configuration.
-                if (tmpHardwareNode2 != null && tmpHardwareNode2.CANopenSlaveConfig.HasCANopenConfig && tmpHardwareConfiguration != null)
+                if (newHwNode != null && newHwNode.CANopenSlaveConfig.HasCANopenConfig && tmpHardwareConfiguration != null)
                 {
-                    tmpHardwareNode2.CANopenSlaveConfig.NodeID = tmpHardwareConfiguration.GenerateCANopenID(newNode);
+                    newHwNode.CANopenSlaveConfig.NodeID = tmpHardwareConfiguration.GenerateCANopenID(parentHwNode);
                 }
 
-                if (newXmlData.GenerateBusNodeName && tmpHardwareConfiguration != null && tmpHardwareNode2 != null)
+                if (newXmlData.GenerateBusNodeName && tmpHardwareConfiguration != null && newHwNode != null)
                 {
                     if (tmpHardwareConfiguration.GenerateBusNodeName(out var busNodeName))
                     {
-                        tmpHardwareNode2.BusNodeName = busNodeName;
+                        newHwNode.BusNodeName = busNodeName;
                     }
                 }
 
-                if (tmpHardwareConfiguration != null && newXmlData.UserName && tmpHardwareNode2 != null && tmpTreeNode != null)
+                if (tmpHardwareConfiguration != null && newXmlData.UserName && newHwNode != null && tmpTreeNode != null)
                 {
                     var strUserName = tmpHardwareConfiguration.GenerateDefaultUserName(newXmlData.UserNamePrefix, newXmlData.UserNameIdFormat);
-                    tmpHardwareNode2.UserName = strUserName;
+                    newHwNode.UserName = strUserName;
                     tmpTreeNode.Text = tmpTreeNode.Text + " (" + strUserName + ")";
                 }
 
@@ -154,7 +154,7 @@ namespace FenvoDor.ViewClasses
                     {
                         tmpTreeNode.ContextMenuStrip = _contextMenuStripDeleteWithOsUpdate;
                     }
-                    _treeViewCore.AddModules(newXmlData, tmpTreeNode, tmpHardwareNode2);
+                    _treeViewCore.AddModules(newXmlData, tmpTreeNode, newHwNode);
                     tmpTreeNode.Expand();
                     tmpTreeNode.EnsureVisible();
                 }
@@ -165,19 +165,19 @@ namespace FenvoDor.ViewClasses
                     if (tmpHardwareTree != null)
                     {
                         var tmpHardwareConfiguration2 = tmpHardwareTree.FindConfiguration(tmpConfigurationName);
-                        if (tmpHardwareConfiguration2 != null && tmpHardwareConfiguration2.GenerateEnn(out var enn, tmpHardwareNode2))
+                        if (tmpHardwareConfiguration2 != null && tmpHardwareConfiguration2.GenerateEnn(out var enn, newHwNode))
                         {
-                            tmpHardwareNode2.Enn = enn;
+                            newHwNode.Enn = enn;
                         }
                     }
                 }
 
-                if (newNode != null)
+                if (parentHwNode != null)
                 {
                     // The ESI file is copied only when the parent has no ESI file and the module
                     // description names one. The file goes into the project configuration output's
                     // Resources\EtherCAT folder.
-                    if (string.IsNullOrEmpty(newNode.EtherCATConfig.ESIFilename) && !string.IsNullOrEmpty(newXmlData.ESIFile))
+                    if (string.IsNullOrEmpty(parentHwNode.EtherCATConfig.ESIFilename) && !string.IsNullOrEmpty(newXmlData.ESIFile))
                     {
                         IProjectContext context = ServiceProvider.Get<IProjectService>().ProjectContext(new ProjectConfig(tmpProjectName, tmpConfigurationName));
                         string sProjectDir = Path.Combine(context.ProjectConfigOutputDir.FullName, "Resources\\EtherCAT");
@@ -187,11 +187,11 @@ namespace FenvoDor.ViewClasses
                         bool updateAxes = false;
                         if (GenericEtherCatSlaveParametersPage.CopyESIFile(newXmlData.ESIFile, sProjectDir, esiFilename, ref errorMessage))
                         {
-                            tmpHardwareNode2.EtherCATConfig.ESIFilename = esiFilename;
+                            newHwNode.EtherCATConfig.ESIFilename = esiFilename;
                             // The stored size and timestamp describe the copy in the project
                             // folder, not the source file.
-                            tmpHardwareNode2.EtherCATConfig.ESIFilesize = new FileInfo(Path.Combine(sProjectDir, esiFilename)).Length;
-                            tmpHardwareNode2.EtherCATConfig.ESIAssignmentDate = DateTime.Now.Ticks;
+                            newHwNode.EtherCATConfig.ESIFilesize = new FileInfo(Path.Combine(sProjectDir, esiFilename)).Length;
+                            newHwNode.EtherCATConfig.ESIAssignmentDate = DateTime.Now.Ticks;
 
                             foreach (var subDevice in newXmlData.EtherCATInfo.SubDevices)
                             {
@@ -201,7 +201,7 @@ namespace FenvoDor.ViewClasses
                                     RevisionNo = subDevice.RevisionNo
                                 };
 
-                                tmpHardwareNode2.EtherCATConfig.SubDevices.Add(newSubDevice);
+                                newHwNode.EtherCATConfig.SubDevices.Add(newSubDevice);
                             }
 
                             updateAxes = true;
@@ -217,38 +217,38 @@ namespace FenvoDor.ViewClasses
 
                         // ESI information is loaded even when the copy failed, but updateAxes is
                         // true only after a successful copy.
-                        tmpHardwareNode2.LoadESIFileInformation(context, null, true, null, updateAxes);
+                        newHwNode.LoadESIFileInformation(context, null, true, null, updateAxes);
 
                         // insert LOGO to the other slaves
-                        var key = "Icon_ " + tmpHardwareNode2.EtherCATConfig.VendorID + "_" + tmpHardwareNode2.EtherCATConfig.ProductCode;
-                        _treeViewCore.AddDynamicTreeIcon(tmpTreeNode, key, tmpHardwareNode2.EtherCATConfig.VendorLogo, tmpHardwareNode2.EtherCATConfig.VendorID != 179);
+                        var key = "Icon_ " + newHwNode.EtherCATConfig.VendorID + "_" + newHwNode.EtherCATConfig.ProductCode;
+                        _treeViewCore.AddDynamicTreeIcon(tmpTreeNode, key, newHwNode.EtherCATConfig.VendorLogo, newHwNode.EtherCATConfig.VendorID != 179);
                     }
-                    else if (!string.IsNullOrEmpty(newNode.EtherCATConfig.ESIFilename))
+                    else if (!string.IsNullOrEmpty(parentHwNode.EtherCATConfig.ESIFilename))
                     {
-                        tmpHardwareNode2.EtherCATConfig.ModuleIdent = selectedModule.ModuleIdent;
-                        tmpHardwareNode2.EtherCATConfig.VendorLogo = selectedModule.VendorLogo;
-                        tmpHardwareNode2.EtherCATConfig.VendorID = selectedModule.VendorID;
+                        newHwNode.EtherCATConfig.ModuleIdent = selectedModule.ModuleIdent;
+                        newHwNode.EtherCATConfig.VendorLogo = selectedModule.VendorLogo;
+                        newHwNode.EtherCATConfig.VendorID = selectedModule.VendorID;
 
                         if (!string.IsNullOrEmpty(selectedModule.DisplayName))
                         {
-                            tmpHardwareNode2.Name = selectedModule.DisplayName;
+                            newHwNode.Name = selectedModule.DisplayName;
                         }
 
                         var key = "Icon_ " + selectedModule.VendorID + "_" + selectedModule.ModuleIdent;
-                        _treeViewCore.AddDynamicTreeIcon(tmpTreeNode, key, tmpHardwareNode2.EtherCATConfig.VendorLogo, tmpHardwareNode2.EtherCATConfig.VendorID != 179);
+                        _treeViewCore.AddDynamicTreeIcon(tmpTreeNode, key, newHwNode.EtherCATConfig.VendorLogo, newHwNode.EtherCATConfig.VendorID != 179);
 
                         var context = ServiceProvider.Get<IProjectService>().ProjectContext(new ProjectConfig(tmpProjectName, tmpConfigurationName));
 
-                        if (!string.IsNullOrEmpty(newNode.EtherCATConfig.ESIFilename))
+                        if (!string.IsNullOrEmpty(parentHwNode.EtherCATConfig.ESIFilename))
                         {
-                            var esiPath = Path.Combine(context.ProjectConfigOutputDir.FullName, "Resources\\EtherCAT", newNode.EtherCATConfig.ESIFilename);
+                            var esiPath = Path.Combine(context.ProjectConfigOutputDir.FullName, "Resources\\EtherCAT", parentHwNode.EtherCATConfig.ESIFilename);
 
                             var xmlDoc = new System.Xml.XmlDocument();
                             // The ESI file is loaded as XML here. A missing or malformed file
                             // throws from XmlDocument.Load and stops the rest of the add.
                             xmlDoc.Load(esiPath);
 
-                            tmpHardwareNode2.LoadESIFileInformation(context, xmlDoc, true, null, false);
+                            newHwNode.LoadESIFileInformation(context, xmlDoc, true, null, false);
                         }
                     }
                 }
@@ -257,19 +257,19 @@ namespace FenvoDor.ViewClasses
                 // replacing the menu chosen above.
                 if (newXmlData.MDIWindowID == "GenericEtherCATSlave")
                 {
-                    tmpHardwareNode2.EtherCATConfig.IsGenericDevice = true;
+                    newHwNode.EtherCATConfig.IsGenericDevice = true;
                     tmpTreeNode.ContextMenuStrip = _contextMenuStripAddAdditionalModuleWithDeleteAndOsUpdate;
                 }
                 else if (newXmlData.MDIWindowID == "GenericEtherCATModule")
                 {
-                    tmpHardwareNode2.EtherCATConfig.IsGenericModule = true;
+                    newHwNode.EtherCATConfig.IsGenericModule = true;
                 }
 
                 // Sorting and error-state refresh run only when the controller enables systembus
                 // axis sorting.
-                if (_bControllerSystembusAxesSort && newNode != null)
+                if (_bControllerSystembusAxesSort && parentHwNode != null)
                 {
-                    _treeViewCore.SortSystembusAxes(newNode, selectedNode);
+                    _treeViewCore.SortSystembusAxes(parentHwNode, selectedNode);
                     _hwmClient.SetTreeNodeErrorState(tmpProjectName, tmpConfigurationName);
                 }
 
@@ -298,7 +298,7 @@ namespace FenvoDor.ViewClasses
                 if (tmpHardwareConfiguration != null)
                 {
                     tmpHardwareConfiguration.ComputeECATPreviousPortStationAddressesFromHardwareNodeUids();
-                    tmpHardwareConfiguration.NotifyNodeAdded(tmpHardwareNode2.UID);
+                    tmpHardwareConfiguration.NotifyNodeAdded(newHwNode.UID);
                 }
 
                 _hwmClient.SetProjectModified(tmpProjectName, true, false);
