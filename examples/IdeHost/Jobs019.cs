@@ -731,7 +731,7 @@ namespace IdeHost
             string userName = string.Empty, module = string.Empty, moduleType = string.Empty, ipAddress = string.Empty;
             int slot = -1, subModule = -1, moduleNo = -1, controllerId = -1;
             bool ethernet = false, onBnEc = false;
-            ((IHardwareManagerClient)client).ShowSelectModuleDialog(mainWindow.ToInt32(), project, "Config1", ref userName, ref module, ref moduleType,
+            client.ShowSelectModuleDialog(mainWindow.ToInt32(), project, "Config1", ref userName, ref module, ref moduleType,
                 ref slot, ref subModule, ref moduleNo, ref ipAddress, ref controllerId, ref ethernet, ref onBnEc);
             pick.Stop();
             Console.WriteLine($"ShowSelectModuleDialog: user name '{userName}', module '{module}', type '{moduleType}', slot {slot}, sub-module {subModule}, " +
