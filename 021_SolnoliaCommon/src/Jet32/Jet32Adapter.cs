@@ -1381,9 +1381,9 @@ namespace Solnolia.Common.Jet32
             // error.
             if (result == 0)
             {
-                uint num = CheckConnectionBroken();
+                uint error = CheckConnectionBroken();
                 throw new Jet32Exception(
-                    string.Format(Resources.ErrorMsg_DownloadFailed, localFile.FullName, remoteFile), num);
+                    string.Format(Resources.ErrorMsg_DownloadFailed, localFile.FullName, remoteFile), error);
             }
         }
 
@@ -1462,9 +1462,9 @@ namespace Solnolia.Common.Jet32
 
             if (result == 0)
             {
-                uint num = CheckConnectionBroken();
+                uint error = CheckConnectionBroken();
                 throw new Jet32Exception(
-                    string.Format(Resources.ErrorMsg_UploadFailed, remoteFile, localFile.FullName), num);
+                    string.Format(Resources.ErrorMsg_UploadFailed, remoteFile, localFile.FullName), error);
             }
         }
 
