@@ -51,8 +51,7 @@ namespace Solnolia.Common.Jet32.Rpc
         {
             if (SpecialOptions.Eval.TraceRpcErrors)
             {
-                int ptr = outData.ItemLocator;
-                Trace.TraceError(string.Format("RPC OutData.RetVal={0}, Target=DeviceManager", ptr));
+                Trace.TraceError(string.Format("RPC OutData.RetVal={0}, Target=DeviceManager", outData.ItemLocator));
             }
             throw new RpcException("Reading value from device failed", outData.ItemLocator);
         }
