@@ -1019,12 +1019,12 @@ namespace Solnolia.Common.Hardware
                 }
             }
 
-            var axisGroupList2 = hardwareConfig.GetAxisGroupList().Where(axg => axg != null).ToList();
+            var nonNullAxisGroups = hardwareConfig.GetAxisGroupList().Where(axg => axg != null).ToList();
 
             int geoGroupsCount = hardwareConfig.GetAxisGroupList().Count(HardwareConfigurationUtilities.IsMCGeo);
             int technoGroupsCount = hardwareConfig.GetAxisGroupList().Count(HardwareConfigurationUtilities.IsMCTechno);
 
-            foreach (IAxisGroup axisGroup in axisGroupList2)
+            foreach (IAxisGroup axisGroup in nonNullAxisGroups)
             {
                 if (HardwareConfigurationUtilities.IsMCGeo(axisGroup) || HardwareConfigurationUtilities.IsMCTechno(axisGroup))
                 {
@@ -1174,10 +1174,10 @@ namespace Solnolia.Common.Hardware
                     // Kinematics packs the dimension into the thousands and the kinematic type
                     // into the remainder. For example, 3001 means Cartesian with 3 axes, and 4002
                     // means SCARA with at most 4 axes.
-                    int kindChance = axisGroup.Kinematics % 1000;
+                    int kindType = axisGroup.Kinematics % 1000;
                     int kindDim = axisGroup.Kinematics / 1000;
 
-                    if (kindChance == (int)AxisGroupType.Cartesian)
+                    if (kindType == (int)AxisGroupType.Cartesian)
                     {
                         // Number of axes depends on dimension
                         if (axisGroup.Members.Count() != kindDim)
@@ -1221,7 +1221,7 @@ namespace Solnolia.Common.Hardware
                         }
                     }
 
-                    if (kindChance == (int)AxisGroupType.Scara)
+                    if (kindType == (int)AxisGroupType.Scara)
                     {
                         // 2 to max axes
                         if ((axisGroup.Members.Count() < 2) || (axisGroup.Members.Count() > kindDim))
@@ -1314,7 +1314,7 @@ namespace Solnolia.Common.Hardware
                         }
                     }
 
-                    if (kindChance == (int)AxisGroupType.Delta2D)
+                    if (kindType == (int)AxisGroupType.Delta2D)
                     {
                         // since MC2 1.09.* DELTA 2D is supported as mechatronic 3rd generation kinematic
                         if (!HardwareConfigurationUtilities.IsMcxV3(hardwareConfig) && !SpecialOptions.Motion.Eval.KinematicDelta2D)
@@ -1368,7 +1368,7 @@ namespace Solnolia.Common.Hardware
                     }
 
                     // since MC2 1.09.* DELTA 3D is supported as mechatronic 3rd generation kinematic
-                    if (kindChance == (int)AxisGroupType.Delta3D)
+                    if (kindType == (int)AxisGroupType.Delta3D)
                     {
                         if (!HardwareConfigurationUtilities.IsMcxV3(hardwareConfig))
                             report.AddMessage(axisGroup, Texts.Issue_KinematicsNotSupported);
