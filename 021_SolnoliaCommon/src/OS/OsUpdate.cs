@@ -355,10 +355,9 @@ namespace Solnolia.Common.OS
                 try
                 {
                     UpdateOs(dlgOpen.FileName, hwUid, true);
-                    var mainController = _hardwareConfiguration.MainController;
                     // The restart runs only when UpdateOs did not throw; with no main controller
                     // nothing is restarted.
-                    mainController?.Restart(true);
+                    _hardwareConfiguration.MainController?.Restart(true);
                 }
                 catch (Exception ex)
                 {
