@@ -571,8 +571,7 @@ namespace Solnolia.Common
                         else if (string.Compare(strText, iIndex, "(vararrayRR", 0, 11, StringComparison.OrdinalIgnoreCase) == 0)
                         {
                             bInVarArray = true;
-                            string str1 = "(vararrayRR";
-                            iIndex += str1.Length - 1;
+                            iIndex += "(vararrayRR".Length - 1;
                         }
                         else if (string.Compare(strText, iIndex, "vararrayRR)", 0, 11, StringComparison.OrdinalIgnoreCase) == 0)
                         {
@@ -584,8 +583,7 @@ namespace Solnolia.Common
                             }
                             iVarArrayCount = 0;
                             bInVarArray = false;
-                            string str11 = "vararrayRR)";
-                            iIndex += str11.Length - 1;
+                            iIndex += "vararrayRR)".Length - 1;
                         }
                         else if (string.Compare(strText, iIndex, "(declarations ;", 0, 15, StringComparison.OrdinalIgnoreCase) == 0)
                         {
@@ -914,7 +912,7 @@ namespace Solnolia.Common
                 int ret;
                 bool bError = false;
                 int ip = 0;
-                int i1 = 0;
+                int partCount = 0;
                 int index = 0;
 
                 if (strIdent.StartsWith("IP#", StringComparison.OrdinalIgnoreCase))
@@ -928,7 +926,7 @@ namespace Solnolia.Common
                         ch = GetChar2(ref index, strIdent);
                         if (char.IsDigit(ch))
                         {
-                            i1++;
+                            partCount++;
                             ret = 0;
 
                             while (char.IsDigit(ch))
@@ -951,7 +949,7 @@ namespace Solnolia.Common
                         }
                     } while (ch == '.');
 
-                    if (bError || i1 != 4)
+                    if (bError || partCount != 4)
                     {
                         ip = -1;
                     }
@@ -1017,8 +1015,8 @@ namespace Solnolia.Common
                     index++;
                 }
 
-                string num = sb.ToString();
-                if (num.EndsWith(":") && int.TryParse(num.Substring(0, num.Length - 1), out _))
+                string firstWord = sb.ToString();
+                if (firstWord.EndsWith(":") && int.TryParse(firstWord.Substring(0, firstWord.Length - 1), out _))
                 {
                     isSourceLine = true;
                 }
