@@ -17,18 +17,18 @@ public class ImageUtilities
 			{
 				int width = imgToResize.Width;
 				int height = imgToResize.Height;
-				float num = (float)size.Width / (float)width;
-				float num2 = (float)size.Height / (float)height;
+				float widthRatio = (float)size.Width / (float)width;
+				float heightRatio = (float)size.Height / (float)height;
 				// The smaller ratio keeps the aspect and fits inside size: 400x200 into 100x100
 				// gives 0.25, so 100x50.
-				float num3 = ((num2 < num) ? num2 : num);
-				int width2 = (int)((float)width * num3);
-				int height2 = (int)((float)height * num3);
-				Bitmap bitmap = new Bitmap(width2, height2);
-				Graphics obj = System.Drawing.Graphics.FromImage(bitmap);
-				obj.InterpolationMode = InterpolationMode.HighQualityBicubic;
-				obj.DrawImage(imgToResize, 0, 0, width2, height2);
-				obj.Dispose();
+				float scale = ((heightRatio < widthRatio) ? heightRatio : widthRatio);
+				int newWidth = (int)((float)width * scale);
+				int newHeight = (int)((float)height * scale);
+				Bitmap bitmap = new Bitmap(newWidth, newHeight);
+				Graphics graphics = System.Drawing.Graphics.FromImage(bitmap);
+				graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
+				graphics.DrawImage(imgToResize, 0, 0, newWidth, newHeight);
+				graphics.Dispose();
 				return bitmap;
 			}
 		}
