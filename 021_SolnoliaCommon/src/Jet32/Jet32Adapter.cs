@@ -392,7 +392,7 @@ namespace Solnolia.Common.Jet32
                 // Conversion errors, such as a port outside the ushort range, are only traced. The
                 // caller still gets the partly filled struct.
                 System.Diagnostics.Trace.TraceError(string.Format("*** Error in interface parameter. {0}",
-                    (object)ex.StackTrace));
+                    ex.StackTrace));
             }
 
             return namedStruct;
@@ -574,7 +574,7 @@ namespace Solnolia.Common.Jet32
                     StringBuilder stringBuilder = new StringBuilder();
                     stringBuilder.EnsureCapacity(1024);
                     Jet32GetErrorDescriptionW(error, stringBuilder);
-                    throw new Jet32Exception(stringBuilder.ToString(), (uint)error);
+                    throw new Jet32Exception(stringBuilder.ToString(), error);
                 }
 
                 // The narrowing casts keep only the low 16 or 8 bits of each connection info
@@ -702,7 +702,7 @@ namespace Solnolia.Common.Jet32
             _rpc = IsRpcSupported(connectionParameter.ControllerType) ? this : null;
             _licMgr = new HardwareLicenses.LicenseManager(connectionParameter);
 
-            Trace.WriteLineIf(TraceUpdate, string.Format("### Creating Jet32Adapter #{0}", (object)this._id));
+            Trace.WriteLineIf(TraceUpdate, string.Format("### Creating Jet32Adapter #{0}", this._id));
         }
 
         #endregion
@@ -824,19 +824,19 @@ namespace Solnolia.Common.Jet32
         {
             if (ConnectionState == JetConnectionState.Closed)
             {
-                throw new IOException(string.Format("Connection is not open. {0}", (object)this.ConnectionInfo));
+                throw new IOException(string.Format("Connection is not open. {0}", this.ConnectionInfo));
             }
             else if (ConnectionState == JetConnectionState.Broken)
             {
                 // The reconnect runs through the synchronisation helper with a 500 ms wait, so
                 // concurrent callers do not all reconnect at once. The state is re-read afterwards
                 // to decide.
-                Action action = (Action)(() => Connect(true));
+                Action action = () => Connect(true);
                 SyncUtilities.ExecuteSynchronized(this, SyncUtilities.TimeSpan500ms, action);
                 if (ConnectionState == JetConnectionState.Broken)
                 {
                     Trace.WriteLine("--- CheckConnectionState: Reconnection failed");
-                    throw new IOException(string.Format("Connection broken. {0}", (object)this.ConnectionInfo));
+                    throw new IOException(string.Format("Connection broken. {0}", this.ConnectionInfo));
                 }
             }
         }
@@ -907,7 +907,7 @@ namespace Solnolia.Common.Jet32
 
         public override string ToString()
         {
-            return string.Format("Jet32Adapter ({0}) - {1}", (object)_id, (object)this.ConnectionInfo);
+            return string.Format("Jet32Adapter ({0}) - {1}", _id, this.ConnectionInfo);
         }
 
         #endregion
@@ -1107,7 +1107,7 @@ namespace Solnolia.Common.Jet32
                         if (connection)
                         {
                             Trace.TraceWarning(string.Format("Disconnecting failed for {0}. Connected: {1}",
-                                (object)this.ConnectionInfo, (object)connection));
+                                this.ConnectionInfo, connection));
                         }
                     }
 
@@ -1243,7 +1243,7 @@ namespace Solnolia.Common.Jet32
                 }
                 else
                 {
-                    throw new Jet32Exception(Resources.ErrorMsg_ConnectionFailure, (uint)error);
+                    throw new Jet32Exception(Resources.ErrorMsg_ConnectionFailure, error);
                 }
             }
 
@@ -1333,7 +1333,7 @@ namespace Solnolia.Common.Jet32
             {
                 uint error = CheckConnectionBroken();
                 Trace.WriteLine(string.Format("Download failed ({0})",
-                    (object)string.Format(Resources.ErrorMsg_Jet32Error, (object)error)));
+                    string.Format(Resources.ErrorMsg_Jet32Error, error)));
 
                 switch (error)
                 {
@@ -1406,7 +1406,7 @@ namespace Solnolia.Common.Jet32
             {
                 uint error = CheckConnectionBroken();
                 Trace.WriteLine(string.Format("Upload failed ({0})",
-                    (object)string.Format(Resources.ErrorMsg_Jet32Error, (object)error)));
+                    string.Format(Resources.ErrorMsg_Jet32Error, error)));
 
                 switch (error)
                 {
@@ -1488,7 +1488,7 @@ namespace Solnolia.Common.Jet32
             {
                 uint error = CheckConnectionBroken();
                 Trace.WriteLine(string.Format("Jet32DownloadWholeProgramEx2W failed ({0})",
-                    (object)string.Format(Resources.ErrorMsg_Jet32Error, (object)error)));
+                    string.Format(Resources.ErrorMsg_Jet32Error, error)));
                 throw new Jet32Exception(
                     string.Format(Resources.ErrorMsg_DownloadFailed, execFile.FullName, projectName), error);
             }
@@ -1684,7 +1684,7 @@ namespace Solnolia.Common.Jet32
             {
                 string error = string.Format("Failed to read register {0}.", registerNo);
                 uint connectError = CheckConnectionBroken();
-                throw new Jet32Exception(error, (uint)connectError);
+                throw new Jet32Exception(error, connectError);
             }
 
             // The native read fills the widest type of its kind. The value is then converted, so a
