@@ -86,7 +86,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.PropertyAccess
                         }
                         return (int)value.IntValue;
                     case SymbolType.otDWORD:
-                        return ((uint)value.UintValue);
+                        return (value.UintValue);
                     case SymbolType.otINT8:
                         return ((char)value.IntValue);
                     case SymbolType.otINT16:
@@ -94,7 +94,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.PropertyAccess
                     case SymbolType.otINT32:
                         return ((int)value.IntValue);
                     case SymbolType.otINT64:
-                        return ((Int64)value.Int64Value);
+                        return (value.Int64Value);
                     case SymbolType.otFLOAT:
                         return ((float)value.DoubleValue);
                     case SymbolType.otDOUBLE:
@@ -105,7 +105,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.PropertyAccess
                         return (value.StringValue);
                     case SymbolType.otPOINTER:
                     case SymbolType.otLOCATED:
-                        return ((uint)value.UintValue);
+                        return (value.UintValue);
                     case SymbolType.otQWORD:
                         return ((ulong)value.Int64Value);
                     // A field is picked from the raw bytes at _nPropOffs and typed by
