@@ -1586,10 +1586,10 @@ namespace Solnolia.Common.VelneNex
                         uValue.Int64Value = (Int64)Convert.ToUInt64(strValue, numBase);
                         break;
                     case SymbolType.otPOINTER:
-                        uValue.IntValue = (Int32)Convert.ToInt32(strValue, numBase);
+                        uValue.IntValue = Convert.ToInt32(strValue, numBase);
                         break;
                     case SymbolType.otINTERFACE:
-                        uValue.IntValue = (Int32)Convert.ToInt32(strValue, numBase);
+                        uValue.IntValue = Convert.ToInt32(strValue, numBase);
                         break;
                     case SymbolType.otFLOAT:
                         // A comma is swapped for a dot before an invariant-culture parse, so "1,5"
@@ -1622,7 +1622,7 @@ namespace Solnolia.Common.VelneNex
                         uValue.StringValue = strValue;
                         break;
                     case SymbolType.otSTRUCT:
-                        uValue.IntValue = (Int32)Convert.ToInt32(strValue, numBase);
+                        uValue.IntValue = Convert.ToInt32(strValue, numBase);
                         break;
                 }
 
