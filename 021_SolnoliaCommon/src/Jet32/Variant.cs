@@ -50,7 +50,7 @@ namespace Solnolia.Common.Jet32
 					return (int) v.data01;
 				case VARENUM.VT_I8:
 					success = true;
-					return (long) v.data01;
+					return v.data01;
 				case VARENUM.VT_R4:
 					success = true;
 					// Floats are reinterpreted from the raw bits of data01, not converted
