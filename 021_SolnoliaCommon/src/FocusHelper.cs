@@ -144,7 +144,7 @@ namespace Solnolia.Common
                 hh_popup.clrBackground = 0xFFFFFF;
                 hh_popup.clrForeground = -1;
                 hh_popup.hinst = new IntPtr(0);
-                hh_popup.idString = (uint)id;
+                hh_popup.idString = id;
                 hh_popup.pt.x = point.X;
                 hh_popup.pt.y = point.Y;
                 hh_popup.rcMargins.left = -1;
