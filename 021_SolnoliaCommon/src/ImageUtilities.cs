@@ -17,13 +17,13 @@ public class ImageUtilities
 			{
 				int width = imgToResize.Width;
 				int height = imgToResize.Height;
-				float widthRatio = (float)size.Width / (float)width;
-				float heightRatio = (float)size.Height / (float)height;
+				float widthRatio = (float)size.Width / width;
+				float heightRatio = (float)size.Height / height;
 				// The smaller ratio keeps the aspect and fits inside size: 400x200 into 100x100
 				// gives 0.25, so 100x50.
 				float scale = ((heightRatio < widthRatio) ? heightRatio : widthRatio);
-				int newWidth = (int)((float)width * scale);
-				int newHeight = (int)((float)height * scale);
+				int newWidth = (int)(width * scale);
+				int newHeight = (int)(height * scale);
 				Bitmap bitmap = new Bitmap(newWidth, newHeight);
 				Graphics graphics = System.Drawing.Graphics.FromImage(bitmap);
 				graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
