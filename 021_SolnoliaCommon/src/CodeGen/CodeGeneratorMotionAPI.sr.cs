@@ -273,8 +273,7 @@ namespace Solnolia.Common.CodeGen
             // write local variable definitions to function
             foreach (T stxObj in objInfoList)
             {
-                ObjectInfo obj = (ObjectInfo)stxObj;
-                writer.WriteLine("            " + obj.LocalVarDecl);
+                writer.WriteLine("            " + stxObj.LocalVarDecl);
             }
             writer.WriteLine("");
             writer.WriteLine("    end_class");
@@ -307,8 +306,7 @@ namespace Solnolia.Common.CodeGen
             writer.WriteLine("    // --- initialisations ---");
             foreach (T stxObj in objInfoList)
             {
-                ObjectInfo obj = (ObjectInfo)stxObj;
-                string code = obj.InitCode;
+                string code = stxObj.InitCode;
                 
                 if (code != null) writer.WriteLine("    " + code);
             }
@@ -340,8 +338,7 @@ namespace Solnolia.Common.CodeGen
 
             foreach (T stxObj in objInfoList)
             {
-                ObjectInfo obj = (ObjectInfo)stxObj;
-                writer.WriteLine("    " + obj.Constructor);
+                writer.WriteLine("    " + stxObj.Constructor);
             }
 
             writer.WriteLine("");
@@ -350,8 +347,7 @@ namespace Solnolia.Common.CodeGen
             // write additions
             foreach (T stxObj in objInfoList)
             {
-                ObjectInfo obj = (ObjectInfo)stxObj;
-                writer.WriteLine("    " + obj.AddToList);
+                writer.WriteLine("    " + stxObj.AddToList);
             }
 
             writer.WriteLine("");
@@ -360,8 +356,7 @@ namespace Solnolia.Common.CodeGen
             // write assignments to global variables
             foreach (T stxObj in objInfoList)
             {
-                ObjectInfo obj = (ObjectInfo)stxObj;
-                writer.WriteLine("    " + obj.LocalToGlobalAssignment);
+                writer.WriteLine("    " + stxObj.LocalToGlobalAssignment);
             }
         }
 
