@@ -316,45 +316,45 @@ namespace Solnolia.Common.OS
                regOsVersion = 12997;
 
             // Take OsVersion from ...02... or ...09...
-            int value1 = 0;
+            int value = 0;
             try
             {
-               value1 = connection.Register.ReadValue<Int32>(regOsVersion);
+               value = connection.Register.ReadValue<Int32>(regOsVersion);
             }
             catch (Exception)
             { }
 
             // Fallback order: the given register, then 200012997, then 200012199.
-            if (value1 == 0 && axis.IsEthernetAxis)
+            if (value == 0 && axis.IsEthernetAxis)
             {
                // Try JXC70...-OsVersion in Axis SRAM
                try
                {
-                  value1 = connection.Register.ReadValue<Int32>(200012997);
+                  value = connection.Register.ReadValue<Int32>(200012997);
                }
                catch (Exception)
                { }
 
                // Try JXD50.../JX450-OsVersion in Axis SRAM
-               if (value1 == 0)
+               if (value == 0)
                {
                   try
                   {
-                     value1 = connection.Register.ReadValue<Int32>(200012199);
+                     value = connection.Register.ReadValue<Int32>(200012199);
                   }
                   catch (Exception)
                   { }
                }
 
-               if (value1 != 0)
+               if (value != 0)
                {
                   // Read as a decimal number here: 1234 gives "12.34.-.--".
-                  strOsVersion = (value1 / 100).ToString(CultureInfo.InvariantCulture) + "." + (value1 % 100).ToString(CultureInfo.InvariantCulture) + ".-.--";
+                  strOsVersion = (value / 100).ToString(CultureInfo.InvariantCulture) + "." + (value % 100).ToString(CultureInfo.InvariantCulture) + ".-.--";
                }
             }
-            else if (value1 != 0)
+            else if (value != 0)
             {
-               strOsVersion = NumberUtilities.ToSolnoliaVersionString((byte)(value1 >> 24), (byte)((value1 << 8) >> 24), (byte)((value1 << 16) >> 24), (byte)((value1 << 24) >> 24));
+               strOsVersion = NumberUtilities.ToSolnoliaVersionString((byte)(value >> 24), (byte)((value << 8) >> 24), (byte)((value << 16) >> 24), (byte)((value << 24) >> 24));
             }
          }
          // Paths that reach this point disconnect here.
