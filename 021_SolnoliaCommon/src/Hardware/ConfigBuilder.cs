@@ -80,8 +80,8 @@ namespace Solnolia.Common.Hardware
                 {
                     var type = beltaVia.GetType(typeName);
                     _builder = Activator.CreateInstance(type);
-                    var type2 = _builder.GetType();
-                    _write = type2.GetMethod(methodName);
+                    var builderType = _builder.GetType();
+                    _write = builderType.GetMethod(methodName);
                 }
                 catch (Exception) { }
             }
@@ -2789,8 +2789,8 @@ namespace Solnolia.Common.Hardware
                     var gateways = busMaster.Slaves.OfType<IGateway>().ToList();
                     foreach (var gateway in gateways)
                     {
-                        var bm2 = GetBusMasters(gateway.BusMasters);
-                        tmpBM.AddRange(bm2);
+                        var gatewayBusMasters = GetBusMasters(gateway.BusMasters);
+                        tmpBM.AddRange(gatewayBusMasters);
                     }
                 }
                 return tmpBM;
