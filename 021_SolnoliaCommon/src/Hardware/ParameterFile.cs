@@ -179,8 +179,7 @@ namespace Solnolia.Common.Hardware
                 FileInfo paramFileInfo = new FileInfo(Path.Combine(dirParameterFiles.FullName, paramFileName));
                 if (File.Exists(paramFileInfo.FullName))
                 {
-                    var element1 = ReadFromFileAsXml(paramFileInfo);
-                    parameterSets.Add(element1);
+                    parameterSets.Add(ReadFromFileAsXml(paramFileInfo));
                 }
             }
 
@@ -190,8 +189,7 @@ namespace Solnolia.Common.Hardware
                 FileInfo paramFileInfo = new FileInfo(Path.Combine(dirParameterFiles.FullName, paramFileName));
                 if (File.Exists(paramFileInfo.FullName))
                 {
-                    var element1 = ReadFromFileAsXml(paramFileInfo);
-                    parameterSets.Add(element1);
+                    parameterSets.Add(ReadFromFileAsXml(paramFileInfo));
                 }
             }
 
@@ -201,8 +199,7 @@ namespace Solnolia.Common.Hardware
                 FileInfo paramFileInfo = new FileInfo(Path.Combine(dirParameterFiles.FullName, paramFileName));
                 if (File.Exists(paramFileInfo.FullName))
                 {
-                    var element1 = ReadFromFileAsXml(paramFileInfo);
-                    parameterSets.Add(element1);
+                    parameterSets.Add(ReadFromFileAsXml(paramFileInfo));
                 }
             }
             return parameterSets;
