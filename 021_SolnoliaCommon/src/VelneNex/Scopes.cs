@@ -418,7 +418,7 @@ namespace Solnolia.Common.VelneNex
             Scope pScope = pObj.Fields;
             _guard.Name.SetIdent(lpszName);
             Symbol symbol;
-            Symbol symbol2;
+            Symbol inheritedSymbol;
             for (; ; )
             {
                 symbol = pScope._pFirst;
@@ -436,12 +436,12 @@ namespace Solnolia.Common.VelneNex
                     {
                         break;
                     }
-                    Scope scope1 = pScopeTop;
+                    Scope scope = pScopeTop;
                     bool bScopeFound = false;
-                    while (!bScopeFound && !scope1.IsUniverse())
+                    while (!bScopeFound && !scope.IsUniverse())
                     {
-                        bScopeFound = (scope1 == pScope);
-                        scope1 = scope1._pParent;
+                        bScopeFound = (scope == pScope);
+                        scope = scope._pParent;
                     }
                     Type type = obj;
                     Type parent = symbol.Parent;
@@ -459,9 +459,9 @@ namespace Solnolia.Common.VelneNex
                     for (int i = 0; i < pInherits.Count; )
                     {
                         Type pAny = pInherits[i++];
-                        if (pAny != null && !(symbol2 = FindMember(pAny, lpszName)).IsTail())
+                        if (pAny != null && !(inheritedSymbol = FindMember(pAny, lpszName)).IsTail())
                         {
-                            return symbol2;
+                            return inheritedSymbol;
                         }
                     }
                 }
