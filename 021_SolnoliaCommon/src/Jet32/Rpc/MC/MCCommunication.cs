@@ -410,8 +410,7 @@ namespace Solnolia.Common.Jet32.Rpc.MC
                 var target = new McRpcTarget(rpcMode);
                 // The return code is passed back, but the public read and write methods discard
                 // it.
-                int retVal = this.rpc.RemoteCall(target, inData, outData, null);
-                return retVal;
+                return this.rpc.RemoteCall(target, inData, outData, null);
             }
 
 #pragma warning disable  0169, 0649
@@ -541,8 +540,7 @@ namespace Solnolia.Common.Jet32.Rpc.MC
 
                 uint registerNo = GetRegisterNo(mcObjID, mcFctID, mcParID);
 
-                var value = regAccess.ReadValue<T>(registerNo);
-                return value;
+                return regAccess.ReadValue<T>(registerNo);
             }
 
             public void WriteValue<T>(int mcObjID, int mcFctID, int mcParID, T value) where T : struct
