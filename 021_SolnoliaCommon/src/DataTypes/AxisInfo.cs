@@ -65,8 +65,7 @@ namespace Solnolia.Common.DataTypes
         {
             // Single throws unless exactly one item has this name, so duplicate or unknown names
             // are errors.
-            var result = Items.Single(item => item.Name.Equals(name));
-            return result;
+            return Items.Single(item => item.Name.Equals(name));
         }
 
         private AxisInfo()
