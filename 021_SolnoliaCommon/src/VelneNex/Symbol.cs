@@ -1652,8 +1652,7 @@ namespace Solnolia.Common.VelneNex
                 $"\"Pos\": {Pos}"
             };
 
-            var result = "{" + string.Join(", ", nodes) + "}";
-            return result;
+            return "{" + string.Join(", ", nodes) + "}";
         }
     }
 }
