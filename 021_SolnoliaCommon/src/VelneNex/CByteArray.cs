@@ -24,8 +24,7 @@ namespace Solnolia.Common.VelneNex
         public byte[] ReadByteArray(BinaryReader binReader)
         {
             var nLen = ReadCount(binReader);
-            var pLocal = binReader.ReadBytes((int)nLen);
-            return pLocal;
+            return binReader.ReadBytes((int)nLen);
         }
         
         public uint ReadCount(BinaryReader binReader)
@@ -33,8 +32,7 @@ namespace Solnolia.Common.VelneNex
             var nCount = binReader.ReadUInt16();
             if (nCount == 0xFFFF)
             {
-                var ulCount = binReader.ReadUInt32();
-                return ulCount;
+                return binReader.ReadUInt32();
             }
 
             return nCount;
