@@ -289,61 +289,61 @@ namespace Solnolia.Common.Jet32.RemoteAccess.PropertyAccess
                     case SymbolType.otCHAR:
                     case SymbolType.otBYTE:
                         // Only the low byte of IntValue is sent, e.g. 0x1FF sends 0xFF.
-                        byte[] b1 = System.BitConverter.GetBytes((Int16)((byte)value.IntValue));
-                        memory[offset] = b1[0];
+                        byte[] byteBytes = System.BitConverter.GetBytes((Int16)((byte)value.IntValue));
+                        memory[offset] = byteBytes[0];
                         break;
                     case SymbolType.otWORD:
-                        byte[] b2 = System.BitConverter.GetBytes((UInt16)value.IntValue);
-                        memory[offset] = b2[0];
-                        memory[offset + 1] = b2[1];
+                        byte[] wordBytes = System.BitConverter.GetBytes((UInt16)value.IntValue);
+                        memory[offset] = wordBytes[0];
+                        memory[offset + 1] = wordBytes[1];
                         break;
                     case SymbolType.otDWORD:
-                        byte[] b3 = System.BitConverter.GetBytes(value.UintValue);
-                        memory[offset] = b3[0];
-                        memory[offset + 1] = b3[1];
-                        memory[offset + 2] = b3[2];
-                        memory[offset + 3] = b3[3];
+                        byte[] dwordBytes = System.BitConverter.GetBytes(value.UintValue);
+                        memory[offset] = dwordBytes[0];
+                        memory[offset + 1] = dwordBytes[1];
+                        memory[offset + 2] = dwordBytes[2];
+                        memory[offset + 3] = dwordBytes[3];
                         break;
                     case SymbolType.otINT8:
-                        byte[] b14 = System.BitConverter.GetBytes((Int16)((byte)value.IntValue));
-                        memory[offset] = b14[0];
+                        byte[] int8Bytes = System.BitConverter.GetBytes((Int16)((byte)value.IntValue));
+                        memory[offset] = int8Bytes[0];
                         break;
                     case SymbolType.otINT16:
-                        byte[] b4 = System.BitConverter.GetBytes((Int16)value.IntValue);
-                        memory[offset] = b4[0];
-                        memory[offset + 1] = b4[1];
+                        byte[] int16Bytes = System.BitConverter.GetBytes((Int16)value.IntValue);
+                        memory[offset] = int16Bytes[0];
+                        memory[offset + 1] = int16Bytes[1];
                         break;
                     case SymbolType.otINT32:
-                        byte[] b5 = System.BitConverter.GetBytes(value.IntValue);
-                        memory[offset] = b5[0];
-                        memory[offset + 1] = b5[1];
-                        memory[offset + 2] = b5[2];
-                        memory[offset + 3] = b5[3];
+                        byte[] int32Bytes = System.BitConverter.GetBytes(value.IntValue);
+                        memory[offset] = int32Bytes[0];
+                        memory[offset + 1] = int32Bytes[1];
+                        memory[offset + 2] = int32Bytes[2];
+                        memory[offset + 3] = int32Bytes[3];
                         break;
                     case SymbolType.otENUM:
-                        byte[] b6 = System.BitConverter.GetBytes(value.IntValue);
-                        memory[offset] = b6[0];
-                        memory[offset + 1] = b6[1];
-                        memory[offset + 2] = b6[2];
-                        memory[offset + 3] = b6[3];
+                        byte[] enumBytes = System.BitConverter.GetBytes(value.IntValue);
+                        memory[offset] = enumBytes[0];
+                        memory[offset + 1] = enumBytes[1];
+                        memory[offset + 2] = enumBytes[2];
+                        memory[offset + 3] = enumBytes[3];
                         break;
                     case SymbolType.otFLOAT:
-                        byte[] b7 = System.BitConverter.GetBytes((float)value.DoubleValue);
-                        memory[offset] = b7[0];
-                        memory[offset + 1] = b7[1];
-                        memory[offset + 2] = b7[2];
-                        memory[offset + 3] = b7[3];
+                        byte[] floatBytes = System.BitConverter.GetBytes((float)value.DoubleValue);
+                        memory[offset] = floatBytes[0];
+                        memory[offset + 1] = floatBytes[1];
+                        memory[offset + 2] = floatBytes[2];
+                        memory[offset + 3] = floatBytes[3];
                         break;
                     case SymbolType.otDOUBLE:
-                        byte[] b8 = System.BitConverter.GetBytes(value.DoubleValue);
-                        memory[offset] = b8[0];
-                        memory[offset + 1] = b8[1];
-                        memory[offset + 2] = b8[2];
-                        memory[offset + 3] = b8[3];
-                        memory[offset + 4] = b8[4];
-                        memory[offset + 5] = b8[5];
-                        memory[offset + 6] = b8[6];
-                        memory[offset + 7] = b8[7];
+                        byte[] doubleBytes = System.BitConverter.GetBytes(value.DoubleValue);
+                        memory[offset] = doubleBytes[0];
+                        memory[offset + 1] = doubleBytes[1];
+                        memory[offset + 2] = doubleBytes[2];
+                        memory[offset + 3] = doubleBytes[3];
+                        memory[offset + 4] = doubleBytes[4];
+                        memory[offset + 5] = doubleBytes[5];
+                        memory[offset + 6] = doubleBytes[6];
+                        memory[offset + 7] = doubleBytes[7];
                         break;
                     case SymbolType.otARRAY:
                         // ArrValue must hold at least size bytes.
@@ -367,11 +367,11 @@ namespace Solnolia.Common.Jet32.RemoteAccess.PropertyAccess
                         break;
                     case SymbolType.otPOINTER:
                     case SymbolType.otINTERFACE:
-                        byte[] b9 = System.BitConverter.GetBytes(value.UintValue);
-                        memory[offset] = b9[0];
-                        memory[offset + 1] = b9[1];
-                        memory[offset + 2] = b9[2];
-                        memory[offset + 3] = b9[3];
+                        byte[] pointerBytes = System.BitConverter.GetBytes(value.UintValue);
+                        memory[offset] = pointerBytes[0];
+                        memory[offset + 1] = pointerBytes[1];
+                        memory[offset + 2] = pointerBytes[2];
+                        memory[offset + 3] = pointerBytes[3];
                         break;
                 }
 
