@@ -15,24 +15,24 @@ namespace Solnolia.Common.VelneNex
         public uint ReadStringLength(System.IO.BinaryReader binReader, out int nCharSize)
         {
             nCharSize = 1;
-            byte num = binReader.ReadByte();
-            if (num < 0xff)
+            byte byteLength = binReader.ReadByte();
+            if (byteLength < 0xff)
             {
-                return num;
+                return byteLength;
             }
-            ushort num2 = binReader.ReadUInt16();
-            if (num2 != 0xfffe)
+            ushort wordLength = binReader.ReadUInt16();
+            if (wordLength != 0xfffe)
             {
-                return num2;
+                return wordLength;
             }
             nCharSize = 2;
-            num = binReader.ReadByte();
-            if (num < 0xff)
+            byteLength = binReader.ReadByte();
+            if (byteLength < 0xff)
             {
-                return num;
+                return byteLength;
             }
-            num2 = binReader.ReadUInt16();
-            return num2;
+            wordLength = binReader.ReadUInt16();
+            return wordLength;
         }
         public string ReadString(System.IO.BinaryReader binReader)
         {
