@@ -1824,12 +1824,12 @@ namespace Solnolia.Common.Hardware
 
                 foreach (int id in allIds)
                 {
-                    var list = cANopenSlaves.Where(d => d.CANopenSlaveConfig.NodeID == id).ToList();
-                    foreach (ICANopenModule device in list)
+                    var slavesWithId = cANopenSlaves.Where(d => d.CANopenSlaveConfig.NodeID == id).ToList();
+                    foreach (ICANopenModule device in slavesWithId)
                     {
-                        if (list.Count > 1)
+                        if (slavesWithId.Count > 1)
                         {
-                            string message = string.Format(Texts.Issue_DuplicateNodeIds, id, string.Join(", ", list.Select(s => s.UserName).OrderBy(s => s)));
+                            string message = string.Format(Texts.Issue_DuplicateNodeIds, id, string.Join(", ", slavesWithId.Select(s => s.UserName).OrderBy(s => s)));
                             report.AddMessageX(device, message);
                         }
                     }
@@ -1906,8 +1906,8 @@ namespace Solnolia.Common.Hardware
 
                 foreach (int id in allIds)
                 {
-                    var list = devices.Where(d => d.DeviceID == id).ToList();
-                    if (list.Count > 1)
+                    var devicesWithId = devices.Where(d => d.DeviceID == id).ToList();
+                    if (devicesWithId.Count > 1)
                     {
                         Func<IDevice, string> GetDeviceName = device =>
                         {
@@ -1931,7 +1931,7 @@ namespace Solnolia.Common.Hardware
                         };
 
                         // JG31759 don't use indexer anymore - assume sorted list for non-MC CO-Modules as the good assumption for EC modules ..
-                        string message = string.Format(Texts.Issue_DuplicateDeviceIds, id, string.Join(", ", list.Select(d => GetDeviceName(d)).OrderBy(d => d)));
+                        string message = string.Format(Texts.Issue_DuplicateDeviceIds, id, string.Join(", ", devicesWithId.Select(d => GetDeviceName(d)).OrderBy(d => d)));
                         report.AddMessage(hardwareConfig, hardwareConfig.Controller, message);
                     }
                 }
