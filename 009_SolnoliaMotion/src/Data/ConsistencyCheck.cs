@@ -42,10 +42,10 @@ namespace Solnolia.Motion.Data
         /// </summary>
         private static readonly Comparison<IAxis> SortBySlaveNo = (ax1, ax2) =>
         {
-            var num = (ax1.SlaveNumber < 0) ? 999999 : ax1.SlaveNumber;
+            var slaveNumber = (ax1.SlaveNumber < 0) ? 999999 : ax1.SlaveNumber;
             var other = (ax2.SlaveNumber < 0) ? 999999 : ax2.SlaveNumber;
 
-            return num.CompareTo(other);
+            return slaveNumber.CompareTo(other);
         };
 
         /// <summary>
@@ -745,8 +745,8 @@ namespace Solnolia.Motion.Data
 
                 if (isMc)
                 {
-                    var check1 = new MCGlobal(hardwareConfig);
-                    var slaveLimit = controllerInfo.Motion.JX2.GetSlaveLimitMC(check1.CycleTime);
+                    var mcGlobal = new MCGlobal(hardwareConfig);
+                    var slaveLimit = controllerInfo.Motion.JX2.GetSlaveLimitMC(mcGlobal.CycleTime);
 
                     // With the option set, the default MC limit replaces the one derived from the
                     // cycle time.
@@ -760,15 +760,15 @@ namespace Solnolia.Motion.Data
                     if (slaveLimit >= 0)
                     {
                         // Simulation axes are not counted against the MC slave limit.
-                        var axes1 = axesOfInterface.Where(ax => !ax.IsSimulationAxis).ToList();
+                        var nonSimulationAxes = axesOfInterface.Where(ax => !ax.IsSimulationAxis).ToList();
 
-                        axes1.Sort(SortBySlaveNo);
+                        nonSimulationAxes.Sort(SortBySlaveNo);
 
-                        for (var i = slaveLimit; i < axes1.Count; i++)
+                        for (var i = slaveLimit; i < nonSimulationAxes.Count; i++)
                         {
-                            var axis = axes1[i];
+                            var axis = nonSimulationAxes[i];
 
-                            report.AddMessage(0, axis.Name, null, 90027, check1.CycleTime, slaveLimit);
+                            report.AddMessage(0, axis.Name, null, 90027, mcGlobal.CycleTime, slaveLimit);
                         }
                     }
                 }
@@ -967,14 +967,14 @@ namespace Solnolia.Motion.Data
         /// </summary>
         public static void DeleteTempFile(string projectPath, string configName, string axisName)
         {
-            var strings = new[] {"da_", "ini_"};
+            var extensions = new[] {"da_", "ini_"};
 
             var tempDir = Path.Combine(projectPath, configName);
             tempDir = Path.Combine(tempDir, "Temp");
 
-            foreach (var str in strings)
+            foreach (var extension in extensions)
             {
-                var fileName = string.Format("Temp_{0}.{1}", axisName, str);
+                var fileName = string.Format("Temp_{0}.{1}", axisName, extension);
 
                 var fullFileName = Path.Combine(tempDir, fileName);
 
