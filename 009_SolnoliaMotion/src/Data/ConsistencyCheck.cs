@@ -126,9 +126,7 @@ namespace Solnolia.Motion.Data
             // Only these controller type IDs get the JX6-SB-I slot limit. A null controller type
             // counts as not matching.
             var controllerIDs = new[] { 27, 35, 52 };
-            var isJC940MC = controllerType != null && controllerIDs.Contains(controllerType.ID);
-
-            return isJC940MC;
+            return controllerType != null && controllerIDs.Contains(controllerType.ID);
         }
 
         /// <summary>
@@ -373,9 +371,7 @@ namespace Solnolia.Motion.Data
         /// </summary>
         private static void CheckBoardModuleSlaveJX4(IHardwareConfiguration hardwareConfig, ConsistencyCheckReport report)
         {
-            var check = hardwareConfig.GetAxisList().Any(ax => ax.Info.CompatibilityJX4);
-
-            if (!check) return;
+            if (!hardwareConfig.GetAxisList().Any(ax => ax.Info.CompatibilityJX4)) return;
 
             var mainController = hardwareConfig.MainController;
 
@@ -892,8 +888,7 @@ namespace Solnolia.Motion.Data
                 {
                     // Messages 90021 and 90024 are left out of the displayed issues but stay in
                     // HasIssues and the XML export.
-                    var msgList2 = msgList.Where(msg => msg.ID != 90021 && msg.ID != 90024);
-                    return msgList2.Select(ToIssue);
+                    return msgList.Where(msg => msg.ID != 90021 && msg.ID != 90024).Select(ToIssue);
                 }
             }
 
