@@ -125,7 +125,7 @@ namespace Solnolia.Motion.Data
         {
             // Only these controller type IDs get the JX6-SB-I slot limit. A null controller type
             // counts as not matching.
-            var controllerIDs = new[] { 27, 35, 52 };
+            var controllerIDs = new[] { (int)ControllerID.JC_940_MC, (int)ControllerID.JC_970_MC, (int)ControllerID.JC_945_MC };
             return controllerType != null && controllerIDs.Contains(controllerType.ID);
         }
 
