@@ -25,15 +25,13 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
         public int GetInternversion()
         {
             string psid = String.Format("//Persistence/P[N=\"{0}\"]/V", "InternVersion");
-            int psIV = XmlUtilities.GetIntValue(xmlDoc.DocumentElement, psid, -1);
-            return psIV;
+            return XmlUtilities.GetIntValue(xmlDoc.DocumentElement, psid, -1);
         }
 
         public string GetCommandName()
         {
             string psid = "./WC_Func";
-            string name = XmlUtilities.GetValue(xmlDoc.DocumentElement, psid, null);
-            return name;
+            return XmlUtilities.GetValue(xmlDoc.DocumentElement, psid, null);
         }
 
         public bool EntryExists(string psid)
@@ -45,50 +43,43 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
         public string GetValue(string psid)
         {
             string xpath = String.Format("//Persistence/P[N=\"{0}\"]/V", psid);
-            string value = XmlUtilities.GetValue(xmlDoc.DocumentElement, xpath, null);
-            return value;
+            return XmlUtilities.GetValue(xmlDoc.DocumentElement, xpath, null);
         }
 
         public int GetSelectedIndex(string psid)
         {
             string xpath = String.Format("//Persistence/P[N=\"{0}SelectedIndex\"]/V", psid);
-            int idx = XmlUtilities.GetIntValue(xmlDoc.DocumentElement, xpath, -1);
-            return idx;
+            return XmlUtilities.GetIntValue(xmlDoc.DocumentElement, xpath, -1);
         }
 
         public int GetLabelNumber(string psid)
         {
             string xpath = String.Format("//Persistence/P[N=\"{0}LabelNumber\"]/V", psid);
-            int no = XmlUtilities.GetIntValue(xmlDoc.DocumentElement, xpath, 99);
-            return no;
+            return XmlUtilities.GetIntValue(xmlDoc.DocumentElement, xpath, 99);
         }
 
         public int GetLabelNumber2(string psid)
         {
             string xpath = String.Format("//Persistence/P[N=\"{0}LabelNumber2\"]/V", psid);
-            int no = XmlUtilities.GetIntValue(xmlDoc.DocumentElement, xpath, -1);
-            return no;
+            return XmlUtilities.GetIntValue(xmlDoc.DocumentElement, xpath, -1);
         }
 
         public int GetRegister(string psid)
         {
             string xpath = String.Format("//Persistence/P[N=\"{0}Register\"]/V", psid);
-            int no = XmlUtilities.GetIntValue(xmlDoc.DocumentElement, xpath, -1);
-            return no;
+            return XmlUtilities.GetIntValue(xmlDoc.DocumentElement, xpath, -1);
         }
 
         public int GetBit(string psid)
         {
             string xpath = String.Format("//Persistence/P[N=\"{0}Bit\"]/V", psid);
-            int no = XmlUtilities.GetIntValue(xmlDoc.DocumentElement, xpath, -1);
-            return no;
+            return XmlUtilities.GetIntValue(xmlDoc.DocumentElement, xpath, -1);
         }
 
         public string GetObject(string psid)
         {
             string xpath = String.Format("//Persistence/P[N=\"{0}Object\"]/V", psid);
-            string value = XmlUtilities.GetValue(xmlDoc.DocumentElement, xpath, null);
-            return value;
+            return XmlUtilities.GetValue(xmlDoc.DocumentElement, xpath, null);
         }
 
         public bool IsFloat(string psid)
@@ -679,8 +670,7 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
             string tagEnd = String.Format("</{0}>", tag);
             string tagStart = String.Format("<{0}>", tag);
 
-            string xml = tagStart + value + tagEnd + (linebreak ? "\n" : "");
-            return xml;
+            return tagStart + value + tagEnd + (linebreak ? "\n" : "");
         }
 
         private static string CreateXmlElementP(string name, string value, bool flag, bool linebreak)
