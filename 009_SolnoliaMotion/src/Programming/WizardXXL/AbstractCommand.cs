@@ -110,14 +110,12 @@ namespace Solnolia.Motion.Programming.WizardXXL
         public IParameter GetParameter(int id)
         {
             // Returns the first match or null; Equals boxes both ints and compares by value.
-            IParameter parameterByID = GetParameters().FirstOrDefault(n => Equals(n.ID, id));
-            return parameterByID;
+            return GetParameters().FirstOrDefault(n => Equals(n.ID, id));
         }
 
         public IParameter GetParameter(string uniqueID)
         {
-            IParameter parameterByID = GetParameters().FirstOrDefault(n => Equals(n.UniqueID, uniqueID));
-            return parameterByID;
+            return GetParameters().FirstOrDefault(n => Equals(n.UniqueID, uniqueID));
         }
         #endregion
     }
