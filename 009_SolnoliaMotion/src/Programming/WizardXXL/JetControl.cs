@@ -138,8 +138,7 @@ namespace Solnolia.Motion.Programming.WizardXXL
                 Trace.WriteLine("StackTrace: " + e.StackTrace);
             }
 
-            var jetControl = new JetControl(name, commandList);
-            return jetControl;
+            return new JetControl(name, commandList);
         }
 
         private JetControl(string name, List<IMCCommand> commandList)
