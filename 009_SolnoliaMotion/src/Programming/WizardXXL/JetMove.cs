@@ -105,8 +105,7 @@ namespace Solnolia.Motion.Programming.WizardXXL
                 Trace.WriteLine("Invalid JetMove configuration: " + name);
             }
 
-            var jetMove = new JetMove(name, registerMap, commands);
-            return jetMove;
+            return new JetMove(name, registerMap, commands);
         }
 
         private static Dictionary<string, JMRegister> ReadRegisters(string xmlPath)
