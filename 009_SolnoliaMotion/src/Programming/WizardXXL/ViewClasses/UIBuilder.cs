@@ -255,12 +255,10 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
 						if(parameter is IEnumParameter)
 						{
 							IEnumParameter p = (IEnumParameter)parameter;
-							var o = Activator.CreateInstance(type, p);
-							return o as ParameterEditor;
+							return Activator.CreateInstance(type, p) as ParameterEditor;
 						}
 
-						ParameterEditor editor = Activator.CreateInstance(type, parameter) as ParameterEditor;
-						return editor;
+						return Activator.CreateInstance(type, parameter) as ParameterEditor;
 					}
 				}
 			}
