@@ -112,8 +112,7 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
         /// </summary>
         private IEnumItem GetOptionByLabelNo(int labelNo)
         {
-            IEnumItem item = Parameter.EnumValues.FirstOrDefault( i => i.LabelNo == labelNo );
-            return item;
+            return Parameter.EnumValues.FirstOrDefault( i => i.LabelNo == labelNo );
         }
     }
 }
