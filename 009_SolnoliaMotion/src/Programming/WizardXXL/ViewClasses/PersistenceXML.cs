@@ -436,7 +436,7 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
                 foreach (ParameterEditor editor in UIBuilder.GetParameterEditors(pnlMotionParameter))
                 {
                     IParameter parameter = editor.Parameter;
-                    bool flag = parameter.GetAttribute("psflag", parameter.DataType.Equals("FLOAT").ToString().ToLower()).Equals("" + bool.TrueString.ToLower());
+                    bool isFloat = parameter.GetAttribute("psflag", parameter.DataType.Equals("FLOAT").ToString().ToLower()).Equals("" + bool.TrueString.ToLower());
 
                     if (!parameter.Visible)
                     {
@@ -444,7 +444,7 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
                         string psVal = parameter.GetAttribute("psval");
                         if (psVal != null)
                         {
-                            persistenceNode += CreateXmlElementP(psAttr, psVal, flag, true);
+                            persistenceNode += CreateXmlElementP(psAttr, psVal, isFloat, true);
                         }
                         continue;
                     }
@@ -473,7 +473,7 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
                     }
                     else
                     {
-                        persistenceNode += CreateXmlElementP(name, value, flag, true);
+                        persistenceNode += CreateXmlElementP(name, value, isFloat, true);
                         tooltip += ",\n" + parameter.Name + " := " + value;
                         if (parameter.Visible)
                         {
@@ -530,11 +530,11 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
                     }
                     int id = parameter.ID-1;
                     max = Math.Max(max, id);
-                    bool str = !(editor is EnumParameterEditor);
-                    bool num = !str;
+                    bool isFloat = !(editor is EnumParameterEditor);
+                    bool isEnum = !isFloat;
                     string labelNo = ""+parameter.LabelNo;
-                    string obj = parameter.GetAttribute("psobj", "" + num).Equals("" + bool.TrueString).ToString();
-                    str = parameter.GetAttribute("psflag", "" + str).Equals("" + bool.TrueString);
+                    string obj = parameter.GetAttribute("psobj", "" + isEnum).Equals("" + bool.TrueString).ToString();
+                    isFloat = parameter.GetAttribute("psflag", "" + isFloat).Equals("" + bool.TrueString);
                     string register = parameter.GetAttribute("register", "---");
                     string bit = parameter.GetAttribute("bit", "0");
                     string selEnumValue = value;
@@ -558,7 +558,7 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
                     {
                         params1 += CreateXmlElementP("SelectedIndex_" + id, "" + selIndex, false, true);
                     }
-                    params1 += CreateXmlElementP("Value_" + id, selEnumValue, str, true);
+                    params1 += CreateXmlElementP("Value_" + id, selEnumValue, isFloat, true);
                     if (editor is EnumParameterEditor)
                     {
                         params1 += CreateXmlElementP("LabelNumber2_" + id, selLabelNo, false, true);
@@ -673,11 +673,11 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
             return tagStart + value + tagEnd + (linebreak ? "\n" : "");
         }
 
-        private static string CreateXmlElementP(string name, string value, bool flag, bool linebreak)
+        private static string CreateXmlElementP(string name, string value, bool isFloat, bool linebreak)
         {
             string xml = CreateXmlElement("N", SecurityElement.Escape(name), false);
             xml += CreateXmlElement("V", SecurityElement.Escape(value), false);
-            if (flag)
+            if (isFloat)
             {
                 xml += CreateXmlElement("F", "1", false);
             }
