@@ -1411,8 +1411,7 @@ namespace Solnolia.Motion.Setup.Model {
 
       // Order follows the sections. An item that appears twice is requested twice, which is why
       // lookups use Last.
-      var itemValues = dataModel.GetValues(itemInfoList, online);
-      return itemValues;
+      return dataModel.GetValues(itemInfoList, online);
     }
 
     private static bool IsSectionSupported(Section section, Version mcxVersion) {
