@@ -78,10 +78,10 @@ namespace Solnolia.Motion.Programming.WizardXXL
                     // collide.
                     parameterMap.Add( func , func.GetParameters() );
                 }else{
-                    string[] tmp = parameter.Split( new char[]{','} );
+                    string[] parameterIds = parameter.Split( new char[]{','} );
                     List<int> nums = new List<int>();
-                    foreach ( string num in tmp )
-                        nums.Add( int.Parse( num ));
+                    foreach ( string parameterId in parameterIds )
+                        nums.Add( int.Parse( parameterId ));
 
                     //Liste der Parameter, die angegeben wurden - die optionalen werden ignoriert, aber 
                     // Pflichtparameter müssen durch eine Parameternummer referenziert werden!
@@ -192,8 +192,8 @@ namespace Solnolia.Motion.Programming.WizardXXL
 
         private static List<MC_Class> ToMCClasses( string classes ) {
             List<MC_Class> resultList = new List<MC_Class>() ;
-            string[] tmp = classes.Split( new char[]{','} );
-            foreach ( string val in tmp ){
+            string[] classNames = classes.Split( new char[]{','} );
+            foreach ( string val in classNames ){
                 // Empty entries, as in "" or "AXIS,", are skipped.
                 if ( val.Length > 0 ){
                     try {
