@@ -220,9 +220,9 @@ namespace Solnolia.Motion.Programming.WizardXXL
 
         public List<RegisterBit> GetBitList(){
             // A copy of the list: adding or removing entries does not change the register.
-            List<RegisterBit> tmp = new List<RegisterBit>() ;
-            tmp.AddRange( bitList );
-            return tmp ;
+            List<RegisterBit> bits = new List<RegisterBit>() ;
+            bits.AddRange( bitList );
+            return bits ;
         }
     }//class JMRegister
 }//namespace Solnolia.Motion.Programming.WizardXXL
