@@ -91,8 +91,8 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
         {
             // Splits on '\n' only. Trim then removes '\r' and indentation, and blank lines are
             // dropped, so both sides show without leading whitespace.
-            string[] tmp = text.Split(new [] {'\n'}, StringSplitOptions.RemoveEmptyEntries);
-            var lines = tmp.Select(l => l.Trim()).Where(l => l.Length > 0);
+            string[] rawLines = text.Split(new [] {'\n'}, StringSplitOptions.RemoveEmptyEntries);
+            var lines = rawLines.Select(l => l.Trim()).Where(l => l.Length > 0);
             return lines.ToArray();
         }
 
