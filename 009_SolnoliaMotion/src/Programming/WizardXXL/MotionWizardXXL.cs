@@ -89,7 +89,7 @@ namespace Solnolia.Motion.Programming.WizardXXL
 
         public bool DoMotionWizardX(IntPtr jetSymApp, IntPtr hwmClient, IntPtr hwndParent, string projectName, string configName, string motionPath, string xmlFileName, string title, string motionCommand, string tooltip, string lastSelectedAxis, string wizardXML, bool findReplace, ref string newWizardXML)
         {
-            object u1 = Marshal.GetObjectForIUnknown(jetSymApp);
+            object jetSymAppObject = Marshal.GetObjectForIUnknown(jetSymApp);
             object hwmCli = Marshal.GetObjectForIUnknown(hwmClient);
 
             string sIUnknown = "";
