@@ -470,10 +470,10 @@ namespace Solnolia.Motion.Setup.View.WinForms
       {
         // The first topic whose name has no backslash counts as the root. If there is none, the
         // fixed root ID is used.
-        SetupTopic returnValue = this.Topics.Where(t => !t.Name.Contains(@"\")).FirstOrDefault();
-        if (returnValue != null)
+        SetupTopic rootTopic = this.Topics.Where(t => !t.Name.Contains(@"\")).FirstOrDefault();
+        if (rootTopic != null)
         {
-          return returnValue.ID;
+          return rootTopic.ID;
         }
 
         return MOTION_SETUP_ROOT;
