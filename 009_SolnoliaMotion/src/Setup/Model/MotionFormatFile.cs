@@ -178,27 +178,27 @@ namespace Solnolia.Motion.Setup.Model
         {
           string id = map[xpath];
 
-          string str = null;
+          string value = null;
           IJetDataItemBase item = group.GetDataItem(id);
 
           if (item is IJetNumericDataItem<int>)
           {
-            str = Convert.ToString(((IJetNumericDataItem<int>) item).Value);
+            value = Convert.ToString(((IJetNumericDataItem<int>) item).Value);
           }
           else if (item is IJetNumericDataItem<double>)
           {
-            str = Common.NumberUtilities.DoubleToString(
+            value = Common.NumberUtilities.DoubleToString(
               MotionUtilities.GetFormattedValue((IJetNumericDataItem<double>) item, (ISetupDataSource) group));
           }
           else if (item is IJetDataItem<string>)
           {
-            str = ((IJetDataItem<string>) item).Value;
+            value = ((IJetDataItem<string>) item).Value;
           }
 
-          str = str == null ? "" : str;
+          value = value == null ? "" : value;
 
           XmlNode node = doc.SelectSingleNode(xpath);
-          node.InnerText = str;
+          node.InnerText = value;
         }
         catch
         {
@@ -256,11 +256,11 @@ namespace Solnolia.Motion.Setup.Model
       try
       {
         string newName = xmlFile + ".bak";
-        int num = 0;
+        int backupNumber = 0;
         while (File.Exists(newName))
         {
-          num++;
-          newName = xmlFile + ".bak" + num.ToString();
+          backupNumber++;
+          newName = xmlFile + ".bak" + backupNumber.ToString();
         }
 
         Trace.TraceInformation(string.Format("Backup format file {0} -> {1}", xmlFile, newName));
