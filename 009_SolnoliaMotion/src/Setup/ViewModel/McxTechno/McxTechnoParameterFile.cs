@@ -218,14 +218,14 @@ namespace Solnolia.Motion.Setup.ViewModel.McxTechno
             {
                 // A master axis always gets factor and divisor 1, whatever its gearing parameters
                 // hold.
-                string f = member.IsMaster ? "1" : GetValueAsString(member.GearingParam.Factor, online);
-                string d = member.IsMaster ? "1" : GetValueAsString(member.GearingParam.Divisor, online);
+                string factor = member.IsMaster ? "1" : GetValueAsString(member.GearingParam.Factor, online);
+                string divisor = member.IsMaster ? "1" : GetValueAsString(member.GearingParam.Divisor, online);
                 // An externally controlled axis always gets offset 0; the offset is read as a
                 // number and formatted with DoubleToString, unlike factor and divisor.
-                double o = member.IsExternallyControlled ? 0 : ReadValue(member.GearingParam.Offset, online);
-                writer.WriteLine($"{sTemplate}[{member.ObjectId}]  30-2       FACTOR                            {f}");
-                writer.WriteLine($"{sTemplate}[{member.ObjectId}]  30-3       DIVISOR                           {d}");
-                writer.WriteLine($"{sTemplate}[{member.ObjectId}]  30-4       OFFSET                            {DoubleToString(o)}");
+                double offset = member.IsExternallyControlled ? 0 : ReadValue(member.GearingParam.Offset, online);
+                writer.WriteLine($"{sTemplate}[{member.ObjectId}]  30-2       FACTOR                            {factor}");
+                writer.WriteLine($"{sTemplate}[{member.ObjectId}]  30-3       DIVISOR                           {divisor}");
+                writer.WriteLine($"{sTemplate}[{member.ObjectId}]  30-4       OFFSET                            {DoubleToString(offset)}");
                 writer.WriteLine();
             }
 
