@@ -429,10 +429,10 @@ namespace Solnolia.Motion.Setup.Controls
 
             foreach (Control c in control.Controls)
             {
-                var x = FindControl(level + 1, c, predicate);
-                if (x != null)
+                var found = FindControl(level + 1, c, predicate);
+                if (found != null)
                 {
-                    return x;
+                    return found;
                 }
             }
 
@@ -465,9 +465,9 @@ namespace Solnolia.Motion.Setup.Controls
             cbOnline.CheckedChanged += (sender, args) =>
             {
                 var online = cbOnline.Checked;
-                foreach (TabPage x in tabCtrl.TabPages)
+                foreach (TabPage tabPage in tabCtrl.TabPages)
                 {
-                    (x.Controls[0] as SetupView)?.SetupContainer.SetSetupMode(online);
+                    (tabPage.Controls[0] as SetupView)?.SetupContainer.SetSetupMode(online);
                 }
             };
 
