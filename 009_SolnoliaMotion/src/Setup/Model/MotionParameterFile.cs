@@ -272,7 +272,7 @@ namespace Solnolia.Motion.Setup.Model {
                 string[] item = line.Split(new Char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 // Only the low three digits identify the item, so the same file maps to the same
                 // "DR" IDs whatever axis offset it was written for; e.g. 11191 becomes "DR191".
-                int regNo = (int)int.Parse(item[1]) % 1000;
+                int regNo = int.Parse(item[1]) % 1000;
                 string itemId = string.Format("DR{0}", regNo);
                 SectionEntry entry = FindEntryByJetID(ModuleType, itemId);
                 if (entry == null) continue;
