@@ -572,7 +572,7 @@ namespace Solnolia.Motion.Setup.View.WinForms
         this.footerPanel.Height = 0;
         // With no footer, the footer panel sits at the bottom edge with zero height, so it takes
         // up no space.
-        this.footerPanel.Location = new System.Drawing.Point(0, (int)this.Height);
+        this.footerPanel.Location = new System.Drawing.Point(0, this.Height);
         this.footerPanel.Visible = false;
         this.footerPanel.ResumeLayout();
       }
@@ -585,7 +585,7 @@ namespace Solnolia.Motion.Setup.View.WinForms
         this.footerPanel.SuspendLayout();
         this.footerPanel.MinimumSize = page.MinimumSize;
         this.footerPanel.Height = this._footerHelper.SetupPage.Height;
-        this.footerPanel.Location = new System.Drawing.Point(0, (int)this.Height - this.footerPanel.Height);
+        this.footerPanel.Location = new System.Drawing.Point(0, this.Height - this.footerPanel.Height);
         this.footerPanel.Controls.Clear();
         this.footerPanel.Controls.Add(page);
         this.footerPanel.Visible = true;
