@@ -118,8 +118,8 @@ namespace Solnolia.Motion.Setup.View.WinForms.ItemControls {
             }
             else if (_jetItem is IJetDataItem<bool>) {
                 // bool is not a numeric data item, but is accepted here too
-                var v = (bool)Convert.ChangeType(value, typeof(bool));
-                return (!((IJetDataItem<bool>)_jetItem).IsValidValue(v));
+                var boolValue = (bool)Convert.ChangeType(value, typeof(bool));
+                return (!((IJetDataItem<bool>)_jetItem).IsValidValue(boolValue));
             }
             return true;
         }
@@ -180,8 +180,8 @@ namespace Solnolia.Motion.Setup.View.WinForms.ItemControls {
             try {
                 if (_jetItem is IJetDataItem<bool>) {
                     // special treatment for bool. Eg: value 1 from remoting server should also be converted to true
-                    var bVal = (bool)Convert.ChangeType(value, typeof(bool));
-                    ((IJetDataItem<bool>)_jetItem).Value = bVal;
+                    var boolValue = (bool)Convert.ChangeType(value, typeof(bool));
+                    ((IJetDataItem<bool>)_jetItem).Value = boolValue;
                 }
                 else {
                     ((IJetDataItem<T>)_jetItem).Value = value; // no data type check here
