@@ -749,17 +749,13 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
         public string CreateApiCode()
         {
             var selectedObject = (IMotionObject)lbGroups.SelectedItem;
-            var sourceCode = ApiCodeGenerator.CreateApiCode(selectedObject, pnlMotionParameter);
-
-            return sourceCode;
+            return ApiCodeGenerator.CreateApiCode(selectedObject, pnlMotionParameter);
         }
 
         public string CreatePersistenceString()
         {
             var selectedObject = (IMotionObject)lbGroups.SelectedItem;
-            var sourceCode = PersistenceXML.CreatePersistenceString(selectedObject, pnlMotionParameter);
-
-            return sourceCode;
+            return PersistenceXML.CreatePersistenceString(selectedObject, pnlMotionParameter);
         }
 
         /// <summary>
@@ -773,9 +769,7 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
             ControllerType ct = _hardwareConfig.Controller.ControllerType;
             var objTableBase = (uint)((selectedObject as IAxis!=null) ? ct.Motion.JX2.GetRegister((IAxis)selectedObject) : 0);
 
-            var sourceCode = RealCodeGenerator.GetRealCode(objTableBase, selectedObject, pnlMotionParameter);
-
-            return sourceCode;
+            return RealCodeGenerator.GetRealCode(objTableBase, selectedObject, pnlMotionParameter);
         }
 
         public void LoadPersistenceFile()
