@@ -680,9 +680,9 @@ namespace Solnolia.Motion.Programming.WizardXXL.ViewClasses
                 if (pe.Parameter is NumericParameter)
                 {
                     var np = (NumericParameter)pe.Parameter;
-                    UnitType UnitType = np.UnitType;
+                    UnitType unitType = np.UnitType;
                     IUnitConfiguration unitConfig = UnitConfiguration.GetUnitConfiguration(motionObj);
-                    ((ParameterTextBox)pe).SetUnitLabel(UnitType.GetUnit(unitConfig));
+                    ((ParameterTextBox)pe).SetUnitLabel(unitType.GetUnit(unitConfig));
                 }
 
                 if (pe is EnumParameterEditor)
