@@ -29,7 +29,7 @@ namespace Solnolia.Motion.Programming.Commands43
         {
             Dictionary<string, string> param = WizardCommand.Parameters;
             var s = new StringBuilder();
-            ParameterList l;
+            ParameterList arguments;
 
             // Defaults to 0, which falls to the default branch and throws.
             int refType = GetIntParameter(param, "RefTypeLabelNumber", 0);
@@ -57,24 +57,24 @@ namespace Solnolia.Motion.Programming.Commands43
 
                     // The argument order must match MoveHome.Start's parameter order, because
                     // unset values keep their position as blanks.
-                    l = new ParameterList();
-                    l.Add("Directions", "RefDirection", param, "-1");
-                    l.Add("ReferencingSwitchConfigs", "_RefCamType", param, "-1");
-                    l.Add("ReferencingModes", "ZeroPulseType", param, "-1");
-                    l.Add("double", "RefAcceleration", param, "*");
-                    l.Add("double", "RefCamSearchSpeed", param, "*");
-                    l.Add("double", "RefCamSearchDistance", param, "*");
-                    l.Add("double", "ZeroPulseSearchSpeed", param, "*");
-                    l.Add("double", "ZeroPulseSearchDistance", param, "*");
-                    l.Add("double", "RefHomeMovement", param, "*");
-                    l.Add("double", "RefHomePosition", param, "*");
-                    s.Append(string.Format("{0}.MoveHome.Start({1});", Name, l));
+                    arguments = new ParameterList();
+                    arguments.Add("Directions", "RefDirection", param, "-1");
+                    arguments.Add("ReferencingSwitchConfigs", "_RefCamType", param, "-1");
+                    arguments.Add("ReferencingModes", "ZeroPulseType", param, "-1");
+                    arguments.Add("double", "RefAcceleration", param, "*");
+                    arguments.Add("double", "RefCamSearchSpeed", param, "*");
+                    arguments.Add("double", "RefCamSearchDistance", param, "*");
+                    arguments.Add("double", "ZeroPulseSearchSpeed", param, "*");
+                    arguments.Add("double", "ZeroPulseSearchDistance", param, "*");
+                    arguments.Add("double", "RefHomeMovement", param, "*");
+                    arguments.Add("double", "RefHomePosition", param, "*");
+                    s.Append(string.Format("{0}.MoveHome.Start({1});", Name, arguments));
                     break;
 
                 case 2124: // AxisParameterList.Reference
-                    l = new ParameterList();
-                    l.Add("double", "RefHomePosition", param, "*");
-                    s.Append(string.Format("{0}.MoveHome.SetReference({1});", Name, l));
+                    arguments = new ParameterList();
+                    arguments.Add("double", "RefHomePosition", param, "*");
+                    s.Append(string.Format("{0}.MoveHome.SetReference({1});", Name, arguments));
                     break;
 
                 default:
