@@ -22,7 +22,7 @@ namespace Solnolia.Motion.Programming.Commands43
         {
             Dictionary<string, string> param = WizardCommand.Parameters;
             var s = new StringBuilder();
-            ParameterList l;
+            ParameterList arguments;
 
             int function = GetIntParameter(param, "Function", 0);
             int posMode = GetIntParameter(param, "PosMode", 0);
@@ -39,40 +39,40 @@ namespace Solnolia.Motion.Programming.Commands43
                 case 10: // "MovePtpStart"
                     // Argument order follows MovePtp.Start; blanks keep the positions of unset
                     // values.
-                    l = new ParameterList();
-                    l.Add("AxisPositioningModes", "PosMode", param, "-1");
-                    l.Add("double", "TargetPosition", param, "*");
-                    l.Add("double", "Speed", param, "*");
-                    l.Add("double", "Acceleration", param, "*");
-                    l.Add("double", "Deceleration", param, "*");
-                    l.Add("double", "Destination", param, "*");
-                    s.Append(string.Format("{0}.MovePtp.Start({1});", Name, l));
+                    arguments = new ParameterList();
+                    arguments.Add("AxisPositioningModes", "PosMode", param, "-1");
+                    arguments.Add("double", "TargetPosition", param, "*");
+                    arguments.Add("double", "Speed", param, "*");
+                    arguments.Add("double", "Acceleration", param, "*");
+                    arguments.Add("double", "Deceleration", param, "*");
+                    arguments.Add("double", "Destination", param, "*");
+                    s.Append(string.Format("{0}.MovePtp.Start({1});", Name, arguments));
                     break;
 
                 case 12: // "MovePtpNewTargetPosition"
-                    l = new ParameterList();
-                    l.Add("AxisPositioningModes", "PosMode", param, "-1");
-                    l.Add("double", "TargetPosition", param, "*");
-                    l.Add("double", "Destination", param, "*");
-                    s.Append(string.Format("{0}.MovePtp.StartNewTargetPosition({1});", Name, l));
+                    arguments = new ParameterList();
+                    arguments.Add("AxisPositioningModes", "PosMode", param, "-1");
+                    arguments.Add("double", "TargetPosition", param, "*");
+                    arguments.Add("double", "Destination", param, "*");
+                    s.Append(string.Format("{0}.MovePtp.StartNewTargetPosition({1});", Name, arguments));
                     break;
 
                 case 13: // "MovePtpNewSpeed"
-                    l = new ParameterList();
-                    l.Add("double", "Speed", param, "*");
-                    s.Append(string.Format("{0}.MovePtp.NewSpeed({1});", Name, l));
+                    arguments = new ParameterList();
+                    arguments.Add("double", "Speed", param, "*");
+                    s.Append(string.Format("{0}.MovePtp.NewSpeed({1});", Name, arguments));
                     break;
 
                 case 15: // "MovePtpNewAcceleration"
-                    l = new ParameterList();
-                    l.Add("double", "Acceleration", param, "*");
-                    s.Append(string.Format("{0}.MovePtp.NewAcceleration({1});", Name, l));
+                    arguments = new ParameterList();
+                    arguments.Add("double", "Acceleration", param, "*");
+                    s.Append(string.Format("{0}.MovePtp.NewAcceleration({1});", Name, arguments));
                     break;
 
                 case 16: // "MovePtpNewDeceleration"
-                    l = new ParameterList();
-                    l.Add("double", "Deceleration", param, "*");
-                    s.Append(string.Format("{0}.MovePtp.NewDeceleration({1});", Name, l));
+                    arguments = new ParameterList();
+                    arguments.Add("double", "Deceleration", param, "*");
+                    s.Append(string.Format("{0}.MovePtp.NewDeceleration({1});", Name, arguments));
                     break;
 
                 default:
