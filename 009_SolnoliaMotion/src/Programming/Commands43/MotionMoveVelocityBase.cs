@@ -21,7 +21,7 @@ namespace Solnolia.Motion.Programming.Commands43
         {
             Dictionary<string, string> param = WizardCommand.Parameters;
             var s = new StringBuilder();
-            ParameterList l;
+            ParameterList arguments;
 
             // A missing Function gives 0, which has no case, so the method throws.
             int function = GetIntParameter(param, "Function", 0);
@@ -31,29 +31,29 @@ namespace Solnolia.Motion.Programming.Commands43
                 // Function codes 13, 15 and 16 have the same meaning as in the point-to-point
                 // moves, but 56 and 57 are used only here.
                 case 56: // "MoveVelocityStart"
-                    l = new ParameterList();
-                    l.Add("Directions", "SpeedDirection", param, "-1");
-                    l.Add("double", "Speed", param, "*");
-                    l.Add("double", "Acceleration", param, "*");
-                    s.Append(string.Format("{0}.MoveVelocity.Start({1});", Name, l));
+                    arguments = new ParameterList();
+                    arguments.Add("Directions", "SpeedDirection", param, "-1");
+                    arguments.Add("double", "Speed", param, "*");
+                    arguments.Add("double", "Acceleration", param, "*");
+                    s.Append(string.Format("{0}.MoveVelocity.Start({1});", Name, arguments));
                     break;
 
                 case 13: // "MoveVelocityNewSpeed"
-                    l = new ParameterList();
-                    l.Add("double", "Speed", param, "*");
-                    s.Append(string.Format("{0}.MoveVelocity.NewSpeed({1});", Name, l));
+                    arguments = new ParameterList();
+                    arguments.Add("double", "Speed", param, "*");
+                    s.Append(string.Format("{0}.MoveVelocity.NewSpeed({1});", Name, arguments));
                     break;
 
                 case 15: // "MoveVelocityNewAcceleration"
-                    l = new ParameterList();
-                    l.Add("double", "Acceleration", param, "*");
-                    s.Append(string.Format("{0}.MoveVelocity.NewAcceleration({1});", Name, l));
+                    arguments = new ParameterList();
+                    arguments.Add("double", "Acceleration", param, "*");
+                    s.Append(string.Format("{0}.MoveVelocity.NewAcceleration({1});", Name, arguments));
                     break;
 
                 case 16: // "MoveVelocityNewDeceleration"
-                    l = new ParameterList();
-                    l.Add("double", "Deceleration", param, "*");
-                    s.Append(string.Format("{0}.MoveVelocity.NewDeceleration({1});", Name, l));
+                    arguments = new ParameterList();
+                    arguments.Add("double", "Deceleration", param, "*");
+                    s.Append(string.Format("{0}.MoveVelocity.NewDeceleration({1});", Name, arguments));
                     break;
 
                 // Reverse takes no arguments, so no ParameterList is built.
