@@ -141,11 +141,11 @@ namespace Solnolia.Motion.Programming.Commands43
         // ------------------------------------   Public
         public override string ToMotionAPI()
         {
-            var p = WizardCommand.Parameters;
+            var param = WizardCommand.Parameters;
             // A missing label becomes -1, which is never a key, so the lookup below throws
             // KeyNotFoundException.
-            var groupLabel = GetIntParameter(p, "ParameterGroupLabelNumber", -1);
-            var parameterLabel = GetIntParameter(p, "ParameterLabelNumber", -1);
+            var groupLabel = GetIntParameter(param, "ParameterGroupLabelNumber", -1);
+            var parameterLabel = GetIntParameter(param, "ParameterLabelNumber", -1);
 
             var s = new StringBuilder();
             // Example: group 2536 with parameter 7901 on axis "X" yields "X.Slope.Speed", with no
