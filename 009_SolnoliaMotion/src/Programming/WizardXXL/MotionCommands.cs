@@ -57,7 +57,7 @@ namespace Solnolia.Motion.Programming.WizardXXL
 
         private List<MCFunction> ReadFunctions( XmlNode xmlNode )
         {
-            List<MCFunction> tmpList = new List<MCFunction>();
+            List<MCFunction> functions = new List<MCFunction>();
 
             XmlNodeList functionNodeList = xmlNode.SelectNodes("./Function" );
             foreach ( XmlNode functionNode in functionNodeList )
@@ -65,14 +65,14 @@ namespace Solnolia.Motion.Programming.WizardXXL
                 // "parameter" is a comma list of parameter IDs to use. Empty means every parameter
                 // of the function.
                 string parameter = XmlUtilities.GetAttribute( functionNode , "parameter" , "" );
-                string _file = XmlUtilities.GetAttribute( functionNode , "file" , null );
+                string fileName = XmlUtilities.GetAttribute( functionNode , "file" , null );
                 XmlDocument xDoc = new XmlDocument();
                 // XmlDocument.Load resolves a relative path against the current directory, not
                 // against the command's file.
-                xDoc.Load( _file );
+                xDoc.Load( fileName );
                 XmlNode node = xDoc.DocumentElement;
                 MCFunction func = new MCFunction( node );
-                tmpList.Add( func );
+                functions.Add( func );
                 if ( parameter.Length == 0) {
                     // Keys are new MCFunction instances, so listing the same file twice does not
                     // collide.
@@ -86,13 +86,13 @@ namespace Solnolia.Motion.Programming.WizardXXL
                     //Liste der Parameter, die angegeben wurden - die optionalen werden ignoriert, aber 
                     // Pflichtparameter müssen durch eine Parameternummer referenziert werden!
                     List<IParameter> usedParameterList = new List<IParameter>();
-                    foreach ( IParameter tmpParam in func.GetParameters() ) {
-                        int id = tmpParam.ID;
+                    foreach ( IParameter functionParameter in func.GetParameters() ) {
+                        int id = functionParameter.ID;
                         // IDs in the list that match no parameter are ignored without notice.
                         if (nums.Contains(id))
                         {
-                            usedParameterList.Add( tmpParam );
-                        }else if ( tmpParam.IsRequired )
+                            usedParameterList.Add( functionParameter );
+                        }else if ( functionParameter.IsRequired )
                         {
                            // An optional parameter left out of the list is dropped, but leaving
                            // out a required one aborts loading the whole command.
@@ -102,7 +102,7 @@ namespace Solnolia.Motion.Programming.WizardXXL
                     parameterMap.Add( func ,usedParameterList ) ;
                 }
             }
-            return tmpList ;
+            return functions ;
         }
 
         public List<MCFunction> MCFunctions {
@@ -163,7 +163,7 @@ namespace Solnolia.Motion.Programming.WizardXXL
 
         private List<IParameter> ReadParameters( XmlNode xmlNode )
         {
-            List<IParameter> tmpList = new List<IParameter>();
+            List<IParameter> parameters = new List<IParameter>();
             XmlNodeList paramNodeList = xmlNode.SelectNodes("./Parameter");
             foreach (XmlNode paramNode in paramNodeList)
             {
@@ -171,12 +171,12 @@ namespace Solnolia.Motion.Programming.WizardXXL
                 // Only the exact, case-sensitive "ENUM" makes an enum parameter. Anything else,
                 // including a missing type, becomes numeric.
                 if ( paramType.Equals( "ENUM" )){
-                    tmpList.Add( new MCEnumParameter( id , paramNode ) );
+                    parameters.Add( new MCEnumParameter( id , paramNode ) );
                 } else {
-                    tmpList.Add( new MCNumericParameter( id , paramNode ) );
+                    parameters.Add( new MCNumericParameter( id , paramNode ) );
                 }
             }
-            return tmpList ;
+            return parameters ;
         }
 
         public override IEnumerable<IParameter> GetParameters()
