@@ -115,10 +115,10 @@ namespace Solnolia.Motion.Programming.WizardXXL
             var xmlDocument = new XmlDocument();
             xmlDocument.Load(xmlPath);
 
-            XmlNodeList commandNodes = xmlDocument.GetElementsByTagName("Register");
-            foreach (XmlNode commandNode in commandNodes)
+            XmlNodeList registerNodes = xmlDocument.GetElementsByTagName("Register");
+            foreach (XmlNode registerNode in registerNodes)
             {
-                var register = new JMRegister(commandNode);
+                var register = new JMRegister(registerNode);
                 // Keyed by UniqueID; a duplicate register throws and aborts the whole file through
                 // the caller's catch.
                 registerMap.Add(register.UniqueID, register);
