@@ -126,9 +126,9 @@ namespace Solnolia.Motion.Setup.Controls
                     {
                         try
                         {
-                            var bla = ParameterFile.GetFileName(projectContext.HardwareConfig.Controller.ControllerType.ID,
+                            var parameterFileName = ParameterFile.GetFileName(projectContext.HardwareConfig.Controller.ControllerType.ID,
                                 Axis, ParameterFile.FileTarget.OfflineParameterData);
-                            var filename = Path.Combine(projectContext.ProjectConfigMotionTempDir.FullName, bla);
+                            var filename = Path.Combine(projectContext.ProjectConfigMotionTempDir.FullName, parameterFileName);
                             // The offline parameter file is deleted first; otherwise
                             // LoadTempParameterFile could later reload the old values over the
                             // defaults.
