@@ -108,17 +108,17 @@ namespace Solnolia.Motion.Setup.View.Wpf
             uids.Sort();
 
             // Union keeps the visible UIDs first and removes dependency UIDs that repeat them.
-            var foo = visibleDataItems.Keys.Union(uids);
+            var allUids = visibleDataItems.Keys.Union(uids);
 
             var newItems = new List<IJetUpdateItem>();
-            foreach(var uid in foo)
+            foreach(var uid in allUids)
             {
                 // One UID can match items in several groups; all of them are returned.
-                var sffsf = _updateGroups.SelectMany(group => group.Items).Where(i => Equals(ViewUtilities.GetUID(i), uid)).ToList();
-                if(sffsf.Any())
+                var matchingItems = _updateGroups.SelectMany(group => group.Items).Where(i => Equals(ViewUtilities.GetUID(i), uid)).ToList();
+                if(matchingItems.Any())
                 {
 
-                    newItems.AddRange(sffsf);
+                    newItems.AddRange(matchingItems);
                 }
             }
 
