@@ -416,8 +416,8 @@ namespace Solnolia.Motion.DeviceValueWizard
             
             // Without a known item, the register and sub index fill the group and item positions,
             // and the data type is always FLOAT.
-            var xml1 = OsciDataItem.Serialize(new OsciDataItem(moduleItem.Name, moduleItem.Type, registerIndex, subIndex, desc, "", "FLOAT", "", param));
-            persistenceXML = xml1.InnerXml;
+            var registerXml = OsciDataItem.Serialize(new OsciDataItem(moduleItem.Name, moduleItem.Type, registerIndex, subIndex, desc, "", "FLOAT", "", param));
+            persistenceXML = registerXml.InnerXml;
 
             return true;
         }
