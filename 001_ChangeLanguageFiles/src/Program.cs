@@ -161,32 +161,32 @@ namespace ChangeLanguageFiles
         }
 
         /// <summary>
-        /// Moves fName1 to fName2 relative to the current directory. A missing source is only
+        /// Moves sourceName to targetName relative to the current directory. A missing source is only
         /// reported. Any IO error is printed and gives false; callers ignore the result, so the
         /// other files are still processed.
         /// </summary>
-        private static bool RenameFile(string fName1, string fName2)
+        private static bool RenameFile(string sourceName, string targetName)
         {
             bool result = true;
             try
             {
-                if (File.Exists(fName1))
+                if (File.Exists(sourceName))
                 {
                     // Remove 2nd file if it was already renamed or copied.
-                    if (File.Exists(fName2))
+                    if (File.Exists(targetName))
                     {
-                        File.Delete(fName2);
+                        File.Delete(targetName);
                     }
                     // Copy File
-                    File.Copy(fName1, fName2);
+                    File.Copy(sourceName, targetName);
                     // The source is deleted only after the copy succeeds, so a failed copy leaves
                     // the original in place; deleting an existing target first keeps File.Copy
                     // from throwing on a rerun.
-                    File.Delete(fName1);
+                    File.Delete(sourceName);
                 }
                 else
                 {
-                    Console.WriteLine("File '{0}' does not exist. Consider reinstalling JetSym.", fName1);
+                    Console.WriteLine("File '{0}' does not exist. Consider reinstalling JetSym.", sourceName);
                 }
             }
             catch (Exception exception)
