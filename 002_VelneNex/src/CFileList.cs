@@ -28,8 +28,7 @@ namespace VelneNex
             var nCount = binReader.ReadUInt16();
             if (nCount == 0xFFFF)
             {
-                var ulCount = binReader.ReadUInt32();
-                return ulCount;
+                return binReader.ReadUInt32();
             }
 
             return nCount;

@@ -17,8 +17,7 @@ namespace VelneNex
         public byte[] ReadByteArray(BinaryReader binReader)
         {
             var nLen = ReadCount(binReader);
-            var pLocal = binReader.ReadBytes((int)nLen);
-            return pLocal;
+            return binReader.ReadBytes((int)nLen);
         }
         
         public uint ReadCount(BinaryReader binReader)
@@ -26,8 +25,7 @@ namespace VelneNex
             var nCount = binReader.ReadUInt16();
             if (nCount == 0xFFFF)
             {
-                var ulCount = binReader.ReadUInt32();
-                return ulCount;
+                return binReader.ReadUInt32();
             }
 
             return nCount;
