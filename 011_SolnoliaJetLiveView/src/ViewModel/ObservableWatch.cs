@@ -875,8 +875,7 @@ namespace Solnolia.JetLiveView.ViewModel
             // first "(" is used.
             if (Resolved && _resolvedVar.Type.SymbolType == SymbolType.Enum && value.Contains("(") && value.Contains(")"))
             {
-                string tmp = value.Split('(')[1].Replace(")", "");
-                return tmp;
+                return value.Split('(')[1].Replace(")", "");
             }
 
             return value;
