@@ -135,8 +135,7 @@ namespace Solnolia.JetLiveView.View
 		// public
 		public bool OpenDocument(string strFileName)
 		{
-			bool okay = _model.Load(strFileName);
-			return okay;
+			return _model.Load(strFileName);
 		}
 		// public
 		public bool SaveDocument(string strFileName)
