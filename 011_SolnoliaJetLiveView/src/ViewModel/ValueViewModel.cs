@@ -90,7 +90,7 @@ namespace Solnolia.JetLiveView.ViewModel
 				if (IsEnum)
 				{
 					var sym = _observableWatch.ResolvedVar._pType.Link;
-					var result = false;
+					var valueFound = false;
 					// The walk is bounded by the type's Length and stops early when an element
 					// links to itself.
 					for (var i = 0; i < _observableWatch.ResolvedVar._pType.Length; i++)
@@ -99,13 +99,13 @@ namespace Solnolia.JetLiveView.ViewModel
 							break;
 						dropDownList.Add(new DropDownEntry((int)sym.Value.IntValue, sym + String.Format(" ({0})", sym.Value.IntValue)));
 						if (sym.Value.IntValue == _enumValue)
-							result = true;
+							valueFound = true;
 						sym = sym.Next;
 					}
 
 					// If the current value matches no member, an "Unknown (n)" entry is put first
 					// so the list can still show it.
-					if (!result)
+					if (!valueFound)
 						dropDownList.Insert(0,
 							new DropDownEntry(_enumValue,
 								Resources.Unknown + String.Format(" ({0})", _enumValue)));
