@@ -560,7 +560,7 @@ namespace Solnolia.Interop.ProjectSettings
         /// </summary>
         public bool GetIncludedFile( int idxZeroBased, out string includedFileName, out bool included )
         {
-            bool bFlag = false;
+            bool bFound = false;
 
             // Negative and past-the-end indexes both go to the else branch. An empty list
             // therefore returns false for every index.
@@ -568,7 +568,7 @@ namespace Solnolia.Interop.ProjectSettings
             {
                 includedFileName = _currentConfigSettings.IncludeSettings.AutoIncludedFiles[idxZeroBased].IncludeFileName;
                 included = _currentConfigSettings.IncludeSettings.AutoIncludedFiles[idxZeroBased].Included;
-                bFlag = true;
+                bFound = true;
             }
             else
             {
@@ -578,7 +578,7 @@ namespace Solnolia.Interop.ProjectSettings
                 included = false;
             }
 
-            return bFlag;
+            return bFound;
         }
 
         public void SetCodeOptimization(  bool codeOptimization )
