@@ -153,8 +153,8 @@ namespace Solnolia.Interop.VersionChecker
         {
             //erst Workspacedatei überpruefen
             int workspaceVer;
-            bool workspaceVerBool;
-            bool bEqualWorkspace = CheckWorkspaceFileVersion(strPathProjectOrWorkspace, currentFileVersionWorkspace, out workspaceVer, out workspaceVerBool);
+            bool bWorkspaceOlder;
+            bool bEqualWorkspace = CheckWorkspaceFileVersion(strPathProjectOrWorkspace, currentFileVersionWorkspace, out workspaceVer, out bWorkspaceOlder);
 
             string strText = String.Empty;
             if (!bEqualWorkspace)
@@ -162,7 +162,7 @@ namespace Solnolia.Interop.VersionChecker
                 string strFileName = new FileInfo(strPathProjectOrWorkspace).Name.Replace(".wsw", "");
                 strText += String.Format(Properties.Resources.VersionCheckerWorkspaceMessage, strFileName, workspaceVer,
                     currentFileVersionWorkspace,
-                    workspaceVerBool ? Properties.Resources.VersionCheckerNewer : Properties.Resources.VersionCheckerOlder, ApplicationInfo.ApplicationName);
+                    bWorkspaceOlder ? Properties.Resources.VersionCheckerNewer : Properties.Resources.VersionCheckerOlder, ApplicationInfo.ApplicationName);
                 strText += "\n\n";
             }
 
