@@ -68,10 +68,10 @@ namespace Solnolia.JetLiveView.Model
 
             Jet32.STXPRGHEADERDATADotNet pHeaderData = new Jet32.STXPRGHEADERDATADotNet();
             int nTask = nTaskNumber | 0x0100 << 16;
-            Jet32 m_Jet32 = new Jet32();
+            Jet32 jet32 = new Jet32();
             if (operation == TaskOperation.breakTask || operation == TaskOperation.restartTask)
             {
-                if (m_Jet32.CheckProgramHeader(_jet32Adapter.Context.HInterface, 0, nTask, ref pHeaderData) != 0)
+                if (jet32.CheckProgramHeader(_jet32Adapter.Context.HInterface, 0, nTask, ref pHeaderData) != 0)
                 {
                     if ((pHeaderData.dwFlags & 0x02) != 0)
                         if (MessageBoxResult.No == Properties.Resources.BreakRestartTaskProceedQuestion.IsQuestionAsMessageBox())
@@ -82,11 +82,11 @@ namespace Solnolia.JetLiveView.Model
             switch (operation)
             {
                 case TaskOperation.restartTask:
-                    return (1 == m_Jet32.TaskRestart(_jet32Adapter.Context.HInterface, nTaskNumber));
+                    return (1 == jet32.TaskRestart(_jet32Adapter.Context.HInterface, nTaskNumber));
                 case TaskOperation.breakTask:
-                    return (1 == m_Jet32.TaskBreak(_jet32Adapter.Context.HInterface, nTaskNumber));
+                    return (1 == jet32.TaskBreak(_jet32Adapter.Context.HInterface, nTaskNumber));
                 case TaskOperation.continueTask:
-                    return (1 == m_Jet32.TaskContinue(_jet32Adapter.Context.HInterface, nTaskNumber, 0));
+                    return (1 == jet32.TaskContinue(_jet32Adapter.Context.HInterface, nTaskNumber, 0));
             }
             return false;
         }
