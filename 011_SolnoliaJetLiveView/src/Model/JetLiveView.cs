@@ -980,30 +980,30 @@ namespace Solnolia.JetLiveView.Model
 
                 if (!string.IsNullOrEmpty(watch.Variable.Name))
                 {
-                    XmlNode xmlEl = xmlRow.AppendChild(doc.CreateElement("Name"));
+                    xmlRow.AppendChild(doc.CreateElement("Name"));
                     xmlRow.LastChild.AppendChild(doc.CreateCDataSection(watch.Variable.Name));
                 }
                 if (watch.Variable.IsNotAllExpandedMarker)
                 {
-                    XmlNode xmlEl = xmlRow.AppendChild(doc.CreateElement("NotAllExpanded"));
+                    xmlRow.AppendChild(doc.CreateElement("NotAllExpanded"));
                     xmlRow.LastChild.AppendChild(doc.CreateCDataSection("yes"));
                 }
                 // Save flags
                 if (!string.IsNullOrEmpty(watch.Flags))
                 {
-                    XmlNode xmlEl = xmlRow.AppendChild(doc.CreateElement("Flags"));
+                    xmlRow.AppendChild(doc.CreateElement("Flags"));
                     xmlRow.LastChild.AppendChild(doc.CreateTextNode(watch.Flags));
                 }
                 // CDATA for better Git compatibility with german umlauts
                 if (!string.IsNullOrEmpty(watch.ForcedType))
                 {
-                    XmlNode xmlEl = xmlRow.AppendChild(doc.CreateElement("Type"));
+                    xmlRow.AppendChild(doc.CreateElement("Type"));
                     xmlRow.LastChild.AppendChild(doc.CreateCDataSection(watch.ForcedType));
                 }
                 // CDATA for better Git compatibility with german umlauts
                 if (!string.IsNullOrEmpty(watch.Comment))
                 {
-                    XmlNode xmlEl = xmlRow.AppendChild(doc.CreateElement("Comment"));
+                    xmlRow.AppendChild(doc.CreateElement("Comment"));
                     xmlRow.LastChild.AppendChild(doc.CreateCDataSection(watch.Comment));
                 }
                 // Hierarchy data is only written if existing
