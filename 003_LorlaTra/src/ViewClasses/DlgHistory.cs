@@ -56,20 +56,20 @@ namespace LorlaTra.ViewClasses
          InitializeComponent();
          // Widths come from the list width at construction and add up to 99%. For example, a width
          // of 500 gives 50, 40, 60, 60, 240 and 45, with fractions truncated.
-         int nAmounts = 0;
+         int nColWidth = 0;
          // Changeset = 10%, Change = 8%, User = 12%, DateTime = 12%, Path = 48%, Comment = 9%
-         nAmounts = (int)(Convert.ToDouble(listViewHistory.Width) * 0.1);
-         listViewHistory.Columns.Add(Resources.STR_COL_HDR_CHANGESET, nAmounts, HorizontalAlignment.Left);
-         nAmounts = (int)(Convert.ToDouble(listViewHistory.Width) * 0.08);
-         listViewHistory.Columns.Add(Resources.STR_COL_HDR_CHANGE, nAmounts, HorizontalAlignment.Left);
-         nAmounts = (int)(Convert.ToDouble(listViewHistory.Width) * 0.12);
-         listViewHistory.Columns.Add(Resources.STR_COL_HDR_USER, nAmounts, HorizontalAlignment.Left);
-         nAmounts = (int)(Convert.ToDouble(listViewHistory.Width) * 0.12);
-         listViewHistory.Columns.Add(Resources.STR_COL_HDR_DATE, nAmounts, HorizontalAlignment.Left);
-         nAmounts = (int)(Convert.ToDouble(listViewHistory.Width) * 0.48);
-         listViewHistory.Columns.Add(Resources.STR_COL_HDR_PATH, nAmounts, HorizontalAlignment.Left);
-         nAmounts = (int)(Convert.ToDouble(listViewHistory.Width) * 0.09);
-         listViewHistory.Columns.Add(Resources.STR_COL_HDR_COMMENT, nAmounts, HorizontalAlignment.Left);
+         nColWidth = (int)(Convert.ToDouble(listViewHistory.Width) * 0.1);
+         listViewHistory.Columns.Add(Resources.STR_COL_HDR_CHANGESET, nColWidth, HorizontalAlignment.Left);
+         nColWidth = (int)(Convert.ToDouble(listViewHistory.Width) * 0.08);
+         listViewHistory.Columns.Add(Resources.STR_COL_HDR_CHANGE, nColWidth, HorizontalAlignment.Left);
+         nColWidth = (int)(Convert.ToDouble(listViewHistory.Width) * 0.12);
+         listViewHistory.Columns.Add(Resources.STR_COL_HDR_USER, nColWidth, HorizontalAlignment.Left);
+         nColWidth = (int)(Convert.ToDouble(listViewHistory.Width) * 0.12);
+         listViewHistory.Columns.Add(Resources.STR_COL_HDR_DATE, nColWidth, HorizontalAlignment.Left);
+         nColWidth = (int)(Convert.ToDouble(listViewHistory.Width) * 0.48);
+         listViewHistory.Columns.Add(Resources.STR_COL_HDR_PATH, nColWidth, HorizontalAlignment.Left);
+         nColWidth = (int)(Convert.ToDouble(listViewHistory.Width) * 0.09);
+         listViewHistory.Columns.Add(Resources.STR_COL_HDR_COMMENT, nColWidth, HorizontalAlignment.Left);
 
          m_mapHelpIDs = new Dictionary<string, uint>();
 
