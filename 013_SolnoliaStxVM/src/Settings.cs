@@ -18,8 +18,7 @@ namespace Solnolia.StxVM
             {
                 const bool defVal = true;
                 var strOutOfProcess = RegistryHelper.GetValue(RegistryGroup, "OutOfProcess", defVal ? "yes" : "no");
-                var bStartOutOfProcess = strOutOfProcess.Equals("yes");
-                return bStartOutOfProcess;
+                return strOutOfProcess.Equals("yes");
             }
         }
 
