@@ -223,10 +223,10 @@ namespace Terminal
         private void AppendText(string text)
         {
             string s = string.Empty;
-            int linelen = Text.LastIndexOf(Environment.NewLine);
+            int lastNewLine = Text.LastIndexOf(Environment.NewLine);
             // Current column counted after the last CR LF. For example, "ab\r\ncd" gives 6 - (2 +
             // 2) = 2.
-            int col = Text.Length - (linelen >= 0 ? linelen + 2 : 0);
+            int col = Text.Length - (lastNewLine >= 0 ? lastNewLine + 2 : 0);
 
             if (FormatAsHex)
             {
