@@ -65,12 +65,12 @@ namespace Solnolia.StxVM
             }
 
             // Enable all events
-            string s = "STX-VM";
+            string deviceName = "STX-VM";
             Trace.WriteLineIf(Settings.TraceSwitchStxVM.TraceInfo, "Enable events");
             // Events are enabled before native initialization so that the log message below and
             // any messages raised during init reach the client.
             _eventHandler.Enabled = true;
-            _eventHandler.LogMessage($"Initializing {s}...{Environment.NewLine}");
+            _eventHandler.LogMessage($"Initializing {deviceName}...{Environment.NewLine}");
 
             // Set the STX-VM initialization parameters
             Trace.WriteLineIf(Settings.TraceSwitchStxVM.TraceInfo, "Initialize STX-VM");
