@@ -806,9 +806,9 @@ namespace Solnolia.StxVM
             // sent on every poll.
             if (oldRunning != _isProgramRunning || !oldProgramName.Equals(_programName))
             {
-                var s = string.Format("STX Program Name: {0} - Status: {1}running", _programName,
+                var msg = string.Format("STX Program Name: {0} - Status: {1}running", _programName,
                     _isProgramRunning ? string.Empty : "not ");
-                Trace.WriteLineIf(Settings.TraceSwitchStxVM.TraceInfo, s);
+                Trace.WriteLineIf(Settings.TraceSwitchStxVM.TraceInfo, msg);
             }
 
             _eventHandler.SendNotification();
