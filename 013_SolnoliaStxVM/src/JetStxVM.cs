@@ -53,7 +53,7 @@ namespace Solnolia.StxVM
             // Set the controller ID
             Trace.WriteLineIf(Settings.TraceSwitchStxVM.TraceInfo, "Setting Controller ID");
             // The controller ID is set before initialization.
-            DllJetStxVM.SetControllerID(38);
+            DllJetStxVM.SetControllerID((uint)Common.Hardware.ControllerID.JetSTX_VM);
 
             // Get the client call back
             if (_eventHandler.Callback == null)
