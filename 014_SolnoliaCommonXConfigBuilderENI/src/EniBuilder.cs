@@ -1268,39 +1268,39 @@ namespace Solnolia.CommonX.ConfigBuilderENI
 			/// </summary>
 			public void HandleEniEngineNotification(EcEniEngineCode code, params object[] args)
 			{
-				string str = "";
+				string message = "";
 				string name = EcEniEngineCodeHelper.GetName(code);
 				if (name != "Unknown")
 				{
 					// string.Format throws if the name contains more placeholders than there are
 					// args.
-					str = string.Format(name, args);
+					message = string.Format(name, args);
 				}
 				else
 				{
-					foreach (object obj1 in args)
+					foreach (object arg in args)
 					{
-						str = str + obj1.ToString() + " ";
+						message = message + arg.ToString() + " ";
 					}
 				}
 
 				if ((int)code >= 400)
 				{
-					LogManager.GlobalLogger.LogMsg(LogLevel.EError, str);
+					LogManager.GlobalLogger.LogMsg(LogLevel.EError, message);
 					return;
 				}
 				if ((int)code >= 300)
 				{
-					LogManager.GlobalLogger.LogMsg(LogLevel.EWarn, str);
+					LogManager.GlobalLogger.LogMsg(LogLevel.EWarn, message);
 					return;
 				}
 				if ((int)code >= 200)
 				{
-					LogManager.GlobalLogger.LogMsg(LogLevel.EInfo, str);
+					LogManager.GlobalLogger.LogMsg(LogLevel.EInfo, message);
 					return;
 				}
 
-				LogManager.GlobalLogger.LogMsg(LogLevel.EDebug, str);
+				LogManager.GlobalLogger.LogMsg(LogLevel.EDebug, message);
 			}
 		}
 
@@ -1311,37 +1311,37 @@ namespace Solnolia.CommonX.ConfigBuilderENI
 		{
 			public void HandleEsiEngineNotification(EcEsiEngineCode code, params object[] args)
 			{
-				string str = "";
+				string message = "";
 				string name = EcEsiEngineCodeHelper.GetName(code);
 				if (name != "Unknown")
 				{
-					str = string.Format(name, args);
+					message = string.Format(name, args);
 				}
 				else
 				{
-					foreach (object obj1 in args)
+					foreach (object arg in args)
 					{
-						str = str + obj1.ToString() + " ";
+						message = message + arg.ToString() + " ";
 					}
 				}
 
 				if ((int)code >= 400)
 				{
-					LogManager.GlobalLogger.LogMsg(LogLevel.EError, str);
+					LogManager.GlobalLogger.LogMsg(LogLevel.EError, message);
 					return;
 				}
 				if ((int)code >= 300)
 				{
-					LogManager.GlobalLogger.LogMsg(LogLevel.EWarn, str);
+					LogManager.GlobalLogger.LogMsg(LogLevel.EWarn, message);
 					return;
 				}
 				if ((int)code >= 200)
 				{
-					LogManager.GlobalLogger.LogMsg(LogLevel.EInfo, str);
+					LogManager.GlobalLogger.LogMsg(LogLevel.EInfo, message);
 					return;
 				}
 
-				LogManager.GlobalLogger.LogMsg(LogLevel.EDebug, str);
+				LogManager.GlobalLogger.LogMsg(LogLevel.EDebug, message);
 			}
 		}
 		#endregion
