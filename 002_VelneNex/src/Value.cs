@@ -84,7 +84,7 @@ namespace VelneNex
             if (ReferenceEquals(val1, val2))
                 return true;
 
-            if (ReferenceEquals((object)val1, null) || ReferenceEquals((object)val2, null))
+            if (ReferenceEquals(val1, null) || ReferenceEquals(val2, null))
                 return false;
 
             return Math.Abs(val1._dValue - val2._dValue) < 1e-6 && val1._lValue == val2._lValue && val1._strValue == val2._strValue;
@@ -95,7 +95,7 @@ namespace VelneNex
             if (ReferenceEquals(val1, val2))
                 return false;
 
-            if (ReferenceEquals((object)val1, null) || ReferenceEquals((object)val2, null))
+            if (ReferenceEquals(val1, null) || ReferenceEquals(val2, null))
                 return true;
 
             return Math.Abs(val1._dValue - val2._dValue) > 1e-6 || val1._lValue != val2._lValue || val1._strValue != val2._strValue;
