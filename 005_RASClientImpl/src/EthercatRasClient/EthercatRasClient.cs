@@ -197,7 +197,7 @@ namespace RASClient.Impl.EthercatRasClient
             if (!IsConnected || _ecatSubDeviceViewFactory == null || _wrapRasClient == null)
             {
                 TraceWarning("GetSubDevicesItemsHelper() => Not IsConnected");
-                resAction((IList<IECatSubDeviceView>)items, false);
+                resAction(items, false);
                 return;
             }
 
@@ -254,7 +254,7 @@ namespace RASClient.Impl.EthercatRasClient
                     }
                 }
 
-                resAction((IList<IECatSubDeviceView>)items, true);
+                resAction(items, true);
             });
         }
 
