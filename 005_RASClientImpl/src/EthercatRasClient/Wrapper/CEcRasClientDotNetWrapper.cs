@@ -220,7 +220,7 @@ namespace RASClient.Impl.EthercatRasClient.Wrapper
             // Every INFO notification raises exactly one event. It is Disconnected only when the
             // first message contains "disconnected". Any other INFO, including one with an empty
             // message array, is reported as Connected.
-            if((DN_RasNotifyCode)(code) == DN_RasNotifyCode.eRasNotify_INFO)
+            if(code == DN_RasNotifyCode.eRasNotify_INFO)
             {
                 if(errMsgs.Length != 0 && errMsgs[0].Contains("disconnected"))
                 {
@@ -803,7 +803,7 @@ namespace RASClient.Impl.EthercatRasClient.Wrapper
                 DN_EC_T_BUS_SLAVE_INFO info;
                 // The bool argument is false here and in the other info getters, and the position
                 // is the auto-increment value passed in.
-                var res = _ValvoviaRasClientDotNet.GetBusSlaveInfo(false, (ushort)autoincrement, out info);
+                var res = _ValvoviaRasClientDotNet.GetBusSlaveInfo(false, autoincrement, out info);
                 if (res != ECError.EC_E_NOERROR || info == null)
                 {
                     TraceError($"GetSlaveName: GetBusSlaveInfo failed for slave {autoincrement}");
@@ -816,11 +816,11 @@ namespace RASClient.Impl.EthercatRasClient.Wrapper
                 ushort slaveStateReq;
                 // The result of this call is ignored. slaveState is used only in the state check
                 // below.
-                _ValvoviaRasClientDotNet.GetSlaveState((uint)info.dwSlaveId, out slaveState, out slaveStateReq);
+                _ValvoviaRasClientDotNet.GetSlaveState(info.dwSlaveId, out slaveState, out slaveStateReq);
                 DN_EC_T_SLAVE_PROP prop;
                 // When the property name is available it wins, whatever the master or device
                 // state.
-                if (_ValvoviaRasClientDotNet.GetSlaveProp((uint)info.dwSlaveId, out prop) == true)
+                if (_ValvoviaRasClientDotNet.GetSlaveProp(info.dwSlaveId, out prop) == true)
                     return prop.achName;
 
                 // The mailbox upload is tried only when the master is at least SAFEOP and the
