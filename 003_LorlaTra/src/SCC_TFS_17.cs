@@ -577,7 +577,7 @@ namespace LorlaTra
 			try
 			{
 				Difference.VisualDiffFiles(
-						(VersionControlServer)session.Workspace.VersionControlServer, 
+						session.Workspace.VersionControlServer, 
 						session.Workspace.TryGetServerItemForLocalItem(strFileName),
 						VersionSpec.Latest, 
 						strFileName,
