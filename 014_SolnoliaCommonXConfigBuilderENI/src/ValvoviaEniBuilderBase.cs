@@ -522,7 +522,7 @@ namespace Solnolia.CommonX.ConfigBuilderENI
                     // BitSize. Variables added in order therefore get offsets 0, 1, 2, and so on,
                     // which matches their list position. CopyLinks below rely on this, using the
                     // list position as TraceVariableIdx.
-                    v.BitOffset = (uint)(device.TraceData.Variables.Count > 0 ? device.TraceData.Variables.Max(s => s.BitOffset) + 1 : 0);
+                    v.BitOffset = device.TraceData.Variables.Count > 0 ? device.TraceData.Variables.Max(s => s.BitOffset) + 1 : 0;
                     // Name, BitSize and DataType are read with the dictionary indexer, so a
                     // missing key throws KeyNotFoundException rather than being logged.
                     v.BitSize = EcXmlUtility.ParseHexInt(traceVariable["BitSize"]);
