@@ -517,7 +517,7 @@ namespace Solnolia.StxVM {
                     {
                         try
                         {
-                            ((ICommunicationObject)(IClientChannel)StxVM).Close();
+                            ((IClientChannel)StxVM).Close();
                             ((IDisposable)StxVM).Dispose();
                         }
                         catch (Exception)
