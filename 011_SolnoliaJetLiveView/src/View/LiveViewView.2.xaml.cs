@@ -1456,7 +1456,7 @@ namespace Solnolia.JetLiveView.View
                         if (e.Key == Key.OemPeriod)
                         {
                             Action action = () =>
-                                ShowIntellisense(((object)GridListView.CurrentCellValue)?.ToString(), false);
+                                ShowIntellisense(GridListView.CurrentCellValue?.ToString(), false);
                             Dispatcher.BeginInvoke(action);
                         }
                     }
