@@ -49,7 +49,7 @@ namespace RASClient.Contracts.EthercatRasClient
         {
             this.Type = type;
 
-            this.Error = (ECError)0;
+            this.Error = ECError.EC_E_NOERROR;
             this.Message = message;
 
             this.SubDeviceStationAddress = -1;
