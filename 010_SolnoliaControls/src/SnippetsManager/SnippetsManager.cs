@@ -221,7 +221,7 @@ namespace Solnolia.Controls.SnippetsManager
             for (var i = 0; i < _arrSnippets.Count; i++)
             {
                 var pSnippet = _arrSnippets[i];
-                if (((int)pSnippet.GetLanguageID() & (int)nLanguageID) != 0)
+                if ((pSnippet.GetLanguageID() & nLanguageID) != 0)
                 {
                     pSnippet.SetID(i);
                     arrSnippets.Add(pSnippet);
