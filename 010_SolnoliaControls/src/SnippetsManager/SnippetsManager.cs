@@ -262,8 +262,8 @@ namespace Solnolia.Controls.SnippetsManager
             // in case.
             if (_KeywordList.Count == 0)
             {
-                var str = LanguageManager.LanguageInfo(Language.Stx).Keywords;
-                foreach (var keyWord in str)
+                var keywords = LanguageManager.LanguageInfo(Language.Stx).Keywords;
+                foreach (var keyWord in keywords)
                 {
                     _KeywordList.Add(keyWord.ToLower(), keyWord);
                 }
