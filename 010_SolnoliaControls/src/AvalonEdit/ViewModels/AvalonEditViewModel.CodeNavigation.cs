@@ -988,9 +988,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
         {
             string asmName = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
             string path = $"pack://application:,,,/{asmName};component/{relativePath}";
-            System.UriKind uriKind = System.UriKind.Absolute;
-            System.Uri uri = new System.Uri(path, uriKind);
-            return uri;
+            return new System.Uri(path, System.UriKind.Absolute);
         }
 
 
