@@ -528,7 +528,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
             get => _blockSize;
             set
             {
-                int nBlockSize = (int)value;
+                int nBlockSize = value;
                 // Scales the visible-line count by the line range over the room the overview has
                 // left. For example, 30 visible lines, EndLine 300, StartLine 1 and 80 viewport
                 // lines give 30 * 299 / 50 = 179. The setter recomputes and notifies even when the
@@ -589,7 +589,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
             get => _blockSize2;
             set
             {
-                int nBlockSize = (int)value;
+                int nBlockSize = value;
                 int nDivisor = (int)(_avalonEditControl.AvalonTextEditorCN2.ViewportHeight / _avalonEditControl.AvalonTextEditorCN2.TextArea.TextView.DefaultLineHeight - nBlockSize);
                 _blockSize2 = nBlockSize * (EndLine2 - StartLine2) / (nDivisor == 0 ? 1 : nDivisor);
                 OnPropertyChanged("BlockSize2");
