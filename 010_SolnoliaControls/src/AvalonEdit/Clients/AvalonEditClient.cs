@@ -88,14 +88,14 @@ namespace Solnolia.Controls.AvalonEdit.Clients
                     CultureInfo ci = Thread.CurrentThread.CurrentUICulture;
                     // If the cancel button resource still reads "Cancel", the satellite resources
                     // were not localized for the current culture.
-                    bool bDummy = Solnolia.Controls.Properties.Resources.ButtonCancel == "Cancel";
+                    bool bEnglish = Solnolia.Controls.Properties.Resources.ButtonCancel == "Cancel";
                     // The switch happens only for a German UI culture whose resources turned out
                     // unlocalized. In that case it falls back to en-US, so later resource lookups
                     // on this thread do not mix languages. The view above is already created with
                     // the old culture.
                     if (
                         (string.Compare(ci.ThreeLetterWindowsLanguageName, "DEU", StringComparison.OrdinalIgnoreCase) ==
-                         0) && (bDummy))
+                         0) && (bEnglish))
                     {
                         // try to force switching to english langauge if not localized at all
                         Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
