@@ -51,18 +51,18 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
 						// The strategy only locates the match. Regex.Replace runs again on that
 						// matched text alone so that group references such as $1 in the
 						// replacement are expanded.
-						var f = System.Text.RegularExpressions.Regex.Replace(strOldText,
+						var strNewText = System.Text.RegularExpressions.Regex.Replace(strOldText,
 							searchPattern ?? "", strReplace, bMatchCase ? RegexOptions.None : RegexOptions.IgnoreCase);
-						_avalonEditControl.AvalonTextEditor.TextArea.Document.Replace(result.Offset, result.Length, f);
+						_avalonEditControl.AvalonTextEditor.TextArea.Document.Replace(result.Offset, result.Length, strNewText);
 						// The search resumes after the inserted text, so a replacement that itself
 						// contains the pattern is not found again and the loop cannot run forever.
-						nStartPos = result.Offset + f.Length + (result.Length == 0 ? 1 : 0);
+						nStartPos = result.Offset + strNewText.Length + (result.Length == 0 ? 1 : 0);
 
 						var line = _avalonEditControl.AvalonTextEditor.TextArea.Document.GetLineByOffset(result.Offset);
 						var strLine = _avalonEditControl.AvalonTextEditor.TextArea.Document.GetText(line.Offset, line.Length);
 						// The line text is read after the replacement, so it already holds the new
 						// text.
-						listLinesChanged.Add($"{line.LineNumber}<°1>{result.Offset - line.Offset}<°2>{strLine}<°3>{f.Length}");
+						listLinesChanged.Add($"{line.LineNumber}<°1>{result.Offset - line.Offset}<°2>{strLine}<°3>{strNewText.Length}");
 					}
 					else // normal
 					{
