@@ -49,15 +49,15 @@ namespace Solnolia.Controls.OutputWindow.Clients
 
                 if(null != System.Threading.Thread.CurrentThread.CurrentUICulture)
                 {
-                   var i = System.Threading.Thread.CurrentThread.CurrentUICulture;
+                   var culture = System.Threading.Thread.CurrentThread.CurrentUICulture;
                    // True when the resources resolved to the English Cancel text.
-                   var bEqual = (Solnolia.Controls.Properties.Resources.ButtonCancel == "Cancel");
-                   var nContainsGerman = String.Compare(i.ThreeLetterWindowsLanguageName, "DEU", StringComparison.OrdinalIgnoreCase);
+                   var bEnglish = (Solnolia.Controls.Properties.Resources.ButtonCancel == "Cancel");
+                   var nContainsGerman = String.Compare(culture.ThreeLetterWindowsLanguageName, "DEU", StringComparison.OrdinalIgnoreCase);
                    var bContainsGerman = (0==nContainsGerman);
 
                    // A German UI culture whose German resources did not load is switched to en-US,
                    // so culture-dependent formatting matches the English text shown.
-                   if(bContainsGerman && bEqual)
+                   if(bContainsGerman && bEnglish)
                    {
                       System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
                    }
