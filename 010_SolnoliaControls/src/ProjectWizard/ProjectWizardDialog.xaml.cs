@@ -1702,15 +1702,15 @@ namespace Solnolia.Controls.ProjectWizard
               {
                 if (prod != null)
                 {
-                  var c = tItem.SubType.ListControllers.FirstOrDefault(con => con.ID == prod.ControllerID);
-                  if (c != null)
+                  var controller = tItem.SubType.ListControllers.FirstOrDefault(con => con.ID == prod.ControllerID);
+                  if (controller != null)
                   {
                     var item = new ControllerComboboxItem
                     {
                       ProductID = prod.ID,
                       ProductName = prod.Name,
-                      ID = c.ID,
-                      PcomHardwareId = c.PcomHardwareId,
+                      ID = controller.ID,
+                      PcomHardwareId = controller.PcomHardwareId,
                       ImageResource = String.IsNullOrEmpty(prod.Icon) ? GetPackedResourceUri("Resources/EmptyController.ico") : GetPackedResourceUri("Resources/" + prod.Icon)
                     };
                     Listproducts.Add(item);
@@ -1918,15 +1918,15 @@ namespace Solnolia.Controls.ProjectWizard
                           TreeItem tItem = _myTreeViewProjects.SelectedItem as TreeItem;
                           if (tItem != null)
                           {
-                            var c = tItem.SubType.ListControllers.FirstOrDefault(con => con.ID == prod.ControllerID);
-                            if (c != null)
+                            var controller = tItem.SubType.ListControllers.FirstOrDefault(con => con.ID == prod.ControllerID);
+                            if (controller != null)
                             {
                               var item = new ControllerComboboxItem
                               {
                                 ProductID = productID,
                                 ProductName = prod.Name,
-                                ID = c.ID,
-                                PcomHardwareId = c.PcomHardwareId,
+                                ID = controller.ID,
+                                PcomHardwareId = controller.PcomHardwareId,
                                 ImageResource = String.IsNullOrEmpty(prod.Icon) ? GetPackedResourceUri("Resources/EmptyController.ico") : GetPackedResourceUri("Resources/" + prod.Icon)
                               };
                               CPUList.Add(item);
