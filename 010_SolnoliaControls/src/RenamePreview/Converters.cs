@@ -16,7 +16,7 @@ namespace Solnolia.Controls.RenamePreview
         public object Convert(object value, System.Type targetType, object parameter,
             System.Globalization.CultureInfo culture)
         {
-            var r = new Span();
+            var span = new Span();
             var text = value as string;
             if (text != null)
             {
@@ -28,31 +28,31 @@ namespace Solnolia.Controls.RenamePreview
                     if (index > -1) 
                     {
                         if( index - nNextIndex > 0)
-                            r.Inlines.Add(new Run( text.Substring(nNextIndex, index - nNextIndex)));
+                            span.Inlines.Add(new Run( text.Substring(nNextIndex, index - nNextIndex)));
                         var nClose = text.IndexOf("</b>", index, StringComparison.Ordinal);
                         if (nClose > -1)
                         {
                             // 3 and 4 are the lengths of "<b>" and "</b>".
-                            r.Inlines.Add(new Run(text.Substring(index + 3, nClose - index - 3)) { FontWeight = System.Windows.FontWeights.Bold });
+                            span.Inlines.Add(new Run(text.Substring(index + 3, nClose - index - 3)) { FontWeight = System.Windows.FontWeights.Bold });
                             nNextIndex = nClose + 4;
                         }
                         else
                         {
                             if (text.Length - nNextIndex > 0)
-                                r.Inlines.Add(new Run(text.Substring(nNextIndex, text.Length - nNextIndex)));
+                                span.Inlines.Add(new Run(text.Substring(nNextIndex, text.Length - nNextIndex)));
                             bEndOfText = true;
                         }
                     }
                     else
                     {
                         if (text.Length - nNextIndex > 0)
-                            r.Inlines.Add(new Run(text.Substring(nNextIndex, text.Length - nNextIndex)));
+                            span.Inlines.Add(new Run(text.Substring(nNextIndex, text.Length - nNextIndex)));
                         bEndOfText = true;
                     }
                 }
             }
             // Null or non-string input gives an empty Span.
-            return r;
+            return span;
         }
 
         public object ConvertBack(object value, System.Type targetType, object parameter,
