@@ -478,8 +478,8 @@ namespace Solnolia.Controls.ProjectWizard
           // Only one workspace entry is ever created, so index 0 always exists here.
           _listViewWorkspaces.SelectedIndex = 0;
         }
-        else if (TabItemIndex == 0)
-          TabItemIndex = 1;
+        else if (TabItemIndex == tabWorkspace)
+          TabItemIndex = tabProject;
 
         if (ProjectsVisible)
         {
@@ -488,8 +488,8 @@ namespace Solnolia.Controls.ProjectWizard
           // writes it back only when the Project tab is visible.
           CreateProjectFolderChecked = RegistryHelper.GetTypedValue<bool>("NewDialog", "CreateProjectFolder", true);
         }
-        else if (TabItemIndex == 1)
-          TabItemIndex = 2;
+        else if (TabItemIndex == tabProject)
+          TabItemIndex = tabFile;
 
         if (FilesVisible)
         {
@@ -500,8 +500,8 @@ namespace Solnolia.Controls.ProjectWizard
         }
         else
         {
-          if (TabItemIndex == 2)
-            TabItemIndex = 3;
+          if (TabItemIndex == tabFile)
+            TabItemIndex = tabDocument;
         }
 
         if (OtherDocumentsVisible)
@@ -929,7 +929,7 @@ namespace Solnolia.Controls.ProjectWizard
 
       switch (selTabItemIndex)
       {
-        case 2:
+        case tabFile:
           // File, bindings needed since focus could stay  in one of the textboxes
           _fileNameTextBox?.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
           _fileLocationTextBox?.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
@@ -987,11 +987,11 @@ namespace Solnolia.Controls.ProjectWizard
             _pwClient.AddIntParameter("FileOverwrite", isOverwritten ? 1 : 0);
             _pwClient.AddIntParameter("AddToProject", AddToProjectChecked ? 1 : 0);
             _pwClient.AddStringParameter("AddToProjectName", AddToPrjName);
-            _pwClient.AddIntParameter("SelectedTab", 2);
+            _pwClient.AddIntParameter("SelectedTab", tabFile);
           }
           break;
 
-        case 1:
+        case tabProject:
           // Project, bindings needed since focus could stay  in one of the textboxes
           _projectNameTextBox?.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
           _projectLocationTextBox?.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
@@ -1098,7 +1098,7 @@ namespace Solnolia.Controls.ProjectWizard
             _pwClient.AddStringParameter("ProjectLocation", ProjectLocation);
             _pwClient.AddIntParameter("CreateNewWorkspace", (AddModeProp == AddModeEnum.CreateNewWorkspace) ? 1 : 0);
             _pwClient.AddIntParameter("AddToCurrentWorkspace", (AddModeProp == AddModeEnum.AddToCurrentWorkspace) ? 1 : 0);
-            _pwClient.AddIntParameter("SelectedTab", 1);
+            _pwClient.AddIntParameter("SelectedTab", tabProject);
             _pwClient.AddIntParameter("Sector", (int)Sector);
             _pwClient.AddIntParameter("CustomLibrary", _isCustomLibrary ? 1 : 0);
             _pwClient.AddIntParameter("CustomLibrary", _isCustomLibrary ? 1 : 0);
@@ -1107,7 +1107,7 @@ namespace Solnolia.Controls.ProjectWizard
           }
           break;
 
-        case 0:
+        case tabWorkspace:
           // Workspace, bindings needed since focus could stay  in one of the textboxes
           _workspaceNameTextBox?.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
           _workspaceLocationTextBox?.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
@@ -1142,11 +1142,11 @@ namespace Solnolia.Controls.ProjectWizard
           {
             _pwClient.AddStringParameter("WorkspaceName", WorkspaceName);
             _pwClient.AddStringParameter("WorkspaceLocation", WorkspaceLocation);
-            _pwClient.AddIntParameter("SelectedTab", 0);
+            _pwClient.AddIntParameter("SelectedTab", tabWorkspace);
           }
           break;
 
-        case 3:
+        case tabDocument:
           // Document, bindings needed since focus could stay  in one of the textboxes
           _documentNameTextBox?.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
           _documentLocationTextBox?.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
@@ -1205,7 +1205,7 @@ namespace Solnolia.Controls.ProjectWizard
             _pwClient.AddIntParameter("FileOverwrite", isOverWritten ? 1 : 0);
             _pwClient.AddIntParameter("AddToProject", AddDocToProjectChecked ? 1 : 0);
             _pwClient.AddStringParameter("AddToProjectName", AddDocToPrjName);
-            _pwClient.AddIntParameter("SelectedTab", 3);
+            _pwClient.AddIntParameter("SelectedTab", tabDocument);
           }
           break;
       }
@@ -1577,25 +1577,25 @@ namespace Solnolia.Controls.ProjectWizard
       // on changes set focus the first time
       switch (TabItemIndex)
       {
-        case 0:                                                     // Workspace 
+        case tabWorkspace:                                          // Workspace 
           if( !_bFocusSetWorkspace )
             SetFocusTo(_workspaceNameTextBox);
           _bFocusSetWorkspace = true;
           break;
 
-        case 1:                                                     // Project 
+        case tabProject:                                            // Project 
           if (!_bFocusSetProject)
             SetFocusTo(_projectNameTextBox);
           _bFocusSetProject = true;
           break;
 
-        case 2:                                                     // File
+        case tabFile:                                               // File
           if (!_bFocusSetFile)
             SetFocusTo(_fileNameTextBox);
           _bFocusSetFile = true;
           break;
 
-        case 3:                                                     // Document
+        case tabDocument:                                           // Document
           if (!_bFocusSetDocument)
             SetFocusTo(_documentNameTextBox);
           _bFocusSetDocument = true;
@@ -1608,7 +1608,7 @@ namespace Solnolia.Controls.ProjectWizard
       // On the Project tab OK is enabled only when the selected tree item is a leaf. Other tabs
       // always enable OK.
       var okEnabled = true;
-      if (TabItemIndex == 1)
+      if (TabItemIndex == tabProject)
       {
         if (TreeViewSelectedItem != null)
           okEnabled = (0 == TreeViewSelectedItem.SubItems.Count);
