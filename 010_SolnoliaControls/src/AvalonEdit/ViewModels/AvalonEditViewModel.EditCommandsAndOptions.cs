@@ -14,6 +14,7 @@ using Solnolia.Common;
 using Solnolia.Controls.AvalonEdit.Interfaces;
 using Solnolia.Controls.AvalonEdit.Models;
 using Solnolia.Controls.AvalonEdit.Views;
+using Solnolia.Debugger;
 using NUserControl = System.Windows.Controls.UserControl;
 namespace Solnolia.Controls.AvalonEdit.ViewModels
 {
@@ -22,7 +23,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
 	{
 		#region Public Properties
 
-		public bool IsRunToCursorEnabled => _nDebuggerState == 1;
+		public bool IsRunToCursorEnabled => _nDebuggerState == (int)DebuggerState.Break;
 
 		#endregion
 
