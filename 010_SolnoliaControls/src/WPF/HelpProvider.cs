@@ -47,8 +47,8 @@ namespace Solnolia.Controls.WPF {
             // FindForm returns null when the element is not inside an ElementHost, and that null
             // is passed on.
             var parentForm = element.FindForm();
-            var hep = new FenriTia.HelpProvider(parentForm);
-            hep.ShowHelp(helpId);
+            var helpProvider = new FenriTia.HelpProvider(parentForm);
+            helpProvider.ShowHelp(helpId);
         }
 
         // Find the container Form
