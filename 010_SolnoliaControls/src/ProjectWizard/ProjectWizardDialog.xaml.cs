@@ -210,11 +210,11 @@ namespace Solnolia.Controls.ProjectWizard
         // example, with base "C:\Work" and project "Motor", AddToCurrentWorkspace gives
         // "C:\Work\Motor", and CreateNewWorkspace gives "C:\Work\Motor" only if the folder box is
         // checked, otherwise "C:\Work".
-        var tmp = (value == AddModeEnum.AddToCurrentWorkspace) ? PrjLocationAddToCurrentWorkspace + "\\" + ProjectName : PrjLocationCreateNewWorkspace + (CreateProjectFolderChecked ? "\\" + ProjectName : "");
+        var newProjectLocation = (value == AddModeEnum.AddToCurrentWorkspace) ? PrjLocationAddToCurrentWorkspace + "\\" + ProjectName : PrjLocationCreateNewWorkspace + (CreateProjectFolderChecked ? "\\" + ProjectName : "");
         // Setting ProjectLocation updates the bound text box, whose TextChanged handler writes the
         // text back into the remembered base path. The saved values are restored right after to
         // undo that side effect.
-        ProjectLocation = tmp;
+        ProjectLocation = newProjectLocation;
         PrjLocationAddToCurrentWorkspace = tmpAddToWorkspace;
         PrjLocationCreateNewWorkspace = tmpCreateNewWorkspace;
       }
@@ -666,21 +666,21 @@ namespace Solnolia.Controls.ProjectWizard
 
       ProjectTemplates = new ProjectTemplates();
       // The flag picks German names (NameDE) for the tree titles instead of English ones (NameEN).
-      var atAPavillion = ApplicationInfo.IsLanguageGerman();
+      var isGerman = ApplicationInfo.IsLanguageGerman();
       ProjectProfiles = new ObservableCollection<TreeItem>();
       // Builds a tree of at most three levels: project type, then first and second sector level.
       // Only leaves, items with no SubItems, enable OK and count as a valid profile.
       foreach (var itemPT in ProjectTemplates.ProjectTypes)
       {
-        var treeItemPT = new TreeItem { Title = atAPavillion ? itemPT.NameDE : itemPT.NameEN };
+        var treeItemPT = new TreeItem { Title = isGerman ? itemPT.NameDE : itemPT.NameEN };
 
         foreach (var itemFPMS in itemPT.SubTypes)         // first product method sector
         {
-          var treeItemFPMS = new TreeItem { Title = atAPavillion ? itemFPMS.NameDE : itemFPMS.NameEN, SubType = itemFPMS };
+          var treeItemFPMS = new TreeItem { Title = isGerman ? itemFPMS.NameDE : itemFPMS.NameEN, SubType = itemFPMS };
 
           foreach (var itemSPMS in itemFPMS.SubTypes)    // second product method sector
           {
-            var treeItemSPMS = new TreeItem { Title = atAPavillion ? itemSPMS.NameDE : itemSPMS.NameEN, SubType = itemSPMS };
+            var treeItemSPMS = new TreeItem { Title = isGerman ? itemSPMS.NameDE : itemSPMS.NameEN, SubType = itemSPMS };
             treeItemFPMS.SubItems.Add(treeItemSPMS);
           }
 
@@ -1332,10 +1332,10 @@ namespace Solnolia.Controls.ProjectWizard
         var tmpCreateNewWorkspace = PrjLocationCreateNewWorkspace;
         // The location follows the typed name. In AddToCurrentWorkspace mode the name is always
         // appended; in CreateNewWorkspace mode only when the folder box is checked.
-        var tmp = (AddModeProp == AddModeEnum.AddToCurrentWorkspace) ? PrjLocationAddToCurrentWorkspace + "\\" + textBox.Text : PrjLocationCreateNewWorkspace + (CreateProjectFolderChecked ? "\\" + textBox.Text : "");
+        var newProjectLocation = (AddModeProp == AddModeEnum.AddToCurrentWorkspace) ? PrjLocationAddToCurrentWorkspace + "\\" + textBox.Text : PrjLocationCreateNewWorkspace + (CreateProjectFolderChecked ? "\\" + textBox.Text : "");
         // A leading backslash is removed when the base path is empty, so a name "A" gives "A"
         // instead of "\A".
-        ProjectLocation = tmp.StartsWith(@"\\") ? tmp : tmp.TrimStart('\\');
+        ProjectLocation = newProjectLocation.StartsWith(@"\\") ? newProjectLocation : newProjectLocation.TrimStart('\\');
         // The base paths are restored because setting ProjectLocation changes them through
         // ProjectLocationOnTextChanged.
         PrjLocationAddToCurrentWorkspace = tmpAddToWorkspace;
@@ -1697,7 +1697,7 @@ namespace Solnolia.Controls.ProjectWizard
             _isCustomLibrary = tItem.SubType.NameEN == "Custom Library";
             if (!_isCustomLibrary)
             {
-              var Listproducts = new List<ControllerComboboxItem>();
+              var productItems = new List<ControllerComboboxItem>();
               foreach (var prod in tItem.SubType.ListProducts)
               {
                 if (prod != null)
@@ -1713,11 +1713,11 @@ namespace Solnolia.Controls.ProjectWizard
                       PcomHardwareId = controller.PcomHardwareId,
                       ImageResource = String.IsNullOrEmpty(prod.Icon) ? GetPackedResourceUri("Resources/EmptyController.ico") : GetPackedResourceUri("Resources/" + prod.Icon)
                     };
-                    Listproducts.Add(item);
+                    productItems.Add(item);
                   }
                 }
               }
-              CPUList = Listproducts.OrderBy(p => p.ProductName).ToList();
+              CPUList = productItems.OrderBy(p => p.ProductName).ToList();
               OnPropertyChanged("CPUList");
               // If the default product is not in the list, GetProductIndex returns -1 and the
               // combo box shows no selection.
@@ -1857,14 +1857,14 @@ namespace Solnolia.Controls.ProjectWizard
         if (myTreeViewProjects != null && prodItem != null)
         {
           var pcomId = (ControllerID)prodItem.PcomHardwareId;
-          var templ = myTreeViewProjects.SubType.Libraries.Where(l => l.Required || l.Optional).ToList();
+          var profileLibraries = myTreeViewProjects.SubType.Libraries.Where(l => l.Required || l.Optional).ToList();
           var manager = new LibraryManager();
-          foreach (var item in templ)
+          foreach (var item in profileLibraries)
           {
             // Libraries without a recommended version for this controller are left out.
-            var ld = manager.GetRecommendedVersion(_strInstalledLibsPath, item.Name, pcomId, false);
-            if (ld != null)
-              libItems.Add(new CheckedListLibraryItem(ld, item.Required));
+            var libraryDescriptor = manager.GetRecommendedVersion(_strInstalledLibsPath, item.Name, pcomId, false);
+            if (libraryDescriptor != null)
+              libItems.Add(new CheckedListLibraryItem(libraryDescriptor, item.Required));
           }
         }
       }
