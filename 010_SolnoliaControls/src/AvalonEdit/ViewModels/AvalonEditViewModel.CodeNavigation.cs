@@ -266,10 +266,10 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
                     {
                         if (folding.IsFolded && folding.StartOffset < nStartOffset)
                         {
-                            int nStartLine3 = editor.Document.GetLineByOffset(folding.StartOffset).LineNumber;
-                            int nEndLine3 = editor.Document.GetLineByOffset(folding.EndOffset).LineNumber;
+                            int nFoldStartLine = editor.Document.GetLineByOffset(folding.StartOffset).LineNumber;
+                            int nFoldEndLine = editor.Document.GetLineByOffset(folding.EndOffset).LineNumber;
 
-                            nNewScrollLine += nEndLine3 - nStartLine3 + 1;
+                            nNewScrollLine += nFoldEndLine - nFoldStartLine + 1;
                             nPrevOffset = folding.EndOffset + 1;
                         }
                         else
