@@ -223,13 +223,13 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
             _openDocumentMenuText = Solnolia.Controls.Properties.Resources.OpenDocumentMenuText;
             
             
-             object ojb = _avalonEditControl.FindResource("STXEditorContextMenu");
+             object contextMenuResource = _avalonEditControl.FindResource("STXEditorContextMenu");
             
-            if (ojb != null)
+            if (contextMenuResource != null)
             {
                 // as yields null if the resource is not a ContextMenu; the Opened handler is then
                 // skipped.
-                _avalonEditControl.ContextMenu = ojb as ContextMenu;
+                _avalonEditControl.ContextMenu = contextMenuResource as ContextMenu;
                 if (_avalonEditControl.ContextMenu != null)
                 {
                     _avalonEditControl.ContextMenu.Opened += ContextMenuOnOpened;
@@ -406,8 +406,8 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
         {
              // Copied once so the null check and the request see the same variable even if the
              // field changes meanwhile.
-             var local = _stxVariable;
-            if (local == null)
+             var stxVariable = _stxVariable;
+            if (stxVariable == null)
                 return;
 
             // A value is only requested while a tooltip is showing. Invoke blocks until the UI
@@ -415,7 +415,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
             if (!_toolTip.Dispatcher.Invoke<bool>(TooltipIsOpen))
                 return;
 
-            RequestVariableValue(local);
+            RequestVariableValue(stxVariable);
 
         }
         public void EventProc(int nServiceId, ref JET32SERVICEEVENTDotNet lpServiceEvent, IntPtr lpParam)
