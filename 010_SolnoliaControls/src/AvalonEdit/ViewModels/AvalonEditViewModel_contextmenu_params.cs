@@ -483,15 +483,15 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
                     // plain text, and the window is never shown.
                     if (completionWindow.CompletionList.ListBox.Items[0] is CompletionData item)
                     {
-                        string strSnippet2 = item.Text;
+                        string strSnippet = item.Text;
                         if (!string.IsNullOrEmpty(item.Snippet))
                         {
-                            strSnippet2 = item.Snippet;
+                            strSnippet = item.Snippet;
                         }
 
                         // The segment covers the typed prefix from StartOffset to EndOffset;
                         // AddSingleItem widens it to the whole word.
-                        AddSingleItem(strSnippet2, new AnchorSegment(avalonTextEditor.Document, completionWindow.StartOffset, completionWindow.EndOffset - completionWindow.StartOffset), avalonTextEditor);
+                        AddSingleItem(strSnippet, new AnchorSegment(avalonTextEditor.Document, completionWindow.StartOffset, completionWindow.EndOffset - completionWindow.StartOffset), avalonTextEditor);
 
                         completionWindow.Close();
                         // Prevents the completion window from remaining open when the list box only contains a single item
@@ -559,9 +559,9 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
             {
                 // The wider range is used only when the word extends past the segment on either
                 // side.
-                int l_nOffset = nCharOffsetReplaceStart ;
-                int nLenItem = nCharOffsetReplaceEnd - l_nOffset;
-                avalonTextEditor.TextArea.Document.Replace(l_nOffset, nLenItem, strItem);
+                int nOffset = nCharOffsetReplaceStart ;
+                int nLenItem = nCharOffsetReplaceEnd - nOffset;
+                avalonTextEditor.TextArea.Document.Replace(nOffset, nLenItem, strItem);
             }
             else
             {
@@ -808,19 +808,19 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
                 }
 
                 DocumentLine documentLine = _avalonEditControl.AvalonTextEditor.TextArea.Document.GetLineByNumber(i);
-                string strText2 = _avalonEditControl.AvalonTextEditor.TextArea.Document.GetText(documentLine.Offset,documentLine.Length).TrimEnd('\r', '\n');
-                if (strText2.EndsWith(";"))
+                string strPrevLineText = _avalonEditControl.AvalonTextEditor.TextArea.Document.GetText(documentLine.Offset,documentLine.Length).TrimEnd('\r', '\n');
+                if (strPrevLineText.EndsWith(";"))
                 {
                     break;
                 }
                 // The first '(' on that line decides the returned offset, while the caller looks
                 // for the last '(' in the joined text.
-                int nOffsetInFunction2 = strText2.IndexOf('(');
-                strLineText = strText2 + strLineText;
-                if (nOffsetInFunction2 > -1)
+                int nOpenParenIndex = strPrevLineText.IndexOf('(');
+                strLineText = strPrevLineText + strLineText;
+                if (nOpenParenIndex > -1)
                 {
                     // Document offset one past that '('.
-                    nOffsetInFunction = documentLine.Offset + nOffsetInFunction2 + 1;
+                    nOffsetInFunction = documentLine.Offset + nOpenParenIndex + 1;
                     break;
                 }
             }
