@@ -115,14 +115,14 @@ namespace Solnolia.Controls.Drawing
                 double fWidth = ArrowWidth;
                 double fHeight = ArrowHeight;
 
-                double fMiddleWidth = fWidth / (double)2;
+                double fMiddleWidth = fWidth / 2;
                 // The tip's x-coordinate is the full width; for width 40 and height 20, the points
                 // are (0,5.8), (20,5.8), (20,0), (40,10), (20,20), (20,14.2), (0,14.2).
                 double fArrowHeadHeight = fWidth;
                 // These float literals are 0.29 and 0.71 after float-to-double widening.
-                double fArrowHeadWidth = fHeight * (double)0.290000007f;
-                double fArrowHeadMiddleHeight = fHeight * (double)0.5f;
-                double fArrowEndRightHeight = fHeight * (double)0.709999978f;
+                double fArrowHeadWidth = fHeight * 0.290000007f;
+                double fArrowHeadMiddleHeight = fHeight * 0.5f;
+                double fArrowEndRightHeight = fHeight * 0.709999978f;
                 // The bottom of the head is the full height.
                 double fArrowEndBottomWidth = fHeight;
 
