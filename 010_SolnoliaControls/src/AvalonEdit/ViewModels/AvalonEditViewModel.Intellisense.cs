@@ -377,7 +377,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
             // The typed dot is already part of the token, so it is cut off before parsing. Text
             // like "12." is a number literal and opens no member list. Length > 0 keeps Substring
             // from receiving -1.
-            if (e.Text == "." && token.Length > 0 && !int.TryParse(token.Substring(0, token.Length - 1), out var dummy)) //Check if a digit was typed before 
+            if (e.Text == "." && token.Length > 0 && !int.TryParse(token.Substring(0, token.Length - 1), out _)) //Check if a digit was typed before 
             {
                 HandleDotPressedImpl(avalonTextEditor);
                 return;
