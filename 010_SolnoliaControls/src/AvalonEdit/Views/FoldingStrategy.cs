@@ -101,9 +101,7 @@ namespace Solnolia.Controls.AvalonEdit.Views
 
             nOffset = nCurIdx;
             // Lowercased so that callers can compare it against lowercase keywords.
-            var t = strToken.ToString().ToLower();
-
-            return(t);
+            return strToken.ToString().ToLower();
         }
 
         /// <summary>
