@@ -148,10 +148,10 @@ public partial class LoggerPanel : UserControl
     private void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
 	{
 		// Keeps the selected message in view; with no selection it follows the newest message.
-		var x = _selectedMessage ?? _viewModel.Messages.LastOrDefault();
-		if (x != null)
+		var message = _selectedMessage ?? _viewModel.Messages.LastOrDefault();
+		if (message != null)
 		{
-			lvMessages.ScrollIntoView(x);
+			lvMessages.ScrollIntoView(message);
 		}
 	}
 
