@@ -806,8 +806,8 @@ namespace Solnolia.Controls.Intellisense
                                     {
                                         for (var i = 0; i < moduleNodeList.Count; i++)
                                         {
-                                            var n = moduleNodeList[i];
-                                            var unique = XmlUtilities.GetValue(n, "Name", string.Empty);
+                                            var moduleNode = moduleNodeList[i];
+                                            var unique = XmlUtilities.GetValue(moduleNode, "Name", string.Empty);
                                             AddItemSorted(retval, 0, retval.Count, unique, Get("Resources/IntelliVariable.png"), string.Empty, null, null, true);
                                         }
                                     }
@@ -829,14 +829,14 @@ namespace Solnolia.Controls.Intellisense
                                     {
                                         for (var i = 0; i < moduleNodeList.Count; i++)
                                         {
-                                            var n1 = moduleNodeList[i];
-                                            var actual1 = XmlUtilities.GetValue(n1, "Name", string.Empty);
+                                            var moduleNode = moduleNodeList[i];
+                                            var actualModuleName = XmlUtilities.GetValue(moduleNode, "Name", string.Empty);
                                             // If several modules share the name, the last one
                                             // wins.
-                                            if (string.Compare(actual1, moduleName, StringComparison.OrdinalIgnoreCase) == 0)
+                                            if (string.Compare(actualModuleName, moduleName, StringComparison.OrdinalIgnoreCase) == 0)
                                             {
-                                                moduleRxPdoName = XmlUtilities.GetValue(n1, "RxPdoName", string.Empty);
-                                                moduleTxPdoName = XmlUtilities.GetValue(n1, "TxPdoName", string.Empty);
+                                                moduleRxPdoName = XmlUtilities.GetValue(moduleNode, "RxPdoName", string.Empty);
+                                                moduleTxPdoName = XmlUtilities.GetValue(moduleNode, "TxPdoName", string.Empty);
                                                 isModuleName = true;
                                             }
                                         }
@@ -864,17 +864,17 @@ namespace Solnolia.Controls.Intellisense
                                         // that follows the matching PDO name.
                                         for (var i = 0; i < deviceNode.ChildNodes.Count; i++)
                                         {
-                                            var n1 = deviceNode.ChildNodes[i];
-                                            if (string.Compare(n1.Name, "RxPdoName", StringComparison.OrdinalIgnoreCase) == 0 || 
-                                                string.Compare(n1.Name, "TxPdoName", StringComparison.OrdinalIgnoreCase) == 0)
+                                            var childNode = deviceNode.ChildNodes[i];
+                                            if (string.Compare(childNode.Name, "RxPdoName", StringComparison.OrdinalIgnoreCase) == 0 || 
+                                                string.Compare(childNode.Name, "TxPdoName", StringComparison.OrdinalIgnoreCase) == 0)
                                             {
-                                                nameToFind = string.Compare(moduleName.Trim('\''), n1.InnerText, StringComparison.OrdinalIgnoreCase) == 0;
+                                                nameToFind = string.Compare(moduleName.Trim('\''), childNode.InnerText, StringComparison.OrdinalIgnoreCase) == 0;
                                             }
-                                            else if ((string.Compare(n1.Name, "RxPdo", StringComparison.OrdinalIgnoreCase) == 0 || 
-                                                string.Compare(n1.Name, "TxPdo", StringComparison.OrdinalIgnoreCase) == 0) &&
+                                            else if ((string.Compare(childNode.Name, "RxPdo", StringComparison.OrdinalIgnoreCase) == 0 || 
+                                                string.Compare(childNode.Name, "TxPdo", StringComparison.OrdinalIgnoreCase) == 0) &&
                                                 nameToFind)
                                             {   // then return entry List of the found RxPdoName/TxPdoName node, e.g "*.NEEB812-0003.'Eingänge'.'"
-                                                AddItemSorted(retval, 0, retval.Count, $"'{n1.InnerText}'", Get("Resources/IntelliVariable.png"), string.Empty, null, null, true);
+                                                AddItemSorted(retval, 0, retval.Count, $"'{childNode.InnerText}'", Get("Resources/IntelliVariable.png"), string.Empty, null, null, true);
                                             }
                                         }
                                     }
