@@ -546,9 +546,7 @@ namespace Solnolia.Controls.AvalonEdit.ViewModels
             }
 
             Tuple<byte, byte, byte> info = ConvertColorInfo(dwColor);
-            SolidColorBrush scb = new SolidColorBrush(System.Windows.Media.Color.FromRgb(info.Item1, info.Item2, info.Item3));
-
-            return scb;
+            return new SolidColorBrush(System.Windows.Media.Color.FromRgb(info.Item1, info.Item2, info.Item3));
         }
 
         /// <summary>
