@@ -762,9 +762,7 @@ private string GetResolvedToken(Variable stxVariable, string strToken, string st
 
 private string GetResolvedType(Variable stxVariable)
 {
-    string strType = stxVariable._pType.GetDisplayName();
-
-    return strType;
+    return stxVariable._pType.GetDisplayName();
 }
 
 /// <summary>
