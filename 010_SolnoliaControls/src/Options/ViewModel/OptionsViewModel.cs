@@ -1230,8 +1230,7 @@ namespace Solnolia.Controls.Options.ViewModel
         }
         private string GetOptionIntConstraintMessage(int min, int max)
         {
-            string result = string.Format(Resources.OptionIntConstraint, min, max);
-            return result;
+            return string.Format(Resources.OptionIntConstraint, min, max);
         }
         /// <summary>
         /// The default-port entry always comes first with Id 0; a custom entry is added only for a
