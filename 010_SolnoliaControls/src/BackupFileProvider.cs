@@ -38,9 +38,7 @@ namespace Solnolia.Controls
 
             FileInfo fi = new FileInfo(_xmlFile);
             // Relative localPath values are resolved against the folder that holds the XML file.
-            var files = ReadVersion_1_0(xmlDoc, fi.Directory);
-
-            return files;
+            return ReadVersion_1_0(xmlDoc, fi.Directory);
         }
 
         private void Report(MessageType msgType, string text)
