@@ -55,7 +55,7 @@ namespace Solnolia.Common.Jet32.Rpc
         // follow the same order as the marshalled bytes.
         this.paramList.Sort((info1, info2) => string.Compare(info1.ID, info2.ID, StringComparison.Ordinal));
         valueMap = new Dictionary<IJetDataItemInfo, object>();
-        string s = header.TypeDescriptor;
+        string typeDescriptor = header.TypeDescriptor;
         int size = header.MarshalSize;
         // Each int adds "i" and 4 bytes, each float or double adds "d" and 8 bytes. For example, a
         // header plus two ints and one double is the header size + 16 bytes. Any other item type
@@ -67,18 +67,18 @@ namespace Solnolia.Common.Jet32.Rpc
           valueMap.Add(info, null);
           if (IsInt(info))
           {
-            s += "i";
+            typeDescriptor += "i";
             size += 4;
           }
           else if (IsDouble(info))
           {
-            s += "d";
+            typeDescriptor += "d";
             size += 8;
           }
           else
             throw new ArgumentException("Unexpected Data type for " + info.ID);
         }
-        typeDesc = s;
+        typeDesc = typeDescriptor;
         marshalSize = size;
       }
 
