@@ -690,10 +690,10 @@ namespace Solnolia.Common.Hardware
                 {
                     foreach (XmlNode xmlVersion in xmlVersions)
                     {
-                        string text = xmlVersion.InnerText;
-                        if (!string.IsNullOrEmpty(text))
+                        string versionText = xmlVersion.InnerText;
+                        if (!string.IsNullOrEmpty(versionText))
                         {
-                            int value = int.Parse(text);
+                            int value = int.Parse(versionText);
                             if (value != 10000)
                             {
                                 versions.Add(new Version(value / 100, value % 100));
@@ -703,9 +703,9 @@ namespace Solnolia.Common.Hardware
                 }
             }
 
-            var ll = versions.ToList();
-            ll.Sort();
-            return ll.AsEnumerable();
+            var sortedVersions = versions.ToList();
+            sortedVersions.Sort();
+            return sortedVersions.AsEnumerable();
         }
         #endregion
 
