@@ -353,7 +353,7 @@ namespace Solnolia.Common.Hardware
             {
                 // The OEM choice exists only when controller 44 was accepted and is not marked
                 // Disabled.
-                ControllerType oemController = Get(44);
+                ControllerType oemController = Get((int)ControllerID.JM_200_ETH);
                 return oemController != null && oemController.IsEnabled;
             }
         }
