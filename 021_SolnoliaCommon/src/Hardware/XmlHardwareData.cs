@@ -1371,12 +1371,12 @@ namespace Solnolia.Common.Hardware
                 int nIndex = node.RegKey.IndexOf(@"\", StringComparison.Ordinal);
                 if (nIndex > -1)
                 {
-                    string sk = node.RegKey.Substring(0, nIndex);
-                    string val = node.RegKey.Substring(nIndex + 1);
+                    string keyName = node.RegKey.Substring(0, nIndex);
+                    string valueName = node.RegKey.Substring(nIndex + 1);
                     // RegKey is split at the first '\' into a key and a value name. The child is
                     // enabled only when that registry value reads exactly "yes"; a missing value
                     // counts as "no". A RegKey without '\' passes.
-                    bFind = RegistryHelper.GetValue(sk, val, "no").Equals("yes");
+                    bFind = RegistryHelper.GetValue(keyName, valueName, "no").Equals("yes");
                 }
             }
             return bFind;
@@ -1397,9 +1397,9 @@ namespace Solnolia.Common.Hardware
             if (SetupData == null)
                 return;
 
-            foreach (var sg in SetupData.Groups)
+            foreach (var setupGroup in SetupData.Groups)
             {
-                listPubVars.AddRange(sg.Registers.Where(reg => (!string.IsNullOrEmpty(reg.PubVarBusNode) || (!string.IsNullOrEmpty(reg.PubVarController)))));
+                listPubVars.AddRange(setupGroup.Registers.Where(reg => (!string.IsNullOrEmpty(reg.PubVarBusNode) || (!string.IsNullOrEmpty(reg.PubVarController)))));
             }
 
         }
