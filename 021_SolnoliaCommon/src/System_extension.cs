@@ -66,8 +66,8 @@ namespace Solnolia.Common
       /// </summary>
       private static bool IsOptionEnabled(string regKey, string option)
       {
-         string s = RegistryHelper.GetTypedValue<string>(regKey, option, OPTION_NO).ToLowerInvariant();
-         return s.Equals(OPTION_YES) || s.Equals(OPTION_ENABLED);
+         string optionValue = RegistryHelper.GetTypedValue<string>(regKey, option, OPTION_NO).ToLowerInvariant();
+         return optionValue.Equals(OPTION_YES) || optionValue.Equals(OPTION_ENABLED);
       }
 
       /// <summary>
@@ -77,8 +77,8 @@ namespace Solnolia.Common
       /// </summary>
       private static bool IsOptionDisabled(string regKey, string option)
       {
-         string s = RegistryHelper.GetTypedValue<string>(regKey, option, OPTION_YES).ToLowerInvariant();
-         return s.Equals(OPTION_NO) || s.Equals(OPTION_DISABLED);
+         string optionValue = RegistryHelper.GetTypedValue<string>(regKey, option, OPTION_YES).ToLowerInvariant();
+         return optionValue.Equals(OPTION_NO) || optionValue.Equals(OPTION_DISABLED);
       }
 
       private static readonly bool IsDebugMode = false;
@@ -267,10 +267,10 @@ namespace Solnolia.Common
                System.Diagnostics.SourceLevels logLevel = System.Diagnostics.SourceLevels.Off;
                try
                {
-                  string s = GetValue("LogLevel");
-                  if (!string.IsNullOrEmpty(s))
+                  string logLevelText = GetValue("LogLevel");
+                  if (!string.IsNullOrEmpty(logLevelText))
                   {
-                     logLevel = (System.Diagnostics.SourceLevels)Enum.Parse(typeof(System.Diagnostics.SourceLevels), s, true);
+                     logLevel = (System.Diagnostics.SourceLevels)Enum.Parse(typeof(System.Diagnostics.SourceLevels), logLevelText, true);
                   }
                }
                catch (Exception)
@@ -857,9 +857,9 @@ namespace Solnolia.Common
             {
                // The full argument list is joined into the message only to make the failing
                // command line visible.
-               var s = argv.Aggregate(string.Empty, (current, s1) => current + s1 + " ");
+               var commandLine = argv.Aggregate(string.Empty, (current, arg) => current + arg + " ");
 
-               throw new System.ArgumentException(string.Format("Option {0} must start with '-'. Command Line Args: '{1}'", option, s));
+               throw new System.ArgumentException(string.Format("Option {0} must start with '-'. Command Line Args: '{1}'", option, commandLine));
             }
 
 
