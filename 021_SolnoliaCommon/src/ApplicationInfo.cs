@@ -28,24 +28,24 @@ namespace Solnolia.Common
       RelativeEditionPath = Path.Combine("Editions", ProductName);
       ApplicationName = ProductName;
 
-      string str = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
-      if (str != null && str.ToLower().StartsWith("file:\\"))
-        str = str.Substring(6);
-      else if (str != null && str.StartsWith("file:"))
-        str = str.Substring(5); // Mono gives file:/dir
+      string applicationPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+      if (applicationPath != null && applicationPath.ToLower().StartsWith("file:\\"))
+        applicationPath = applicationPath.Substring(6);
+      else if (applicationPath != null && applicationPath.StartsWith("file:"))
+        applicationPath = applicationPath.Substring(5); // Mono gives file:/dir
 
       // For unit tests we need to take the path of the Visual Studio project
       // because otherwise we would take the build output
-      if (str != null && str.Contains("TestResults"))
-        str = Path.Combine(str, @"..\..\..\JetSym_IDE\bin\Release");
+      if (applicationPath != null && applicationPath.Contains("TestResults"))
+        applicationPath = Path.Combine(applicationPath, @"..\..\..\JetSym_IDE\bin\Release");
 
-      ApplicationDir = new DirectoryInfo(str);
+      ApplicationDir = new DirectoryInfo(applicationPath);
       // The +4 keeps "\bin", so the ".." that follows lands on its parent. For example,
       // C:\App\bin\Release gives C:\App\bin\.., which is C:\App. When "\bin" is not found, or sits
       // at index 0, the parent of the application folder is used.
-      int nInstallDirLength = str.ToLowerInvariant().LastIndexOf(@"\bin", StringComparison.Ordinal);
+      int nInstallDirLength = applicationPath.ToLowerInvariant().LastIndexOf(@"\bin", StringComparison.Ordinal);
       InstallationDir = new DirectoryInfo(
-        Path.Combine(nInstallDirLength > 0 ? str.Substring(0, nInstallDirLength + 4) : str, ".."));
+        Path.Combine(nInstallDirLength > 0 ? applicationPath.Substring(0, nInstallDirLength + 4) : applicationPath, ".."));
 
       string jet32ControllerDir = Path.Combine(InstallationDir.FullName, RelativeEditionPath, "bin");
       // Falls back to the application folder when the edition has no bin folder.
