@@ -205,7 +205,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                 if (result == 0)
                     return Common.Properties.Resources.Jet32RequestFailed;
 
-                var t = UsedType;
+                var symbolType = UsedType;
                 // DM-bit access always takes precedence and the value is shown as a boolean.
                 // Otherwise a located variable uses its base type and any other variable uses
                 // UsedType.
@@ -213,22 +213,22 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                 {
                     if(tmpVariable._enAccess == AccessMode.acDMBIT)
                     {
-                        t = SymbolType.otBIT; 
+                        symbolType = SymbolType.otBIT; 
                     }
                     else
                     {
-                        t = tmpVariable.Type.BaseType.SymbolType;
+                        symbolType = tmpVariable.Type.BaseType.SymbolType;
                     }                    
                 }
                 else
                 {
                     if (tmpVariable._enAccess == AccessMode.acDMBIT)
                     {
-                        t = SymbolType.otBIT;
+                        symbolType = SymbolType.otBIT;
                     }
                 }
                 // proceed as usual
-                switch (t)
+                switch (symbolType)
                 {
                     case SymbolType.otFLOAT:
                         return (float)value.DoubleValue;
