@@ -123,8 +123,8 @@ namespace Solnolia.Common.Jet32
                 }
                 catch (OverflowException)
                 {
-                    Int32 tmp = BitConverter.ToInt32(BitConverter.GetBytes(ui32), 0);
-                    return (T)Convert.ChangeType(tmp, typeof(T));
+                    Int32 signedValue = BitConverter.ToInt32(BitConverter.GetBytes(ui32), 0);
+                    return (T)Convert.ChangeType(signedValue, typeof(T));
                 }
             case CANopenDataType.Real32:
                 return (T)Convert.ChangeType(ReadValueX<float>(), typeof(T));
@@ -168,8 +168,8 @@ namespace Solnolia.Common.Jet32
                     }
                     catch (OverflowException)
                     {
-                        Int32 tmp = (Int32)Convert.ChangeType(value, typeof(Int32));
-                        u32 = BitConverter.ToUInt32(BitConverter.GetBytes(tmp), 0);
+                        Int32 signedValue = (Int32)Convert.ChangeType(value, typeof(Int32));
+                        u32 = BitConverter.ToUInt32(BitConverter.GetBytes(signedValue), 0);
                     }
                     WriteValueX<UInt32>(u32);
                     break;

@@ -184,13 +184,13 @@ namespace Solnolia.Common.Jet32
             case "uint32":
                 // The value is read once here but read again in the else branch, so a non-Int32
                 // caller causes two RPC round trips.
-                UInt32 uiTmp = ReadValueX<UInt32>();
+                UInt32 unsignedValue = ReadValueX<UInt32>();
                 if (typeof(T) == typeof(Int32))
                 {
                     // Reinterprets the bits instead of converting, so 0xFFFFFFFF becomes -1 rather
                     // than throwing OverflowException.
-                    Int32 tmp = BitConverter.ToInt32(BitConverter.GetBytes(uiTmp), 0);
-                    return (T)Convert.ChangeType(tmp, typeof(T));
+                    Int32 signedValue = BitConverter.ToInt32(BitConverter.GetBytes(unsignedValue), 0);
+                    return (T)Convert.ChangeType(signedValue, typeof(T));
                 }
                 else
                 {
@@ -261,8 +261,8 @@ namespace Solnolia.Common.Jet32
                 }
                 catch (OverflowException)
                 {
-                    Int32 tmp = (Int32)Convert.ChangeType(value, typeof(Int32));
-                    u32 = BitConverter.ToUInt32(BitConverter.GetBytes(tmp), 0);
+                    Int32 signedValue = (Int32)Convert.ChangeType(value, typeof(Int32));
+                    u32 = BitConverter.ToUInt32(BitConverter.GetBytes(signedValue), 0);
                 }
                 WriteValueX<UInt32>(u32);
                 break;
