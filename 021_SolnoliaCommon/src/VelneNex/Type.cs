@@ -951,7 +951,6 @@ namespace Solnolia.Common.VelneNex
         public string FormatInterfaceList()
         {
             StringBuilder strResult = new StringBuilder();
-            string strTemp;
             if (HasInterfaces())
             {
                 int nCount = Interfaces.Count;
@@ -959,8 +958,7 @@ namespace Solnolia.Common.VelneNex
                 while (i < nCount)
                 {
                     Type pType = Interfaces[i++];
-                    strTemp = pType.GetName();
-                    strResult.Append(strTemp);
+                    strResult.Append(pType.GetName());
                     if (i < nCount)
                         strResult.Append(',');
                 }
