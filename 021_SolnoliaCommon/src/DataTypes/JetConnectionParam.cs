@@ -72,9 +72,8 @@ namespace Solnolia.Common.DataTypes
 
         protected bool BaseEquals(JetConnectionParam obj)
         {
-            var isEqual = obj != null && obj.ControllerType == ControllerType && obj.Timeout == Timeout &&
+            return obj != null && obj.ControllerType == ControllerType && obj.Timeout == Timeout &&
                               obj.OldProtocol == OldProtocol;
-            return isEqual;
         }
 
         public class Ethernet : JetConnectionParam
@@ -122,10 +121,9 @@ namespace Solnolia.Common.DataTypes
             {
                 // The IP and port are compared through ToString, so a null IP equals only another
                 // null IP, and port 0 matches only port 0.
-                var isEqual = obj != null && ToString().Equals(obj.ToString()) &&
+                return obj != null && ToString().Equals(obj.ToString()) &&
                               obj.TryTCP == TryTCP && obj.ForceSTX == ForceSTX && 
                               BaseEquals(obj);
-                return isEqual;
             }
 
         }
@@ -167,10 +165,9 @@ namespace Solnolia.Common.DataTypes
 
             public bool Equals(Serial obj)
             {
-                var isEqual = obj != null && obj.COMPort == COMPort &&
+                return obj != null && obj.COMPort == COMPort &&
                               obj.Port == Port && obj.Baudrate == Baudrate &&
                               BaseEquals(obj);
-                return isEqual;
             }
         }
 
@@ -223,11 +220,10 @@ namespace Solnolia.Common.DataTypes
 
             public bool Equals(CAN obj)
             {
-                var isEqual = obj != null && obj.NodeId == NodeId &&
+                return obj != null && obj.NodeId == NodeId &&
                               obj.HardwareId == HardwareId && obj.Baudrate == Baudrate &&
                               obj.IOPort == IOPort && obj.Interrupt == Interrupt &&
                               BaseEquals(obj);
-                return isEqual;
             }
         }
 
@@ -269,10 +265,9 @@ namespace Solnolia.Common.DataTypes
 
             public bool Equals(Jetway obj)
             {
-                var isEqual = obj != null && obj.Number == Number &&
+                return obj != null && obj.Number == Number &&
                               obj.Port == Port && obj.Baudrate == Baudrate &&
                               BaseEquals(obj);
-                return isEqual;
             }
         }
 
@@ -318,10 +313,9 @@ namespace Solnolia.Common.DataTypes
 
             public bool Equals(PCPPLC obj)
             {
-                var isEqual = obj != null && obj.Number == Number &&
+                return obj != null && obj.Number == Number &&
                               obj.Port == Port && obj.Baudrate == Baudrate &&
                               BaseEquals(obj);
-                return isEqual;
             }
         }
     }
