@@ -295,8 +295,7 @@ namespace Solnolia.Common.LoggerClient
         {
             get
             {
-                bool connected = ((_jet32 != null) && (_jet32.ConnectionState != JetConnectionState.Closed));
-                return connected;
+                return ((_jet32 != null) && (_jet32.ConnectionState != JetConnectionState.Closed));
             }
         }
 
