@@ -1189,8 +1189,7 @@ namespace Solnolia.Common.Hardware
                         // 1. For example boards 1..4 and modules 0..1 give 4 * 2 = 8.
                         int maxBoardCnt = 1 + Math.Max(0, IsBoardRequired ? Board.Max - Board.Min : 0);
                         int maxModuleCnt = 1 + Math.Max(0, IsModuleRequired ? Module.Max - Module.Min : 0);
-                        int maxCount = maxBoardCnt * maxModuleCnt;
-                        return maxCount;
+                        return maxBoardCnt * maxModuleCnt;
                     }
                 }
 
