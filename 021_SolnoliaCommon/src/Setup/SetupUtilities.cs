@@ -69,8 +69,7 @@ namespace Solnolia.Common.Setup
 			// to binary representation).
 			format = format.Replace('#', '0');
 			string quickAndDirty = value.ToString(format, CultureInfo.InvariantCulture);
-			double asDouble = Double.Parse(quickAndDirty, CultureInfo.InvariantCulture);
-			return asDouble;
+			return Double.Parse(quickAndDirty, CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -119,8 +118,7 @@ namespace Solnolia.Common.Setup
 			int iMinor = (v >> 16) & 0xff;
 			int iBuildMajor = (v >> 8) & 0xff;
 			int iBuildMinor = v & 0xff;
-			Version version = new Version(iMajor, iMinor, iBuildMajor, iBuildMinor);
-			return version;
+			return new Version(iMajor, iMinor, iBuildMajor, iBuildMinor);
 		}
 	}
 }
