@@ -11,8 +11,7 @@ namespace Solnolia.Common.Jet32.Factory
 
         public IJet32Adapter Create(IMainController mainController)
         {
-            // The cast throws InvalidCastException for a controller that is not an IBusNode.
-            return Jet32Adapter.Get((IBusNode)mainController);
+            return Jet32Adapter.Get(mainController);
         }
     }
 }
