@@ -254,7 +254,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                         // For a task the task value is returned instead of the plain integer.
                         return IsTask ? (object)value.TaskValue : value.IntValue;
                     case SymbolType.otDWORD:
-                        return (uint)value.UintValue;
+                        return value.UintValue;
                     case SymbolType.otSTRING: 
                         return STXCodePage.STXCodePage.ASCIIString2Unicode(value.StringValue);
                     case SymbolType.otRSTRING:
