@@ -879,17 +879,17 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
             if (directLocatedIO)
             {
                 wProt = 0;
-                var p = Marshal.AllocHGlobal(Marshal.SizeOf(charValue) * 12);
+                var descriptorBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(charValue) * 12);
                 var isInd = isIndirect ? 1 : 0;
 
                 // This result is overwritten by the value read in the type switch below.
-                result = Jet32.Jet32ReadLocatedIOAddressVBDotNet(context.HInterface, isInd, (uint) nAddr, ref wProt, p, 12);
+                result = Jet32.Jet32ReadLocatedIOAddressVBDotNet(context.HInterface, isInd, (uint) nAddr, ref wProt, descriptorBuffer, 12);
                 var bytes = new byte[4];
-                Marshal.Copy(p + 0, bytes, 0, 1);
+                Marshal.Copy(descriptorBuffer + 0, bytes, 0, 1);
                 variable._pParent.PDOProtocol = bytes[0];
-                Marshal.Copy(p + 1, bytes, 0, 1);
+                Marshal.Copy(descriptorBuffer + 1, bytes, 0, 1);
                 variable._pParent.PDODataType = bytes[0];
-                Marshal.Copy(p + 2, bytes, 0, 4);
+                Marshal.Copy(descriptorBuffer + 2, bytes, 0, 4);
                 if (BitConverter.IsLittleEndian)
                 {
                     Array.Reverse(bytes);
@@ -897,22 +897,22 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                 variable._pParent.PDODeviceID = BitConverter.ToUInt32(bytes, 0);
 
                 var shortBytes = new byte[2];
-                Marshal.Copy(p + 6, shortBytes, 0, 2);
+                Marshal.Copy(descriptorBuffer + 6, shortBytes, 0, 2);
                 if (BitConverter.IsLittleEndian)
                 {
                     Array.Reverse(shortBytes);
                 }
                 variable._pParent.PDOObjIdx = BitConverter.ToUInt16(shortBytes, 0);
-                Marshal.Copy(p + 8, bytes, 0, 1);
+                Marshal.Copy(descriptorBuffer + 8, bytes, 0, 1);
                 variable._pParent.PDOSubIdx = bytes[0];
 
-                Marshal.FreeHGlobal(p);
+                Marshal.FreeHGlobal(descriptorBuffer);
             }
 
             // The adjusted address is handed to the context before the value read.
             context.SetThisPtr(nAddr);
 
-            IntPtr p2;
+            IntPtr valueBuffer;
             switch (symbolType)
             {
                 case SymbolType.otBIT:
@@ -927,21 +927,21 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                             break;
                         case AccessMode.acDMBIT:
                         {
-                            p2 = Marshal.AllocHGlobal(Marshal.SizeOf(charValue) * 8);
+                            valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(charValue) * 8);
                             // The located IO word is read as 4 big-endian bytes and the symbol's
                             // bit is tested. Example: bytes 00 00 00 05 with bit 2 give 5 & 4,
                             // which is true.
-                            result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref p2, 8);
+                            result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref valueBuffer, 8);
 
                             var bytesConvert = new byte[4];
-                            Marshal.Copy(p2, bytesConvert, 0, 4);
+                            Marshal.Copy(valueBuffer, bytesConvert, 0, 4);
                             if (BitConverter.IsLittleEndian)
                             {
                                 Array.Reverse(bytesConvert);
                             }
                             longValue = BitConverter.ToInt32(bytesConvert, 0);
                             bValue = (longValue & (1 << variable._nBit)) != 0;
-                            Marshal.FreeHGlobal(p2);
+                            Marshal.FreeHGlobal(valueBuffer);
                             break;
                         }
                         default:
@@ -955,64 +955,64 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                             {
                                 case 1:
                                 {
-                                    p2 = Marshal.AllocHGlobal(Marshal.SizeOf(charValue));
+                                    valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(charValue));
                                     if (enAccess == AccessMode.acDMDP)
                                     {
-                                        result = ReadLocatedIo(context, (uint)nAddr, isIndirect, ref p2, Marshal.SizeOf(charValue));
+                                        result = ReadLocatedIo(context, (uint)nAddr, isIndirect, ref valueBuffer, Marshal.SizeOf(charValue));
                                     }
                                     else
                                     {
-                                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypBYTE, (uint) nAddr, p2, Marshal.SizeOf(charValue), 0, 0, 0);
+                                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypBYTE, (uint) nAddr, valueBuffer, Marshal.SizeOf(charValue), 0, 0, 0);
                                     }
 
                                     var bytes = new byte[1];
-                                    Marshal.Copy(p2, bytes, 0, 1);
+                                    Marshal.Copy(valueBuffer, bytes, 0, 1);
                                     longValue = bytes[0];
-                                    Marshal.FreeHGlobal(p2);
+                                    Marshal.FreeHGlobal(valueBuffer);
                                     break;
                                 }
                                 case 2:
                                 {
-                                    p2 = Marshal.AllocHGlobal(Marshal.SizeOf(shortValue));
+                                    valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(shortValue));
                                     if (enAccess == AccessMode.acDMDP)
                                     {
-                                        result = ReadLocatedIo(context, (uint)nAddr, isIndirect, ref p2, Marshal.SizeOf(shortValue));
+                                        result = ReadLocatedIo(context, (uint)nAddr, isIndirect, ref valueBuffer, Marshal.SizeOf(shortValue));
                                     }
                                     else
                                     {
-                                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypWORD, (uint) nAddr, p2, Marshal.SizeOf(shortValue), 0, 0, 0);
+                                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypWORD, (uint) nAddr, valueBuffer, Marshal.SizeOf(shortValue), 0, 0, 0);
                                     }
 
                                     var bytes = new byte[2];
-                                    Marshal.Copy(p2, bytes, 0, 2);
+                                    Marshal.Copy(valueBuffer, bytes, 0, 2);
                                     if (enAccess == AccessMode.acDMDP && BitConverter.IsLittleEndian)
                                     {
                                         Array.Reverse(bytes);
                                     }
                                     longValue = BitConverter.ToInt16(bytes, 0);
-                                    Marshal.FreeHGlobal(p2);
+                                    Marshal.FreeHGlobal(valueBuffer);
                                     break;
                                 }
                                 default:
                                 {
-                                    p2 = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
+                                    valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
                                     if (enAccess == AccessMode.acDMDP)
                                     {
-                                        result = ReadLocatedIo(context, (uint)nAddr, isIndirect, ref p2, Marshal.SizeOf(longValue));
+                                        result = ReadLocatedIo(context, (uint)nAddr, isIndirect, ref valueBuffer, Marshal.SizeOf(longValue));
                                     }
                                     else
                                     {
-                                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypLONG, (uint) nAddr, p2, Marshal.SizeOf(longValue), 0, 0, 0);
+                                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypLONG, (uint) nAddr, valueBuffer, Marshal.SizeOf(longValue), 0, 0, 0);
                                     }
 
                                     var bytes = new byte[variable._nByte];
-                                    Marshal.Copy(p2, bytes, 0, 4);
+                                    Marshal.Copy(valueBuffer, bytes, 0, 4);
                                     if (enAccess == AccessMode.acDMDP && BitConverter.IsLittleEndian)
                                     {
                                         Array.Reverse(bytes);
                                     }
                                     longValue = BitConverter.ToInt32(bytes, 0);
-                                    Marshal.FreeHGlobal(p2);
+                                    Marshal.FreeHGlobal(valueBuffer);
                                     break;
                                 }
                             }
@@ -1055,24 +1055,24 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                             break;
                         case AccessMode.acDMDP:
                         {
-                            p2 = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
-                            result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref p2, 8);
+                            valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
+                            result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref valueBuffer, 8);
                             var bytes = new byte[variable._nByte];
-                            Marshal.Copy(p2, bytes, 0, 4);
+                            Marshal.Copy(valueBuffer, bytes, 0, 4);
                             // A DM or memory bool is true when its first byte is non-zero. The
                             // other bytes are ignored.
                             bValue = (bytes[0] != 0);
-                            Marshal.FreeHGlobal(p2);
+                            Marshal.FreeHGlobal(valueBuffer);
                             break;
                         }
                         default:
                         {
-                            p2 = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
-                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypBOOL, (uint) nAddr, p2, Marshal.SizeOf(longValue), 0, 0, 0);
+                            valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
+                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypBOOL, (uint) nAddr, valueBuffer, Marshal.SizeOf(longValue), 0, 0, 0);
                             var bytes = new byte[variable._nByte];
-                            Marshal.Copy(p2, bytes, 0, 4);
+                            Marshal.Copy(valueBuffer, bytes, 0, 4);
                             bValue = (bytes[0] != 0);
-                            Marshal.FreeHGlobal(p2);
+                            Marshal.FreeHGlobal(valueBuffer);
                             break;
                         }
                     }
@@ -1084,23 +1084,23 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     break;
 
                 case SymbolType.otCHAR:
-                    p2 = Marshal.AllocHGlobal(Marshal.SizeOf(charValue));
+                    valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(charValue));
                     switch (enAccess)
                     {
                         case AccessMode.acDMDP:
-                            result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref p2, 8);
+                            result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref valueBuffer, 8);
                             break;
                         case AccessMode.acDMPTRSPINDEXED:
-                            result = ReadLocatedIoArrayIdx(context, (uint) nAddr, isIndirect, (ushort)variable._nIndex, ref p2, 8);
+                            result = ReadLocatedIoArrayIdx(context, (uint) nAddr, isIndirect, (ushort)variable._nIndex, ref valueBuffer, 8);
                             break;
                         default:
-                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypBYTE, (uint) nAddr, p2, Marshal.SizeOf(charValue), 0, 0, 0);
+                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypBYTE, (uint) nAddr, valueBuffer, Marshal.SizeOf(charValue), 0, 0, 0);
                             break;
                     }
                     var bytesChar = new byte[1];
-                    Marshal.Copy(p2, bytesChar, 0, 1);
+                    Marshal.Copy(valueBuffer, bytesChar, 0, 1);
                     charValue = bytesChar[0];
-                    Marshal.FreeHGlobal(p2);
+                    Marshal.FreeHGlobal(valueBuffer);
                     if (result != 0)
                     {
                         longValue = charValue;
@@ -1112,24 +1112,24 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     break;
 
                 case SymbolType.otBYTE:
-                    p2 = Marshal.AllocHGlobal(Marshal.SizeOf(charValue));
+                    valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(charValue));
                     switch (enAccess)
                     {
                         case AccessMode.acDMDP:
-                            result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref p2, 8);
+                            result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref valueBuffer, 8);
                             break;
                         case AccessMode.acDMPTRSPINDEXED:
-                            result = ReadLocatedIoArrayIdx(context, (uint)nAddr, isIndirect, (ushort)variable._nIndex, ref p2, 8);
+                            result = ReadLocatedIoArrayIdx(context, (uint)nAddr, isIndirect, (ushort)variable._nIndex, ref valueBuffer, 8);
                             break;
                         default:
-                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypBYTE, (uint) nAddr, p2, Marshal.SizeOf(charValue), 0, 0, 0);
+                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypBYTE, (uint) nAddr, valueBuffer, Marshal.SizeOf(charValue), 0, 0, 0);
                             break;
                     }
                     var bytesByte = new byte[1];
-                    Marshal.Copy(p2, bytesByte, 0, 1);
+                    Marshal.Copy(valueBuffer, bytesByte, 0, 1);
                     charValue = bytesByte[0];
 
-                    Marshal.FreeHGlobal(p2);
+                    Marshal.FreeHGlobal(valueBuffer);
                     if (result != 0)
                     {
                         longValue = charValue;
@@ -1139,24 +1139,24 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     break;
 
                 case SymbolType.otINT8:
-                    p2 = Marshal.AllocHGlobal(Marshal.SizeOf(charValue));
+                    valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(charValue));
                     switch (enAccess)
                     {
                         case AccessMode.acDMDP:
-                            result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref p2, 8);
+                            result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref valueBuffer, 8);
                             break;
                         case AccessMode.acDMPTRSPINDEXED:
-                            result = ReadLocatedIoArrayIdx(context, (uint)nAddr, isIndirect, (ushort)variable._nIndex, ref p2, 8);
+                            result = ReadLocatedIoArrayIdx(context, (uint)nAddr, isIndirect, (ushort)variable._nIndex, ref valueBuffer, 8);
                             break;
                         default:
-                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypBYTE, (uint) nAddr, p2, Marshal.SizeOf(charValue), 0, 0, 0);
+                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypBYTE, (uint) nAddr, valueBuffer, Marshal.SizeOf(charValue), 0, 0, 0);
                             break;
                     }
                     var bytesInt8 = new byte[1];
-                    Marshal.Copy(p2, bytesInt8, 0, 1);
+                    Marshal.Copy(valueBuffer, bytesInt8, 0, 1);
                     charValue = bytesInt8[0];
 
-                    Marshal.FreeHGlobal(p2);
+                    Marshal.FreeHGlobal(valueBuffer);
                     if (result != 0)
                     {
                         longValue = charValue;
@@ -1173,22 +1173,22 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
 
                 case SymbolType.otWORD:
                 case SymbolType.otINT16:
-                    p2 = Marshal.AllocHGlobal(Marshal.SizeOf(shortValue));
+                    valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(shortValue));
                     switch (enAccess)
                     {
                         case AccessMode.acDMDP:
-                            result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref p2, 8);
+                            result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref valueBuffer, 8);
                             break;
                         case AccessMode.acDMPTRSPINDEXED:
-                            result = ReadLocatedIoArrayIdx(context, (uint)nAddr, isIndirect, (ushort)variable._nIndex, ref p2, 8);
+                            result = ReadLocatedIoArrayIdx(context, (uint)nAddr, isIndirect, (ushort)variable._nIndex, ref valueBuffer, 8);
                             break;
                         default:
-                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypWORD, (uint) nAddr, p2, Marshal.SizeOf(shortValue), 0, 0, 0);
+                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypWORD, (uint) nAddr, valueBuffer, Marshal.SizeOf(shortValue), 0, 0, 0);
                             break;
                     }
                     // considering byte order here
                     var bytesWord = new byte[2];
-                    Marshal.Copy(p2, bytesWord, 0, 2);
+                    Marshal.Copy(valueBuffer, bytesWord, 0, 2);
                     // DM and pointer-indexed reads are big-endian and are converted on
                     // little-endian hosts. Plain memory reads are taken as they are.
                     if (enAccess == AccessMode.acDMDP || enAccess == AccessMode.acDMPTRSPINDEXED)
@@ -1200,7 +1200,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     }
                     shortValue = BitConverter.ToUInt16(bytesWord, 0);
 
-                    Marshal.FreeHGlobal(p2);
+                    Marshal.FreeHGlobal(valueBuffer);
                     if (result != 0)
                     {
                         longValue = shortValue;
@@ -1223,13 +1223,13 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     }
                     else
                     {
-                        p2 = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
-                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypLONG, (uint) nAddr, p2, Marshal.SizeOf(longValue), 0, 0, 0);
+                        valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
+                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypLONG, (uint) nAddr, valueBuffer, Marshal.SizeOf(longValue), 0, 0, 0);
 
                         var bytes = new byte[4];
-                        Marshal.Copy(p2, bytes, 0, 4);
+                        Marshal.Copy(valueBuffer, bytes, 0, 4);
                         longValue = BitConverter.ToInt32(bytes, 0);
-                        Marshal.FreeHGlobal(p2);
+                        Marshal.FreeHGlobal(valueBuffer);
                     }
                     if (result != 0)
                     {
@@ -1256,22 +1256,22 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                         }
                         else
                         {
-                            p2 = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
+                            valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
                             switch (enAccess)
                             {
                                 case AccessMode.acDMDP:
-                                    result = ReadLocatedIo(context, (uint)nAddr, isIndirect, ref p2, 4);
+                                    result = ReadLocatedIo(context, (uint)nAddr, isIndirect, ref valueBuffer, 4);
                                     break;
                                 case AccessMode.acDMPTRSPINDEXED:
-                                    result = ReadLocatedIoArrayIdx(context, (uint)nAddr, isIndirect, (ushort)variable._nIndex, ref p2, 4);
+                                    result = ReadLocatedIoArrayIdx(context, (uint)nAddr, isIndirect, (ushort)variable._nIndex, ref valueBuffer, 4);
                                     break;
                                 default:
-                                    result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypLONG, (uint)nAddr, p2, Marshal.SizeOf(longValue), 0, 0, 0);
+                                    result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypLONG, (uint)nAddr, valueBuffer, Marshal.SizeOf(longValue), 0, 0, 0);
                                     break;
                             }
 
                             var bytes = new byte[4];
-                            Marshal.Copy(p2, bytes, 0, 4);
+                            Marshal.Copy(valueBuffer, bytes, 0, 4);
                             if (enAccess == AccessMode.acDMDP || enAccess == AccessMode.acDMPTRSPINDEXED)
                             {
                                 if (BitConverter.IsLittleEndian)
@@ -1280,7 +1280,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                                 }
                             }
                             longValue = BitConverter.ToInt32(bytes, 0);
-                            Marshal.FreeHGlobal(p2);
+                            Marshal.FreeHGlobal(valueBuffer);
                         }
 
                         if (result != 0)
@@ -1293,22 +1293,22 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     break;
 
                 case SymbolType.otDWORD:
-                    p2 = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
+                    valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
                     switch (enAccess)
                     {
                         case AccessMode.acDMDP:
-                            result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref p2, 8);
+                            result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref valueBuffer, 8);
                             break;
                         case AccessMode.acDMPTRSPINDEXED:
-                            result = ReadLocatedIoArrayIdx(context, (uint)nAddr, isIndirect, (ushort)variable._nIndex, ref p2, 8);
+                            result = ReadLocatedIoArrayIdx(context, (uint)nAddr, isIndirect, (ushort)variable._nIndex, ref valueBuffer, 8);
                             break;
                         default:
-                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypLONG, (uint) nAddr, p2, Marshal.SizeOf(longValue), 0, 0, 0);
+                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypLONG, (uint) nAddr, valueBuffer, Marshal.SizeOf(longValue), 0, 0, 0);
                             break;
                     }
                     // considering byte order here
                     var conserveBytes = new byte[4];
-                    Marshal.Copy(p2, conserveBytes, 0, 4);
+                    Marshal.Copy(valueBuffer, conserveBytes, 0, 4);
                     if (enAccess == AccessMode.acDMDP || enAccess == AccessMode.acDMPTRSPINDEXED)
                     {
                         if (BitConverter.IsLittleEndian)
@@ -1317,7 +1317,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                         }
                     }
                     longValue = BitConverter.ToInt32(conserveBytes, 0);
-                    Marshal.FreeHGlobal(p2);
+                    Marshal.FreeHGlobal(valueBuffer);
                     if (result != 0)
                     {
                         value.IntValue = (int) longValue;
@@ -1335,24 +1335,24 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     }
                     else
                     {
-                        p2 = Marshal.AllocHGlobal(Marshal.SizeOf(fValue));
+                        valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(fValue));
                         if (enAccess == AccessMode.acDMDP)
                         {
-                            result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref p2, 8);
+                            result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref valueBuffer, 8);
                         }
                         else
                         {
-                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypFLOAT, (uint) nAddr, p2, Marshal.SizeOf(fValue), 0, 0, 0);
+                            result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypFLOAT, (uint) nAddr, valueBuffer, Marshal.SizeOf(fValue), 0, 0, 0);
                         }
 
                         var bytes = new byte[4];
-                        Marshal.Copy(p2, bytes, 0, 4);
+                        Marshal.Copy(valueBuffer, bytes, 0, 4);
                         if (enAccess == AccessMode.acDMDP && BitConverter.IsLittleEndian)
                         {
                             Array.Reverse(bytes);
                         }
                         fValue = BitConverter.ToSingle(bytes, 0);
-                        Marshal.FreeHGlobal(p2);
+                        Marshal.FreeHGlobal(valueBuffer);
                     }
                     if (result != 0)
                     {
@@ -1364,23 +1364,23 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     break;
 
                 case SymbolType.otDOUBLE:
-                    p2 = Marshal.AllocHGlobal(Marshal.SizeOf(dValue));
+                    valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(dValue));
                     if (enAccess == AccessMode.acDMDP)
                     {
-                        result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref p2, 8);
+                        result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref valueBuffer, 8);
                     }
                     else
                     {
-                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypDOUBLE, (uint) nAddr, p2, Marshal.SizeOf(dValue), 0, 0, 0);
+                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypDOUBLE, (uint) nAddr, valueBuffer, Marshal.SizeOf(dValue), 0, 0, 0);
                     }
                     var bytesDouble = new byte[8];
-                    Marshal.Copy(p2, bytesDouble, 0, 8);
+                    Marshal.Copy(valueBuffer, bytesDouble, 0, 8);
                     if (enAccess == AccessMode.acDMDP && BitConverter.IsLittleEndian)
                     {
                         Array.Reverse(bytesDouble);
                     }
                     dValue = BitConverter.ToDouble(bytesDouble, 0);
-                    Marshal.FreeHGlobal(p2);
+                    Marshal.FreeHGlobal(valueBuffer);
                     if (result != 0)
                     {
                         value.DoubleValue = dValue;
@@ -1409,12 +1409,12 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     }
                     else
                     {
-                        p2 = Marshal.AllocHGlobal(766);
-                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypSTRING, (uint) nAddr, p2, 766, 0, 0, 0);
+                        valueBuffer = Marshal.AllocHGlobal(766);
+                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypSTRING, (uint) nAddr, valueBuffer, 766, 0, 0, 0);
                         if (result != 0)
                         {
                             var utf8Bytes = new byte[766];
-                            Marshal.Copy(p2, utf8Bytes, 0, 766);
+                            Marshal.Copy(valueBuffer, utf8Bytes, 0, 766);
                             // Memory strings are decoded with code page 850 from a fixed 766-byte
                             // read and cut at the first NUL. Without a NUL, all 766 characters are
                             // kept.
@@ -1426,7 +1426,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                             }
                             value.StringValue = $"'{dataString}'";
                         }
-                        Marshal.FreeHGlobal(p2);
+                        Marshal.FreeHGlobal(valueBuffer);
                     }
                     break;
 
@@ -1449,12 +1449,12 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     }
                     else
                     {
-                        p2 = Marshal.AllocHGlobal(766);
-                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypREGSTRING, (uint) nAddr, p2, 766, 0, 0, 0);
+                        valueBuffer = Marshal.AllocHGlobal(766);
+                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypREGSTRING, (uint) nAddr, valueBuffer, 766, 0, 0, 0);
                         if (result != 0)
                         {
                             var utf8Bytes = new byte[766];
-                            Marshal.Copy(p2, utf8Bytes, 0, 766);
+                            Marshal.Copy(valueBuffer, utf8Bytes, 0, 766);
                             var dataString = Encoding.GetEncoding(850).GetString(utf8Bytes);
                             int nTermZero = dataString.IndexOf('\0');
                             if (nTermZero != -1)
@@ -1463,7 +1463,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                             }
                             value.StringValue = $"'{dataString}'";
                         }
-                        Marshal.FreeHGlobal(p2);
+                        Marshal.FreeHGlobal(valueBuffer);
                     }
                     break;
 
@@ -1493,12 +1493,12 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     if (variable._pType.IsTimer())
                     {
                         long compoundPointer = 0;
-                        p2 = Marshal.AllocHGlobal(Marshal.SizeOf(compoundPointer));
-                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypTIMER, (uint) nAddr, p2, Marshal.SizeOf(compoundPointer), 0, 0, 0);
+                        valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(compoundPointer));
+                        result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypTIMER, (uint) nAddr, valueBuffer, Marshal.SizeOf(compoundPointer), 0, 0, 0);
                         if (result != 0)
                         {
                             var bytes = new byte[Marshal.SizeOf(compoundPointer)];
-                            Marshal.Copy(p2, bytes, 0, Marshal.SizeOf(compoundPointer));
+                            Marshal.Copy(valueBuffer, bytes, 0, Marshal.SizeOf(compoundPointer));
                             compoundPointer = BitConverter.ToInt64(bytes, 0);
                             // A negative timer value is shown as 0. The text is appended to any
                             // StringValue already present, and IntValue keeps only the low 32
@@ -1510,7 +1510,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                             value.IntValue = (int) compoundPointer;
                             value.StringValue += compoundPointer.ToString();
                         }
-                        Marshal.FreeHGlobal(p2);
+                        Marshal.FreeHGlobal(valueBuffer);
                     }
                     break;
                 }
