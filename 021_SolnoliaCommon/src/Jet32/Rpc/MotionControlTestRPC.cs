@@ -106,20 +106,20 @@ namespace Solnolia.Common.Jet32.Rpc
 
         foreach (IJetDataItemInfo info in paramList)
         {
-          object o = valueMap[info];
+          object value = valueMap[info];
           if (IsInt(info))
           {
             // A null value is sent as int.MaxValue, the same "not set" marker the header uses for
             // unused IDs. Non-null values are converted, so a value that can't be converted or
             // overflows int throws here.
-            int v = o == null ? int.MaxValue : (int) Convert.ChangeType(o, typeof(int));
+            int v = value == null ? int.MaxValue : (int) Convert.ChangeType(value, typeof(int));
             Write(pData, ref pos, v);
           }
           else if (IsDouble(info))
           {
             // A null value is sent as double.MaxValue, the sentinel for an unset floating-point
             // parameter.
-            double v = o == null ? double.MaxValue : (double) Convert.ChangeType(o, typeof(double));
+            double v = value == null ? double.MaxValue : (double) Convert.ChangeType(value, typeof(double));
             Write(pData, ref pos, v);
           }
         }
