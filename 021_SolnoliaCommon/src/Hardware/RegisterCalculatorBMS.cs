@@ -99,16 +99,16 @@ namespace Solnolia.Common.Hardware
             }
             // Example: template "1bbmmss" with board 2, module 3, slave 4 gives "1020304", which
             // is added to the base.
-            var str = string.Format(_stringTemplate, board, module, slave);
-            uint val;
-            var success = uint.TryParse(str, out val);
+            var offsetText = string.Format(_stringTemplate, board, module, slave);
+            uint offset;
+            var success = uint.TryParse(offsetText, out offset);
             // A value wider than its field makes the string longer than the template and is
             // rejected.
-            if (str.Length > _offsetTemplate.Length || !success)
+            if (offsetText.Length > _offsetTemplate.Length || !success)
             {
                 throw new ArgumentOutOfRangeException(string.Format("Invalid axis data (board = {0}, module = {1}, slave = {2}) for address template {3}", board, module, slave, _offsetTemplate));
             }
-            return _baseRegisterNo + val;
+            return _baseRegisterNo + offset;
         }
 
         public bool IsBoardRequired

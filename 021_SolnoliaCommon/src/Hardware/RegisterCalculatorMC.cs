@@ -59,16 +59,16 @@ namespace Solnolia.Common.Hardware
         public uint GetRegisterNo(int objNo, int fctNo, int paramNo)
         {
             // Example: template "1oofp" with 5, 2, 7 gives "10527", which is added to the base.
-            var str = string.Format(_stringTemplate, objNo, fctNo, paramNo);
+            var offsetText = string.Format(_stringTemplate, objNo, fctNo, paramNo);
             // Unlike the BMS version there is no TryParse here, and the base plus offset can wrap
             // around the uint range.
-            if (str.Length > _offSetTemplate.Length)
+            if (offsetText.Length > _offSetTemplate.Length)
             {
                 // The message reuses board, module and slave as labels for the object, function
                 // and parameter numbers.
                 throw new ArgumentOutOfRangeException(string.Format("Invalid axis data (board = {0}, module = {1}, slave = {2}) for register no template {3}", objNo, fctNo, paramNo, _offSetTemplate));
             }
-            return _baseRegisterNo + uint.Parse(str);
+            return _baseRegisterNo + uint.Parse(offsetText);
         }
 
         public uint BaseRegisterNo
