@@ -48,11 +48,11 @@ namespace Solnolia.Common.Jet32
 
 		public int CompareTo(FileTransferItem other)
 		{
-			var s1 = ToString();
+			var text = ToString();
 			// A null item compares as an empty string, so it sorts before any other item.
-			var s2 = other == null ? "" : other.ToString();
+			var otherText = other == null ? "" : other.ToString();
 
-			return string.Compare(s1, s2, StringComparison.Ordinal);
+			return string.Compare(text, otherText, StringComparison.Ordinal);
 		}
 	}
 }
