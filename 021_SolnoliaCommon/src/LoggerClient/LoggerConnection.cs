@@ -250,11 +250,11 @@ namespace Solnolia.Common.LoggerClient
         {
             for (int i = 0; i < length; i++)
             {
-                if (buffer[i] == 0x05)
+                if (buffer[i] == DBG_SYNC_0)
                 {
                     if (i < (length - 1))
                     {
-                        if (buffer[i + 1] == 0xA0)
+                        if (buffer[i + 1] == DBG_SYNC_1)
                         {
                             return i;
                         }
