@@ -24,16 +24,16 @@ namespace Solnolia.Common
         {
             // Registry values may be stored as DWORD or as string, so the value is turned to text
             // and parsed, which accepts both forms. Unparseable text falls back to the default.
-            var int32 = _registryKey.GetValue(name, nDefault).ToString();
+            var valueText = _registryKey.GetValue(name, nDefault).ToString();
             int result;
-            return int.TryParse(int32, out result) ? result : nDefault;
+            return int.TryParse(valueText, out result) ? result : nDefault;
         }
 
         public uint GetUInt(string name, uint uiDefault)
         {
-            var uint32 = _registryKey.GetValue(name, uiDefault).ToString();
+            var valueText = _registryKey.GetValue(name, uiDefault).ToString();
             uint result;
-            return uint.TryParse(uint32, out result) ? result : uiDefault;
+            return uint.TryParse(valueText, out result) ? result : uiDefault;
         }
 
         /// <summary>
@@ -42,20 +42,20 @@ namespace Solnolia.Common
         /// </summary>
         public bool GetBool(string name, bool bDefault)
         {
-            var boolean = _registryKey.GetValue(name, bDefault).ToString();
-            if (boolean == "0")
+            var valueText = _registryKey.GetValue(name, bDefault).ToString();
+            if (valueText == "0")
                 return false;
-            if (boolean == "1")
+            if (valueText == "1")
                 return true;
             bool result;
-            return bool.TryParse(boolean, out result) ? result : bDefault;
+            return bool.TryParse(valueText, out result) ? result : bDefault;
         }
 
         public double GetDouble(string name, double dDefault)
         {
-            var doubleVal = Convert.ToString(_registryKey.GetValue(name, dDefault), _numberFormatInfo);
+            var valueText = Convert.ToString(_registryKey.GetValue(name, dDefault), _numberFormatInfo);
             double result;
-            return double.TryParse(doubleVal, NumberStyles.Number, _numberFormatInfo, out result) ? result : dDefault;
+            return double.TryParse(valueText, NumberStyles.Number, _numberFormatInfo, out result) ? result : dDefault;
         }
 
         public string GetString(string name, string strDefault)
