@@ -481,10 +481,10 @@ namespace Solnolia.Common
         {
             // The "f" format writes two decimals. Its text is used only to find where the integer
             // part ends.
-            string str = dblValue.ToString("f", CultureInfo.InvariantCulture);
+            string formattedValue = dblValue.ToString("f", CultureInfo.InvariantCulture);
 
-            int nPnt = str.IndexOf('.');
-            bool bNeg = str.IndexOf('-') == 0;
+            int nPnt = formattedValue.IndexOf('.');
+            bool bNeg = formattedValue.IndexOf('-') == 0;
             int nPrecision;
 
             if (nPnt != -1)
@@ -511,7 +511,7 @@ namespace Solnolia.Common
                     // Alsof force digits has priority over nLimitPrecision
 
                     int nExp = Math.Max(nDigits - 6, 0);
-                    str = dblValue.ToString($"e{nExp}", CultureInfo.InvariantCulture);
+                    formattedValue = dblValue.ToString($"e{nExp}", CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -526,9 +526,9 @@ namespace Solnolia.Common
                             // Near the limits of double, rounding to many digits can produce text
                             // that parses as infinity or fails to parse. The loop then drops one
                             // digit at a time until the text reads back as a finite value.
-                            str = dblValue.ToString($"e{nDigits}", CultureInfo.InvariantCulture);
+                            formattedValue = dblValue.ToString($"e{nDigits}", CultureInfo.InvariantCulture);
 
-                            if (double.TryParse(str, NumberStyles.Any, CultureInfo.InvariantCulture, out double dCheck))
+                            if (double.TryParse(formattedValue, NumberStyles.Any, CultureInfo.InvariantCulture, out double dCheck))
                             {
                                 if (dCheck != double.PositiveInfinity && dCheck != double.NegativeInfinity)
                                 {
@@ -547,7 +547,7 @@ namespace Solnolia.Common
                     }
                     else
                     {
-                        str = dblValue.ToString("e", CultureInfo.InvariantCulture);
+                        formattedValue = dblValue.ToString("e", CultureInfo.InvariantCulture);
                     }
                 }
             }
@@ -571,9 +571,9 @@ namespace Solnolia.Common
                 }
                 // At least one decimal is always written, so whole numbers come out as, for
                 // example, "3.0".
-                str = dblValue.ToString($"f{Math.Max(nPrecision, 1)}", CultureInfo.InvariantCulture);
+                formattedValue = dblValue.ToString($"f{Math.Max(nPrecision, 1)}", CultureInfo.InvariantCulture);
             }
-            return str;
+            return formattedValue;
         }
 
         /// <summary>
