@@ -23,7 +23,7 @@ namespace Solnolia.Common.LibraryManager
 
         public static string ResolveLibraryDescriptorPath(string libdescPath)
         {
-            string strFilepaname = libdescPath;
+            string strFilePathName = libdescPath;
             // Only paths prefixed with $(LibRoot) are rewritten; the prefix is swapped for the
             // JetSym\lib folder under common application data.
             if (libdescPath.StartsWith("$(LibRoot)"))
@@ -31,7 +31,7 @@ namespace Solnolia.Common.LibraryManager
                 try
                 {
                     const string jetsym = "JetSym";
-                    strFilepaname = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), jetsym, "lib"), libdescPath.Substring("$(LibRoot)".Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
+                    strFilePathName = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), jetsym, "lib"), libdescPath.Substring("$(LibRoot)".Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
                 }
                 catch (Exception ex)
                 {
@@ -39,7 +39,7 @@ namespace Solnolia.Common.LibraryManager
                     Trace.WriteLine(ex.ToString());
                 }
             }
-            return strFilepaname;
+            return strFilePathName;
         }
 
         /// <summary>
