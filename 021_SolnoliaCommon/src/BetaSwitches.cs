@@ -87,7 +87,7 @@ namespace Solnolia.Common {
         }
 
         public static String GetString(string name) {
-            return GetString(name, (String)null);
+            return GetString(name, null);
         }
 
         /// <summary>The unit-test diagnostics switch of SpecialOptions, as 009's setup data models read it.</summary>
