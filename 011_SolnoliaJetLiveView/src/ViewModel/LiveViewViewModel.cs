@@ -1531,7 +1531,7 @@ namespace Solnolia.JetLiveView.ViewModel
 
         internal void ApplySettings()
         {
-            AlignmentValueCol = _model.Settings.AlignContentCol == 1 ? "Right" : "Left";
+            AlignmentValueCol = _model.Settings.AlignContentCol == Settings.contentAlignRight ? "Right" : "Left";
 
             foreach (ObservableWatch owi in _observableWatches)
             {
