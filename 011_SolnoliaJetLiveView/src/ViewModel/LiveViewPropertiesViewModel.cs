@@ -131,8 +131,8 @@ namespace Solnolia.JetLiveView.ViewModel
             {
                 return new List<DropDownEntry>
                 {
-                    new DropDownEntry { Name = Solnolia.JetLiveView.Properties.Resources.AlignmentLeft, Id = 0},
-                    new DropDownEntry { Name = Solnolia.JetLiveView.Properties.Resources.AlignmentRight, Id =1 }
+                    new DropDownEntry { Name = Solnolia.JetLiveView.Properties.Resources.AlignmentLeft, Id = Settings.contentAlignLeft},
+                    new DropDownEntry { Name = Solnolia.JetLiveView.Properties.Resources.AlignmentRight, Id =Settings.contentAlignRight }
                 };
             }
         }
