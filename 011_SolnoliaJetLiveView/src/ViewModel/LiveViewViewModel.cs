@@ -644,11 +644,11 @@ namespace Solnolia.JetLiveView.ViewModel
                 IList<IObservableWatch> items = new List<IObservableWatch>();
                 foreach (ObservableWatch ow in _observableWatches)
                 {
-                    bool b = Int32.TryParse(ow.Name, out _);
+                    bool isNumberName = Int32.TryParse(ow.Name, out _);
                     // Excluded from cyclic updates: rows that are unresolved or hidden, constants,
                     // and rows whose name is a plain integer with no forced type. Such a number
                     // cannot be read without a type.
-                    if (ow.Resolved && ow.Visible && !(b && string.IsNullOrEmpty(ow.ForcedType)) && !ow.ResolvedVar.IsConstant)
+                    if (ow.Resolved && ow.Visible && !(isNumberName && string.IsNullOrEmpty(ow.ForcedType)) && !ow.ResolvedVar.IsConstant)
                     {
                         items.Add(ow);
                     }
@@ -1136,12 +1136,12 @@ namespace Solnolia.JetLiveView.ViewModel
             }
 
             // Wait a moment so that the evaluating algorithm must reevaluate before resolving
-            var t = (Environment.TickCount);
+            var waitStartTicks = (Environment.TickCount);
             // Busy-waits about 333 ms on the calling thread, which is the key handler, so the UI
             // is blocked for that time. The next key press therefore sees a gap of at least 333 ms
             // and can only take the fast branch if the ticks are measured from the end of this
             // wait.
-            while ((Environment.TickCount - t) < 333)
+            while ((Environment.TickCount - waitStartTicks) < 333)
             {
             }
 
@@ -1220,8 +1220,8 @@ namespace Solnolia.JetLiveView.ViewModel
             }
 
             // Wait a moment so that the evaluating algorithm must reevaluate before resolving
-            var t = (Environment.TickCount);
-            while ((Environment.TickCount - t) < 333)
+            var waitStartTicks = (Environment.TickCount);
+            while ((Environment.TickCount - waitStartTicks) < 333)
             {
             }
 
