@@ -331,7 +331,7 @@ namespace Solnolia.JetLiveView.ViewModel
             w.Variable.HierarchyData.HierarchyState = Solnolia.JetLiveView.Model.HierarchyState.none;
             w.Variable.HierarchyData.HierarchyDepth = observableWatch.Variable.HierarchyData.HierarchyDepth + 1;
             w.Variable.HierarchyData.ParentId = observableWatch.ID;
-            ObservableWatch o = new ObservableWatch(
+            ObservableWatch markerRow = new ObservableWatch(
                 ObservableWatch.CreateNewGridRowId(),
                 w,
                 _model,
@@ -340,12 +340,12 @@ namespace Solnolia.JetLiveView.ViewModel
             );
             // The marker row shows no register value, and it is flagged so it can be told apart
             // from a real child row.
-            o.RegNumber = string.Empty;
-            o.IsNotAllExpandedMarker = true;
+            markerRow.RegNumber = string.Empty;
+            markerRow.IsNotAllExpandedMarker = true;
             if (atIndex < Count)
-                InsertItem(atIndex, o);
+                InsertItem(atIndex, markerRow);
             else
-                AddItem(o);
+                AddItem(markerRow);
         }
 
         private void InsertPlaceholder(ObservableWatch observableWatch, int atIndex)
@@ -358,7 +358,7 @@ namespace Solnolia.JetLiveView.ViewModel
             w.Variable.HierarchyData.HierarchyState = Solnolia.JetLiveView.Model.HierarchyState.none;
             w.Variable.HierarchyData.HierarchyDepth = observableWatch.Variable.HierarchyData.HierarchyDepth + 1;
             w.Variable.HierarchyData.ParentId = observableWatch.ID;
-            ObservableWatch o = new ObservableWatch(
+            ObservableWatch placeholderRow = new ObservableWatch(
                 ObservableWatch.CreateNewGridRowId(),
                 w,
                 _model,
@@ -366,9 +366,9 @@ namespace Solnolia.JetLiveView.ViewModel
                 _thread
             );
             if (atIndex < Count)
-                InsertItem(atIndex, o);
+                InsertItem(atIndex, placeholderRow);
             else
-                AddItem(o);
+                AddItem(placeholderRow);
         }
 
         /// <summary>
