@@ -23,13 +23,13 @@ public class LevelToBackgroundConverter : IValueConverter
 	public object Convert(object o, Type type, object parameter, System.Globalization.CultureInfo culture)
 	{
 		// Null or unknown levels fall back to the transparent Info background.
-		var s = o?.ToString() ?? "";
-		switch (s)
+		var level = o?.ToString() ?? "";
+		switch (level)
 		{
 			case "Error":
 			case "Warning":
 			case "Info":
-				return map[s];
+				return map[level];
 			default:
 				return map["Info"];
 		}

@@ -21,13 +21,13 @@ public class LevelToBrushConverter : IValueConverter
 	[SuppressMessage("Style", "IDE1006:Benennungsstile", Justification = "Parameter name per definition.")]
 	public object Convert(object o, Type type, object parameter, System.Globalization.CultureInfo culture)
 	{
-		var s = o?.ToString() ?? "";
-		switch (s)
+		var level = o?.ToString() ?? "";
+		switch (level)
 		{
 			case "Error":
 			case "Warning":
 			case "Info":
-				return map[s];
+				return map[level];
 			default:
 				return map["Info"];
 		}

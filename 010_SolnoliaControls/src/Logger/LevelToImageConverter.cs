@@ -24,13 +24,13 @@ public class LevelToImageConverter : IValueConverter
     public object Convert(object o, Type type, object parameter, System.Globalization.CultureInfo culture)
 	{
 		// A null level becomes an empty string and, like any unknown level, gets the Info icon.
-		var s = o?.ToString() ?? "";
-		switch (s)
+		var level = o?.ToString() ?? "";
+		switch (level)
 		{
 			case "Error":
 			case "Warning":
 			case "Info":
-				return map[s];
+				return map[level];
 			default:
 				return map["Info"];
 		}
