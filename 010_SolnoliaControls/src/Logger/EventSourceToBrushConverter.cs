@@ -22,8 +22,8 @@ public class EventSourceToBrushConverter : IValueConverter
 	[SuppressMessage("Style", "IDE1006:Benennungsstile", Justification = "Parameter name per definition.")]
 	public object Convert(object o, Type type, object parameter, System.Globalization.CultureInfo culture)
 	{
-		var s = o?.ToString() ?? "";
-		return !map.ContainsKey(s) ? Brushes.Gray : map[s];
+		var source = o?.ToString() ?? "";
+		return !map.ContainsKey(source) ? Brushes.Gray : map[source];
 	}
 
 	[SuppressMessage("Style", "IDE1006:Benennungsstile", Justification = "Parameter name per definition.")]
