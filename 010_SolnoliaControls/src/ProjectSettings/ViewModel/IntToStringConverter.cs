@@ -19,7 +19,7 @@ namespace Solnolia.Controls.ProjectSettings.ViewModel
 			}
 			if (value is string)
 			{
-				return (string)value; // Return original value unchanged if it's already a string
+				return value; // Return original value unchanged if it's already a string
 			}
 			if (value is int && (int)value == EmptyStringValue)
 			{
