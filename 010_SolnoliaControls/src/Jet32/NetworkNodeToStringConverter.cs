@@ -15,17 +15,17 @@ public class NetworkNodeToStringConverter : IValueConverter
 	[SuppressMessage("Style", "IDE1006:Benennungsstile", Justification = "Parameter of interface.")]
 	public object Convert(object o, Type type, object parameter, System.Globalization.CultureInfo culture)
 	{
-		var s = string.Empty;
+		var displayText = string.Empty;
 
 		if (o is IBusNode busNode)
 		{
 			var eth = busNode.ConnectionParam as Ethernet;
 
 			var ip = eth == null ? "---" : eth.IP.ToString();
-			s = $"{busNode.Name} (IP: {ip})";
+			displayText = $"{busNode.Name} (IP: {ip})";
 		}
 
-		return s;
+		return displayText;
 	}
 
 	[SuppressMessage("Style", "IDE1006:Benennungsstile", Justification = "Parameter of interface.")]
