@@ -174,8 +174,8 @@ namespace Solnolia.Controls.Intellisense
             {
               // For resident variables the address is mapped to a register so the description can
               // show it; all other variables pass 0.
-              var text = symbol.GetTextualVarType(symbol.IsResident() ? symbols.RegisterFromResident((uint)symbol.Addr) : 0);
-              AddItemSorted(completionData, 0, completionData.Count, symbol.GetName(), Get("Resources/IntelliVariable.png"), text);
+              var textualVarType = symbol.GetTextualVarType(symbol.IsResident() ? symbols.RegisterFromResident((uint)symbol.Addr) : 0);
+              AddItemSorted(completionData, 0, completionData.Count, symbol.GetName(), Get("Resources/IntelliVariable.png"), textualVarType);
             }
           }
           else if (symbol.IsFunction() || symbol.IsSub() || symbol.IsTask())
