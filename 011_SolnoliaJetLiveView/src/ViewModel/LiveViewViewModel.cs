@@ -990,16 +990,16 @@ namespace Solnolia.JetLiveView.ViewModel
         {
             get
             {
-                List<DropDownEntry> l = new List<DropDownEntry>();
+                List<DropDownEntry> entries = new List<DropDownEntry>();
 
                 int i = 0;
-                foreach (var e in _model.ForceTypes)
+                foreach (var forceType in _model.ForceTypes)
                 {
-                    l.Add(new DropDownEntry(i, e));
+                    entries.Add(new DropDownEntry(i, forceType));
                     i++;
                 }
 
-                return l;
+                return entries;
             }
         }
         public ProjectConfig ProjectConfig { get; set; }
