@@ -1589,25 +1589,25 @@ namespace Solnolia.JetLiveView.ViewModel
 
         public string ToJSONString()
         {
-            StringBuilder sql = new StringBuilder();
-            sql.AppendLine("[");
+            StringBuilder json = new StringBuilder();
+            json.AppendLine("[");
             int i = 0;
             foreach (var item in _observableWatches)
             {
-                if (i > 0) sql.AppendLine(",");
-                sql.Append("  {");
-                sql.Append($"\"row\": {i},");
+                if (i > 0) json.AppendLine(",");
+                json.Append("  {");
+                json.Append($"\"row\": {i},");
                 // Names are written without JSON escaping.
-                sql.Append("    \"name\": \"" + item.Name + "\",");
-                sql.Append("    \"type\": \"" + item.DisplayType + "\"");
-                sql.Append("  }");
+                json.Append("    \"name\": \"" + item.Name + "\",");
+                json.Append("    \"type\": \"" + item.DisplayType + "\"");
+                json.Append("  }");
                 i++;
             }
 
-            sql.AppendLine();
-            sql.Append("]");
+            json.AppendLine();
+            json.Append("]");
 
-            return sql.ToString();
+            return json.ToString();
         }
 
         private class LiveViewUpdateGroup : IJetUpdateGroup
