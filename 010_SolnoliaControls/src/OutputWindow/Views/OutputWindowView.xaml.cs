@@ -146,15 +146,15 @@ namespace Solnolia.Controls.OutputWindow.Views
     /// </summary>
     private void CopyAll_Click(object sender, RoutedEventArgs e)
     {
-      var msg = MessageListTable.SelectedItems.Cast<LoggerMessage>().ToList();
-      if (!msg.Any())
+      var selectedMessages = MessageListTable.SelectedItems.Cast<LoggerMessage>().ToList();
+      if (!selectedMessages.Any())
       {
         MessageBox.Show(Solnolia.Controls.Properties.Resources.MessageBoxBody_NoSelection, Solnolia.Controls.Properties.Resources.MessageBoxTitle_Copy, MessageBoxButton.OK, MessageBoxImage.Information);
         return;
       }
 
       var builder = new StringBuilder();
-      foreach (LoggerMessage loggerMessage in msg)
+      foreach (LoggerMessage loggerMessage in selectedMessages)
         builder.AppendLine(string.Format("Log level: {0}, Time stamp : {1:yyyy-MM-dd HH:mm:ss:fff}, Source: {2}, Info: {3}", loggerMessage.Level, loggerMessage.TimeStamp, loggerMessage.Source, loggerMessage.Message));
       Clipboard.SetText(builder.ToString());
     }
@@ -165,15 +165,15 @@ namespace Solnolia.Controls.OutputWindow.Views
     /// </summary>
     private void CopyInfo_Click(object sender, RoutedEventArgs e)
     {
-      var msg = MessageListTable.SelectedItems.Cast<LoggerMessage>().ToList();
-      if(!msg.Any())
+      var selectedMessages = MessageListTable.SelectedItems.Cast<LoggerMessage>().ToList();
+      if(!selectedMessages.Any())
       {
         MessageBox.Show(Solnolia.Controls.Properties.Resources.MessageBoxBody_NoSelection, Solnolia.Controls.Properties.Resources.MessageBoxTitle_Copy, MessageBoxButton.OK, MessageBoxImage.Asterisk);
         return;
       }
 
       var builder = new StringBuilder();
-      foreach (LoggerMessage loggerMessage in msg)
+      foreach (LoggerMessage loggerMessage in selectedMessages)
           builder.AppendLine(loggerMessage.Message);
       Clipboard.SetText(builder.ToString());
     }
