@@ -17,11 +17,11 @@ namespace Solnolia.Controls.Setup
 
             // Joins path parts with backslashes, such as {"A","B"} to "A\B"; an empty array
             // throws.
-            var s = path[0];
+            var joinedPath = path[0];
             for (int i = 1; i < path.Length; i++)
-                s = s + '\\' + path[i];
+                joinedPath = joinedPath + '\\' + path[i];
 
-            Name = s;
+            Name = joinedPath;
             HelpID = helpID;
         }
 
