@@ -71,7 +71,7 @@ namespace Solnolia.Controls.Intellisense
         public static string FormatCaseSensitive(string strText)
         {
             // Lowercase, Uppercase, PascalCase
-            int iMode = Common.RegistryHelper.GetTypedValue("Editor", "IntelliSenseLetterModeNew", (int)0);
+            int iMode = Common.RegistryHelper.GetTypedValue("Editor", "IntelliSenseLetterModeNew", 0);
             string strTmp = string.Empty;
             string strCompleteText = string.Empty;
             for (int i = 0; i < strText.Length; ++i)
