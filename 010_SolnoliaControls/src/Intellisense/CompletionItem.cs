@@ -72,7 +72,7 @@ namespace Solnolia.Controls.Intellisense
         {
             // Lowercase, Uppercase, PascalCase
             int iMode = Common.RegistryHelper.GetTypedValue("Editor", "IntelliSenseLetterModeNew", 0);
-            string strTmp = string.Empty;
+            string strSingleWord = string.Empty;
             string strCompleteText = string.Empty;
             for (int i = 0; i < strText.Length; ++i)
             {
@@ -90,12 +90,12 @@ namespace Solnolia.Controls.Intellisense
                     // Is End of word and no space?
                     //
                     if (bEndOfString == true && iIndexOfAny == -1)
-                        strTmp += ch;
+                        strSingleWord += ch;
 
                     //
                     // Process the temp word
                     //
-                    string strLower = strTmp.ToLower();
+                    string strLower = strSingleWord.ToLower();
                     // The lookup uses the lower-cased word, so KeywordList entries must be lower
                     // case to match.
                     if (KeywordList.Contains(strLower) == true)
@@ -103,12 +103,12 @@ namespace Solnolia.Controls.Intellisense
                         // Lowercase?
                         if (iMode == 0)
                         {
-                            strTmp = strTmp.ToLower();
+                            strSingleWord = strSingleWord.ToLower();
                         }
                         // Uppercase?
                         else if (iMode == 1)
                         {
-                            strTmp = strTmp.ToUpper();
+                            strSingleWord = strSingleWord.ToUpper();
                         }
                         // PascalCase?
                         else if (iMode == 2)
@@ -118,7 +118,7 @@ namespace Solnolia.Controls.Intellisense
                             // becomes "My_Key".
                             bool isFirstLetter = true;
                             StringBuilder sb = new StringBuilder();
-                            foreach (var c in strTmp)
+                            foreach (var c in strSingleWord)
                             {
                                 if (isFirstLetter)
                                 {
@@ -132,26 +132,26 @@ namespace Solnolia.Controls.Intellisense
                                     isFirstLetter = true;
                             }
 
-                            strTmp = sb.ToString();
+                            strSingleWord = sb.ToString();
                         }
                     }
 
                     // When the final character belongs to the word, it has already been appended
-                    // to strTmp, so it is not added a second time.
+                    // to strSingleWord, so it is not added a second time.
                     if (bEndOfString == true && iIndexOfAny == -1)
                     {
-                        strCompleteText += strTmp;
+                        strCompleteText += strSingleWord;
                     }
                     else
                     {
-                        strCompleteText += strTmp + ch;
+                        strCompleteText += strSingleWord + ch;
                     }
 
-                    strTmp = string.Empty;
+                    strSingleWord = string.Empty;
                 }
                 else
                 {
-                    strTmp += ch;
+                    strSingleWord += ch;
                 }
             }
 
