@@ -65,29 +65,29 @@ namespace Solnolia.Controls.Setup
                         // both must start with the root name; a Name of "\Motion
                         // Setup\Axis\Limits" yields "", "Axis", "Limits".
                         var parts = topic.Name.Substring(rootName.Length).Split(new[] {'\\'});
-                        var n = parent.Nodes;
+                        var nodes = parent.Nodes;
                         var key = "";
 
-                        foreach (var p in parts)
+                        foreach (var part in parts)
                         {
                             // The key accumulates the full path, so equal names under different
                             // parents stay separate nodes.
                             key += '\\';
-                            key += p;
+                            key += part;
 
                             if (!keys.ContainsKey(key))
                             {
-                                var node = n.Add(p);
+                                var node = nodes.Add(part);
                                 // An intermediate node created first keeps the tag of the topic
                                 // that created it; later topics through the same path do not retag
                                 // it.
                                 node.Tag = topicId + "#" + helpId;
                                 keys.Add(key, node);
-                                n = node.Nodes;
+                                nodes = node.Nodes;
                             }
                             else
                             {
-                                n = keys[key].Nodes;
+                                nodes = keys[key].Nodes;
                             }
                         }
                     }
