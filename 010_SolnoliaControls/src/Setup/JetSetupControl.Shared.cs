@@ -102,8 +102,8 @@ namespace Solnolia.Controls.Setup
             {
                 // Leaves a two-pixel margin on each side; the size is clamped to at least 1 pixel
                 // so tiny controls never request an empty image.
-                var s = new Size(Math.Max(size.Width - 4, 1), Math.Max(size.Height - 4, 1));
-                image = ImageUtilities.ResizeImage(image, s);
+                var innerSize = new Size(Math.Max(size.Width - 4, 1), Math.Max(size.Height - 4, 1));
+                image = ImageUtilities.ResizeImage(image, innerSize);
             }
             return image;
         }
