@@ -94,11 +94,11 @@ namespace Solnolia.Controls.SnippetsManager
                 IHighlightingDefinition? customHighlighting = null;
                 // A missing resource stream throws, while a malformed definition is only traced
                 // and the preview then shows plain text.
-                using (var s = typeof(SnippetsManagerDialog).Assembly.GetManifestResourceStream("Solnolia.Controls.AvalonEdit.Views.STX-Mode.xshd"))
+                using (var stream = typeof(SnippetsManagerDialog).Assembly.GetManifestResourceStream("Solnolia.Controls.AvalonEdit.Views.STX-Mode.xshd"))
                 {
-                    if (s == null)
+                    if (stream == null)
                         throw new InvalidOperationException("Could not find embedded resource");
-                    using (var reader = new System.Xml.XmlTextReader(s))
+                    using (var reader = new System.Xml.XmlTextReader(stream))
                     {
                         try
                         {
