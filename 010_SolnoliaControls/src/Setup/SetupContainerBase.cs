@@ -514,12 +514,12 @@ namespace Solnolia.Controls.Setup
                 _footerPanel.BringToFront();
             }
 
-            var h = Height;
+            var pageHeight = Height;
             // The page panel takes what is left between header and footer; with an 554 px control,
             // a 24 px header and a 60 px footer it gets 470 px starting at y = 24.
-            h -= _headerHelper == null ? 0 : _headerPanel.Height;
-            h -= _footerHelper == null ? 0 : _footerPanel.Height;
-            _pagePanel.Height = h;
+            pageHeight -= _headerHelper == null ? 0 : _headerPanel.Height;
+            pageHeight -= _footerHelper == null ? 0 : _footerPanel.Height;
+            _pagePanel.Height = pageHeight;
             _pagePanel.Location = new Point(0, _headerHelper == null ? 0 : _headerPanel.Height);
         }
 
