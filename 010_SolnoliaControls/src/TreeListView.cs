@@ -186,20 +186,20 @@ namespace Solnolia.Controls
             // and files appear in that order within each node.
             paramsList.Sort(Compare);
 
-            foreach (DownloadFileInfo act in paramsList)
+            foreach (DownloadFileInfo fileInfo in paramsList)
             {
                 // The group is appended as it is, so it must start with a backslash to form a path
                 // below the node key.
-                string key = "\\" + act.Target.BusNodeID + act.Group.TrimEnd('\\');
+                string key = "\\" + fileInfo.Target.BusNodeID + fileInfo.Group.TrimEnd('\\');
 
                 if (!dic.ContainsKey(key))
                 {
                     // Für die Virtuellen Items müsste ich alle Elemente hinzufügen, die noch nicht in der dic existieren:
-                    string[] ar = key.Split(new char[]{'\\'}, StringSplitOptions.RemoveEmptyEntries);
+                    string[] keyParts = key.Split(new char[]{'\\'}, StringSplitOptions.RemoveEmptyEntries);
                     string subKey = string.Empty;
                     TreeListViewItem parent = null; 
 
-                    foreach (string item in ar)
+                    foreach (string item in keyParts)
                     {
                         subKey += "\\" + item;
                         TreeListViewItem groupItem = null;
@@ -226,7 +226,7 @@ namespace Solnolia.Controls
 
                 // At this point the full key is always in the dictionary, because the loop above
                 // created every missing level.
-                dic[key].Items.Add(new TreeListViewItem(act));
+                dic[key].Items.Add(new TreeListViewItem(fileInfo));
             }
 
             return rootItems;
