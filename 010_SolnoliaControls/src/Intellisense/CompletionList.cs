@@ -541,8 +541,8 @@ namespace Solnolia.Controls.Intellisense
       //
 
       var strTempFile = Path.GetTempFileName();
-      var nValue1 = 0;
-      var nValue2 = 0;
+      var nDevices = 0;
+      var nModules = 0;
       try
       {
         var info = ServiceProvider.Get<IProjectService>().ProjectContext(projectConfig);
@@ -550,7 +550,7 @@ namespace Solnolia.Controls.Intellisense
         {
           // The argument 1 asks for all process data objects; the two ref counters are filled but
           // not used.
-          info.HardwareConfig.WriteDeviceModulePDOXml(strTempFile, 1 /*all PDOs*/, ref nValue1, ref nValue2);
+          info.HardwareConfig.WriteDeviceModulePDOXml(strTempFile, 1 /*all PDOs*/, ref nDevices, ref nModules);
           var projectXmlDoc = new XmlDocument();
           projectXmlDoc.Load(strTempFile);
 
@@ -831,9 +831,9 @@ namespace Solnolia.Controls.Intellisense
               strPdoName = tokenToDot.Substring(indexesMatch[1] + 1);
             }
 
-            var nValue1 = 0;
-            var nValue2 = 0;
-            info.HardwareConfig.WriteDeviceModulePDOXml(strTempFile, 1 /*all PDOs*/, ref nValue1, ref nValue2);
+            var nDevices = 0;
+            var nModules = 0;
+            info.HardwareConfig.WriteDeviceModulePDOXml(strTempFile, 1 /*all PDOs*/, ref nDevices, ref nModules);
 
             var projectXmlDoc = new XmlDocument();
             projectXmlDoc.Load(strTempFile);
