@@ -115,24 +115,24 @@ namespace Solnolia.Controls.AvalonEdit.Views
       if (ignoreCase)
         options = options | RegexOptions.IgnoreCase;
 
-      string pattern2 = searchPattern;
+      string regexPattern = searchPattern;
 
       switch (mode)
       {
         // Normal mode escapes all metacharacters. Regular-expression mode falls through and uses
         // the pattern unchanged.
         case SearchMode.Normal:
-          pattern2 = Regex.Escape(searchPattern);
+          regexPattern = Regex.Escape(searchPattern);
           break;
 
         case SearchMode.Wildcard:
-          pattern2 = ConvertWildcardsToRegex(searchPattern);
+          regexPattern = ConvertWildcardsToRegex(searchPattern);
           break;
       }
 
       try
       {
-        return new MyRegexSearchStrategy(new Regex(pattern2, options), matchWholeWords);
+        return new MyRegexSearchStrategy(new Regex(regexPattern, options), matchWholeWords);
       }
       catch (ArgumentException ex)
       {
