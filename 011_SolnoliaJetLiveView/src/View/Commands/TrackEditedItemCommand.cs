@@ -31,15 +31,15 @@ namespace Solnolia.JetLiveView.View.Commands
                 _liveViewView.InhibitRowChanged = true;
                 _liveViewView.GridListView.CurrentItem = _newWatch;
                 // Hide the editor.
-                Action action = new(() => _liveViewView.HideEditor());
+                Action hideEditor = new(() => _liveViewView.HideEditor());
                 // Invoke runs synchronously, so the editor is hidden before the selection is set
                 // to the new current item.
-                Dispatcher.CurrentDispatcher.Invoke(action);
-                Action action2 = new(() =>
+                Dispatcher.CurrentDispatcher.Invoke(hideEditor);
+                Action selectCurrentItem = new(() =>
                 {
                     _liveViewView.GridListView.SelectedItem = _liveViewView.GridListView.CurrentItem;
                 });
-                Dispatcher.CurrentDispatcher.Invoke(action2);
+                Dispatcher.CurrentDispatcher.Invoke(selectCurrentItem);
                 _liveViewView.InhibitRowChanged = false;
             }
         }
@@ -53,13 +53,13 @@ namespace Solnolia.JetLiveView.View.Commands
                 _liveViewView.InhibitRowChanged = true;
                 _liveViewView.GridListView.CurrentItem = _oldWatch;
                 // Hide the editor.
-                Action action = new(() => _liveViewView.HideEditor());
-                Dispatcher.CurrentDispatcher.Invoke(action);
-                Action action2 = new(() =>
+                Action hideEditor = new(() => _liveViewView.HideEditor());
+                Dispatcher.CurrentDispatcher.Invoke(hideEditor);
+                Action selectCurrentItem = new(() =>
                 {
                     _liveViewView.GridListView.SelectedItem = _liveViewView.GridListView.CurrentItem;
                 });
-                Dispatcher.CurrentDispatcher.Invoke(action2);
+                Dispatcher.CurrentDispatcher.Invoke(selectCurrentItem);
                 _liveViewView.InhibitRowChanged = false;
             }
         }
