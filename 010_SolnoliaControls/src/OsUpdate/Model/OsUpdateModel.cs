@@ -179,17 +179,17 @@ namespace Solnolia.Controls.OsUpdate.Model
         //------------------------------------------------------------------
         private void ProcDetermineOs(object td)
         {
-            var thD = (DetermineOsThreadData)td;
+            var threadData = (DetermineOsThreadData)td;
 
 			// The flag depends on the description text, so it relies on the product-name format
 			// built in GetCompatibleModules.
-			var is200 = thD.osInfo.ModuleDescription.Contains("JM-200-ETH") || thD.osInfo.ModuleDescription.Contains("OEM");
+			var is200 = threadData.osInfo.ModuleDescription.Contains("JM-200-ETH") || threadData.osInfo.ModuleDescription.Contains("OEM");
             // Each thread writes only its own OsInfo, so no lock is needed for this result.
-            thD.osInfo.CurrentOs = _osUpdate.DetermineOsVersionOnline(thD.osInfo.Uid, is200);
+            threadData.osInfo.CurrentOs = _osUpdate.DetermineOsVersionOnline(threadData.osInfo.Uid, is200);
 
-            lock (thD.threadCount)
+            lock (threadData.threadCount)
             {
-                thD.threadCount.Threads--;
+                threadData.threadCount.Threads--;
             }
         }
 
