@@ -930,11 +930,11 @@ namespace Solnolia.Controls.ProjectSettings.ViewModel
                     // The first two bytes are packed high-byte-first, so a file starting FF FE
                     // gives 0xFFFE (little-endian UTF-16 mark) and FE FF gives 0xFEFF (big-endian
                     // UTF-16 mark).
-                    int osInt = (firstByte << 8) | secondByte;
+                    int twoByteMark = (firstByte << 8) | secondByte;
 
-                    if (osInt == 0xfffe)
+                    if (twoByteMark == 0xfffe)
                         encResult = Encoding.Unicode; // UCS-2LE
-                    else if (osInt == 0xfeff)
+                    else if (twoByteMark == 0xfeff)
                         encResult = Encoding.BigEndianUnicode; // UCS-2BE 
 
                     if (fileStream.Length >= 3)
@@ -943,8 +943,8 @@ namespace Solnolia.Controls.ProjectSettings.ViewModel
                         // Three bytes are packed the same way, so EF BB BF gives 0xEFBBBF. This
                         // test runs after the two-byte test, so a UTF-8 mark replaces whatever
                         // that test chose.
-                        int merge = (firstByte << 16) | (secondByte << 8) | thirdByte;
-                        if (merge == 0xefbbbf)
+                        int threeByteMark = (firstByte << 16) | (secondByte << 8) | thirdByte;
+                        if (threeByteMark == 0xefbbbf)
                             encResult = Encoding.UTF8; // UTF8 with BOM
                     }
 
