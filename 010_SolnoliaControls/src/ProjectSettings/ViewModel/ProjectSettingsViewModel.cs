@@ -797,14 +797,14 @@ namespace Solnolia.Controls.ProjectSettings.ViewModel
                             // the "Setup" header ends the scan; other headers are passed over.
                             if (node.Attributes["IsGroup"] == null)
                             {
-                                string strValue = childNodeName.InnerText;
+                                string strFileName = childNodeName.InnerText;
                                 // A leading ".\" is dropped so that Path.Combine joins the name
                                 // under the project folder. The stored key is lower-cased so it
                                 // can be compared with the names from the symbol service.
-                                if (strValue.StartsWith(@".\"))
-                                    strValue = strValue.Substring(2);
+                                if (strFileName.StartsWith(@".\"))
+                                    strFileName = strFileName.Substring(2);
 
-                                string file = Path.Combine(projectPath, strValue);
+                                string file = Path.Combine(projectPath, strFileName);
 
                                 existingFiles.Add(file.ToLower());
                             }
