@@ -36,44 +36,44 @@ namespace Solnolia.JetLiveView.View
                     data.Add(new ClipboardRow(new object[8] { "Line", "Favorite", "Name", "Forced", "Content", "Reg Number", "Comment", null }, 0));
                 }
 
-                foreach (var r in clipboardData.Rows)
+                foreach (var row in clipboardData.Rows)
                 {
-                    object[] arr = new object[7];
+                    object[] cells = new object[7];
 
-                    arr[0] = r.Cells[0] != null ? r.Cells[0] : string.Empty;
+                    cells[0] = row.Cells[0] != null ? row.Cells[0] : string.Empty;
                     // Favorite always starts unset for pasted rows.
-                    arr[1] = "false";
+                    cells[1] = "false";
 
                     // Slots that short rows do not reach stay null.
-                    if (r.Cells.Length < 2)
+                    if (row.Cells.Length < 2)
                     {
-                        data.Add(new ClipboardRow(arr, 0));
+                        data.Add(new ClipboardRow(cells, 0));
                     }
                     else
                     {
-                        arr[2] = r.Cells[1] != null ? r.Cells[1] : string.Empty;
+                        cells[2] = row.Cells[1] != null ? row.Cells[1] : string.Empty;
 
-                        if (r.Cells.Length < 5)
+                        if (row.Cells.Length < 5)
                         {
-                            data.Add(new ClipboardRow(arr, 0));
+                            data.Add(new ClipboardRow(cells, 0));
                         }
                         else
                         {
                             // Source cells 2 and 3 are not carried over. Cell 4 fills the Forced
                             // column.
-                            arr[3] = r.Cells[4] != null ? r.Cells[4] : string.Empty;
+                            cells[3] = row.Cells[4] != null ? row.Cells[4] : string.Empty;
                             // Content and Reg Number are always pasted empty.
-                            arr[4] = string.Empty;
-                            arr[5] = string.Empty;
+                            cells[4] = string.Empty;
+                            cells[5] = string.Empty;
 
-                            if (r.Cells.Length < 6)
+                            if (row.Cells.Length < 6)
                             {
-                                data.Add(new ClipboardRow(arr, 0));
+                                data.Add(new ClipboardRow(cells, 0));
                             }
                             else
                             {
-                                arr[6] = r.Cells[5] != null ? r.Cells[5] : string.Empty;
-                                data.Add(new ClipboardRow(arr, 0));
+                                cells[6] = row.Cells[5] != null ? row.Cells[5] : string.Empty;
+                                data.Add(new ClipboardRow(cells, 0));
                             }
                         }
                     }
