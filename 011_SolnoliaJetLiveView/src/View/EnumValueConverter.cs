@@ -20,26 +20,26 @@ namespace Solnolia.JetLiveView.View
                 return null;
 
             var valueString = values[0] as string;
-            var list = values[1] as List<DropDownEntry>;
+            var entries = values[1] as List<DropDownEntry>;
 
-            if (string.IsNullOrEmpty(valueString) || list == null || list.Count == 0)
+            if (string.IsNullOrEmpty(valueString) || entries == null || entries.Count == 0)
                 return null;
 
-            var match = list.FirstOrDefault(e => e.Name == valueString);
+            var match = entries.FirstOrDefault(e => e.Name == valueString);
             if (match != null)
                 return match;
 
             int enumValue;
             if (TryExtractEnumValue(valueString, out enumValue))
             {
-                match = list.FirstOrDefault(e => e.Id == enumValue);
+                match = entries.FirstOrDefault(e => e.Id == enumValue);
                 if (match != null)
                     return match;
             }
 
             if (int.TryParse(valueString, out enumValue))
             {
-                match = list.FirstOrDefault(e => e.Id == enumValue);
+                match = entries.FirstOrDefault(e => e.Id == enumValue);
                 if (match != null)
                     return match;
             }
