@@ -63,7 +63,7 @@ namespace Solnolia.JetLiveView.View
         {
             // Saves the previous lock state so the finally block restores it instead of clearing
             // it. This keeps nested callers that already hold the lock correct.
-            var varBefore = _liveViewView?.LockWatchNotifications ?? false;
+            var wasLocked = _liveViewView?.LockWatchNotifications ?? false;
             if (_liveViewView != null) _liveViewView.LockWatchNotifications = true;
             int caretPos;
             try
@@ -134,7 +134,7 @@ namespace Solnolia.JetLiveView.View
             finally
             {
                 // never copy to observablewatch while copying to cliptet33 again
-                if (_liveViewView != null) _liveViewView.LockWatchNotifications = varBefore;
+                if (_liveViewView != null) _liveViewView.LockWatchNotifications = wasLocked;
             }
 
             // The refresh is queued at Background priority so it runs after the paste has settled.
