@@ -81,17 +81,17 @@ namespace Solnolia.Controls.Drawing
             float fWidth = (float)rect.Width - 1;
             float fHeight = (float)rect.Height - 1;
 
-            float fLeft = (float)rect.X + (0.0f);
-            float fMiddle = (float)rect.X + (fWidth / 2);
-            float fRight = (float)rect.X + (fWidth);
+            float fLeft = rect.X + (0.0f);
+            float fMiddle = rect.X + (fWidth / 2);
+            float fRight = rect.X + (fWidth);
             float fTop = (float)rect.Y + (0);
             // The shaft runs between 29% and 71% of the height, and the head goes from the middle
             // to the right edge. For a 41x21 client area, this gives shaft y 5.8 to 14.2, a tip at
             // (40,10) and a head base at x 20.
-            float fArrowHeadTop = (float)rect.Y + (fHeight * 0.29f);
-            float fArrowHeadMiddle = (float)rect.Y + (fHeight * 0.50f);
-            float fArrowHeadBottom = (float)rect.Y + (fHeight * 0.71f);
-            float fBottom = (float)rect.Y + (fHeight);
+            float fArrowHeadTop = rect.Y + (fHeight * 0.29f);
+            float fArrowHeadMiddle = rect.Y + (fHeight * 0.50f);
+            float fArrowHeadBottom = rect.Y + (fHeight * 0.71f);
+            float fBottom = rect.Y + (fHeight);
 
             PointF[] points = new PointF[]
             {
