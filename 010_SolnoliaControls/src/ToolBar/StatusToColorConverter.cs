@@ -19,8 +19,8 @@ namespace Solnolia.Controls.ToolBar
         {
             if (value is JetConnectionState)
             {
-                var st = (JetConnectionState)value;
-                switch (st)
+                var state = (JetConnectionState)value;
+                switch (state)
                 {
                     case JetConnectionState.Open:
                         // A new brush is created on every conversion.
