@@ -171,17 +171,17 @@ namespace Solnolia.Controls.RenamePreview
             // if the text includes a '|', we need to cover this
             if (splitedItems.Length > 4)
             {
-                string[] splitedItems2 = new string[4];
-                string[] splitedItems1 = strItem.Split(new[] { '|' }, 2);
-                splitedItems2[0] = splitedItems1[0];
-                int nIndex = splitedItems1[1].LastIndexOf('|');
-                splitedItems2[3] = splitedItems1[1].Substring(nIndex + 1).Trim();
-                splitedItems1[1] = splitedItems1[1].Substring(0, nIndex);
-                nIndex = splitedItems1[1].LastIndexOf('|');
-                splitedItems2[2] = splitedItems1[1].Substring(nIndex + 1).Trim();
-                splitedItems2[1] = splitedItems1[1].Substring(0, nIndex).Trim();
+                string[] fields = new string[4];
+                string[] fileAndRest = strItem.Split(new[] { '|' }, 2);
+                fields[0] = fileAndRest[0];
+                int nIndex = fileAndRest[1].LastIndexOf('|');
+                fields[3] = fileAndRest[1].Substring(nIndex + 1).Trim();
+                fileAndRest[1] = fileAndRest[1].Substring(0, nIndex);
+                nIndex = fileAndRest[1].LastIndexOf('|');
+                fields[2] = fileAndRest[1].Substring(nIndex + 1).Trim();
+                fields[1] = fileAndRest[1].Substring(0, nIndex).Trim();
                 
-                splitedItems = splitedItems2;
+                splitedItems = fields;
             }
             return splitedItems;
         }
