@@ -128,13 +128,13 @@ namespace Solnolia.Controls.Setup
         /// </summary>
         private string[] SplitIntoLines(string text, Graphics graphics)
         {
-            var list = new List<string>();
+            var lines = new List<string>();
 
             // Null text still yields one empty line so painting and GetDy always have a line to
             // measure.
             if (text == null)
             {
-                list.Add("");
+                lines.Add("");
             }
             else
             {
@@ -149,20 +149,20 @@ namespace Solnolia.Controls.Setup
                     {
                         // Measures the line as it would be with the next word added, trailing
                         // space included, before deciding to break.
-                        var tok = sb + words[0];
-                        var len = MeasureString(graphics, tok, Font).Width;
-                        if (len > Width && sb.Length > 0)
+                        var candidateLine = sb + words[0];
+                        var candidateWidth = MeasureString(graphics, candidateLine, Font).Width;
+                        if (candidateWidth > Width && sb.Length > 0)
                         {
                             break;
                         }
                         sb.Append(words[0] + " ");
                         words.RemoveAt(0);
                     }
-                    list.Add(sb.ToString().Trim());
+                    lines.Add(sb.ToString().Trim());
                 }
             }
 
-            return list.ToArray();
+            return lines.ToArray();
         }
 
         private void Redraw()
