@@ -161,9 +161,9 @@ namespace Solnolia.Controls.Intellisense.CompletionWindow
                 // property itself is overwritten, so a second call on the same item indents again.
                 Snippet = Snippet.Replace("\n", "\n" + indentation);
 
-                string text = FormatCaseSensitive(Snippet);
+                string formattedSnippet = FormatCaseSensitive(Snippet);
 
-                textArea.Document.Replace(completionSegment, text);
+                textArea.Document.Replace(completionSegment, formattedSnippet);
 
                 // The caret offset taken after the replacement bounds the marker search range.
                 int nEndOffset = textArea.Caret.Offset;
