@@ -252,8 +252,8 @@ public partial class SystemCommandProgress : WpfUserControl
 		_rows.Clear();
 		foreach (var module in modules)
 		{
-			var r = new DataRow(module);
-			_rows.Add(r);
+			var row = new DataRow(module);
+			_rows.Add(row);
 		}
 
 		var command = new ExecuteSystemCommand(sysCommand, busNodes.ToList());
@@ -272,8 +272,8 @@ public partial class SystemCommandProgress : WpfUserControl
 		if (e.UserState is StatusChangedEvent args)
 		{
 			// Reports for a node without a row are ignored.
-			var r = _rows.FirstOrDefault(r => object.Equals(r.BusNode, args.BusNode));
-			r?.Update(args.Message, args.Status, e.ProgressPercentage);
+			var row = _rows.FirstOrDefault(r => object.Equals(r.BusNode, args.BusNode));
+			row?.Update(args.Message, args.Status, e.ProgressPercentage);
 		}
 	}
 
