@@ -28,11 +28,11 @@ namespace Solnolia.Controls.WPF
 
            if (!string.IsNullOrEmpty(value as string))
            {
-               uint i;
-               if (!uint.TryParse(value as string, out i))
+               uint number;
+               if (!uint.TryParse(value as string, out number))
                    return 0u;
 
-               return i;
+               return number;
            }
 
            return 0u;
