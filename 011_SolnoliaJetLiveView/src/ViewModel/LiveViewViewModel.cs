@@ -1035,13 +1035,13 @@ namespace Solnolia.JetLiveView.ViewModel
                     dpiY = gfx.DpiY;
                 }
 
-                var vdv = new ValueDialogView(new ValueViewModel(observableWatch));
+                var valueDialog = new ValueDialogView(new ValueViewModel(observableWatch));
                 // The dialog size is scaled from 96 dpi. For example, at 144 dpi 300×120 becomes
                 // 450×180.
-                vdv.ShowDialog(null, new System.Drawing.Size((int)(300.0 * dpiX / 96), (int)(120.0 * dpiY / 96)));
-                if (vdv.DialogOkPressed)
+                valueDialog.ShowDialog(null, new System.Drawing.Size((int)(300.0 * dpiX / 96), (int)(120.0 * dpiY / 96)));
+                if (valueDialog.DialogOkPressed)
                 {
-                    observableWatch.WriteValue(vdv.NewValue, out bool isInvalid, out bool exceedsMinMax);
+                    observableWatch.WriteValue(valueDialog.NewValue, out bool isInvalid, out bool exceedsMinMax);
 
                     if (isInvalid)
                     {
