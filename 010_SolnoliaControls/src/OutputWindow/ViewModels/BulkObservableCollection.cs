@@ -31,8 +31,8 @@ namespace Solnolia.Controls.OutputWindow.ViewModels
         return;
       CheckReentrancy();
       // Clamped to Count, so RemoveFirst(50) on 10 items removes all 10 and still raises Reset.
-      int n = Math.Min(count, Count);
-      for (int i = 0; i < n; i++)
+      int removeCount = Math.Min(count, Count);
+      for (int i = 0; i < removeCount; i++)
         this.Items.RemoveAt(0);
       this.RaiseResetNotification();
     }
