@@ -878,8 +878,8 @@ namespace Solnolia.Controls.AvalonEdit.Views
                 var isContinue = caretToken == "continue";
                 // The begin keyword is looked up by value, so if several keys share one end
                 // keyword, only the first pair enumerated is matched.
-                var cur = this._viewModel.BeginEndKeywords.FirstOrDefault(s => s.Value == caretToken);
-                token = cur.Key;
+                var beginEndPair = this._viewModel.BeginEndKeywords.FirstOrDefault(s => s.Value == caretToken);
+                token = beginEndPair.Key;
                 if (string.IsNullOrEmpty(token))
                 {
                     return false;
