@@ -26,13 +26,13 @@ namespace Solnolia.Controls.WPF
             if (String.IsNullOrEmpty(two))
                 two = _bDescending ? "255.255.255.255" : "0.0.0.0";
             // Values need two to four numeric dot-separated parts, otherwise Version.Parse throws.
-            Version oneOs = Version.Parse(one);
-            Version twoOs = Version.Parse(two);
+            Version oneAddress = Version.Parse(one);
+            Version twoAddress = Version.Parse(two);
 
-            if (oneOs > twoOs)
+            if (oneAddress > twoAddress)
                 return _bDescending ? -1 : 1;
 
-            if (oneOs < twoOs)
+            if (oneAddress < twoAddress)
                 return _bDescending ? 1 : -1;
 
             return 0;
@@ -78,12 +78,12 @@ namespace Solnolia.Controls.WPF
             if (String.IsNullOrEmpty(yVal))
                 yVal = bDescending ? "255.255.255.255" : "0.0.0.0";
 
-            Version xOs = Version.Parse(xVal);
-            Version yOs = Version.Parse(yVal);
-            if (xOs > yOs)
+            Version xAddress = Version.Parse(xVal);
+            Version yAddress = Version.Parse(yVal);
+            if (xAddress > yAddress)
                 return bDescending ? -1 : 1;
 
-            if (xOs < yOs)
+            if (xAddress < yAddress)
                 return bDescending ? 1 : -1;
 
             return 0;
