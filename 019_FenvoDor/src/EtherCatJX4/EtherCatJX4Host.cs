@@ -446,8 +446,7 @@ namespace FenvoDor.EtherCatJX4
                 }
             }
             
-            var view = new Common.View.JX4ModulePageView { DataContext = ModulePageViewModel };
-            return view;
+            return new Common.View.JX4ModulePageView { DataContext = ModulePageViewModel };
         }
 
         private void HwConfigOnHardwareConfigChangedExternal(object sender,
@@ -694,8 +693,7 @@ namespace FenvoDor.EtherCatJX4
             ModuleModel = jx4SlaveModel;
             ModulePageViewModel = new JX4SlavePageViewModel(slaveSetupFilePath, jx4DataService, jx4SlaveModel, jx4Factories);
 
-            var view = new Common.View.JX4ModulePageView { DataContext = ModulePageViewModel };
-            return view;
+            return new Common.View.JX4ModulePageView { DataContext = ModulePageViewModel };
         }
 
         private void _hwNode_PropertyChanged(object sender, PropertyChangedEventArgs e)
