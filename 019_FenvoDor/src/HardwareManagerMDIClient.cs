@@ -769,8 +769,7 @@ namespace FenvoDor
         public IControllerData GetMainControllerData()
         {
             var hwConfiguration = HWMClient.GetHardwareConfiguration(Project, Config);
-            var controllerData = hwConfiguration?.CData;
-            return controllerData;
+            return hwConfiguration?.CData;
         }
 
         public HardwareConfiguration GetHardwareConfiguration()
