@@ -503,8 +503,7 @@ namespace FenvoDor.ViewClasses
         {
             string confName, projectPath;
             mdiView.GetProjectConfig(out confName, out projectPath);
-            var hCnfg = hwmdiClient.HWMClient.GetHardwareConfiguration(confName, projectPath);
-            return hCnfg;
+            return hwmdiClient.HWMClient.GetHardwareConfiguration(confName, projectPath);
         }
 
         private readonly object syncObject = new object();
