@@ -1004,8 +1004,7 @@ namespace FenvoDor.ViewClasses
         var enc = new PngBitmapEncoder();
         enc.Frames.Add(BitmapFrame.Create(bitmapsource));
         enc.Save(outStream);
-        var bitmap = new Bitmap(outStream);
-        return bitmap;
+        return new Bitmap(outStream);
       }
     }
     /// <summary>
