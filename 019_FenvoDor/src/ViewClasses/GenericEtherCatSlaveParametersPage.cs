@@ -402,8 +402,8 @@ namespace FenvoDor.ViewClasses
       // it.
       if (_hwNode.EtherCATConfig.VendorID != 0)
       {
-        var text = Properties.Resources.GenericEtherCATDeviceOverwrite;
-        if (MessageBox.Show(this, text, _hwmdiClient.HWMClient.AppName, MessageBoxButtons.YesNo) == DialogResult.No)
+        var message = Properties.Resources.GenericEtherCATDeviceOverwrite;
+        if (MessageBox.Show(this, message, _hwmdiClient.HWMClient.AppName, MessageBoxButtons.YesNo) == DialogResult.No)
         {
           return;
         }
