@@ -831,12 +831,12 @@ namespace FenvoDor.EtherCat.Diagnosis.Services
                     composedItem.Name = busItem.Name;
                     if (busItem.ChildDevices.Count > 0)
                     {
-                        string tmp = " (" + busItem.StationAddress;
+                        string stationAddresses = " (" + busItem.StationAddress;
                         foreach (var childDevice in busItem.ChildDevices)
                         {
-                            tmp += "," + childDevice.StationAddress;
+                            stationAddresses += "," + childDevice.StationAddress;
                         }
-                        composedItem.Name += tmp + ")";
+                        composedItem.Name += stationAddresses + ")";
                     }
                     composedItem.ModuleCode = busItem.ModuleCode;
                     composedItem.StationAddress = busItem.StationAddress;
