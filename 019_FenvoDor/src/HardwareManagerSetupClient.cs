@@ -160,16 +160,16 @@ namespace FenvoDor
 					CultureInfo oci = Thread.CurrentThread.CurrentUICulture;
 
 					System.Resources.ResourceManager rm = Resources.ResourceManager;
-					string value1 = rm.GetString("Delete");
-					// b1 is true when the "Delete" resource resolves to the English text. That
+					string deleteText = rm.GetString("Delete");
+					// isEnglishText is true when the "Delete" resource resolves to the English text. That
 					// means no translation was picked up for the current culture.
-					bool b1 = value1 == "Delete";
+					bool isEnglishText = deleteText == "Delete";
 					
 
 					// The culture is switched to en-US only when the UI culture is German and the
 					// English text came back. Any other culture is left untouched.
 					if (String.Compare(oci.ThreeLetterWindowsLanguageName, "DEU", StringComparison.OrdinalIgnoreCase) == 0 &&
-						b1)
+						isEnglishText)
 					{
 						Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
 					}
