@@ -1873,8 +1873,8 @@ namespace FenvoDor
                 this.InitFromXml();
                 // Axis nodes use their key as the user name and all other nodes use their own user
                 // name. Null becomes empty.
-                var str = Equals(this.Device, "Axis") ? node.Key : node.UserName;
-                this.UserName = str ?? "";
+                var userName = Equals(this.Device, "Axis") ? node.Key : node.UserName;
+                this.UserName = userName ?? "";
             }
 
             private void InitFromXml()
