@@ -116,14 +116,14 @@ namespace FenvoDor.Interop
         {
             get
             {
-                string s = _cData.JetwayPortnumber;
+                string portNumber = _cData.JetwayPortnumber;
                 // Only a lowercase "0x" prefix is stripped; the rest is always read as hex, so
                 // "0x3F" gives 63 and "10" gives 16.
-                if (s.StartsWith("0x"))
+                if (portNumber.StartsWith("0x"))
                 {
-                    s = s.Substring(2);
+                    portNumber = portNumber.Substring(2);
                 }
-                return Int32.Parse(s, System.Globalization.NumberStyles.HexNumber);
+                return Int32.Parse(portNumber, System.Globalization.NumberStyles.HexNumber);
             }
         }
         public int SerialPortBaudrate
