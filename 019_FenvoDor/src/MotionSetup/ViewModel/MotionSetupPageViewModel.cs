@@ -190,18 +190,18 @@ namespace FenvoDor.MotionSetup.ViewModel
         private int GetMcxObjectID()
         {
             var mcInfo = _hwConfig.Controller.ControllerType.Motion.MC;
-            int obj = _axisGroupData.ObjectNumber;
+            int objectId = _axisGroupData.ObjectNumber;
             // The object number is shown relative to the offset of its group kind, e.g. object
             // number 105 with a Geo offset of 100 shows as 5.
             if (_axisGroupData.IsGeo)
             {
-                obj -= mcInfo.OffsetGeoID;
+                objectId -= mcInfo.OffsetGeoID;
             }
             else if (_axisGroupData.IsTechno)
             {
-                obj -= mcInfo.OffsetTechnoID;
+                objectId -= mcInfo.OffsetTechnoID;
             }
-            return obj;
+            return objectId;
         }
 
         private void OnAxisGroupPropertyChanged(object sender, PropertyChangedEventArgs e)
