@@ -289,8 +289,8 @@ namespace FenvoDor
             {
                 lines.Add(string.Format("1 {0} {0}", opcuaConfig.UserName));
             }
-            string text = string.Join("\n", lines);
-            return new MemoryStream(_opcuaFileEncoding.GetBytes(text));
+            string content = string.Join("\n", lines);
+            return new MemoryStream(_opcuaFileEncoding.GetBytes(content));
         }
 
         private static readonly object _padlock = new object();
