@@ -695,9 +695,9 @@ namespace FenvoDor
                             Simulation = bValue;
                         break;
                     case "SlaveConnected":
-                        bool b;
-                        if (bool.TryParse(node.InnerText, out b))
-                            SlaveConnected = b;
+                        bool slaveConnected;
+                        if (bool.TryParse(node.InnerText, out slaveConnected))
+                            SlaveConnected = slaveConnected;
                         break;
                 }
             }
