@@ -418,25 +418,25 @@ namespace FenvoDor
                         // slot index.
                         uint[] baseAddresses = new uint[16];
                         int[] slots = new int[16];
-                        int num = 0;
+                        int slotCount = 0;
                         for (int i = 0; i < 16; i++)
                         {
                             string combinedHwidAddress = slotBaseAddressMask.FillIOMask(-1, -1, -1, -1, -1, -1, i);
                             if (!string.IsNullOrEmpty(combinedHwidAddress) && uint.TryParse(combinedHwidAddress, out uint baseAddress))
                             {
-                                baseAddresses[num] = baseAddress;
-                                slots[num] = i;
-                                num++;
+                                baseAddresses[slotCount] = baseAddress;
+                                slots[slotCount] = i;
+                                slotCount++;
                             }
                         }
-                        if (num > 0)
+                        if (slotCount > 0)
                         {
-                            int[] rawHwids = new int[num];
+                            int[] rawHwids = new int[slotCount];
                             // Reads all collected registers in one call; a zero ID means an empty
                             // slot and is skipped.
-                            if (Solnolia.Jet64DotNet.Jet32.Jet32GetRegisters(hInterface, num, ref baseAddresses[0], ref rawHwids[0]) != 0)
+                            if (Solnolia.Jet64DotNet.Jet32.Jet32GetRegisters(hInterface, slotCount, ref baseAddresses[0], ref rawHwids[0]) != 0)
                             {
-                                for (int i = 0; i < num; i++)
+                                for (int i = 0; i < slotCount; i++)
                                 {
                                     if (rawHwids[i] != 0)
                                     {
