@@ -204,11 +204,11 @@ namespace FenvoDor.ViewClasses {
                 oldName = _hwNode.UserName;
                 _hwNode.UserName = textBoxDeviceName.Text;
 
-                int num;
+                int nodeId;
                 // A node ID that does not parse is skipped, but out-of-range numbers that do parse
                 // are still stored.
-                if (int.TryParse(textBoxNodeID.Text, out num)) {
-                    _hwNode.CANopenSlaveConfig.NodeID = num;
+                if (int.TryParse(textBoxNodeID.Text, out nodeId)) {
+                    _hwNode.CANopenSlaveConfig.NodeID = nodeId;
                 }
 
                 _hwNode.CANopenSlaveConfig.Autostart = checkBoxAutostart.Checked;
