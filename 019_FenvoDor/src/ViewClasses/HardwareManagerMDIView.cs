@@ -3193,14 +3193,14 @@ namespace FenvoDor.ViewClasses
         public void SetSizeAndPos(int nWidth, int nHeight, int nxPos, int nyPos)
         {
             var pt = new Point(nxPos, nyPos);
-            var s = new Size(nWidth, nHeight);
+            var size = new Size(nWidth, nHeight);
 
             // setting the position effects the ClientRect and causes a recursive Resize call from Designer
-            if (Location == pt && Size == s) return;
+            if (Location == pt && Size == size) return;
 
             SuspendLayout();
             Location = pt;
-            Size = s;
+            Size = size;
             ResumeLayout(true);
         }
 
