@@ -450,8 +450,8 @@ namespace FenvoDor.ViewClasses
             int nIndex = 0;
             foreach (object item in cbPrevPortAddr.Items)
             {
-                string s = item.ToString();
-                if (s.StartsWith(Convert.ToString(nPortAddr)))
+                string itemText = item.ToString();
+                if (itemText.StartsWith(Convert.ToString(nPortAddr)))
                 {
                     return nIndex;
                 }
@@ -475,7 +475,7 @@ namespace FenvoDor.ViewClasses
             // present.
             bool bPreviousPortNew = (_hwNode.EtherCATConfig.PreviousPortStationAddr > -1) && (!String.IsNullOrEmpty(_hwNode.EtherCATConfig.PreviousPort));
 
-            bool b1 = true;
+            bool bAddressKept = true;
             int nPortAddr = _hwNode.EtherCATConfig.PreviousPortStationAddr + 999;
             int nIndex = PrevPortAddrContains(nPortAddr);
             if (bPreviousPortNew && (nIndex > -1))
@@ -486,19 +486,19 @@ namespace FenvoDor.ViewClasses
             {
                 cbPrevPortAddr.SelectedItem = null;
                 _hwNode.EtherCATConfig.PreviousPortStationAddr = -1;
-                b1 = false;
+                bAddressKept = false;
             }
 
-            bool b2 = false;
-            if (bPreviousPortNew && b1)
+            bool bPortSet = false;
+            if (bPreviousPortNew && bAddressKept)
             {
                 cbPrevPort.SelectedItem = _hwNode.ConvertPortToLabel(_parentNode, _hwNode.EtherCATConfig);
-                b2 = true;
+                bPortSet = true;
             }
 
             // The port is cleared whenever the address could not be kept, so no port remains
             // without its address.
-            if (!b1 || !b2)
+            if (!bAddressKept || !bPortSet)
             {
                 cbPrevPort.SelectedItem = null;
                 _hwNode.EtherCATConfig.PreviousPort = String.Empty;
