@@ -75,8 +75,8 @@ namespace FenvoDor.ViewClasses.WPF.BusNodeManager.View
             // opening the dialog.
             if (ViewModel.IsStxProgramRunning())
             {
-                string text = Solnolia.Controls.Properties.Resources.CaptionWarning;
-                if (MessageBox.Show(Properties.Resources.WarningStxRunning, text, MessageBoxButton.OKCancel,
+                string caption = Solnolia.Controls.Properties.Resources.CaptionWarning;
+                if (MessageBox.Show(Properties.Resources.WarningStxRunning, caption, MessageBoxButton.OKCancel,
                         MessageBoxImage.Exclamation, MessageBoxResult.Cancel) == MessageBoxResult.Cancel)
                 {
                     return;
