@@ -241,8 +241,8 @@ namespace FenvoDor.ViewClasses.WPF.EtherCAT
                     {
                         try
                         {
-                            var s = CleanupMacAddressString(_virtualMacAddress);
-                            _eoeConfig.VirtualMacAddress = PhysicalAddress.Parse(s);
+                            var macAddressText = CleanupMacAddressString(_virtualMacAddress);
+                            _eoeConfig.VirtualMacAddress = PhysicalAddress.Parse(macAddressText);
                             _virtualMacAddress = ToString(_eoeConfig.VirtualMacAddress);
                         }
                         catch
