@@ -229,10 +229,10 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.View.MAK
         /// </summary>
         private void onDrop(object sender, DragEventArgs e)
         {
-            var obj = e.Data.GetData(DataFormats.FileDrop);
+            var droppedData = e.Data.GetData(DataFormats.FileDrop);
 
             //opens m um file
-            if (obj is object[] files and not null)
+            if (droppedData is object[] files and not null)
             {
                 bool opened = false;
                 foreach (string file in files)
@@ -411,9 +411,9 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.View.MAK
         /// </summary>
         private void onDragOver(object sender, DragEventArgs e)
         {
-            var obj = e.Data.GetData(DataFormats.FileDrop);
+            var droppedData = e.Data.GetData(DataFormats.FileDrop);
             //opens m um file
-            if (obj is object[] files and not null)
+            if (droppedData is object[] files and not null)
             {
                 foreach (string file in files)
                 {
