@@ -181,9 +181,9 @@ namespace FenvoDor
           // The axis type gives the module and the controller name. The axis is placed only when
           // its XML hardware data can be found; otherwise the standard axis branch below skips it
           // too, so it is left out of the tree.
-          var t = FindAxisModule(axisData.AxisType, out var strControllerName);
-          if (t != null)
-            xmlAxisData = _hwmClient.GetXMLControllerData(null, null, strControllerName, t.ID, out _, out _);
+          var driveModule = FindAxisModule(axisData.AxisType, out var strControllerName);
+          if (driveModule != null)
+            xmlAxisData = _hwmClient.GetXMLControllerData(null, null, strControllerName, driveModule.ID, out _, out _);
 
           if (xmlAxisData != null)
           {
@@ -195,7 +195,7 @@ namespace FenvoDor
               var hardwareNode = config.AddNode(xmlAxisData.Name);
               hardwareNode.ID = xmlAxisData.ID;
               hardwareNode.Key = axisData.Name;
-              var nodeModule = AddModuleNode(t, false /*bFixNode*/, nodeNetwork, hardwareNode, xmlAxisData.MDIWindowID,
+              var nodeModule = AddModuleNode(driveModule, false /*bFixNode*/, nodeNetwork, hardwareNode, xmlAxisData.MDIWindowID,
                 -1 /*nAddedModuleID*/, true /*bFixChildNodes*/, true /*bAddOptionModules*/,
                 GetTreeIconIndex(xmlAxisData.IconName));
               nodeModule.ContextMenuStrip = _contextMenuStripDelete;
@@ -268,7 +268,7 @@ namespace FenvoDor
               }
               else
               {
-                xmlHostData = SearchHostModule(t.ID, config, null /*pHardwareParentNode*/, out pHardwareParentNode, axisData);
+                xmlHostData = SearchHostModule(driveModule.ID, config, null /*pHardwareParentNode*/, out pHardwareParentNode, axisData);
                 // Index 0 of ArrHardwareNodes is treated as the controller, or host root, whose
                 // data says which additional modules can host the axis.
                 if (xmlHostData == null && config.ArrHardwareNodes.Count > 0)
@@ -387,7 +387,7 @@ namespace FenvoDor
                       ? _hwmClient.GetXMLControllerData(null, null, strModuleName, uModule.ID, out _, out _)
                       : null;
                     // Fix children of multiple axis, let's move axis one down
-                    bFixChildNodes = xmlMultipleAxisData?.IsChildNodeFixed(t.ID) ?? false;
+                    bFixChildNodes = xmlMultipleAxisData?.IsChildNodeFixed(driveModule.ID) ?? false;
                     bPreserveSlaveNumber = true;
                     bUseBoardParent = false;
                     // An index of -1 means the host is not yet a child, so it is attached and gets
@@ -428,7 +428,7 @@ namespace FenvoDor
                     hardwareNode = pHardwareParentNode.FindChildWithKey(axisData.Name);
                   }
 
-                  nodeParent = AddModuleNode(t, bFixChildNodes, nodeModuleParent, hardwareNode, xmlAxisData.MDIWindowID,
+                  nodeParent = AddModuleNode(driveModule, bFixChildNodes, nodeModuleParent, hardwareNode, xmlAxisData.MDIWindowID,
                     -1 /*nAddedModuleID*/, true /*bFixChildNodes*/, true /*bAddOptionModules*/, GetTreeIconIndex(xmlAxisData.IconName));
                   if (!bMovedMultipleAxis)
                     nodeParent.ContextMenuStrip = _contextMenuStripDelete;
@@ -511,7 +511,7 @@ namespace FenvoDor
 
               if (nodeMotionControl != null & bShadowAxisNotExisting)
               {
-                var nodeModule = AddModuleNode(t, false /*bFixNode*/, nodeMotionControl, hardwareNode,
+                var nodeModule = AddModuleNode(driveModule, false /*bFixNode*/, nodeMotionControl, hardwareNode,
                   xmlAxisData.MDIWindowID, -1 /*nAddedModuleID*/, true /*bFixChildNodes*/, true /*bAddOptionModules*/,
                   GetTreeIconIndex(xmlAxisData.IconName));
                 nodeModule.ContextMenuStrip = _contextMenuStripDelete;
@@ -568,7 +568,7 @@ namespace FenvoDor
                 hnodeOldApp.Key = axisData.Name;
 
                 // no MC variables available
-                AddModuleNode(t, false /*bFixNode*/, nodeCommonAxes, hnodeOldApp, xmlAxisData.MDIWindowID,
+                AddModuleNode(driveModule, false /*bFixNode*/, nodeCommonAxes, hnodeOldApp, xmlAxisData.MDIWindowID,
                   -1 /*nAddedModuleID*/, true /*bFixChildNodes*/, true /*bAddOptionModules*/,
                   GetTreeIconIndex(xmlAxisData.IconName)).ContextMenuStrip = _contextMenuStripDelete;
               }
