@@ -294,8 +294,8 @@ namespace FenvoDor.ViewClasses
                 IPAddressToolStripMenuItem.Enabled = false;
             }
             _hwmdiClient?.HWMClient?.CloseMFCPopupMenu(false);
-            var p = dataGridViewUserDefinedSetup.PointToScreen(new Point(e.X, e.Y));
-            contextMenuStripDisplayType.Show(p.X, p.Y);
+            var screenPoint = dataGridViewUserDefinedSetup.PointToScreen(new Point(e.X, e.Y));
+            contextMenuStripDisplayType.Show(screenPoint.X, screenPoint.Y);
         }
 
         private void DataGridViewUserDefinedSetupCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -1705,8 +1705,8 @@ namespace FenvoDor.ViewClasses
             if (dataGridViewUserDefinedSetup.CurrentCell != null && dataGridViewUserDefinedSetup.CurrentCell.ColumnIndex == 0)
             {
                 var cellBoundingRect = dataGridViewUserDefinedSetup.GetCellDisplayRectangle(dataGridViewUserDefinedSetup.CurrentCell.ColumnIndex, dataGridViewUserDefinedSetup.CurrentCell.RowIndex, false);
-                var p = new Point(cellBoundingRect.Left, cellBoundingRect.Bottom);
-                var p2 = dataGridViewUserDefinedSetup.Parent.PointToScreen(p);
+                var point = new Point(cellBoundingRect.Left, cellBoundingRect.Bottom);
+                var screenPoint = dataGridViewUserDefinedSetup.Parent.PointToScreen(point);
                 var strCurText = string.Empty;
                 if (dataGridViewUserDefinedSetup.CurrentCell?.EditedFormattedValue != null)
                 {
@@ -1718,7 +1718,7 @@ namespace FenvoDor.ViewClasses
                 try
                 {
                     _hwmdiClient.PopulateIntellisense();
-                    _hwmdiClient.HWMClient.JetIntellisense.ListShow(p2.X, p2.Y, strCurText, false);
+                    _hwmdiClient.HWMClient.JetIntellisense.ListShow(screenPoint.X, screenPoint.Y, strCurText, false);
                 }
                 catch (Exception ex)
                 {
@@ -1733,8 +1733,8 @@ namespace FenvoDor.ViewClasses
             if (dataGridViewUserDefinedSetup.CurrentCell != null && dataGridViewUserDefinedSetup.CurrentCell.ColumnIndex == 0)
             {
                 var cellBoundingRect = dataGridViewUserDefinedSetup.GetCellDisplayRectangle(dataGridViewUserDefinedSetup.CurrentCell.ColumnIndex, dataGridViewUserDefinedSetup.CurrentCell.RowIndex, false);
-                var p = new Point(cellBoundingRect.Left, cellBoundingRect.Bottom);
-                var p2 = dataGridViewUserDefinedSetup.Parent.PointToScreen(p);
+                var point = new Point(cellBoundingRect.Left, cellBoundingRect.Bottom);
+                var screenPoint = dataGridViewUserDefinedSetup.Parent.PointToScreen(point);
                 var strCurText = string.Empty;
                 if (dataGridViewUserDefinedSetup.CurrentCell?.EditedFormattedValue != null)
                 {
@@ -1746,7 +1746,7 @@ namespace FenvoDor.ViewClasses
                 try
                 {
                     _hwmdiClient.PopulateDotPressed(strCurText);
-                    _hwmdiClient.HWMClient.JetIntellisense.ListShow(p2.X, p2.Y, string.Empty, true);
+                    _hwmdiClient.HWMClient.JetIntellisense.ListShow(screenPoint.X, screenPoint.Y, string.Empty, true);
                 }
                 catch (Exception ex)
                 {
