@@ -2017,9 +2017,9 @@ namespace FenvoDor.ViewClasses
                 var xmlHwData = _hwmdiClient.HWMClient.GetXMLControllerDataFromID(hwNode.ID);
                 if (xmlHwData != null)
                 {
-                    var v = xmlHwData.VirtualSetupEnabled;
-                    VirtualSetupCheckBox.Visible = v;
-                    VirtualSetupCheckBox.Enabled = v;
+                    var virtualSetupEnabled = xmlHwData.VirtualSetupEnabled;
+                    VirtualSetupCheckBox.Visible = virtualSetupEnabled;
+                    VirtualSetupCheckBox.Enabled = virtualSetupEnabled;
                     VirtualSetupCheckBox.Checked = hwNode.VirtualSetup;
                 }
             }
@@ -2527,8 +2527,8 @@ namespace FenvoDor.ViewClasses
                     if (!ProductUtilities.DetermineProductOnline(0, string.Empty, nControllerHardwareId, out strVnr, out controllerName, connect)
                         || string.IsNullOrEmpty(controllerName))
                     {
-                        var temp = ControllerType.Get(nControllerHardwareId);
-                        controllerName = temp == null ? string.Empty : temp.DisplayName;
+                        var controllerType = ControllerType.Get(nControllerHardwareId);
+                        controllerName = controllerType == null ? string.Empty : controllerType.DisplayName;
                     }
                     connect.Disconnect();
                 }
