@@ -227,10 +227,10 @@ namespace FenvoDor
         /// </summary>
         static string[] EnumOptionsToStringArray(string enumName)
         {
-            var e = ZenriLixEnums.Get().GetEnumItem(enumName);
+            var enumItem = ZenriLixEnums.Get().GetEnumItem(enumName);
             // Each option's numeric value comes before the separator and its display name after
             // it.
-            return e.Options.Select(f => string.Format("{0}|{1}", f.Value, f.Name)).ToArray();
+            return enumItem.Options.Select(f => string.Format("{0}|{1}", f.Value, f.Name)).ToArray();
         }
 
         /// <summary>
