@@ -121,11 +121,11 @@ namespace FenvoDor.ViewClasses
             foreach (var product in projectTemplates.Products)
             {
 			    Controller productController = null;
-			    var e =
+			    var matchingEntry =
 			        entries.FirstOrDefault(entry => entry.ControllerInstance.ID == product.ControllerID);
-			    if (e != null)
+			    if (matchingEntry != null)
 			    {
-			        productController = e.ControllerInstance;
+			        productController = matchingEntry.ControllerInstance;
 			    } 
 
 			    if(productController!= null)
