@@ -1959,16 +1959,16 @@ namespace FenvoDor.ViewClasses
             }
             set
             {
-                var v = value;
-                if (!string.IsNullOrEmpty(v))
+                var version = value;
+                if (!string.IsNullOrEmpty(version))
                 {
-                    if (v[0] == 'V')
+                    if (version[0] == 'V')
                     {
-                        v = v.Remove(0, 1);
+                        version = version.Remove(0, 1);
                     }
-                    if (comboBoxVersion.Items.IndexOf(v) > -1)
+                    if (comboBoxVersion.Items.IndexOf(version) > -1)
                     {
-                        comboBoxVersion.SelectedItem = v;
+                        comboBoxVersion.SelectedItem = version;
                     }
                     else if (comboBoxVersion.Items.Count > 0)
                     {
