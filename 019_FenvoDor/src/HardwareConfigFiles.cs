@@ -2344,23 +2344,23 @@ namespace FenvoDor
             if (File.Exists(file.FullName))
             {
                // Set backup file destination
-               FileInfo fileInfo2 = new FileInfo(Path.Combine(file.DirectoryName, "./Temp/" + file.Name + ".bak"));
+               FileInfo backupFileInfo = new FileInfo(Path.Combine(file.DirectoryName, "./Temp/" + file.Name + ".bak"));
 
-               if (fileInfo2.Exists)
+               if (backupFileInfo.Exists)
                {
                   // Remove readonly flag
-                  File.SetAttributes(fileInfo2.FullName, File.GetAttributes(fileInfo2.FullName) & ~FileAttributes.ReadOnly);
-                  fileInfo2.Delete();
+                  File.SetAttributes(backupFileInfo.FullName, File.GetAttributes(backupFileInfo.FullName) & ~FileAttributes.ReadOnly);
+                  backupFileInfo.Delete();
                }
                else
                {
                   // Check for Temp dir
-                  if (!Directory.Exists(fileInfo2.DirectoryName))
-                     Directory.CreateDirectory(fileInfo2.DirectoryName);
+                  if (!Directory.Exists(backupFileInfo.DirectoryName))
+                     Directory.CreateDirectory(backupFileInfo.DirectoryName);
                }
 
                // Copy file with overwrite
-               return file.CopyTo(fileInfo2.FullName, true);
+               return file.CopyTo(backupFileInfo.FullName, true);
             }
          }
          catch (Exception ex)
