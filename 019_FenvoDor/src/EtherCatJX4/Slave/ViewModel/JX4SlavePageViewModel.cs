@@ -381,8 +381,7 @@ namespace FenvoDor.EtherCatJX4.Slave.ViewModel
             get {
                 // Each read builds a new bitmap from a resource named after TypeName. A type
                 // without a matching png surfaces when WPF tries to load the image.
-                var bmp = new System.Windows.Media.Imaging.BitmapImage(new Uri($"pack://application:,,,/FenvoDor;component/EtherCatJX4/Resources/{SlaveModel.TypeName}.png"));
-                return bmp;
+                return new System.Windows.Media.Imaging.BitmapImage(new Uri($"pack://application:,,,/FenvoDor;component/EtherCatJX4/Resources/{SlaveModel.TypeName}.png"));
             }
         }
         #endregion
