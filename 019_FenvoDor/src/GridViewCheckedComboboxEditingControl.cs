@@ -211,12 +211,12 @@ namespace FenvoDor
                 //Convert string value to binary
                 StringBuilder sb = new StringBuilder(Convert.ToString(nValue, 2), 32);
                 int len = sb.Length;
-                int l = 32;
+                int paddedLength = 32;
                 if (len <= 8)
-                    l = 8;
+                    paddedLength = 8;
                 else if (len <= 16)
-                    l = 16;
-                for (int i = 0; i < l - len; i++)
+                    paddedLength = 16;
+                for (int i = 0; i < paddedLength - len; i++)
                     sb.Insert(0, "0");
                 base.Text = "0b" + sb;
             }
