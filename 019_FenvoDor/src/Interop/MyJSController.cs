@@ -180,11 +180,11 @@ namespace FenvoDor.Interop
                 int i = _cData.Version.IndexOf('.');
                 if (i > -1)
                 {
-                    string s1 = _cData.Version.Substring(0, i);
-                    string s2 = _cData.Version.Substring(i + 1);
+                    string major = _cData.Version.Substring(0, i);
+                    string minor = _cData.Version.Substring(i + 1);
                     // "major.minor" is encoded as major*100+minor, so "4.12" gives 412; a minor of
                     // 100 or more overlaps the next major.
-                    return Convert.ToInt32(s1) * 100 + Convert.ToInt32(s2);
+                    return Convert.ToInt32(major) * 100 + Convert.ToInt32(minor);
                 }
                 else
                 {
