@@ -1195,8 +1195,8 @@ namespace FenvoDor.MotionSetup.ViewModel
             }
 
             var hardwareConfigurationWrapper = new HardwareConfigurationWrapper(_hwConfig);
-            var obj = hardwareConfigurationWrapper.FindUnusedAxisGroupObjectNumber(_axisGroupData.AxisGroupType, _axisGroupData.Name);
-            _axisGroupData.ObjectNumber = obj;
+            var objectNumber = hardwareConfigurationWrapper.FindUnusedAxisGroupObjectNumber(_axisGroupData.AxisGroupType, _axisGroupData.Name);
+            _axisGroupData.ObjectNumber = objectNumber;
         }
 
         public AxisData GetNewAxisByDragNDrop()
