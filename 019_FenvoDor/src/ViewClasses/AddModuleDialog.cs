@@ -183,13 +183,13 @@ namespace FenvoDor.ViewClasses
     {
       get
       {
-        int n = 1;
+        int count = 1;
         // calculate number of added modules
         if (EVAL_COUNT)
-          n = Convert.ToInt32(Math.Round(numBoxCount.Value, 0)); // round, since a double precision problem leead to the clipping of the long value with raw conversion
+          count = Convert.ToInt32(Math.Round(numBoxCount.Value, 0)); // round, since a double precision problem leead to the clipping of the long value with raw conversion
 
         // Zero or negative counts are treated as 1, so one click always inserts at least one item.
-        return Math.Max(1, n); // 0 and negative values are not allowed => taken as 1
+        return Math.Max(1, count); // 0 and negative values are not allowed => taken as 1
       }
     }
 
