@@ -1844,11 +1844,11 @@ namespace FenvoDor.ViewClasses
 		{
 			// WM_CONTEXTMENU packs screen coordinates into lParam, x in the low word and y in the
 			// high word.
-			int m = (int)msg.LParam.ToInt64();
+			int lParam = (int)msg.LParam.ToInt64();
 			// The short casts keep the sign, so positions on a monitor left of or above the
 			// primary one stay negative. For example, lParam 0x0064FFF6 gives x = -10 and y = 100.
-			short x = (short)(m & 0xFFFF);
-			short y = (short)((m >> 0x10) & 0xFFFF);
+			short x = (short)(lParam & 0xFFFF);
+			short y = (short)((lParam >> 0x10) & 0xFFFF);
 
 			Point ptSelected = new Point(x, y);
 			// GetNodeAt needs client coordinates, while the message carries screen coordinates.
