@@ -225,10 +225,10 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Models
             List<string> contents = File.ReadAllLines(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)
                         + "\\JetSym\\lib\\" + model.Library + model.ClassPath.Replace(".\\", "\\")).ToList();
             int i = 0, end = 0;
-            string tmp, parameters = string.Empty;
+            string declaration, parameters = string.Empty;
             while (i < contents.Count())
             {
-                tmp = string.Empty;
+                declaration = string.Empty;
                 // Skips lines where "public" sits after a "//" comment marker; FindIndex returns
                 // -1 once none is left.
                 i = contents.FindIndex(i, l => l.IndexOf("public", StringComparison.OrdinalIgnoreCase) > -1 &&
@@ -245,19 +245,19 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Models
                         // index 0 or 1 is left in place.
                         if (contents[j].IndexOf('/') > 1)
                         {
-                            tmp += contents[j].Remove(contents[j].IndexOf('/') - 1);
+                            declaration += contents[j].Remove(contents[j].IndexOf('/') - 1);
                         }
                         else
                         {
-                            tmp += contents[j];
+                            declaration += contents[j];
                         }
                     }
-                    tmp = tmp.Trim();
-                    if (tmp.IndexOf("function", StringComparison.OrdinalIgnoreCase) > -1 && tmp.Contains(model.ClassName))
+                    declaration = declaration.Trim();
+                    if (declaration.IndexOf("function", StringComparison.OrdinalIgnoreCase) > -1 && declaration.Contains(model.ClassName))
                     {
                         // Takes the text between the first '(' and the first ')', and drops a
                         // trailing comma, so "(a : INT, b : INT,)" gives "a : INT, b : INT".
-                        parameters = tmp.Substring(tmp.IndexOf('(') + 1, tmp.IndexOf(')') - tmp.IndexOf('(') - 1).Trim().Trim(',');
+                        parameters = declaration.Substring(declaration.IndexOf('(') + 1, declaration.IndexOf(')') - declaration.IndexOf('(') - 1).Trim().Trim(',');
                         break;
                     }
                     else
