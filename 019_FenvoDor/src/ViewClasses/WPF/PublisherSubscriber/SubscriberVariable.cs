@@ -213,25 +213,25 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
                         break;
 
                     case "ValueOnError":
-                        double d;
+                        double dValueOnError;
                         // Parsed with the invariant culture so a decimal point reads the same on
                         // every machine locale.
-                        if (double.TryParse(childNode.InnerText, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d))
-                            ValueOnError = d;
+                        if (double.TryParse(childNode.InnerText, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out dValueOnError))
+                            ValueOnError = dValueOnError;
                         break;
 
                     case "ValueOnErrorMask":
-                        uint n;
+                        uint nValueOnErrorMask;
                         // Parsed with the current culture, unlike ValueOnError. Values above
                         // uint.MaxValue or negative values fail and are skipped.
-                        if (uint.TryParse(childNode.InnerText, out n))
-                            ValueOnErrorMask = n;
+                        if (uint.TryParse(childNode.InnerText, out nValueOnErrorMask))
+                            ValueOnErrorMask = nValueOnErrorMask;
                         break;
 
                     case "SetValueOnError":
-                        bool b;
-                        if (bool.TryParse(childNode.InnerText, out b))
-                            SetValueOnError = b;
+                        bool bSetValueOnError;
+                        if (bool.TryParse(childNode.InnerText, out bSetValueOnError))
+                            SetValueOnError = bSetValueOnError;
                         break;
 
                     // A stored Value element is accepted and dropped, so it is not sent to the
