@@ -339,7 +339,7 @@ namespace FenvoDor.ViewClasses
             if (_hwNode == null)
                 return;
 
-            var bResult = TestCommunication.DoScan(ctrlData.EthernetIPAddress, _hwNode.BusNodeID, out var text,
+            var bResult = TestCommunication.DoScan(ctrlData.EthernetIPAddress, _hwNode.BusNodeID, out var newIp,
                 out var msg);
 
             Cursor.Current = current;
