@@ -364,11 +364,11 @@ namespace FenvoDor.ViewClasses
                 _controllerData.MulticastMotion2 = comboBoxMulticastMotion2.Enabled ? Convert.ToInt32(comboBoxMulticastMotion2.SelectedItem) : -1;
                 _controllerData.IsSyncTimeMaster = cbSyncTimeMaster.Checked;
 
-                int iTmp;
+                int iBootDelay;
                 // Unparseable boot delay text leaves the stored value unchanged.
-                if (int.TryParse(txtBootDelayMulticast.Text, out iTmp))
+                if (int.TryParse(txtBootDelayMulticast.Text, out iBootDelay))
                 {
-                    _controllerData.MulticastBootDelay = iTmp;
+                    _controllerData.MulticastBootDelay = iBootDelay;
                 }
             }
             UpdateMulticastFields();
