@@ -563,8 +563,8 @@ namespace FenvoDor.ViewClasses
             // trimmed.
             if (textBoxMessages.Lines?.Length > MAX_MESSAGES)
             {
-                IEnumerable<string> tmp = Enumerable.Skip(textBoxMessages.Lines, 100);
-                textBoxMessages.Lines = Enumerable.ToArray(tmp);
+                IEnumerable<string> remainingLines = Enumerable.Skip(textBoxMessages.Lines, 100);
+                textBoxMessages.Lines = Enumerable.ToArray(remainingLines);
             }
             if (!string.IsNullOrEmpty(data))
             {
