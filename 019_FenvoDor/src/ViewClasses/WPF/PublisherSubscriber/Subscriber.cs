@@ -208,8 +208,8 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
         {
             for (int i = listSubscriberVariables.Count - 1; i >= 0; i--)
             {
-                SubscriberVariable v = listSubscriberVariables[i];
-                if (IsDisabledStatusVariable(v.Name, v.Address))
+                SubscriberVariable variable = listSubscriberVariables[i];
+                if (IsDisabledStatusVariable(variable.Name, variable.Address))
                 {
                     listSubscriberVariables.RemoveAt(i);
                 }
