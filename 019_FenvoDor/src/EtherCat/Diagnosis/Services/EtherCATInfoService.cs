@@ -46,7 +46,7 @@ namespace FenvoDor.EtherCat.Diagnosis.Services
             bool resp = GetHistoryRegister(ref EthercatErrorsDict, HISTORY_MODE);
             // The history register goes back to standard mode after reading, whether or not the
             // read worked.
-            Jet32Adapter.Register.WriteValue((uint)HISTORY_REG_NUMBER, HISTORY_STANDARD_MODE);
+            Jet32Adapter.Register.WriteValue(HISTORY_REG_NUMBER, HISTORY_STANDARD_MODE);
             if (!resp)
             {
                 return "Cannot read Info from EtherCat Device!";
@@ -88,7 +88,7 @@ namespace FenvoDor.EtherCat.Diagnosis.Services
             }
             try
             {
-                Jet32Adapter.Register.WriteValue((uint)HISTORY_REG_NUMBER, Mode);
+                Jet32Adapter.Register.WriteValue(HISTORY_REG_NUMBER, Mode);
             }
             catch (Exception)
             {
@@ -106,11 +106,11 @@ namespace FenvoDor.EtherCat.Diagnosis.Services
                         // The block index is written first, then 64 values are read starting at
                         // the next register.
                         int index = i / BLOCK_SIZE; // Block Index
-                        Jet32Adapter.Register.WriteValue((uint)ErrorRegister, index);
+                        Jet32Adapter.Register.WriteValue(ErrorRegister, index);
                         try
                         {
                             int[] tempVal = Jet32Adapter.Register.ReadValues<int>(
-                                (uint)ErrorRegister + (uint)1,
+                                ErrorRegister + 1,
                                 BLOCK_SIZE,
                                 Jet32BlockMode.Never);
 
@@ -142,10 +142,10 @@ namespace FenvoDor.EtherCat.Diagnosis.Services
                 {
                     for (i = 0; i < NumberOfErrors; i += 1)
                     {
-                        Jet32Adapter.Register.WriteValue((uint)ErrorRegister, i);
+                        Jet32Adapter.Register.WriteValue(ErrorRegister, i);
                         try
                         {
-                            int errorHistory = Jet32Adapter.Register.ReadValue<int>((uint)ErrorRegister + (uint)1);
+                            int errorHistory = Jet32Adapter.Register.ReadValue<int>(ErrorRegister + 1);
                             Registers[(uint)i] = errorHistory;
                         }
                         catch (Exception)
