@@ -62,13 +62,13 @@ namespace FenvoDor {
                         // number moves into the module position.
                         if (axisData.ModuleNumber == -1) 
                         {
-                            info = new ExtensionInfoImpl((int) axisData.BoardNumber, (int) axisData.SlaveNumber, -1,
+                            info = new ExtensionInfoImpl(axisData.BoardNumber, axisData.SlaveNumber, -1,
                                 ExtensionInterfaceType.Jx2Module);
                         } 
                         else 
                         {
-                            info = new ExtensionInfoImpl((int) axisData.BoardNumber, (int) axisData.ModuleNumber,
-                                (int) axisData.SlaveNumber, ExtensionInterfaceType.Jx2ModuleSlave);
+                            info = new ExtensionInfoImpl(axisData.BoardNumber, axisData.ModuleNumber,
+                                axisData.SlaveNumber, ExtensionInterfaceType.Jx2ModuleSlave);
                         }
                     }
                     
