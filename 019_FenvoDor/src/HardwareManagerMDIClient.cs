@@ -1238,7 +1238,7 @@ namespace FenvoDor
             _hwNode = hwNode;
             // GetIDispatchForObject adds a reference to the pointer it returns, and the pointer is
             // handed to the native side.
-            IntPtr hwNodePtr = (IntPtr)Marshal.GetIDispatchForObject(hwNode);
+            IntPtr hwNodePtr = Marshal.GetIDispatchForObject(hwNode);
             AdjustDocumentHwNode(hwNodePtr, hwNode.ID);
         }
 
