@@ -20,7 +20,7 @@ namespace FenvoDor
     public string BusNodeName
     {
       // Throws InvalidCastException when the node is not an IJetModule.
-      get { return ((IJetModule)_busNode).Name; }
+      get { return _busNode.Name; }
     }
 
     public int GNN
