@@ -322,7 +322,7 @@ namespace FenvoDor
                 if (adapter.ConnectionState == JetConnectionState.Connected)
                 {
                     var helper = ServiceProvider.Get<IHardwareService>();
-                    var cdata = (XmlControllerData)helper.HardwareData.GetControllerByPcomID(this.ControllerType.ID, false);
+                    var cdata = helper.HardwareData.GetControllerByPcomID(this.ControllerType.ID, false);
                     // If the controller type has no controller data, the method returns without
                     // any message.
                     if (cdata == null)
@@ -518,7 +518,7 @@ namespace FenvoDor
                 this.Baudrate = canopenConfig.TransmissionRate;
                 // The controller is looked up by its PCOM id. A missing entry counts as not
                 // mobile.
-                var xmlController = (XmlControllerData)ServiceProvider.Get<IHardwareService>().HardwareData.GetControllerByPcomID(hardwareConfig.Controller.ControllerType.ID, false);
+                var xmlController = ServiceProvider.Get<IHardwareService>().HardwareData.GetControllerByPcomID(hardwareConfig.Controller.ControllerType.ID, false);
                 this.IsMobile = xmlController != null && xmlController.IsMobileController;
                 // Mobile controllers always run the CAN bus as client, whatever the configured
                 // mode says.
