@@ -920,7 +920,7 @@ namespace FenvoDor.ViewClasses
                         {
                             //if current controller or motionServices are V9+ show message box if some axes are used in Motion programs
                             //if name of axis group is oroignal name of the axis
-                            if (((IBusNode)hwConfig.Controller).ControllerType.InterpreterLanguage == InterpreterLanguage.GAPPRO
+                            if (hwConfig.Controller.ControllerType.InterpreterLanguage == InterpreterLanguage.GAPPRO
                                 && _hwmdiClient.GetMotionAPIUsed()
                                 && ServiceProvider.Get<ISymbolService>().ProjectSymbols(new ProjectConfig(strPLCFile, strPLCTempFilePath)).Find.Symbol(_axisGroupData.Name) == null)
                             {
