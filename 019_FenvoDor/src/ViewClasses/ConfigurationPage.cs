@@ -87,7 +87,7 @@ namespace FenvoDor.ViewClasses
 
             // Memory usage is shown only for STX/MCX controllers that are not bus nodes. The
             // product combo gets the same flag.
-            bool is_stx_mcx = IsStxController(((IBusNode)_hwConfig.Controller).ControllerType);
+            bool is_stx_mcx = IsStxController(_hwConfig.Controller.ControllerType);
 
             _productCombo = new ProductCombo(ProductComboBox, is_stx_mcx, _hwConfig)
             {
