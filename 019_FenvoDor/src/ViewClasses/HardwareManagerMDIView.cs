@@ -1744,7 +1744,7 @@ namespace FenvoDor.ViewClasses
                         {
                             // The controller must implement IBusNode. Its PCOM ID decides whether
                             // it is a mobile controller.
-                            var controllerData = ServiceProvider.Get<IHardwareService>().HardwareData.GetControllerByPcomID(((IBusNode)config.Controller).ControllerType.ID, false);
+                            var controllerData = ServiceProvider.Get<IHardwareService>().HardwareData.GetControllerByPcomID(config.Controller.ControllerType.ID, false);
                             if(controllerData != null)
                             {
                                 isMobileController = controllerData.IsMobileController;
