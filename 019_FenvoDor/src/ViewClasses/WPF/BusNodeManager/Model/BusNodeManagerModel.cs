@@ -325,7 +325,7 @@ namespace FenvoDor.ViewClasses.WPF.BusNodeManager.Model
 
     public string MainControllerType
     {
-      get { return ((IBusNode)_hwConfig.Controller).ControllerType.DisplayName; }
+      get { return _hwConfig.Controller.ControllerType.DisplayName; }
     }
 
     public int MainControllerGNN
@@ -346,7 +346,7 @@ namespace FenvoDor.ViewClasses.WPF.BusNodeManager.Model
       try
       {
         // A failed query is traced and treated as "not running".
-        prgState = Jet32Adapter.IsProgamRunning(((IBusNode)_hwConfig.Controller).ConnectionParam);
+        prgState = Jet32Adapter.IsProgamRunning(_hwConfig.Controller.ConnectionParam);
       }
       catch (Exception exc)
       {
