@@ -34,7 +34,7 @@ namespace FenvoDor.ViewClasses.WPF.MemoryUsage
         /// </summary>
         private void AvoidRenderingIssuesOfHostedWpfControl(object sender, RoutedEventArgs e)
         {
-            PresentationSource source = PresentationSource.FromVisual((System.Windows.Media.Visual)this);
+            PresentationSource source = PresentationSource.FromVisual(this);
             if (source != null)
             {
                 HwndTarget target = source.CompositionTarget as HwndTarget;
