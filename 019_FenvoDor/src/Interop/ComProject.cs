@@ -16,9 +16,9 @@ namespace FenvoDor.Interop {
         /// not re-read later.
         /// </summary>
         public ComProject(HardwareManagerMDIClient hwmdiClient, string project) {
-            var bbbRev = hwmdiClient.HWMClient.ActiveConfiguration;
-            var terminal = Solnolia.Common.Services.ServiceProvider.Get<IProjectService>().ProjectContext(new ProjectConfig(project, bbbRev));
-            ActiveConfiguration = new ComConfiguration(hwmdiClient.HWMClient, terminal);
+            var activeConfig = hwmdiClient.HWMClient.ActiveConfiguration;
+            var projectContext = Solnolia.Common.Services.ServiceProvider.Get<IProjectService>().ProjectContext(new ProjectConfig(project, activeConfig));
+            ActiveConfiguration = new ComConfiguration(hwmdiClient.HWMClient, projectContext);
         }
         public ComConfiguration ActiveConfiguration { get; private set; }
     }
