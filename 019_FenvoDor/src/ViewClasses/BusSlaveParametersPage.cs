@@ -343,11 +343,11 @@ namespace FenvoDor.ViewClasses
         {
             get
             {
-                string sVersion;
-                string sTargetCPU;
+                string sPrjName;
+                string sConfigName;
 
-                _mdiView.GetProjectConfig(out sVersion, out sTargetCPU);
-                return _hwmdiClient.HWMClient.GetHardwareConfiguration(sVersion, sTargetCPU);
+                _mdiView.GetProjectConfig(out sPrjName, out sConfigName);
+                return _hwmdiClient.HWMClient.GetHardwareConfiguration(sPrjName, sConfigName);
             }
         }
 
