@@ -355,9 +355,9 @@ namespace FenvoDor.ViewClasses
             // The connection is closed before the controller type changes and reopened at the end
             // with the new data.
             _mdiView.DisconnectBeforeControllerChange();
-            string masterPath, treePath;
-            _mdiView.GetProjectConfig(out masterPath, out treePath);
-            _hwmdiClient.HWMClient.ChangeControllerTo(masterPath, treePath, _productCombo.SelectedController, cbEntry.ControllerInstance, _cData, cbEntry.ToString());
+            string projectName, configName;
+            _mdiView.GetProjectConfig(out projectName, out configName);
+            _hwmdiClient.HWMClient.ChangeControllerTo(projectName, configName, _productCombo.SelectedController, cbEntry.ControllerInstance, _cData, cbEntry.ToString());
             _productCombo.SelectedController = cbEntry.ControllerInstance;
             // This flag keeps TransferData from pushing half-reset values while ResetValues
             // changes the controls.
@@ -372,7 +372,7 @@ namespace FenvoDor.ViewClasses
                 _switchToCanInterface = false;
                 Interface = InterfaceType.JetCAN;
             }
-            _hwmdiClient.HWMClient.SaveControllerData(_productCombo.CData, masterPath, treePath);
+            _hwmdiClient.HWMClient.SaveControllerData(_productCombo.CData, projectName, configName);
             AdjustUseDefaultCombobox(true);
             // _cData is replaced with the data the client now holds, so later edits go to the new
             // controller's object and not the one passed to ChangeControllerTo.
@@ -389,7 +389,7 @@ namespace FenvoDor.ViewClasses
             _mdiView.RefreshAdvancedConfigurationWindow(xmlParentCData);
             _mdiView.ResetTreeEntries(_productCombo.SelectedController, _cData);
             _mdiView.ReconnectAfterControllerChange(_cData);
-            _hwmdiClient.HWMClient.SetTreeNodeErrorState(masterPath, treePath);
+            _hwmdiClient.HWMClient.SetTreeNodeErrorState(projectName, configName);
 
             if (pnlStxMemoryUsage.Visible)
             {
@@ -511,8 +511,8 @@ namespace FenvoDor.ViewClasses
 
         private void ForceTransferData()
         {
-            string masterPath, treePath;
-            _mdiView.GetProjectConfig(out masterPath, out treePath);
+            string projectName, configName;
+            _mdiView.GetProjectConfig(out projectName, out configName);
             if (_mdiView.IsHandleCreated)
             {
                 var oldAddress = _cData.EthernetIPAddress;
@@ -540,7 +540,7 @@ namespace FenvoDor.ViewClasses
                     if (hwNode.VirtualSetup != VirtualSetupCheckBox.Checked)
                     {
                         hwNode.VirtualSetup = VirtualSetupCheckBox.Checked;
-                        _hwmdiClient.HWMClient.SetTreeNodeErrorState(masterPath, treePath);
+                        _hwmdiClient.HWMClient.SetTreeNodeErrorState(projectName, configName);
                     }
                 }
                 // The tree error state and the MDI view are refreshed only when the Ethernet IP
@@ -549,7 +549,7 @@ namespace FenvoDor.ViewClasses
                 if (((_interfaceType == Solnolia.Common.Jet32.InterfaceType.Ethernet) && (oldAddress != _cData.EthernetIPAddress)) ||
                     (_oldInterfaceType != _interfaceType))
                 {
-                    _hwmdiClient.HWMClient.SetTreeNodeErrorState(masterPath, treePath);
+                    _hwmdiClient.HWMClient.SetTreeNodeErrorState(projectName, configName);
                     _mdiView.ControllerDataChanged();
                 }
             }
