@@ -176,10 +176,10 @@ namespace FenvoDor.ViewClasses
 
             UpdateTimingSettings();
 
-            string confName, projectPath;
-            _mdiView.GetProjectConfig(out confName, out projectPath);
+            string projectName, configName;
+            _mdiView.GetProjectConfig(out projectName, out configName);
 
-            _hwmdiClient.SaveControllerData(confName, projectPath);
+            _hwmdiClient.SaveControllerData(projectName, configName);
             _hwmdiClient.ChangedControllerData(_controllerData);
             // Waits for the asynchronous change notification before the warning panel rereads the
             // hardware configuration.
@@ -192,7 +192,7 @@ namespace FenvoDor.ViewClasses
             // error state; other fields do not affect it here.
             if (sender is ComboBox && sender as ComboBox == comboBoxCyclicTime || sender == null)
             {
-                _hwmdiClient.HWMClient.SetTreeNodeErrorState(confName, projectPath);
+                _hwmdiClient.HWMClient.SetTreeNodeErrorState(projectName, configName);
             }
         }
 
@@ -229,10 +229,10 @@ namespace FenvoDor.ViewClasses
             {
                 try
                 {
-                    string strCnfName, strProjectPath;
-                    _mdiView.GetProjectConfig(out strCnfName, out strProjectPath);
+                    string strPrjName, strConfigName;
+                    _mdiView.GetProjectConfig(out strPrjName, out strConfigName);
 
-                    HardwareConfiguration hCnfg = _hwmdiClient.HWMClient.GetHardwareConfiguration(strCnfName, strProjectPath);
+                    HardwareConfiguration hCnfg = _hwmdiClient.HWMClient.GetHardwareConfiguration(strPrjName, strConfigName);
                     EnableDisableDownloadButton(hCnfg);
                 }
                 catch (Exception) { }
@@ -254,10 +254,10 @@ namespace FenvoDor.ViewClasses
 
             try
             {
-                string confName, projectPath;
-                _mdiView.GetProjectConfig(out confName, out projectPath);
+                string projectName, configName;
+                _mdiView.GetProjectConfig(out projectName, out configName);
 
-                _hwmdiClient.HWMClient.ShowCompareAndDownloadDialog(confName, projectPath);
+                _hwmdiClient.HWMClient.ShowCompareAndDownloadDialog(projectName, configName);
             }
             catch (Exception ex)
             {
@@ -379,10 +379,10 @@ namespace FenvoDor.ViewClasses
         {
             if (!_mcGlobalInfo.MulticastNumberVisible) { return; }
 
-            string confName, projectPath;
-            _mdiView.GetProjectConfig(out confName, out projectPath);
+            string projectName, configName;
+            _mdiView.GetProjectConfig(out projectName, out configName);
 
-            var hCnfg = _hwmdiClient.HWMClient.GetHardwareConfiguration(confName, projectPath);
+            var hCnfg = _hwmdiClient.HWMClient.GetHardwareConfiguration(projectName, configName);
 
             // More than 64 MC Ethernet axes need the second motion multicast number as well;
             // CheckTimingSettings uses the same limit.
@@ -501,9 +501,9 @@ namespace FenvoDor.ViewClasses
 
         internal static HardwareConfiguration GetHardwareConfiguration(HardwareManagerMDIClient hwmdiClient, HardwareManagerMDIView mdiView)
         {
-            string confName, projectPath;
-            mdiView.GetProjectConfig(out confName, out projectPath);
-            return hwmdiClient.HWMClient.GetHardwareConfiguration(confName, projectPath);
+            string projectName, configName;
+            mdiView.GetProjectConfig(out projectName, out configName);
+            return hwmdiClient.HWMClient.GetHardwareConfiguration(projectName, configName);
         }
 
         private readonly object syncObject = new object();
