@@ -178,22 +178,22 @@ namespace FenvoDor.ViewClasses
                 // DataModified, which the reset below clears.
                 textBoxName.Text = newName;
 
-                string strPrjPath, strIppName;
-                _mdiView.GetProjectConfig(out strPrjPath, out strIppName);
+                string strPrjName, strConfigName;
+                _mdiView.GetProjectConfig(out strPrjName, out strConfigName);
                 if (bIDChanged)
                 {
-                    _hwmdiClient.HWMClient.RefreshHighlightedBusNodeID(strPrjPath, strIppName, _hwNode);
+                    _hwmdiClient.HWMClient.RefreshHighlightedBusNodeID(strPrjName, strConfigName, _hwNode);
 
-                    _hwmdiClient.HWMClient.AdjustPubSubVariablesID(strPrjPath, strIppName, _hwNode, oldID);
+                    _hwmdiClient.HWMClient.AdjustPubSubVariablesID(strPrjName, strConfigName, _hwNode, oldID);
                 }
 
                 if (bNameChanged)
                 {
-                    _hwmdiClient.HWMClient.AdjustPubSubVariablesName(strPrjPath, strIppName, _hwNode, oldName);
+                    _hwmdiClient.HWMClient.AdjustPubSubVariablesName(strPrjName, strConfigName, _hwNode, oldName);
                 }
 
                 if (bIDChanged || bNameChanged)
-                    _hwmdiClient.HWMClient.SetProjectModified(strPrjPath, true, true);
+                    _hwmdiClient.HWMClient.SetProjectModified(strPrjName, true, true);
             }
             _bModified = false;
         }
@@ -228,21 +228,21 @@ namespace FenvoDor.ViewClasses
 
                 _hwNode.BusNodeName = newName;
 
-                string strPrjPath, strIppName;
-                _mdiView.GetProjectConfig(out strPrjPath, out strIppName);
+                string strPrjName, strConfigName;
+                _mdiView.GetProjectConfig(out strPrjName, out strConfigName);
                 if (bIDChanged)
                 {
-                    _hwmdiClient.HWMClient.RefreshHighlightedBusNodeID(strPrjPath, strIppName, _hwNode);
-                    _hwmdiClient.HWMClient.AdjustPubSubVariablesID(strPrjPath, strIppName, _hwNode, oldID);
-                    _hwmdiClient.HWMClient.SetTreeNodeErrorState(strPrjPath, strIppName);
+                    _hwmdiClient.HWMClient.RefreshHighlightedBusNodeID(strPrjName, strConfigName, _hwNode);
+                    _hwmdiClient.HWMClient.AdjustPubSubVariablesID(strPrjName, strConfigName, _hwNode, oldID);
+                    _hwmdiClient.HWMClient.SetTreeNodeErrorState(strPrjName, strConfigName);
                 }
 
                 if (bNameChanged)
                 {
-                    _hwmdiClient.HWMClient.AdjustPubSubVariablesName(strPrjPath, strIppName, _hwNode, oldName);
+                    _hwmdiClient.HWMClient.AdjustPubSubVariablesName(strPrjName, strConfigName, _hwNode, oldName);
                 }
 
-                _hwmdiClient.HWMClient.SetProjectModified(strPrjPath, true, false);
+                _hwmdiClient.HWMClient.SetProjectModified(strPrjName, true, false);
             }
             _bModified = false;
         }
