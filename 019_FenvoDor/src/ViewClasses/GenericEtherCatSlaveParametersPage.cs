@@ -775,9 +775,9 @@ namespace FenvoDor.ViewClasses
 
         if (valid && !loadingError)
         {
-          _mdiView.GetProjectConfig(out var actProjectConfigPath, out var actProjectSchemePath);
+          _mdiView.GetProjectConfig(out var projectName, out var configName);
           var projectService = ServiceProvider.Get<IProjectService>();
-          var outputDir = projectService.ProjectContext(new ProjectConfig(actProjectConfigPath, actProjectSchemePath))
+          var outputDir = projectService.ProjectContext(new ProjectConfig(projectName, configName))
             .ProjectConfigOutputDir;
 
           var destDir = Path.Combine(outputDir.FullName, @"Resources\EtherCAT");
@@ -793,8 +793,8 @@ namespace FenvoDor.ViewClasses
           }
 
           FillData();
-          _hwmdiClient.HWMClient.SetTreeNodeErrorState(actProjectConfigPath, actProjectSchemePath);
-          _hwmdiClient.HWMClient.SetProjectModified(actProjectConfigPath, true, true);
+          _hwmdiClient.HWMClient.SetTreeNodeErrorState(projectName, configName);
+          _hwmdiClient.HWMClient.SetProjectModified(projectName, true, true);
           _mdiView.AddIOMappingNode();
           _mdiView.RefreshSymbols(string.Empty);
         }
@@ -966,8 +966,8 @@ namespace FenvoDor.ViewClasses
 
     private HardwareConfiguration GetHardwareConfiguration()
     {
-      _mdiView.GetProjectConfig(out var actProjectConfigPath, out var actProjectSchemePath);
-      return _hwmdiClient.HWMClient.GetHardwareConfiguration(actProjectConfigPath, actProjectSchemePath);
+      _mdiView.GetProjectConfig(out var projectName, out var configName);
+      return _hwmdiClient.HWMClient.GetHardwareConfiguration(projectName, configName);
     }
 
     /// <summary>
@@ -1172,10 +1172,10 @@ namespace FenvoDor.ViewClasses
             cbPrevPort.SelectedItem.ToString()); // store normal name
         }
 
-        _mdiView.GetProjectConfig(out var projectConfigPath, out var projectSchemePath);
-        _hwmdiClient.HWMClient.RefreshHightlightedUserName(projectConfigPath, projectSchemePath, _hwNode);
-        _hwmdiClient.HWMClient.SetTreeNodeErrorState(projectConfigPath, projectSchemePath);
-        _hwmdiClient.HWMClient.SetProjectModified(projectConfigPath, true, true);
+        _mdiView.GetProjectConfig(out var projectName, out var configName);
+        _hwmdiClient.HWMClient.RefreshHightlightedUserName(projectName, configName, _hwNode);
+        _hwmdiClient.HWMClient.SetTreeNodeErrorState(projectName, configName);
+        _hwmdiClient.HWMClient.SetProjectModified(projectName, true, true);
       }
       mdlData = new ModuleData();
       if (_hwNode != null)
@@ -1230,10 +1230,10 @@ namespace FenvoDor.ViewClasses
             cbPrevPort.SelectedItem.ToString()); // store normal name
         }
 
-        _mdiView.GetProjectConfig(out var projectConfigPath, out var projectSchemePath);
-        _hwmdiClient.HWMClient.RefreshHightlightedUserName(projectConfigPath, projectSchemePath, _hwNode);
-        _hwmdiClient.HWMClient.SetTreeNodeErrorState(projectConfigPath, projectSchemePath);
-        _hwmdiClient.HWMClient.SetProjectModified(projectConfigPath, true, true);
+        _mdiView.GetProjectConfig(out var projectName, out var configName);
+        _hwmdiClient.HWMClient.RefreshHightlightedUserName(projectName, configName, _hwNode);
+        _hwmdiClient.HWMClient.SetTreeNodeErrorState(projectName, configName);
+        _hwmdiClient.HWMClient.SetProjectModified(projectName, true, true);
       }
       mdlData = new ModuleData();
       if (_hwNode != null)
