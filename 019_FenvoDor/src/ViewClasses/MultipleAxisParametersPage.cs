@@ -134,9 +134,9 @@ namespace FenvoDor.ViewClasses
             // Display only; the address follows the axis slave number and cannot be chosen here.
             cbSlaveNumber.Enabled = false;
 
-            string projConfigName, profileDbName;
-            _mdiView.GetProjectConfig(out projConfigName, out profileDbName);
-            _hwConfig = _hwmdiClient.HWMClient.GetHardwareConfiguration(projConfigName, profileDbName);
+            string projectName, configName;
+            _mdiView.GetProjectConfig(out projectName, out configName);
+            _hwConfig = _hwmdiClient.HWMClient.GetHardwareConfiguration(projectName, configName);
             List<HardwareNode> root = new List<HardwareNode>();
             _parentNode = _hwConfig.FindParentFromChild(_hwNode, root);
 
@@ -522,9 +522,9 @@ namespace FenvoDor.ViewClasses
                 string key = _hwNode.ArrChildNodes[0].Key;
                 if (!string.IsNullOrEmpty(key))
                 {
-                    string projConfigName, profileDbName;
-                    _mdiView.GetProjectConfig(out projConfigName, out profileDbName);
-                    _axis = _hwmdiClient.HWMClient.GetAxis(projConfigName, profileDbName, key) as AxisData;
+                    string projectName, configName;
+                    _mdiView.GetProjectConfig(out projectName, out configName);
+                    _axis = _hwmdiClient.HWMClient.GetAxis(projectName, configName, key) as AxisData;
 
                     if (_axis != null)
                     {
@@ -671,10 +671,10 @@ namespace FenvoDor.ViewClasses
                 // Important to take the key on index 0. Only axis node will have the keys of the child ones.
                 string key = _hwNode.ArrChildNodes[0].Key;
 
-                string projConfigName, profileDbName;
-                _mdiView.GetProjectConfig(out projConfigName, out profileDbName);
+                string projectName, configName;
+                _mdiView.GetProjectConfig(out projectName, out configName);
 
-                IAxisData axisData = _hwmdiClient.HWMClient.GetAxis(projConfigName, profileDbName, key);
+                IAxisData axisData = _hwmdiClient.HWMClient.GetAxis(projectName, configName, key);
                 if (axisData != null)
                 {
                     textBoxEtherCatSlave.Text = axisData.SlaveNumber.ToString(CultureInfo.InvariantCulture);
@@ -707,9 +707,9 @@ namespace FenvoDor.ViewClasses
 
         HardwareConfiguration GetHardwareConfiguration()
         {
-            string projConfigName, profileDbName;
-            _mdiView.GetProjectConfig(out projConfigName, out profileDbName);
-            return _hwmdiClient.HWMClient.GetHardwareConfiguration(projConfigName, profileDbName);
+            string projectName, configName;
+            _mdiView.GetProjectConfig(out projectName, out configName);
+            return _hwmdiClient.HWMClient.GetHardwareConfiguration(projectName, configName);
         }
 
         /// <summary>
@@ -728,8 +728,8 @@ namespace FenvoDor.ViewClasses
                 return;
             }
 
-            string projConfigName, profileDbName;
-            _mdiView.GetProjectConfig(out projConfigName, out profileDbName);
+            string projectName, configName;
+            _mdiView.GetProjectConfig(out projectName, out configName);
 
             if (_hwNode != null)
             {
@@ -737,7 +737,7 @@ namespace FenvoDor.ViewClasses
                 // then copied to every child axis found by key.
                 if (_hwNode.MultipleAxisParameters.Simulation != checkBoxSimulation.Checked || _hwNode.MultipleAxisParameters.SlaveConnected != radioButtonSlaveConnected.Checked)
                 {
-                    HardwareConfiguration hardwareConfiguration = _hwmdiClient.HWMClient.GetHardwareConfiguration(projConfigName, profileDbName);
+                    HardwareConfiguration hardwareConfiguration = _hwmdiClient.HWMClient.GetHardwareConfiguration(projectName, configName);
 
                     _hwNode.MultipleAxisParameters.Simulation = checkBoxSimulation.Checked;
                     // Leaving simulation forces the connected state, since not-connected is only
@@ -764,13 +764,13 @@ namespace FenvoDor.ViewClasses
                                 axis.Simulation = _hwNode.MultipleAxisParameters.Simulation;
                                 axis.SlaveConnected = _hwNode.MultipleAxisParameters.SlaveConnected;
                                 axes.Add(axis);
-                                _hwmdiClient.HWMClient.CheckSimulationAxisIcon(projConfigName, profileDbName, axis.Name, axis.Simulation, true);
+                                _hwmdiClient.HWMClient.CheckSimulationAxisIcon(projectName, configName, axis.Name, axis.Simulation, true);
                             }
                         }
                     }
 
-                    _hwmdiClient.HWMClient.ResortSystembusAxes(projConfigName, profileDbName, child1Name, false);
-                    _hwmdiClient.HWMClient.UpdateMultipleAxisWindows(axes.Cast<IAxis>().ToList(), projConfigName, profileDbName);
+                    _hwmdiClient.HWMClient.ResortSystembusAxes(projectName, configName, child1Name, false);
+                    _hwmdiClient.HWMClient.UpdateMultipleAxisWindows(axes.Cast<IAxis>().ToList(), projectName, configName);
                 }
             }
 
@@ -821,7 +821,7 @@ namespace FenvoDor.ViewClasses
                 }
             }
 
-            _hwmdiClient.HWMClient.SetProjectModified(projConfigName, true, true);
+            _hwmdiClient.HWMClient.SetProjectModified(projectName, true, true);
             _bModified = false;
         }
 
@@ -834,9 +834,9 @@ namespace FenvoDor.ViewClasses
             string newValue = comboBoxType.SelectedItem as string;
             if (newValue != _hwNode.MultipleAxisParameters.AxisType)
             {
-                string projConfigName, profileDbName;
-                _mdiView.GetProjectConfig(out projConfigName, out profileDbName);
-                _hwmdiClient.HWMClient.ChangeMultipleAxisTo(projConfigName, profileDbName, _hwNode.MultipleAxisParameters.AxisType, newValue);
+                string projectName, configName;
+                _mdiView.GetProjectConfig(out projectName, out configName);
+                _hwmdiClient.HWMClient.ChangeMultipleAxisTo(projectName, configName, _hwNode.MultipleAxisParameters.AxisType, newValue);
                 _hwNode.MultipleAxisParameters.AxisType = newValue;
             }
         }
