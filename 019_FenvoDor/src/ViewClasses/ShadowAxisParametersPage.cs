@@ -243,10 +243,10 @@ namespace FenvoDor.ViewClasses
     {
       try
       {
-        _mdiView.GetProjectConfig(out string projectPath, out string projectName);
+        _mdiView.GetProjectConfig(out string projectName, out string configName);
 
         // get current hardware configuration
-        HardwareConfiguration hwConfig = _hwmdiClient.HWMClient.GetHardwareConfiguration(projectPath, projectName);
+        HardwareConfiguration hwConfig = _hwmdiClient.HWMClient.GetHardwareConfiguration(projectName, configName);
         // get old name
         string oldName = _axisData.Name;
         // check if new name is syntactically valid and is not a duplicate name
@@ -283,8 +283,8 @@ namespace FenvoDor.ViewClasses
 
       SaveAxisData();
 
-      _mdiView.GetProjectConfig(out string projectPath, out string projectName);
-      _hwmdiClient.NotifyAxisNameChanged(projectPath, projectName, _axisData);
+      _mdiView.GetProjectConfig(out string projectName, out string configName);
+      _hwmdiClient.NotifyAxisNameChanged(projectName, configName, _axisData);
       _hwmdiClient.ChangedAxisData(_axisData, true /*bForceDisplayUpdate*/, false /*bNotifyNodeNameChanged*/);
 
       _bModified = false;
@@ -338,8 +338,8 @@ namespace FenvoDor.ViewClasses
 
       // save data, notify Axis Name changed
       SaveAxisData();
-      _mdiView.GetProjectConfig(out string projectPath, out string projectName);
-      _hwmdiClient.NotifyAxisNameChanged(projectPath, projectName, _axisData);
+      _mdiView.GetProjectConfig(out string projectName, out string configName);
+      _hwmdiClient.NotifyAxisNameChanged(projectName, configName, _axisData);
       _hwmdiClient.ChangedAxisData(_axisData, false/*bForceDisplayUpdate*/, false/*bNotifyNodeNameChanged*/);
 
       // The hardware configuration is told about the new reference explicitly, apart from the
@@ -376,9 +376,9 @@ namespace FenvoDor.ViewClasses
       // check if new name is syntactically valid
       if (IDHelper.IsIdentifier(AxisName, out int _, false))
       {
-        _mdiView.GetProjectConfig(out string projectPath, out string projectName);
+        _mdiView.GetProjectConfig(out string projectName, out string configName);
         // get current hardware configuration
-        HardwareConfiguration hwConfig = _hwmdiClient.HWMClient.GetHardwareConfiguration(projectPath, projectName);
+        HardwareConfiguration hwConfig = _hwmdiClient.HWMClient.GetHardwareConfiguration(projectName, configName);
         if (hwConfig != null)
         {
           // check if new name is not a duplicate name
@@ -389,7 +389,7 @@ namespace FenvoDor.ViewClasses
             {
               bool isMotionAPIUsed = _hwmdiClient.GetMotionAPIUsed();
 
-              bool isAxisSymbolFound = ServiceProvider.Get<ISymbolService>().ProjectSymbols(new ProjectConfig(projectPath, projectName)).Find.Symbol(_axisData.Name) != null;
+              bool isAxisSymbolFound = ServiceProvider.Get<ISymbolService>().ProjectSymbols(new ProjectConfig(projectName, configName)).Find.Symbol(_axisData.Name) != null;
 
               // When the motion API is used and no project symbol has the old name, the user has
               // to confirm the rename; answering No cancels the rename and skips saving the IP and
