@@ -80,10 +80,10 @@ namespace FenvoDor.ViewClasses
             // The original background is kept so the name box can drop the warning colour again.
             _oldBackColor = textBoxName.BackColor;
 
-            string strPLCFile, strPLCTempFilePath;
-            _mdiView.GetProjectConfig(out strPLCFile, out strPLCTempFilePath);
+            string strPrjName, strConfigName;
+            _mdiView.GetProjectConfig(out strPrjName, out strConfigName);
             // The ID ranges are read once. A minimum of -1 means that range is not defined.
-            _hwmdiClient.HWMClient.GetAxisGroupOffsets(strPLCFile, strPLCTempFilePath, out _nTechnoMinID, out _nTechnoMaxID, out _nGeoMinID, out _nGeoMaxID);
+            _hwmdiClient.HWMClient.GetAxisGroupOffsets(strPrjName, strConfigName, out _nTechnoMinID, out _nTechnoMaxID, out _nGeoMinID, out _nGeoMaxID);
 
             // The system ID comes from the kinematics for path groups and from the function for
             // technology groups. The combobox entries are loaded from it before the data is shown.
@@ -266,9 +266,9 @@ namespace FenvoDor.ViewClasses
             string strOldName = _axisGroupData.Name;
             //this writes the data into the hardwaremanager structure
             //and also the data into the communication structure (T_CT_HWM_OBJ_AXES_STRUCT)
-            string strPLCFile, strPLCTempFilePath;
-            _mdiView.GetProjectConfig(out strPLCFile, out strPLCTempFilePath);
-            _hwmdiClient.SaveAxisGroupData(strPLCFile, strPLCTempFilePath);
+            string strPrjName, strConfigName;
+            _mdiView.GetProjectConfig(out strPrjName, out strConfigName);
+            _hwmdiClient.SaveAxisGroupData(strPrjName, strConfigName);
             _hwmdiClient.ChangedAxisGroupData(_axisGroupData,null,false);
 
             // _bWaitForAsyncHandle is never set to true in this class, so the wait only happens if
@@ -281,7 +281,7 @@ namespace FenvoDor.ViewClasses
             // The object number is saved only after the group data has been written and any
             // pending asynchronous work has finished. ObjID is then refreshed from the value that
             // was actually stored.
-            _hwmdiClient.HWMClient.SaveAxisGroupObjectNumber(_axisGroupData, strPLCFile, strPLCTempFilePath);
+            _hwmdiClient.HWMClient.SaveAxisGroupObjectNumber(_axisGroupData, strPrjName, strConfigName);
             //write back config to indicate changes
             //issue 14118 - still seems to be OK!
             _hwmdiClient.ChangedAxisGroupData(_axisGroupData, strOldName,true);
@@ -311,9 +311,9 @@ namespace FenvoDor.ViewClasses
             string strOldName = _axisGroupData.Name;
             //this writes the data into the hardwaremanager structure
             //and also the data into the communication structure (T_CT_HWM_OBJ_AXES_STRUCT)
-            string strPLCFile, strPLCTempFilePath;
-            _mdiView.GetProjectConfig(out strPLCFile, out strPLCTempFilePath);
-            _hwmdiClient.SaveAxisGroupData(strPLCFile, strPLCTempFilePath);
+            string strPrjName, strConfigName;
+            _mdiView.GetProjectConfig(out strPrjName, out strConfigName);
+            _hwmdiClient.SaveAxisGroupData(strPrjName, strConfigName);
             _hwmdiClient.ChangedAxisGroupData(_axisGroupData, null, true);
 
             // Waits for pending asynchronous work only when the user changed something on this
@@ -323,7 +323,7 @@ namespace FenvoDor.ViewClasses
                 _hwmdiClient.WaitForAsyncHandle();
             }
 
-            _hwmdiClient.HWMClient.SaveAxisGroupObjectNumber(_axisGroupData, strPLCFile, strPLCTempFilePath);
+            _hwmdiClient.HWMClient.SaveAxisGroupObjectNumber(_axisGroupData, strPrjName, strConfigName);
             //write back config to indicate changes
             _hwmdiClient.ChangedAxisGroupData(_axisGroupData, strOldName, true);
 
@@ -419,9 +419,9 @@ namespace FenvoDor.ViewClasses
 
         private HardwareConfiguration GetHardwareCofiguration()
         {
-            string strPLCFile, strPLCTempFilePath;
-            _mdiView.GetProjectConfig(out strPLCFile, out strPLCTempFilePath);
-            return _hwmdiClient.HWMClient.GetHardwareConfiguration(strPLCFile, strPLCTempFilePath);
+            string strPrjName, strConfigName;
+            _mdiView.GetProjectConfig(out strPrjName, out strConfigName);
+            return _hwmdiClient.HWMClient.GetHardwareConfiguration(strPrjName, strConfigName);
         }
 
         private void DataGridViewAxesCurrentCellDirtyStateChanged(object sender, EventArgs e)
@@ -905,10 +905,10 @@ namespace FenvoDor.ViewClasses
             // In every other case the text box is reset to the stored name.
             if (IDHelper.IsIdentifier(AxisGroupName, out _))
             {
-                string strPLCFile;
-                string strPLCTempFilePath;
-                _mdiView.GetProjectConfig(out strPLCFile, out strPLCTempFilePath);
-                HardwareConfiguration hwConfig = _hwmdiClient.HWMClient.GetHardwareConfiguration(strPLCFile, strPLCTempFilePath);
+                string strPrjName;
+                string strConfigName;
+                _mdiView.GetProjectConfig(out strPrjName, out strConfigName);
+                HardwareConfiguration hwConfig = _hwmdiClient.HWMClient.GetHardwareConfiguration(strPrjName, strConfigName);
                 //BUG 17447 follow-up: check exceptions handling: temlate syntax check is called within IsParamaterName()...
 
                 if (hwConfig != null)
@@ -922,7 +922,7 @@ namespace FenvoDor.ViewClasses
                             //if name of axis group is oroignal name of the axis
                             if (hwConfig.Controller.ControllerType.InterpreterLanguage == InterpreterLanguage.GAPPRO
                                 && _hwmdiClient.GetMotionAPIUsed()
-                                && ServiceProvider.Get<ISymbolService>().ProjectSymbols(new ProjectConfig(strPLCFile, strPLCTempFilePath)).Find.Symbol(_axisGroupData.Name) == null)
+                                && ServiceProvider.Get<ISymbolService>().ProjectSymbols(new ProjectConfig(strPrjName, strConfigName)).Find.Symbol(_axisGroupData.Name) == null)
                             {
                                 //notify user to insert new name into the GAP program
                                 string strMessage = string.Format(Resources.AxisGroupNameChangedSymbolNotFound, _axisGroupData.Name);
