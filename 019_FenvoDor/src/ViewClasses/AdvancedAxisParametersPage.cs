@@ -120,10 +120,10 @@ namespace FenvoDor.ViewClasses
             if (!_bModified || !_bCanUpdate || _bRefreshDataSourcesInProgress)
                 return;
 
-            string filePath;
-            string fileName;
+            string projectName;
+            string configName;
             // The project path is fetched on every call but used only in the axis group branch.
-            _mdiView.GetProjectConfig(out filePath, out fileName);
+            _mdiView.GetProjectConfig(out projectName, out configName);
 
             // When both axis and group data exist, the axis branch wins.
             if (_axisData != null)
@@ -135,7 +135,7 @@ namespace FenvoDor.ViewClasses
             {
                 RefreshAxisData();
                 // save data into the project file
-                _hwmdiClient.SaveAxisGroupData(filePath, fileName);
+                _hwmdiClient.SaveAxisGroupData(projectName, configName);
                 _hwmdiClient.ChangedAxisGroupData(_axisGroupData, null, true); 
             }
             // Cleared only after a write-back attempt, so the same edit is not sent twice.
