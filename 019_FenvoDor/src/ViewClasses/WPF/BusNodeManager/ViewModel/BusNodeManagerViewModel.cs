@@ -76,8 +76,8 @@ namespace FenvoDor.ViewClasses.WPF.BusNodeManager.ViewModel
         {
             get
             {
-                Model.GetProjectConfig(out var ctrlType, out var ipAddr);
-                return string.Format(Properties.Resources.HeaderGnnConfiguration, ctrlType, ipAddr);
+                Model.GetProjectConfig(out var projectName, out var configName);
+                return string.Format(Properties.Resources.HeaderGnnConfiguration, projectName, configName);
             }
         }
 
