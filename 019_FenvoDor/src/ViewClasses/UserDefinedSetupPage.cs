@@ -387,9 +387,9 @@ namespace FenvoDor.ViewClasses
             }
             else
             {
-                string projectName, controllerType;
-                _mdiView.GetProjectConfig(out projectName, out controllerType);
-                var config = new ProjectConfig(projectName, controllerType);
+                string projectName, configName;
+                _mdiView.GetProjectConfig(out projectName, out configName);
+                var config = new ProjectConfig(projectName, configName);
                 ISymbols symbols = ServiceProvider.Get<ISymbolService>().ProjectSymbols(config);
                 Symbol symbol = symbols.Find.Symbol(udRow.Name);
                 if (symbol.Type != null && !String.IsNullOrEmpty(symbol.Type.GetName()))
@@ -433,7 +433,7 @@ namespace FenvoDor.ViewClasses
             {
                 var openFileDialog = new OpenFileDialog();
 
-                _mdiView.GetProjectConfig(out var projectName, out var controllerType);
+                _mdiView.GetProjectConfig(out var projectName, out var configName);
 
                 openFileDialog.InitialDirectory = _hwmdiClient.HWMClient.GetProjectPath(projectName);
                 openFileDialog.Filter = string.Format(Resources.SetupOpenFilesFilter, ApplicationInfo.ApplicationName);
@@ -449,7 +449,7 @@ namespace FenvoDor.ViewClasses
             {
                 var saveFileDialog = new SaveFileDialog();
 
-                _mdiView.GetProjectConfig(out var projectName, out var controllerType);
+                _mdiView.GetProjectConfig(out var projectName, out var configName);
 
                 saveFileDialog.InitialDirectory = _hwmdiClient.HWMClient.GetProjectPath(projectName);
                 saveFileDialog.Filter = string.Format(Resources.SetupSaveFilesFilter, ApplicationInfo.ApplicationName);
@@ -530,8 +530,8 @@ namespace FenvoDor.ViewClasses
                         dataGridViewUserDefinedSetup.Rows.Add(udRow.Name, udRow.Number, string.Empty, udRow.Type, udRow.Comment);
                     }
 
-                    string strProject, strController;
-                    _mdiView.GetProjectConfig(out strProject, out strController);
+                    string strProject, strConfig;
+                    _mdiView.GetProjectConfig(out strProject, out strConfig);
                     _hwmdiClient.HWMClient.SetProjectModified(strProject, true, true);
                 }
             }
@@ -860,7 +860,7 @@ namespace FenvoDor.ViewClasses
         {
             if (IsSetupVisible)
             {
-                _mdiView.GetProjectConfig(out string strProject, out string strController);
+                _mdiView.GetProjectConfig(out string strProject, out string strConfig);
                 _hwmdiClient.HWMClient.SetProjectModified(strProject, true, true);
 
                 for (int nIndex = e.RowIndex + e.RowCount - 1; nIndex >= e.RowIndex; nIndex--)
@@ -940,9 +940,9 @@ namespace FenvoDor.ViewClasses
                                 }
                                 else
                                 {
-                                    string projectName, controllerType;
-                                    _mdiView.GetProjectConfig(out projectName, out controllerType);
-                                    var config = new ProjectConfig(projectName, controllerType);
+                                    string projectName, configName;
+                                    _mdiView.GetProjectConfig(out projectName, out configName);
+                                    var config = new ProjectConfig(projectName, configName);
                                     ISymbols symbols = ServiceProvider.Get<ISymbolService>().ProjectSymbols(config);
                                     Symbol symbol = symbols.Find.Symbol(name);
                                     if (symbol.Type != null && !String.IsNullOrEmpty(symbol.Type.GetName()))
@@ -1023,7 +1023,7 @@ namespace FenvoDor.ViewClasses
 
             if (bIsValidUpdate)
             {
-                _mdiView.GetProjectConfig(out string strProject, out string strController);
+                _mdiView.GetProjectConfig(out string strProject, out string strConfig);
                 _hwmdiClient.HWMClient.SetProjectModified(strProject, true, true);
             }
         }
@@ -1040,13 +1040,13 @@ namespace FenvoDor.ViewClasses
                     }
                     else
                     {
-                        _mdiView.GetProjectConfig(out string strProject, out string strController);
+                        _mdiView.GetProjectConfig(out string strProject, out string strConfig);
                         if (_ethernetAxis != null)
                         {
                             var ethernetControllerType = ControllerType.Get(_ethernetAxis.EthernetType);
                             var strControllerName = ethernetControllerType == null ? "OEM" : ethernetControllerType.DisplayName;
                             _controllerData = new ControllerData();
-                            bool bFound = _hwmdiClient.HWMClient.GetPossibleControllerData(strProject, strController, strControllerName, _controllerData, true);
+                            bool bFound = _hwmdiClient.HWMClient.GetPossibleControllerData(strProject, strConfig, strControllerName, _controllerData, true);
                             _controllerData.OnlineVersionDetection = false;
                             if (bFound)
                             {
@@ -1055,7 +1055,7 @@ namespace FenvoDor.ViewClasses
                         }
                         else
                         {
-                            _controllerData = _hwmdiClient.HWMClient.GetMainController(strProject, strController) as ControllerData;
+                            _controllerData = _hwmdiClient.HWMClient.GetMainController(strProject, strConfig) as ControllerData;
                         }
                     }
                 }
@@ -1130,8 +1130,8 @@ namespace FenvoDor.ViewClasses
             {
                 if (_hardwareNode.CData != null)
                 {
-                    _mdiView.GetProjectConfig(out string strProject, out string strController);
-                    _bHasIPAddressConflict = _hwmdiClient.HWMClient.HasIPAddressConflict(strProject, strController, _hardwareNode.CData.EthernetIPAddress);
+                    _mdiView.GetProjectConfig(out string strProject, out string strConfig);
+                    _bHasIPAddressConflict = _hwmdiClient.HWMClient.HasIPAddressConflict(strProject, strConfig, _hardwareNode.CData.EthernetIPAddress);
                     if (_bHasIPAddressConflict)
                     {
                         dataGridViewUserDefinedSetup.AllowUserToDeleteRows = false;
