@@ -204,8 +204,8 @@ namespace FenvoDor.ViewClasses
             }
             // The axis offsets returned here fill the min and max ID fields.
             ControllerData ctrlData = (ControllerData) _hwmdiClient.GetMainControllerData();
-            _mdiView.GetProjectConfig(out string strProjectDir, out string strCurrentConfig);
-            _hwmdiClient.HWMClient.GetAxisOffsets(strProjectDir, strCurrentConfig, out _nAxisMinID, out _nAxisMaxID);
+            _mdiView.GetProjectConfig(out string strProjectName, out string strCurrentConfig);
+            _hwmdiClient.HWMClient.GetAxisOffsets(strProjectName, strCurrentConfig, out _nAxisMinID, out _nAxisMaxID);
 
             // Built before any control setup that reads the axis configuration data.
             // SetMultipleAxisParameters and SetAxisConfigurationData both use it.
@@ -848,8 +848,8 @@ namespace FenvoDor.ViewClasses
 
             Cursor = Cursors.WaitCursor;
 
-            _mdiView.GetProjectConfig(out string strProjectDir, out string strCurrentConfig);
-            _hwmdiClient.HWMClient.ChangeAxisTo(strProjectDir, strCurrentConfig, _axisData.Name, strNewAxisType);
+            _mdiView.GetProjectConfig(out string strProjectName, out string strCurrentConfig);
+            _hwmdiClient.HWMClient.ChangeAxisTo(strProjectName, strCurrentConfig, _axisData.Name, strNewAxisType);
             _axisData.AxisType = strNewAxisType;
 
             // The version must be corrected before the data transfer below. Otherwise the old
@@ -865,7 +865,7 @@ namespace FenvoDor.ViewClasses
             RefreshAxisConfigurationData();
             _mdiView.UpdateAxisTypeChanged(_axisData);
 
-            _hwmdiClient.HWMClient.ResortSystembusAxes(strProjectDir, strCurrentConfig, _axisData.Name, false);
+            _hwmdiClient.HWMClient.ResortSystembusAxes(strProjectName, strCurrentConfig, _axisData.Name, false);
             _mdiView.ReloadMotionSetup();
 
             // A new type that cannot simulate switches simulation off and updates the icon in the
@@ -873,7 +873,7 @@ namespace FenvoDor.ViewClasses
             if (_axisData.Simulation && !_axisConfigurationData.SimulationAvailable) 
             {
                 _axisData.Simulation = false;
-                _hwmdiClient.HWMClient.CheckSimulationAxisIcon(strProjectDir, strCurrentConfig, _axisData.Name,
+                _hwmdiClient.HWMClient.CheckSimulationAxisIcon(strProjectName, strCurrentConfig, _axisData.Name,
                                                                _axisData.Simulation, true);
             }
 
@@ -982,15 +982,15 @@ namespace FenvoDor.ViewClasses
 
             ReloadAxisData();
 
-            _mdiView.GetProjectConfig(out string strProjectDir, out string strCurrentConfig);
-            _hwmdiClient.NotifyAxisNameChanged(strProjectDir, strCurrentConfig, _axisData);
+            _mdiView.GetProjectConfig(out string strProjectName, out string strCurrentConfig);
+            _hwmdiClient.NotifyAxisNameChanged(strProjectName, strCurrentConfig, _axisData);
             if (_axisData.Info.CompatibilityEtherCAT && (bOldSlaveConnected != _axisData.SlaveConnected))
             {
-                _hwmdiClient.HWMClient.ResortSystembusAxes(strProjectDir, strCurrentConfig, _axisData.Name, false);
+                _hwmdiClient.HWMClient.ResortSystembusAxes(strProjectName, strCurrentConfig, _axisData.Name, false);
             }
             if (bOldSimulation != _axisData.Simulation)
             {
-                _hwmdiClient.HWMClient.CheckSimulationAxisIcon(strProjectDir, strCurrentConfig, _axisData.Name,
+                _hwmdiClient.HWMClient.CheckSimulationAxisIcon(strProjectName, strCurrentConfig, _axisData.Name,
                                                                _axisData.Simulation, true);
             }
             if (oldEthernetType != _axisData.EthernetType)
@@ -1056,8 +1056,8 @@ namespace FenvoDor.ViewClasses
             }
 
             SaveAxisData();
-            _mdiView.GetProjectConfig(out string strProjectDir, out string strCurrentConfig);
-            _hwmdiClient.NotifyAxisNameChanged(strProjectDir, strCurrentConfig, _axisData);
+            _mdiView.GetProjectConfig(out string strProjectName, out string strCurrentConfig);
+            _hwmdiClient.NotifyAxisNameChanged(strProjectName, strCurrentConfig, _axisData);
             _hwmdiClient.ChangedAxisData(_axisData, _bAskToRenameIdentifier, _bAxisTypeChangeInProgress);
             
             if (_bModified) Thread.Sleep(1000);
@@ -1133,8 +1133,8 @@ namespace FenvoDor.ViewClasses
 
         private HardwareConfiguration GetHardwareCofiguration()
         {
-            _mdiView.GetProjectConfig(out string projectPath, out string configName);
-            return _hwmdiClient.HWMClient.GetHardwareConfiguration(projectPath, configName);
+            _mdiView.GetProjectConfig(out string projectName, out string configName);
+            return _hwmdiClient.HWMClient.GetHardwareConfiguration(projectName, configName);
         }
 
         /// <summary>
@@ -1420,8 +1420,8 @@ namespace FenvoDor.ViewClasses
 
             if (syncEthernet)
             {
-                _mdiView.GetProjectConfig(out string projectPath, out string configName);
-                _hwmdiClient.HWMClient.CheckSimulationAxisIcon(projectPath, configName, _axisData.Name,
+                _mdiView.GetProjectConfig(out string projectName, out string configName);
+                _hwmdiClient.HWMClient.CheckSimulationAxisIcon(projectName, configName, _axisData.Name,
                                                                _axisData.Simulation, true);
             }
         }
@@ -1480,8 +1480,8 @@ namespace FenvoDor.ViewClasses
         {
             if (IDHelper.IsIdentifier(AxisName, out _, false))
             {
-                _mdiView.GetProjectConfig(out string projectPath, out string configName);
-                var hwConfig = _hwmdiClient.HWMClient.GetHardwareConfiguration(projectPath, configName);
+                _mdiView.GetProjectConfig(out string projectName, out string configName);
+                var hwConfig = _hwmdiClient.HWMClient.GetHardwareConfiguration(projectName, configName);
                 if (hwConfig != null)
                 {
                     if (hwConfig.IsAxisOrAxisGroupNameUnique(textBoxName.Text, _axisData.Name))
@@ -1492,7 +1492,7 @@ namespace FenvoDor.ViewClasses
                             {
                                 var motApiUsed = _hwmdiClient.GetMotionAPIUsed();
                                 var symbolService = ServiceProvider.Get<ISymbolService>();
-                                var config = new ProjectConfig(projectPath, configName);
+                                var config = new ProjectConfig(projectName, configName);
                                 var symbols = symbolService.ProjectSymbols(config);
                                 var axisNameSymbol = symbols.Find.Symbol(_axisData.Name);
                                 var symbolFound = !ReferenceEquals(axisNameSymbol, null);
@@ -2385,9 +2385,9 @@ namespace FenvoDor.ViewClasses
                 var pcomControllerType = controllerType == null
                                              ? "OEM"
                                              : controllerType.DisplayName;
-                _mdiView.GetProjectConfig(out string projectPath, out string configName);
+                _mdiView.GetProjectConfig(out string projectName, out string configName);
                 tstData = new ControllerData();
-                if (_hwmdiClient.HWMClient.GetPossibleControllerData(projectPath, configName,
+                if (_hwmdiClient.HWMClient.GetPossibleControllerData(projectName, configName,
                                                                      pcomControllerType,
                                                                      tstData))
                 {
