@@ -15,11 +15,11 @@ namespace FenvoDor.ViewClasses
             _mdiView = mdiView;
             _hwmdiClient = hwmdiClient;
             InitializeComponent();
-            string projectDir, configName;
+            string projectName, configName;
             // The project directory and configuration name come from the MDI view and are passed
             // to the view model.
-            mdiView.GetProjectConfig(out projectDir, out configName);
-            _ioMappingTableViewModel = new IOMappingTableViewModel(projectDir, configName, hwParentNode, hwNode, setProjectModifiedCommand);
+            mdiView.GetProjectConfig(out projectName, out configName);
+            _ioMappingTableViewModel = new IOMappingTableViewModel(projectName, configName, hwParentNode, hwNode, setProjectModifiedCommand);
             IOMappingTable ioMappingTable = new IOMappingTable();
             ioMappingTable.DataContext = _ioMappingTableViewModel;
             elementHostIOMapping.Child = ioMappingTable;
