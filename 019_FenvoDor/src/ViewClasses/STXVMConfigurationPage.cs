@@ -301,9 +301,9 @@ namespace FenvoDor.ViewClasses
                 // A failed file system reset is only traced, and the restart still proceeds.
                 try
                 {
-                    string strProjectPath, strProjectConfig;
-                    _mdiView.GetProjectConfig(out strProjectPath, out strProjectConfig);
-                    _hwmdiClient.HWMClient.ResetFileSystemSTXVM(strProjectPath);
+                    string strPrjName, strConfigName;
+                    _mdiView.GetProjectConfig(out strPrjName, out strConfigName);
+                    _hwmdiClient.HWMClient.ResetFileSystemSTXVM(strPrjName);
                 }
                 catch (Exception ex)
                 {
