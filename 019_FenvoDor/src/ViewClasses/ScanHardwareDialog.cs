@@ -354,8 +354,8 @@ namespace FenvoDor.ViewClasses
 				StringBuilder strIPAddress = new StringBuilder(50);
 				// Each local address is converted into a buffer of 50 characters. Addresses that
 				// fail to convert are left out.
-				var bb = Jet32.Jet32ConvertIPAddressToStrW(uintAddress, strIPAddress, 50);
-				if (Convert.ToBoolean(bb))
+				var converted = Jet32.Jet32ConvertIPAddressToStrW(uintAddress, strIPAddress, 50);
+				if (Convert.ToBoolean(converted))
 				{
 					comboBoxJetIPScanLocal.Items.Add(strIPAddress.ToString());
 				}
@@ -851,8 +851,8 @@ namespace FenvoDor.ViewClasses
 				string strIPAddress = comboBoxJetIPScanLocal.SelectedItem.ToString();
 				UInt32 uiIPAddress = 0;
 
-				var bb = Jet32.Jet32ConvertIPAddressW(strIPAddress, ref uiIPAddress);
-				if (!Convert.ToBoolean(bb))
+				var converted = Jet32.Jet32ConvertIPAddressW(strIPAddress, ref uiIPAddress);
+				if (!Convert.ToBoolean(converted))
 				{
 					return;
 				}
