@@ -76,7 +76,7 @@ namespace FenvoDor.ViewClasses
 
             string ecatStartIP = string.Empty;
             string projectName = string.Empty;
-            string machineName = string.Empty;
+            string configName = string.Empty;
 
             List<Controller> listProjectCtrls = null;
 
@@ -91,8 +91,8 @@ namespace FenvoDor.ViewClasses
                 if (ctrlTag != null)
                 {
                     projectName = ctrlTag.PrjName;
-                    machineName = ctrlTag.ConfigName;
-                    IControllerData mainCtrlData = _hwmClient.GetMainController(projectName, machineName);
+                    configName = ctrlTag.ConfigName;
+                    IControllerData mainCtrlData = _hwmClient.GetMainController(projectName, configName);
                     if ((mainCtrlData != null) && (mainCtrlData.CanEthernet))
                     {
                         ecatStartIP = mainCtrlData.EthernetIPAddress;
@@ -102,7 +102,7 @@ namespace FenvoDor.ViewClasses
 
             }
 
-            var scanHwForm = new ScanHardwareDialog(this, ecatStartIP, listProjectCtrls, projectName, machineName);
+            var scanHwForm = new ScanHardwareDialog(this, ecatStartIP, listProjectCtrls, projectName, configName);
             
             if (scanHwForm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 return;
@@ -120,8 +120,8 @@ namespace FenvoDor.ViewClasses
 
             System.Windows.Forms.TreeNode tNodeCtrl = null;
             System.Windows.Forms.TreeNode tNodeParentCtrl = null;
-            HardwareConfiguration hwConf = _hwmClient.GetHardwareConfiguration(projectName, machineName);
-            var listAxData = new List<AxisData>(_hwmClient.GetAllHardwareConfigAxisData(projectName, machineName));
+            HardwareConfiguration hwConf = _hwmClient.GetHardwareConfiguration(projectName, configName);
+            var listAxData = new List<AxisData>(_hwmClient.GetAllHardwareConfigAxisData(projectName, configName));
             // Captured before any node is rebuilt, so axes that survive the scan can keep their
             // old object number; ToDictionary throws on duplicate axis names.
             Dictionary<string, AxisData> dictAxNameToAxData = new Dictionary<string, AxisData>();//this is needed for the objectnumber
@@ -151,13 +151,13 @@ namespace FenvoDor.ViewClasses
                         }
                     }
                     string ctrlName = ctrlArray[i].Name;
-                    bool newCtrl = _hwmClient.GetPossibleControllerData(projectName, machineName, ctrlName, ctrlData);
+                    bool newCtrl = _hwmClient.GetPossibleControllerData(projectName, configName, ctrlName, ctrlData);
                     // If the primary name gives no match, the first entry of ArrJetSymNames is
                     // tried as an alternative name.
                     if (!newCtrl && ctrlArray[i].ArrJetSymNames.Count > 0)//Use second JetSymName as second try
                     {
                         ctrlName = ctrlArray[i].ArrJetSymNames[0];
-                        newCtrl = _hwmClient.GetPossibleControllerData(projectName, machineName, ctrlName, ctrlData);
+                        newCtrl = _hwmClient.GetPossibleControllerData(projectName, configName, ctrlName, ctrlData);
                     }
                     if (newCtrl)
                     {
@@ -167,7 +167,7 @@ namespace FenvoDor.ViewClasses
                         hwNodeArray[i].Key = null;
                         if (i == 0)
                         {
-                            System.Windows.Forms.TreeNode tnCtrl = FindControllerNode(projectName, machineName);
+                            System.Windows.Forms.TreeNode tnCtrl = FindControllerNode(projectName, configName);
                             if ((tnCtrl != null) && (tnCtrl.Tag != null))
                             {
                                 var nTag = tnCtrl.Tag as NodeTag;
@@ -204,23 +204,23 @@ namespace FenvoDor.ViewClasses
                                     // right after.
                                     System.Windows.Forms.TreeNode save = _nodeHilight;
                                     _nodeHilight = null;
-                                    ChangeControllerTo(projectName, machineName, nTag.ControllerObject, ctrlArray[i], ctrlData, ctrlData.ProductName, true, false, false, false);
+                                    ChangeControllerTo(projectName, configName, nTag.ControllerObject, ctrlArray[i], ctrlData, ctrlData.ProductName, true, false, false, false);
                                     _nodeHilight = save;
                                     hwConf.ArrMotionControlNodes = arrMotionControlNodes;
 
                                     //set new etcat start id
-                                    IControllerData objCtrl = _hwmClient.GetHardwareConfigControllerData(projectName, machineName);
+                                    IControllerData objCtrl = _hwmClient.GetHardwareConfigControllerData(projectName, configName);
                                     if (objCtrl != null)
                                     {
                                         objCtrl.EthernetIPAddress = ctrlData.EthernetIPAddress;
-                                        _hwmClient.SetController(projectName, machineName, objCtrl);
+                                        _hwmClient.SetController(projectName, configName, objCtrl);
                                     }
 
                                     #region Add new axis parameters
                                     // The controller node is looked up again because the change
                                     // may have renamed or replaced it; the later steps assume it
                                     // is found.
-                                    tNodeCtrl = FindControllerNode(projectName, machineName);//Names could be changed now
+                                    tNodeCtrl = FindControllerNode(projectName, configName);//Names could be changed now
                                     tNodeParentCtrl = tNodeCtrl.Parent;
 
                                     System.Windows.Forms.TreeNode tnMc = null;
@@ -261,7 +261,7 @@ namespace FenvoDor.ViewClasses
                         {
                             HardwareNode hwNode = hwNodeArray[i];
                             hwNode.CData = ctrlData;
-                            _treeViewCore.AddControllerImpl(ctrlArray[i], projectName, machineName, tNodeParentCtrl, false, -1, hwNode,false,ctrlData.ProductID);
+                            _treeViewCore.AddControllerImpl(ctrlArray[i], projectName, configName, tNodeParentCtrl, false, -1, hwNode,false,ctrlData.ProductID);
                             // Assumes AddControllerImpl appended the new node as the last entry of
                             // ArrHardwareNodes.
                             HardwareNode hwn = hwConf.ArrHardwareNodes[hwConf.ArrHardwareNodes.Count - 1];
@@ -292,7 +292,7 @@ namespace FenvoDor.ViewClasses
                                                 if (j < tNodeModule.Nodes.Count)
                                                 {
                                                     System.Windows.Forms.TreeNode deviceTn = tNodeModule.Nodes[j];
-                                                    GeneratePubSubVariables(deviceData, deviceTn, hwn, ctrlTag.HardwareNode, projectName, machineName);
+                                                    GeneratePubSubVariables(deviceData, deviceTn, hwn, ctrlTag.HardwareNode, projectName, configName);
                                                 }
                                             }
                                         }
@@ -361,7 +361,7 @@ namespace FenvoDor.ViewClasses
                                 }
                             }
                         }
-                        _hwmClient.ChangedAxisData(projectName, machineName, axData);
+                        _hwmClient.ChangedAxisData(projectName, configName, axData);
                     }
                 }
 
@@ -410,9 +410,9 @@ namespace FenvoDor.ViewClasses
             if (tNodeParentCtrl != null)
                 tNodeParentCtrl.ExpandAll();
             // The error state is only refreshed when a configuration was selected before scanning.
-            if (string.IsNullOrEmpty(projectName) == false && string.IsNullOrEmpty(machineName) == false)
+            if (string.IsNullOrEmpty(projectName) == false && string.IsNullOrEmpty(configName) == false)
             {
-                _hwmClient.SetTreeNodeErrorState(projectName, machineName);
+                _hwmClient.SetTreeNodeErrorState(projectName, configName);
             }
         }
 
@@ -441,11 +441,11 @@ namespace FenvoDor.ViewClasses
                 // Expects the selected node to have a first child with its own first child, the
                 // controller node; otherwise the index throws and the message box shows the error.
                 System.Windows.Forms.TreeNode tNode = HardwareManagerTreeView.SelectedNode.Nodes[0].Nodes[0];// select controller node
-                string projectName, machineName;
-                _treeViewCore.FindConfigNode(tNode, out projectName, out machineName, false);
-                var hwConf = _hwmClient.GetHardwareConfiguration(projectName, machineName);
+                string projectName, configName;
+                _treeViewCore.FindConfigNode(tNode, out projectName, out configName, false);
+                var hwConf = _hwmClient.GetHardwareConfiguration(projectName, configName);
 
-                var dirInfo = new DirectoryInfo(System.IO.Path.Combine(_hwmClient.GetProjectPath(projectName), machineName));
+                var dirInfo = new DirectoryInfo(System.IO.Path.Combine(_hwmClient.GetProjectPath(projectName), configName));
                 var sb = new System.Text.StringBuilder();
                 Action<System.Diagnostics.TraceLevel, string> onMessage = (level, msg) =>
                 {
