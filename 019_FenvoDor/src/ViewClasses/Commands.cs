@@ -34,7 +34,7 @@ namespace FenvoDor.ViewClasses {
                 _treeViewCore = treeViewCore;
             }
 
-            public void Execute(TreeNode node, bool b) {
+            public void Execute(TreeNode node, bool on) {
                 // Looks for the "Network" tree node; this throws if none exists above or below the
                 // given node.
                 var networkNode = FindNode(node, _strResNetwork);
@@ -48,7 +48,7 @@ namespace FenvoDor.ViewClasses {
                 var multiAxisNode = networkNode.Nodes[0];
                 if (multiAxisNode?.Tag != null) {
                     NodeTag tag = multiAxisNode.Tag as NodeTag;
-                    ProcessMultiAxis(strProjectName, hwConfig, tag.HardwareNode, b);
+                    ProcessMultiAxis(strProjectName, hwConfig, tag.HardwareNode, on);
                 }
 
                 foreach (var axis in hwConfig.GetAxisList().OfType<AxisData>()) {
@@ -57,7 +57,7 @@ namespace FenvoDor.ViewClasses {
                     if (!axis.Info.IsMC || axis.Info.IsShadowAxis || axis.Info.IsVirtualAxis || axis.Info.IsExternalAxis || axis.Info.IsExternalAxisJX2)
                         continue;
 
-                    axis.Simulation = b;
+                    axis.Simulation = on;
                     _hwmClient.ResortSystembusAxes(strProjectName, strConfigName, axis.Name, false);
                 }
 
@@ -68,25 +68,25 @@ namespace FenvoDor.ViewClasses {
             /// Depth-first search for the first node with multi-axis parameters; that node's
             /// subtree is not searched further.
             /// </summary>
-            private void ProcessMultiAxis(string strPrjName, IHardwareConfiguration hwConfig, HardwareNode n, bool on) {
-                if (n == null) return;
+            private void ProcessMultiAxis(string strPrjName, IHardwareConfiguration hwConfig, HardwareNode hwNode, bool on) {
+                if (hwNode == null) return;
 
-                if (n.MultipleAxisParameters.HasValues()) {
-                    Trace.WriteLine($"{n.Key} - UID: {n.UID}");
-                    n.MultipleAxisParameters.Simulation = on;
+                if (hwNode.MultipleAxisParameters.HasValues()) {
+                    Trace.WriteLine($"{hwNode.Key} - UID: {hwNode.UID}");
+                    hwNode.MultipleAxisParameters.Simulation = on;
 
                     // Children with an empty Name are skipped, and children whose axis lookup by
                     // Key is not AxisData are dropped.
                     var axisData =
-                        n.ArrChildNodes
+                        hwNode.ArrChildNodes
                         .Where(a => !string.IsNullOrEmpty(a.Name))
                         .Select(a => hwConfig.GetAxisByName(a.Key))
                         .OfType<AxisData>()
                         .ToArray();
 
                     foreach (var axis in axisData) {
-                        axis.Simulation = n.MultipleAxisParameters.Simulation;
-                        axis.SlaveConnected = n.MultipleAxisParameters.SlaveConnected;
+                        axis.Simulation = hwNode.MultipleAxisParameters.Simulation;
+                        axis.SlaveConnected = hwNode.MultipleAxisParameters.SlaveConnected;
 
                         _hwmClient.CheckSimulationAxisIcon(strPrjName, hwConfig.Name, axis.Name,
                             axis.Simulation, true);
@@ -98,8 +98,8 @@ namespace FenvoDor.ViewClasses {
                     return;
                 }
 
-                foreach (HardwareNode tmp in n.ArrChildNodes) {
-                    ProcessMultiAxis(strPrjName, hwConfig, tmp, on);
+                foreach (HardwareNode childNode in hwNode.ArrChildNodes) {
+                    ProcessMultiAxis(strPrjName, hwConfig, childNode, on);
                 }
             }
         }
