@@ -187,7 +187,7 @@ namespace Solnolia.Motion.Data
     /// </summary>
     private static void CreateTestStxp(XmlDocument xmlDoc, string idPrefix, string objName, string filename)
     {
-      using(StreamWriter s = new StreamWriter(filename))
+      using(StreamWriter writer = new StreamWriter(filename))
       {
         XmlNodeList list = xmlDoc.SelectNodes("//DataItem");
         if (list != null)
@@ -230,8 +230,8 @@ namespace Solnolia.Motion.Data
                 }
 
                 string stx = string.Format(node.InnerText, objName);
-                string str = string.Format(format, stx);
-                s.WriteLine(str);
+                string assignment = string.Format(format, stx);
+                writer.WriteLine(assignment);
               }
             }
           }
