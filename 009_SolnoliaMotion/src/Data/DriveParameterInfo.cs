@@ -83,8 +83,8 @@ namespace Solnolia.Motion.Data
 				paramGroup = XmlUtilities.GetValue(xmlNode, "Group", string.Empty);
 
 				// set id
-				var str = ID.Substring(ID_PREFIX.Length).Split(new[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
-				this.id = int.Parse(str[0]);
+				var idParts = ID.Substring(ID_PREFIX.Length).Split(new[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
+				this.id = int.Parse(idParts[0]);
 			}
 
 			/// <summary>
@@ -409,17 +409,17 @@ namespace Solnolia.Motion.Data
 
 		private static string GetValueAsString<T>(string jetID)
 		{
-			string str = null;
+			string valueText = null;
 			if (typeof(T) == typeof(double))
 			{
 				var value = GetValue<double>(jetID);
 				// Doubles go through NumberUtilities for formatting; other types use plain
 				// ToString, which throws for a null reference type.
-				str = NumberUtilities.DoubleToString(value);
+				valueText = NumberUtilities.DoubleToString(value);
 			}
 			else
-				str = GetValue<T>(jetID).ToString();
-			return str;
+				valueText = GetValue<T>(jetID).ToString();
+			return valueText;
 		}
 
 		private static T GetValue<T>(string jetID)
