@@ -620,8 +620,7 @@ namespace Solnolia.Motion.Data
                 double max = (double)Convert.ChangeType(tmpItem.MaxValue, typeof(double));
                 double def = (double)Convert.ChangeType(tmpItem.DefaultValue, typeof(double));
                 // The type's MinValue and MaxValue mark an unbounded limit and are shown as "-".
-                string str = string.Format("min: {0}, max: {1}, default: {2}", min == double.MinValue ? "-" : min.ToString(), max == double.MaxValue ? "-" : max.ToString(), def);
-                builder.AppendLine(str);
+                builder.AppendLine(string.Format("min: {0}, max: {1}, default: {2}", min == double.MinValue ? "-" : min.ToString(), max == double.MaxValue ? "-" : max.ToString(), def));
             }
             else if (item is IJetNumericDataItem<int>)
             {
@@ -629,8 +628,7 @@ namespace Solnolia.Motion.Data
                 int min = (int)Convert.ChangeType(tmpItem.MinValue, typeof(int));
                 int max = (int)Convert.ChangeType(tmpItem.MaxValue, typeof(int));
                 int def = (int)Convert.ChangeType(tmpItem.DefaultValue, typeof(int));
-                string str = string.Format("min: {0}, max: {1}, default: {2}", min == Int32.MinValue ? "-" : min.ToString(), max == Int32.MaxValue ? "-" : max.ToString(), def);
-                builder.AppendLine(str);
+                builder.AppendLine(string.Format("min: {0}, max: {1}, default: {2}", min == Int32.MinValue ? "-" : min.ToString(), max == Int32.MaxValue ? "-" : max.ToString(), def));
             }
 
             string jetID = item.ItemInfo.ID;
@@ -660,23 +658,20 @@ namespace Solnolia.Motion.Data
                 else if (jetID.Equals("DR628"))
                     valueFactorial = GetValueAsString<double>(lastCalcJetID);
                 // The format is "<default text> <value> (<motor type>)".
-                string str = string.Format("{0} {1} ({2})", defaultInfoText, valueFactorial, valueMotorType);
-                builder.AppendLine(str);
+                builder.AppendLine(string.Format("{0} {1} ({2})", defaultInfoText, valueFactorial, valueMotorType));
             }
             else if (jetID.Equals("DR561"))
             {
                 string ratedSpeed = MotionResources.Strings.GetString(2125);
                 // The limits are expressed relative to the rated speed text, so no numeric default
                 // is shown.
-                string str = string.Format("min: -{0}, max: +{0}, default: -", ratedSpeed);
-                builder.AppendLine(str);
+                builder.AppendLine(string.Format("min: -{0}, max: +{0}, default: -", ratedSpeed));
             }
             else if (jetID.Equals("DR621"))
             {
                 string ratedSpeed = MotionResources.Strings.GetString(2125);
                 string maxAcceleration = MotionResources.Strings.GetString(2126);
-                string str = string.Format("min: -{0} * {1}, max: +{0} * {1}, default: -", ratedSpeed, maxAcceleration);
-                builder.AppendLine(str);
+                builder.AppendLine(string.Format("min: -{0} * {1}, max: +{0} * {1}, default: -", ratedSpeed, maxAcceleration));
             }
 
             return builder.ToString();
