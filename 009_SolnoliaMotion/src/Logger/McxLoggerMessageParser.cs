@@ -286,7 +286,7 @@ namespace Solnolia.Motion.Logger
 				sender += " (" + memberStatus + ")";
 			}
 
-			string s = string.Empty;
+			string errorPrefix = string.Empty;
 			string msg = string.Empty;
 			int errorCode = jsonMsg.ErrorCode;
 			if (errorCode != 0)
@@ -295,7 +295,7 @@ namespace Solnolia.Motion.Logger
 				string logLevelStr = Enum.GetName(typeof(LogLevel), jsonMsg.Level).Substring(0, 1);
 				if (jsonMsg.Level == LogLevel.Error || jsonMsg.Level == LogLevel.Warning)
 				{
-					s = $"{logLevelStr}{Convert.ToInt32(errorCode):D4}";
+					errorPrefix = $"{logLevelStr}{Convert.ToInt32(errorCode):D4}";
 				}
 				McxErrorDescriptor errorDescriptor = McxErrorDescriptor.Get(errorCode);
 				msg = (errorDescriptor == null ? $"Error {errorCode:D5}" : errorDescriptor.Message) + " ";
@@ -308,17 +308,17 @@ namespace Solnolia.Motion.Logger
 			// value into the wrong slot.
 			while (msg.Contains("{*}") && paramValueList.Any())
 			{
-				string s1 = paramValueList[0].paramValue;
+				string paramValue = paramValueList[0].paramValue;
 				// The count argument of 1 replaces only the first "{*}", so each iteration
 				// consumes exactly one parameter.
-				msg = (new System.Text.RegularExpressions.Regex(Regex.Escape("{*}"))).Replace(msg, s1, 1);
+				msg = (new System.Text.RegularExpressions.Regex(Regex.Escape("{*}"))).Replace(msg, paramValue, 1);
 				paramValueList.RemoveAt(0);
 			}
 
 			while (detail.Contains("{*}") && paramValueList.Any())
 			{
-				string s1 = paramValueList[0].paramValue;
-				detail = (new System.Text.RegularExpressions.Regex(Regex.Escape("{*}"))).Replace(detail, s1, 1);
+				string paramValue = paramValueList[0].paramValue;
+				detail = (new System.Text.RegularExpressions.Regex(Regex.Escape("{*}"))).Replace(detail, paramValue, 1);
 				paramValueList.RemoveAt(0);
 			}
 
@@ -340,9 +340,9 @@ namespace Solnolia.Motion.Logger
 				msg = sender + ": " + msg;
 			}
 
-			if (!string.IsNullOrEmpty(s))
+			if (!string.IsNullOrEmpty(errorPrefix))
 			{
-				msg = s + " - " + msg;
+				msg = errorPrefix + " - " + msg;
 			}
 
 			// A placeholder left over means the message had fewer parameters than the text
