@@ -292,11 +292,11 @@ namespace Solnolia.Motion.Logger
 						if (elAxes != null) {
 							foreach (XmlElement el in elAxes) {
 								var objNo = XmlUtilities.GetValue(el, "@AxisObjNo", -1);
-								var text = XmlUtilities.GetValue(el, "@Name", string.Empty);
+								var name = XmlUtilities.GetValue(el, "@Name", string.Empty);
 								// Entries with no object number are all keyed as -1, so a second
 								// such entry makes Add throw and the whole file falls back to the
 								// hardware setup.
-								moduleNameMap.Add(new McxObjectUID(MCObjectClass.Axis, objNo), text);
+								moduleNameMap.Add(new McxObjectUID(MCObjectClass.Axis, objNo), name);
 							}
 						}
 					}
@@ -305,8 +305,8 @@ namespace Solnolia.Motion.Logger
 						if (elTechnoGroups != null) {
 							foreach (XmlElement el in elTechnoGroups) {
 								var objNo = XmlUtilities.GetValue(el, "@TechnoObjNo", -1);
-								var text = XmlUtilities.GetValue(el, "@Name", string.Empty);
-								moduleNameMap.Add(new McxObjectUID(MCObjectClass.Techno, objNo), text);
+								var name = XmlUtilities.GetValue(el, "@Name", string.Empty);
+								moduleNameMap.Add(new McxObjectUID(MCObjectClass.Techno, objNo), name);
 							}
 						}
 					}
@@ -315,8 +315,8 @@ namespace Solnolia.Motion.Logger
 						if (elGeoGroups != null) {
 							foreach (XmlElement el in elGeoGroups) {
 								var objNo = XmlUtilities.GetValue(el, "@GeoObjNo", -1);
-								var text = XmlUtilities.GetValue(el, "@Name", string.Empty);
-								moduleNameMap.Add(new McxObjectUID(MCObjectClass.Geo, objNo), text);
+								var name = XmlUtilities.GetValue(el, "@Name", string.Empty);
+								moduleNameMap.Add(new McxObjectUID(MCObjectClass.Geo, objNo), name);
 							}
 						}
 					}
