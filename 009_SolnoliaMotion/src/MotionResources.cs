@@ -65,28 +65,28 @@ namespace Solnolia.Motion
             public override string GetString(string name)
             {
                 // With the "Motion_" prefix, label 7018 is looked up as "Motion_7018".
-                var str = base.GetString(_prefix + name);
-                if (str == null)
+                var localizedText = base.GetString(_prefix + name);
+                if (localizedText == null)
                 {
-                    str = "*** ERROR " + name;
+                    localizedText = "*** ERROR " + name;
                 }
 
                 // Tag replacement also runs on the error text, which holds no tags, so it passes
                 // through unchanged.
-                str = FixTags(str);
-                return str;
+                localizedText = FixTags(localizedText);
+                return localizedText;
             }
 
             public override string GetString(string name, CultureInfo cultureInfo)
             {
-                var str = base.GetString(_prefix + name, cultureInfo);
-                if (str == null)
+                var localizedText = base.GetString(_prefix + name, cultureInfo);
+                if (localizedText == null)
                 {
-                    str = "*** ERROR " + name;
+                    localizedText = "*** ERROR " + name;
                 }
 
-                str = FixTags(str);
-                return str;
+                localizedText = FixTags(localizedText);
+                return localizedText;
             }
         }
 
