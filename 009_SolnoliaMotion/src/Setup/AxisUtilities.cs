@@ -861,8 +861,8 @@ namespace Solnolia.Motion.Setup
         {
             var sb = new StringBuilder();
             CheckMaxMotorSpeed(setupContext, sb);
-            var text = sb.ToString();
-            if (!string.IsNullOrEmpty(text))
+            var message = sb.ToString();
+            if (!string.IsNullOrEmpty(message))
             {
                 var axisType = GetAxisType(setupContext);
                 // With the new dialogs or compatible axes, CustomDialog is not used. For
@@ -876,7 +876,7 @@ namespace Solnolia.Motion.Setup
                 }
                 else
                 {
-                    CustomDialog.Instance.ShowWarning(owner, text);
+                    CustomDialog.Instance.ShowWarning(owner, message);
                 }
             }
         }
@@ -885,8 +885,8 @@ namespace Solnolia.Motion.Setup
         {
             var sb = new StringBuilder();
             CheckMechanism(setupContext, sb);
-            var text = sb.ToString();
-            if (!string.IsNullOrEmpty(text))
+            var message = sb.ToString();
+            if (!string.IsNullOrEmpty(message))
             {
                 var axisType = GetAxisType(setupContext);
                 // For external and shadow axes no warning is shown, and the torque check below is
@@ -902,7 +902,7 @@ namespace Solnolia.Motion.Setup
                 }
                 else
                 {
-                    CustomDialog.Instance.ShowWarning(owner, text);
+                    CustomDialog.Instance.ShowWarning(owner, message);
                 }
                 return;
             }
@@ -1357,14 +1357,14 @@ namespace Solnolia.Motion.Setup
         /// </summary>
         public static void CheckAxisDefinition(IWin32Window owner, IController controller, IAxis axis, IProjectContext projectContext)
         {
-            using (var tmp = new TempDataSource(controller, axis, projectContext))
+            using (var dataSource = new TempDataSource(controller, axis, projectContext))
             {
-                _ = tmp.Connected;
+                _ = dataSource.Connected;
 
                 if (axis.Info.IsMC)
-                    CheckAxisDefinitionMC(owner, tmp);
+                    CheckAxisDefinitionMC(owner, dataSource);
                 else
-                    CheckAxisDefinitionJM(owner, tmp);
+                    CheckAxisDefinitionJM(owner, dataSource);
             }
         }
     }
