@@ -371,10 +371,10 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
                     msg.AppendLine();
                     // Each report line becomes its own bullet; blank entries from CR/LF pairs are
                     // dropped.
-                    var tmp = report.ToString().Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
-                    foreach (var t in tmp)
+                    var reportLines = report.ToString().Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
+                    foreach (var line in reportLines)
                     {
-                        msg.AppendLine(string.Format("- {0}", t));
+                        msg.AppendLine(string.Format("- {0}", line));
                         msg.AppendLine();
                     }
                     msgID = isOnline ? 70111 : 70110;
