@@ -199,10 +199,10 @@ namespace Solnolia.Motion.Setup.Controls
 		{
 			get
 			{
-				int num = _refSwitchConfig == null ? 0 : _refSwitchConfig.Value;
+				int configValue = _refSwitchConfig == null ? 0 : _refSwitchConfig.Value;
 				if (IsMC)
 				{
-					switch (num)
+					switch (configValue)
 					{
 						case 0:
 							return RefSwitchConfigs.NoSwitch;
@@ -216,7 +216,7 @@ namespace Solnolia.Motion.Setup.Controls
 				}
 				else
 				{
-					switch (num)
+					switch (configValue)
 					{
 						case 0:
 							return RefSwitchConfigs.NoSwitch;
@@ -228,7 +228,7 @@ namespace Solnolia.Motion.Setup.Controls
 							return RefSwitchConfigs.RefSwitch;
 					}
 				}
-				Trace.TraceError("Unexpected reference switch configuration (DR161, MC013402): " + num);
+				Trace.TraceError("Unexpected reference switch configuration (DR161, MC013402): " + configValue);
 				return RefSwitchConfigs.RefAndLimitSwitch;
 			}
 		}
