@@ -141,29 +141,29 @@ namespace Solnolia.Motion.Setup.Model {
             var steppedIds = isRealDevice && online && list.Any(k => k.Key.ID.Equals(NOMCURR_ID)) && list.Any(k => k.Key.ID.Equals(OVER_ID))
                 ? new[] { NOMCURR_ID, OVER_ID, "DR127", "DR125", "DR506" } : new string[0];
             foreach (var kvp in list) {
-                var id = kvp.Key;
+                var itemInfo = kvp.Key;
                 // Read-only items are skipped silently, so a list read by GetValues can be passed
                 // back unchanged.
-                if (id.IsReadOnly || steppedIds.Contains(id.ID)) {
+                if (itemInfo.IsReadOnly || steppedIds.Contains(itemInfo.ID)) {
                     continue;
                 }
-                var o = kvp.Value;
-                if (id.IsIntType()) {
+                var value = kvp.Value;
+                if (itemInfo.IsIntType()) {
                     // Convert.ChangeType throws on a null or non-convertible value, which aborts
                     // the rest of the list.
-                    var val = (int)Convert.ChangeType(o, typeof(int));
-                    SetValue(id, val, online);
-                } else if (id.IsDoubleType()) {
-                    var val = (double)Convert.ChangeType(o, typeof(double));
-                    SetValue(id, val, online);
-                } else if (id.Type.Equals("bool")) {
-                    var val = (bool)Convert.ChangeType(o, typeof(bool));
-                    SetValue(id, val, online);
-                } else if (id.Type.Equals("string")) {
-                    var val = (string)Convert.ChangeType(o, typeof(string));
-                    SetValue(id, val, online);
+                    var val = (int)Convert.ChangeType(value, typeof(int));
+                    SetValue(itemInfo, val, online);
+                } else if (itemInfo.IsDoubleType()) {
+                    var val = (double)Convert.ChangeType(value, typeof(double));
+                    SetValue(itemInfo, val, online);
+                } else if (itemInfo.Type.Equals("bool")) {
+                    var val = (bool)Convert.ChangeType(value, typeof(bool));
+                    SetValue(itemInfo, val, online);
+                } else if (itemInfo.Type.Equals("string")) {
+                    var val = (string)Convert.ChangeType(value, typeof(string));
+                    SetValue(itemInfo, val, online);
                 } else {
-                    throw new ArgumentException("Unexpected data type: " + id.Type);
+                    throw new ArgumentException("Unexpected data type: " + itemInfo.Type);
                 }
             }
 
