@@ -237,10 +237,10 @@ public abstract class SetupCommandBase : ISetupCommand, INotifyPropertyChanged
         {
             // Null is stored as empty so the Equals comparison and the getters never see null; the
             // same rule holds for the other text properties.
-            var value1 = value ?? string.Empty;
-            if (!this._name.Equals(value1))
+            var newValue = value ?? string.Empty;
+            if (!this._name.Equals(newValue))
             {
-                this._name = value1;
+                this._name = newValue;
                 this.NotifyPropertyChanged(PROPERTY_NAME);
             }
         }
@@ -251,10 +251,10 @@ public abstract class SetupCommandBase : ISetupCommand, INotifyPropertyChanged
         get { return this._description; }
         protected set
         {
-            var value1 = value ?? string.Empty;
-            if (!this._description.Equals(value1))
+            var newValue = value ?? string.Empty;
+            if (!this._description.Equals(newValue))
             {
-                this._description = value1;
+                this._description = newValue;
                 this.NotifyPropertyChanged(PROPERTY_DESCRIPTION);
             }
         }
@@ -265,10 +265,10 @@ public abstract class SetupCommandBase : ISetupCommand, INotifyPropertyChanged
         get { return this._toolTipText; }
         protected set
         {
-            var value1 = value ?? string.Empty;
-            if (!this._toolTipText.Equals(value1))
+            var newValue = value ?? string.Empty;
+            if (!this._toolTipText.Equals(newValue))
             {
-                this._toolTipText = value1;
+                this._toolTipText = newValue;
                 this.NotifyPropertyChanged(PROPERTY_TOOLTIPTEXT);
             }
         }
