@@ -1859,11 +1859,11 @@ namespace Solnolia.Motion.Setup.Model
                 {
                     // Unknown option values are ignored. With duplicate values, only the first
                     // option is renamed.
-                    var temp = _optionList.FirstOrDefault(o => o.Value == optionValue);
+                    var option = _optionList.FirstOrDefault(o => o.Value == optionValue);
 
-                    if (temp != null)
+                    if (option != null)
                     {
-                        temp.Name = optionName;
+                        option.Name = optionName;
                     }
                 }
 
