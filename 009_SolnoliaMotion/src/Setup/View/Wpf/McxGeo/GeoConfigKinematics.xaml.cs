@@ -55,7 +55,7 @@ namespace Solnolia.Motion.Setup.View.Wpf.McxGeo
                 // rendered.
                 foreach (var geotype in (GeoType[])Enum.GetValues(typeof(GeoType)))
                 {
-                    var tmp = mapDataTemplates[geotype];
+                    _ = mapDataTemplates[geotype];
                 }
             }
 
