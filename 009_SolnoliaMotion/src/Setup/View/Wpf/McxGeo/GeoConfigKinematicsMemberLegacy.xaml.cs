@@ -74,7 +74,7 @@ namespace Solnolia.Motion.Setup.View.Wpf.McxGeo
                 // use of the selector, instead of failing at render time.
                 foreach (var geomemberrole in (GeoMemberRole[])Enum.GetValues(typeof(GeoMemberRole)))
                 {
-                    var tmp = mapDataTemplates[geomemberrole];
+                    _ = mapDataTemplates[geomemberrole];
                 }
             }
 
