@@ -179,8 +179,8 @@ namespace Solnolia.Motion.Setup.ViewModel
                     // objects added before the error.
                     try
                     {
-                        var temp = _mcxUserApi.GetFaultyObjects();
-                        foreach (var mcObjUid in temp.ToList())
+                        var faultyObjectUids = _mcxUserApi.GetFaultyObjects();
+                        foreach (var mcObjUid in faultyObjectUids.ToList())
                         {
                             // Controller objects without a matching child model are skipped, so
                             // the list can be shorter than the reported count.
