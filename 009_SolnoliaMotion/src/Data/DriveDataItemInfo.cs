@@ -727,10 +727,10 @@ namespace Solnolia.Motion.Data
             {
                 // The "DR" prefix is removed and the ID is split at dots; only the part before the
                 // first dot is the register number, e.g. "DR510.8" gives 510.
-                var tmpStr = ID.Substring(ID_PREFIX.Length).Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
+                var idParts = ID.Substring(ID_PREFIX.Length).Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
                 // Throws when that part is not an unsigned number, which aborts the loading of all
                 // items.
-                register = uint.Parse(tmpStr[0]);
+                register = uint.Parse(idParts[0]);
             }
 
             #region Properties
