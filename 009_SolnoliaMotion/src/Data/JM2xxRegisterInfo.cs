@@ -615,19 +615,19 @@ namespace Solnolia.Motion.Data
             // show min default max if available
             if (item is IJetNumericDataItem<double>)
             {
-                IJetNumericDataItem<double> tmpItem = ((IJetNumericDataItem<double>)item);
-                double min = (double)Convert.ChangeType(tmpItem.MinValue, typeof(double));
-                double max = (double)Convert.ChangeType(tmpItem.MaxValue, typeof(double));
-                double def = (double)Convert.ChangeType(tmpItem.DefaultValue, typeof(double));
+                IJetNumericDataItem<double> numericItem = ((IJetNumericDataItem<double>)item);
+                double min = (double)Convert.ChangeType(numericItem.MinValue, typeof(double));
+                double max = (double)Convert.ChangeType(numericItem.MaxValue, typeof(double));
+                double def = (double)Convert.ChangeType(numericItem.DefaultValue, typeof(double));
                 // The type's MinValue and MaxValue mark an unbounded limit and are shown as "-".
                 builder.AppendLine(string.Format("min: {0}, max: {1}, default: {2}", min == double.MinValue ? "-" : min.ToString(), max == double.MaxValue ? "-" : max.ToString(), def));
             }
             else if (item is IJetNumericDataItem<int>)
             {
-                IJetNumericDataItem<int> tmpItem = ((IJetNumericDataItem<int>)item);
-                int min = (int)Convert.ChangeType(tmpItem.MinValue, typeof(int));
-                int max = (int)Convert.ChangeType(tmpItem.MaxValue, typeof(int));
-                int def = (int)Convert.ChangeType(tmpItem.DefaultValue, typeof(int));
+                IJetNumericDataItem<int> numericItem = ((IJetNumericDataItem<int>)item);
+                int min = (int)Convert.ChangeType(numericItem.MinValue, typeof(int));
+                int max = (int)Convert.ChangeType(numericItem.MaxValue, typeof(int));
+                int def = (int)Convert.ChangeType(numericItem.DefaultValue, typeof(int));
                 builder.AppendLine(string.Format("min: {0}, max: {1}, default: {2}", min == Int32.MinValue ? "-" : min.ToString(), max == Int32.MaxValue ? "-" : max.ToString(), def));
             }
 
