@@ -235,8 +235,8 @@ namespace Solnolia.Motion.Setup.ViewModel.McxTechno
 
                 // This read must follow the move, so that it picks up the target produced by the
                 // step. That target is copied into the absolute-move target parameter.
-                double tmpPosition = _cmdContext.AxisUserApi.ReadParameter<double>(memberID, AxisParameter.ValueTargetPosition);
-                _cmdContext.AxisUserApi.WriteParameter<double>(memberID, AxisParameter.MovePtpTargetPos, tmpPosition);
+                double targetPosition = _cmdContext.AxisUserApi.ReadParameter<double>(memberID, AxisParameter.ValueTargetPosition);
+                _cmdContext.AxisUserApi.WriteParameter<double>(memberID, AxisParameter.MovePtpTargetPos, targetPosition);
             }
 
             private readonly bool _positiveDirection;
