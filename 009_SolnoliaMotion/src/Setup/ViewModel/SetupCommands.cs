@@ -977,8 +977,7 @@ namespace Solnolia.Motion.Setup.ViewModel
         }
         public static ISetupCommand CreateCommand(string cmdID, ICommandContextX cmdContext)
         {
-            string cmdType = cmdID;
-            string typeName = string.Format("{0}+{1}", typeof(SetupCommands).FullName, cmdType);
+            string typeName = string.Format("{0}+{1}", typeof(SetupCommands).FullName, cmdID);
             // The command id must equal the simple name of a nested type; the nested-type name
             // "Outer+Inner" is looked up in this assembly. An unknown id makes GetType return null
             // and CreateInstance throw, and every nested command must have a public constructor
