@@ -28,8 +28,8 @@ namespace Solnolia.Motion.Setup.View.Xpf.Controls
                 // the dependency property do not pass through this CLR setter.
                 if (valueEditedByUser)
                 {
-                    var _dataItem = (this.DataContext as IMcxDataItem);
-                    _dataItem?.InvokeFunction();
+                    var dataItem = (this.DataContext as IMcxDataItem);
+                    dataItem?.InvokeFunction();
                 }
             }
         }
@@ -42,13 +42,13 @@ namespace Solnolia.Motion.Setup.View.Xpf.Controls
 
         private static void OnEditValuePropertyChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e)
     {
-      CommonNumericEdit _this = (CommonNumericEdit) obj;
+      CommonNumericEdit numericEdit = (CommonNumericEdit) obj;
       
             // Skips writing back a value that PendingEditValue already holds, which stops the two
             // properties from updating each other in a loop.
-            if (!Equals(_this.PendingEditValue, e.NewValue))
+            if (!Equals(numericEdit.PendingEditValue, e.NewValue))
             {
-                _this.PendingEditValue = e.NewValue;
+                numericEdit.PendingEditValue = e.NewValue;
             }
         }
 
@@ -110,11 +110,11 @@ namespace Solnolia.Motion.Setup.View.Xpf.Controls
         }
         // Remaining wait: with a 200 ms minimum and 50 ms since the last update, the timer is set
         // to 150 ms.
-        TimeSpan timeSpan1 = DateTime.Now - this._lastUpdate;
-        TimeSpan timeSpan2 = TimeSpan.FromMilliseconds((double) this.MinTimeBetweenUpdate) - timeSpan1;
+        TimeSpan sinceLastUpdate = DateTime.Now - this._lastUpdate;
+        TimeSpan remainingWait = TimeSpan.FromMilliseconds((double) this.MinTimeBetweenUpdate) - sinceLastUpdate;
         // Once the interval has passed, the value is applied now and any pending tick is
         // cancelled.
-        if (timeSpan2 <= TimeSpan.Zero)
+        if (remainingWait <= TimeSpan.Zero)
         {
           this.SetCompareEditValue(newValue);
           this._lastUpdate = DateTime.Now;
@@ -122,7 +122,7 @@ namespace Solnolia.Motion.Setup.View.Xpf.Controls
         }
         else
         {
-          this._throttleTimer.Interval = timeSpan2;
+          this._throttleTimer.Interval = remainingWait;
           // Restarting the timer makes the latest pending value the one applied when it fires.
           this._throttleTimer.Stop();
           this._throttleTimer.Start();
@@ -180,10 +180,10 @@ namespace Solnolia.Motion.Setup.View.Xpf.Controls
         object parameter,
         CultureInfo culture)
       {
-        if (value is double num1)
-          return SafeDoubleToDecimal(num1);
+        if (value is double doubleValue)
+          return SafeDoubleToDecimal(doubleValue);
         // Types other than double and int convert to null.
-        return value is int num2 ? System.Convert.ToDecimal(num2) : (object) null;
+        return value is int intValue ? System.Convert.ToDecimal(intValue) : (object) null;
       }
 
       public object ConvertBack(
@@ -192,12 +192,12 @@ namespace Solnolia.Motion.Setup.View.Xpf.Controls
         object parameter,
         CultureInfo culture)
       {
-        if (!(value is Decimal num))
+        if (!(value is Decimal decimalValue))
           return (object) null;
         if (targetType == typeof (double))
-          return System.Convert.ToDouble(num);
+          return System.Convert.ToDouble(decimalValue);
         // Only double and int targets are converted back; any other target type gets null.
-        return targetType == typeof (int) ? System.Convert.ToInt32(num) : (object) null;
+        return targetType == typeof (int) ? System.Convert.ToInt32(decimalValue) : (object) null;
       }
     }
   }
