@@ -56,7 +56,7 @@ namespace Solnolia.Motion.Setup.View.Xpf.Controls
     /// -1 applies every change at once; any other value is the minimum number of milliseconds
     /// between EditValue updates.
     /// </summary>
-    public int MinTimeBetweenUpdate { get; set; } = -1;
+    public int MinTimeBetweenUpdate { get; set; } = InstantUpdateEditValue;
 
     private DateTime _lastUpdate = DateTime.MinValue;
 
@@ -96,7 +96,7 @@ namespace Solnolia.Motion.Setup.View.Xpf.Controls
 
     private void OnPendingEditValueChanged(object oldValue, object newValue)
     {
-      if (this.MinTimeBetweenUpdate == -1)
+      if (this.MinTimeBetweenUpdate == InstantUpdateEditValue)
       {
         this.SetCompareEditValue(newValue);
         this._lastUpdate = DateTime.Now;
