@@ -111,7 +111,7 @@ namespace Solnolia.Motion.Setup.View.Xpf.Controls
         // Remaining wait: with a 200 ms minimum and 50 ms since the last update, the timer is set
         // to 150 ms.
         TimeSpan sinceLastUpdate = DateTime.Now - this._lastUpdate;
-        TimeSpan remainingWait = TimeSpan.FromMilliseconds((double) this.MinTimeBetweenUpdate) - sinceLastUpdate;
+        TimeSpan remainingWait = TimeSpan.FromMilliseconds(this.MinTimeBetweenUpdate) - sinceLastUpdate;
         // Once the interval has passed, the value is applied now and any pending tick is
         // cancelled.
         if (remainingWait <= TimeSpan.Zero)
@@ -193,7 +193,7 @@ namespace Solnolia.Motion.Setup.View.Xpf.Controls
         CultureInfo culture)
       {
         if (!(value is Decimal decimalValue))
-          return (object) null;
+          return null;
         if (targetType == typeof (double))
           return System.Convert.ToDouble(decimalValue);
         // Only double and int targets are converted back; any other target type gets null.
