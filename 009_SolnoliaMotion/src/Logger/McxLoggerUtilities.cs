@@ -266,7 +266,7 @@ namespace Solnolia.Motion.Logger
 			{
 				// Controllers with EtherCAT support, and the one with ID 61, can supply
 				// SysConfig.xml.
-				return ctrl.Motion.EtherCAT.IsSupported || Equals(61, ctrl.ID);
+				return ctrl.Motion.EtherCAT.IsSupported || Equals((int)ControllerID.JC_125_MC, ctrl.ID);
 			}
 
 			const string SYSCONFIG_PATH = "/SysConfig/SysConfig.xml";
