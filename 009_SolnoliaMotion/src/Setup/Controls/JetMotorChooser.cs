@@ -84,7 +84,7 @@ namespace Solnolia.Motion.Setup.Controls
                 // under this ID would fail the cast.
                 var motorItem = (IJetDataItem<int>)(object)jetItem;
                 _motorId = motorItem.Value;
-                if (_motorId == 0 || _motorId == 500)
+                if (_motorId == Motor.ID_UNKNOWN_MOTOR || _motorId == Motor.ID_EXTERNAL_MOTOR)
                 {
                     pbInfo.Visible = false;
                     return;
@@ -101,7 +101,7 @@ namespace Solnolia.Motion.Setup.Controls
         {
             // Same guard as in OnValueChanged, so Motor.Get is never asked for the ids that mean
             // no motor.
-            if (_motorId == 0 || _motorId == 500)
+            if (_motorId == Motor.ID_UNKNOWN_MOTOR || _motorId == Motor.ID_EXTERNAL_MOTOR)
             {
                 return;
             }
