@@ -445,9 +445,9 @@ namespace Solnolia.Motion.Data
 			// appear for any drive that does not return a fixed list.
 			Func<Motor, bool> isSpecial = motor =>
 			{
-				if (motor.Value == 0)
+				if (motor.Value == Motor.ID_UNKNOWN_MOTOR)
 					return true;
-				if (motor.Value == 500)
+				if (motor.Value == Motor.ID_EXTERNAL_MOTOR)
 					return true;
 				return false;
 			};
