@@ -204,7 +204,7 @@ namespace Solnolia.Motion.Setup.Model
                 {
                     UpdateMinMax();
 
-                    if (MotorID == 500) /* External Motor selected */
+                    if (MotorID == Motor.ID_EXTERNAL_MOTOR) /* External Motor selected */
                     {
                         IsExternalMotor = true;
                     }
@@ -230,7 +230,7 @@ namespace Solnolia.Motion.Setup.Model
                 }
                 else
                 {
-                    if (MotorID == 500) /* External Motor selected */
+                    if (MotorID == Motor.ID_EXTERNAL_MOTOR) /* External Motor selected */
                     {
                         IsExternalMotor = true;
 
@@ -286,7 +286,7 @@ namespace Solnolia.Motion.Setup.Model
             {
                 Motor motor = Motor;
                 // IDs 0 and 500 carry no catalogue defaults, so only the min/max text is shown.
-                if ((motor != null) && (MotorID != 500) && (MotorID != 0))
+                if ((motor != null) && (MotorID != Motor.ID_EXTERNAL_MOTOR) && (MotorID != Motor.ID_UNKNOWN_MOTOR))
                 {
                     if (Solnolia.Common.SpecialOptions.Motion.Eval.DriveSpecificLimits)
                     {
@@ -393,7 +393,7 @@ namespace Solnolia.Motion.Setup.Model
             protected override void UpdateValueDetails()
             {
                 Motor motor = Motor;
-                if ((motor != null) && (MotorID != 500) && (MotorID != 0) && Motor.HasAlternativeSettings)
+                if ((motor != null) && (MotorID != Motor.ID_EXTERNAL_MOTOR) && (MotorID != Motor.ID_UNKNOWN_MOTOR) && Motor.HasAlternativeSettings)
                 {
                     int baseDCLinkVoltage = Motor.DCLinkVoltage;
                     // The second line shows the other DC link voltage; anything other than 320 is
@@ -424,7 +424,7 @@ namespace Solnolia.Motion.Setup.Model
             protected override void UpdateValueDetails()
             {
                 Motor motor = Motor;
-                if ((motor != null) && (MotorID != 500) && (MotorID != 0) && Motor.HasAlternativeSettings)
+                if ((motor != null) && (MotorID != Motor.ID_EXTERNAL_MOTOR) && (MotorID != Motor.ID_UNKNOWN_MOTOR) && Motor.HasAlternativeSettings)
                 {
                     int baseDCLinkVoltage = Motor.DCLinkVoltage;
                     int altDCLinkVoltage = (baseDCLinkVoltage == 320) ? 560 : 320;
@@ -451,7 +451,7 @@ namespace Solnolia.Motion.Setup.Model
             protected override void UpdateValueDetails()
             {
                 Motor motor = Motor;
-                if ((motor != null) && (MotorID != 500) && (MotorID != 0) && Motor.HasAlternativeSettings)
+                if ((motor != null) && (MotorID != Motor.ID_EXTERNAL_MOTOR) && (MotorID != Motor.ID_UNKNOWN_MOTOR) && Motor.HasAlternativeSettings)
                 {
                     int baseDCLinkVoltage = Motor.DCLinkVoltage;
                     int altDCLinkVoltage = (baseDCLinkVoltage == 320) ? 560 : 320;
@@ -478,7 +478,7 @@ namespace Solnolia.Motion.Setup.Model
             protected override void UpdateValueDetails()
             {
                 Motor motor = Motor;
-                if ((motor != null) && (MotorID != 500) && (MotorID != 0) && Motor.HasAlternativeSettings)
+                if ((motor != null) && (MotorID != Motor.ID_EXTERNAL_MOTOR) && (MotorID != Motor.ID_UNKNOWN_MOTOR) && Motor.HasAlternativeSettings)
                 {
                     int baseDCLinkVoltage = Motor.DCLinkVoltage;
                     int altDCLinkVoltage = (baseDCLinkVoltage == 320) ? 560 : 320;
@@ -1591,7 +1591,7 @@ namespace Solnolia.Motion.Setup.Model
                             break;
                         default:
                             // Motor from Calculation - External Motor only
-                            motors.Add(Motor.Get(500));
+                            motors.Add(Motor.Get(Motor.ID_EXTERNAL_MOTOR));
                             break;
                     }
                     Options = motors;
