@@ -413,7 +413,7 @@ namespace Solnolia.Motion.Setup.Model
 
 				// Motor ID 500 restores the regular limits and clears the recommended value to
 				// default(T).
-				if (MotorID == 500)
+				if (MotorID == Motor.ID_EXTERNAL_MOTOR)
 				{
 					IsExternalMotor       = true;
 					UpdateMinMax();
@@ -460,7 +460,7 @@ namespace Solnolia.Motion.Setup.Model
 
 				// Motor IDs 0 and 500 have no catalog default to show, so the generic
 				// min/max/default text is used.
-				if (motor != null && MotorID != 500 && MotorID != 0)
+				if (motor != null && MotorID != Motor.ID_EXTERNAL_MOTOR && MotorID != Motor.ID_UNKNOWN_MOTOR)
 				{
 					ValueDetails = string.Format(VALUEDETAILS_TMPL, motor.ID, RecommendedValue, Unit);
 				}
@@ -1765,7 +1765,7 @@ namespace Solnolia.Motion.Setup.Model
 			{
 				base.UpdateState();
 
-				if (MotorID != 500)
+				if (MotorID != Motor.ID_EXTERNAL_MOTOR)
 				{
 					// Catalog motors get a fixed ±5 window around which the value may be adjusted,
 					// instead of the pinned value of the base class. Motor 500 keeps the base
@@ -1781,7 +1781,7 @@ namespace Solnolia.Motion.Setup.Model
 			{
 				var motor = Motor;
 
-				if (motor != null && MotorID != 500 && MotorID != 0)
+				if (motor != null && MotorID != Motor.ID_EXTERNAL_MOTOR && MotorID != Motor.ID_UNKNOWN_MOTOR)
 				{
 					// Unbounded limits (double.MinValue or MaxValue) are shown as "-".
 					var rangeInfo    = string.Format(MIN_MAX_TPLT, MinValue == double.MinValue ? "-" : Convert.ToString(MinValue), MaxValue == double.MaxValue ? "-" : Convert.ToString(MaxValue));
@@ -3658,7 +3658,7 @@ namespace Solnolia.Motion.Setup.Model
 			{
 				var motor = Motor;
 
-				if (motor != null && MotorID != 500 && MotorID != 0 && Motor.HasAlternativeSettings)
+				if (motor != null && MotorID != Motor.ID_EXTERNAL_MOTOR && MotorID != Motor.ID_UNKNOWN_MOTOR && Motor.HasAlternativeSettings)
 				{
 					var mVoltage = Motor.DCLinkVoltage;
 					// The other voltage is 560 when the motor is rated at 320, otherwise 320. Both
@@ -3701,7 +3701,7 @@ namespace Solnolia.Motion.Setup.Model
 			{
 				var motor = Motor;
 
-				if (motor != null && MotorID != 500 && MotorID != 0 && Motor.HasAlternativeSettings)
+				if (motor != null && MotorID != Motor.ID_EXTERNAL_MOTOR && MotorID != Motor.ID_UNKNOWN_MOTOR && Motor.HasAlternativeSettings)
 				{
 					var mVoltage = Motor.DCLinkVoltage;
 					// Lists maximum current for both DC-link voltages, as for rated current.
@@ -3743,7 +3743,7 @@ namespace Solnolia.Motion.Setup.Model
 			{
 				var motor = Motor;
 
-				if (motor != null && MotorID != 500 && MotorID != 0 && Motor.HasAlternativeSettings)
+				if (motor != null && MotorID != Motor.ID_EXTERNAL_MOTOR && MotorID != Motor.ID_UNKNOWN_MOTOR && Motor.HasAlternativeSettings)
 				{
 					var mVoltage = Motor.DCLinkVoltage;
 					// Lists rated speed for both DC-link voltages, as for rated current.
