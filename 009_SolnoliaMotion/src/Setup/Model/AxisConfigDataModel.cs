@@ -198,8 +198,8 @@ namespace Solnolia.Motion.Setup.Model
 			var hasChanged = false;
 
 			// Update the OS version
-			var a = _ax;
-			var fwVersion = (null == a || string.IsNullOrEmpty(a.Version)) ? string.Empty : a.Version.TrimStart(new[] { 'V', 'v' });
+			var axis = _ax;
+			var fwVersion = (null == axis || string.IsNullOrEmpty(axis.Version)) ? string.Empty : axis.Version.TrimStart(new[] { 'V', 'v' });
 			var item = (IJetDataItem<string>)this["VIRT.Config.Axis.OSVersion"];
 			Version osVersion;
 			var newVersion = Version.TryParse(fwVersion, out osVersion)
@@ -209,25 +209,25 @@ namespace Solnolia.Motion.Setup.Model
 			// intermediate assignments required due to "lazy" evaluation of ||
 			hasChanged |= UpdateValue(item, newVersion);
 
-			if (null != a)
+			if (null != axis)
 			{
-				hasChanged |= UpdateValue((IJetDataItem<int>)GetDataItem("VIRT.Config.Axis.DeviceID"), a.ObjectNumber);
-				hasChanged |= UpdateValue((IJetDataItem<string>)GetDataItem("VIRT.Config.Axis.AxisName"), a.Name);
-				hasChanged |= UpdateValue((IJetDataItem<int>)GetDataItem("VIRT.Config.Axis.AxisMode"), (int)MCAxisConfigData.GetMCAxisMode(a));
-				hasChanged |= UpdateValue((IJetDataItem<string>)GetDataItem("VIRT.Config.Axis.AxisType"), a.AxisType);
-				hasChanged |= UpdateValue((IJetDataItem<string>)GetDataItem("VIRT.Config.Axis.DriveType"), a.Info.DriveType.Name);
+				hasChanged |= UpdateValue((IJetDataItem<int>)GetDataItem("VIRT.Config.Axis.DeviceID"), axis.ObjectNumber);
+				hasChanged |= UpdateValue((IJetDataItem<string>)GetDataItem("VIRT.Config.Axis.AxisName"), axis.Name);
+				hasChanged |= UpdateValue((IJetDataItem<int>)GetDataItem("VIRT.Config.Axis.AxisMode"), (int)MCAxisConfigData.GetMCAxisMode(axis));
+				hasChanged |= UpdateValue((IJetDataItem<string>)GetDataItem("VIRT.Config.Axis.AxisType"), axis.AxisType);
+				hasChanged |= UpdateValue((IJetDataItem<string>)GetDataItem("VIRT.Config.Axis.DriveType"), axis.Info.DriveType.Name);
 				// Mechanism is 1 for a linear axis and 2 for every other axis.
-				hasChanged |= UpdateValue((IJetDataItem<int>)GetDataItem("VIRT.Config.Axis.Mechanism"), a.IsLinear ? 1 : 2);
+				hasChanged |= UpdateValue((IJetDataItem<int>)GetDataItem("VIRT.Config.Axis.Mechanism"), axis.IsLinear ? 1 : 2);
 				var modulo = (IJetDataItem<int>)GetDataItem("VIRT.Config.Axis.ModuloType");
 				// ModuloType is 0 for a normal axis. It is 1 when no direction is given or the
 				// direction is "bidirectional", 2 for "positive" and 3 for "negative". Any other
 				// direction text leaves the previous value unchanged.
-				if (a.IsNormal)
+				if (axis.IsNormal)
 					hasChanged |= UpdateValue(modulo, 0);
-				else if (string.IsNullOrEmpty(a.Direction))
+				else if (string.IsNullOrEmpty(axis.Direction))
 					hasChanged |= UpdateValue(modulo, 1);
 				else
-					switch (a.Direction)
+					switch (axis.Direction)
 					{
 						case "bidirectional":
 							hasChanged |= UpdateValue(modulo, 1);
@@ -239,7 +239,7 @@ namespace Solnolia.Motion.Setup.Model
 							hasChanged |= UpdateValue(modulo, 3);
 							break;
 					}
-				hasChanged |= UpdateValue((IJetDataItem<int>)GetDataItem("VIRT.Config.Axis.Encoder2AsExternalAxis"), a.CanUseEncoder2AsExternalAxis ? 1 : 0);
+				hasChanged |= UpdateValue((IJetDataItem<int>)GetDataItem("VIRT.Config.Axis.Encoder2AsExternalAxis"), axis.CanUseEncoder2AsExternalAxis ? 1 : 0);
 
 				var unitPos = (IJetDataItem<string>)GetDataItem("VIRT.Config.Unit.Position");
 				var unitSpeed = (IJetDataItem<string>)GetDataItem("VIRT.Config.Unit.Speed");
@@ -248,44 +248,44 @@ namespace Solnolia.Motion.Setup.Model
 				var speedDim = (IJetDataItem<string>)GetDataItem("VIRT.Config.Dimension.Speed");
 				var accDim = (IJetDataItem<string>)GetDataItem("VIRT.Config.Dimension.Acceleration");
 
-				if (a.Info.IsMC)
+				if (axis.Info.IsMC)
 				{
-					var type = a.IsLinear ? "Linear" : "Rotatory";
+					var type = axis.IsLinear ? "Linear" : "Rotatory";
 					// Enum names are built from the mechanism, e.g. "MCLinearPositionUnits" or
 					// "MCRotatorySpeedUnits".
-					hasChanged |= UpdateValue(unitPos, GetUnit($"MC{type}PositionUnits", a.UnitPosition));
-					hasChanged |= UpdateValue(unitSpeed, GetUnit($"MC{type}SpeedUnits", a.UnitSpeed));
-					hasChanged |= UpdateValue(unitAcc, GetUnit($"MC{type}AccelerationUnits", a.UnitAcceleration));
-					hasChanged |= UpdateValue(unitJerk, GetUnit($"MC{type}JerkUnits", a.UnitJerk));
+					hasChanged |= UpdateValue(unitPos, GetUnit($"MC{type}PositionUnits", axis.UnitPosition));
+					hasChanged |= UpdateValue(unitSpeed, GetUnit($"MC{type}SpeedUnits", axis.UnitSpeed));
+					hasChanged |= UpdateValue(unitAcc, GetUnit($"MC{type}AccelerationUnits", axis.UnitAcceleration));
+					hasChanged |= UpdateValue(unitJerk, GetUnit($"MC{type}JerkUnits", axis.UnitJerk));
 
 					// Numerator of speed 
-					switch (a.UnitSpeedSpecifiedIn)
+					switch (axis.UnitSpeedSpecifiedIn)
 					{
 						// Case 1 copies the speed unit, so unitSpeed must already be updated
 						// above; moving this switch earlier would copy a stale unit.
 						case 1: hasChanged |= UpdateValue(speedDim, unitSpeed.Value); break;
 						case 2: hasChanged |= UpdateValue(speedDim, "%"); break;
-						default: Trace.TraceWarning("Unexpected speed dimension: " + a.UnitSpeedSpecifiedIn); hasChanged |= UpdateValue(speedDim, "?"); break;
+						default: Trace.TraceWarning("Unexpected speed dimension: " + axis.UnitSpeedSpecifiedIn); hasChanged |= UpdateValue(speedDim, "?"); break;
 					}
 					// Denominator of acceleration and jerk
-					switch (a.UnitAccelerationSpecifiedIn)
+					switch (axis.UnitAccelerationSpecifiedIn)
 					{
 						// Case 1 copies the acceleration unit, so it depends on unitAcc being set
 						// first.
 						case 1: hasChanged |= UpdateValue(accDim, unitAcc.Value); break;
 						case 2: hasChanged |= UpdateValue(accDim, "%"); break;
 						case 3: hasChanged |= UpdateValue(accDim, "ms"); break;
-						default: Trace.TraceWarning("Unexpected acceleration dimension: " + a.UnitAccelerationSpecifiedIn); hasChanged |= UpdateValue(accDim, "?"); break;
+						default: Trace.TraceWarning("Unexpected acceleration dimension: " + axis.UnitAccelerationSpecifiedIn); hasChanged |= UpdateValue(accDim, "?"); break;
 					}
 				}
 				else
 				{
 					// Non-MC axes take fixed resource strings, where the odd ID is the linear
 					// variant and the even ID is the rotatory one.
-					hasChanged |= UpdateValue(unitPos, ResMgr.GetString(a.IsLinear ? 101 : 100));
-					hasChanged |= UpdateValue(unitSpeed, ResMgr.GetString(a.IsLinear ? 202 : 200));
-					hasChanged |= UpdateValue(unitAcc, ResMgr.GetString(a.IsLinear ? 301 : 300));
-					hasChanged |= UpdateValue(unitJerk, ResMgr.GetString(a.IsLinear ? 401 : 400));
+					hasChanged |= UpdateValue(unitPos, ResMgr.GetString(axis.IsLinear ? 101 : 100));
+					hasChanged |= UpdateValue(unitSpeed, ResMgr.GetString(axis.IsLinear ? 202 : 200));
+					hasChanged |= UpdateValue(unitAcc, ResMgr.GetString(axis.IsLinear ? 301 : 300));
+					hasChanged |= UpdateValue(unitJerk, ResMgr.GetString(axis.IsLinear ? 401 : 400));
 					// Without MC the dimensions always equal the units just written.
 					hasChanged |= UpdateValue(speedDim, unitSpeed.Value);
 					hasChanged |= UpdateValue(accDim, unitAcc.Value);
