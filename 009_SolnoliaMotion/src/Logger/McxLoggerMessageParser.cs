@@ -484,20 +484,20 @@ namespace Solnolia.Motion.Logger
 				EnumName = enumName;
 				State = state;
 
-				string v = Value;
+				string displayValue = Value;
 				if (!string.IsNullOrEmpty(EnumName))
 				{
 					// Example: enum option "Absolute" for value 1 shows as "Absolute (= 1)";
 					// wildcard states wrap again as "* (= ...)".
-					v = $"{EnumName} (= {Value})";
+					displayValue = $"{EnumName} (= {Value})";
 				}
 
 				if (State == UpdateState.AcceptedWildcard || State == UpdateState.RejectedWildcard)
 				{
-					v = $"* (= {v})";
+					displayValue = $"* (= {displayValue})";
 				}
 
-				DisplayValue = v;
+				DisplayValue = displayValue;
 				// Throws if the state has no entry in the map.
 				DisplayState = McxLoggerUtilities.mapUpdateState[State];
 			}
