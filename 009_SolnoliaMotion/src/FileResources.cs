@@ -69,18 +69,14 @@ namespace Solnolia.Motion
         {
             string path = Path.Combine(GetMotionIndexPath(jetModule), @"Format.xml");
             string absolutePath = Path.Combine(JetSymRootDir.FullName, path);
-            var f = new FileInfo(absolutePath);
-
-            return f;
+            return new FileInfo(absolutePath);
         }
 
         public static FileInfo GetFormatDtd(Common.Hardware.IJetModule jetModule)
         {
             string path = Path.Combine(GetMotionIndexPath(jetModule), @"format_strings.dtd");
             string absolutePath = Path.Combine(JetSymRootDir.FullName, path);
-            var f = new FileInfo(absolutePath);
-
-            return f;
+            return new FileInfo(absolutePath);
         }
 
         /// <summary>
@@ -89,8 +85,7 @@ namespace Solnolia.Motion
         public static FileInfo GetMotorsXml()
         {
             string path = Path.Combine(JetSymRootDir.FullName, @"Setup\Motors.xml");
-            var f = new FileInfo(path);
-            return f;
+            return new FileInfo(path);
         }
     }
 }
