@@ -1017,7 +1017,7 @@ namespace Solnolia.Motion.Setup.Model
 
                 protected override void UpdateState()
                 {
-                    string v = string.Empty;
+                    string sourceName = string.Empty;
 
                     if (IsConnected)
                     {
@@ -1032,15 +1032,15 @@ namespace Solnolia.Motion.Setup.Model
                         // Drum" whether or not an axis 0 exists.
                         if (Common.SpecialOptions.Motion.TimingDrumSupported && objNo == 0)
                         {
-                            v = "Timing Drum";
+                            sourceName = "Timing Drum";
                         }
                         else
                         {
-                            v = (axis == null) ? string.Format("Axis ID={0}", objNo) : axis.Name;
+                            sourceName = (axis == null) ? string.Format("Axis ID={0}", objNo) : axis.Name;
                         }
                     }
 
-                    Value = v;
+                    Value = sourceName;
                 }
             }
 
