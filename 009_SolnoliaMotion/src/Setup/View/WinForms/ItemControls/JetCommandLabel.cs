@@ -110,17 +110,17 @@ namespace Solnolia.Motion.Setup.View.WinForms.ItemControls {
 
         private void HandlePropertyChanged(object sender, PropertyChangedEventArgs e) {
             try {
-                var c = sender as ISetupCommand;
+                var command = sender as ISetupCommand;
                 string propName = e.PropertyName;
                 // Events from another thread are queued to the UI thread. Before the handle
                 // exists, the update runs on the calling thread.
                 if (this.IsHandleCreated && this.InvokeRequired) {
                     this.BeginInvoke(new Action(() => {
-                        OnPropertyChanged(c, propName);
+                        OnPropertyChanged(command, propName);
                     }));
                 }
                 else {
-                    OnPropertyChanged(c, propName);
+                    OnPropertyChanged(command, propName);
                 }
             }
             catch (Exception ee) {
