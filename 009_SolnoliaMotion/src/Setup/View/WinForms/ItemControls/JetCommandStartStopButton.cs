@@ -154,16 +154,16 @@ namespace Solnolia.Motion.Setup.View.WinForms.ItemControls {
 
         private void HandlePropertyChanged(object sender, PropertyChangedEventArgs e) {
             try {
-                var c = (ISetupCommand)sender;
+                var command = (ISetupCommand)sender;
                 string propName = e.PropertyName;
                 // Changes raised on another thread are queued to the UI thread once the handle
                 // exists.
                 if (this.IsHandleCreated && this.InvokeRequired) {
                     var BeginInvokeDelegate = new OnJetCommandChangedCallback(OnPropertyChanged);
-                    this.BeginInvoke(BeginInvokeDelegate, new object[] { c, propName });
+                    this.BeginInvoke(BeginInvokeDelegate, new object[] { command, propName });
                 }
                 else {
-                    OnPropertyChanged(c, propName);
+                    OnPropertyChanged(command, propName);
                 }
             }
             catch (Exception ee) {
