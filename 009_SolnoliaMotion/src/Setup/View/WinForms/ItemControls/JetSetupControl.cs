@@ -41,12 +41,12 @@ namespace Solnolia.Motion.Setup.View.WinForms.ItemControls
             int total =0;
             foreach (Type t in  map.Keys)
             {
-                int c = map[t];
+                int count = map[t];
                 // Types whose count has returned to zero are left out of the listing.
-                if (c != 0)
+                if (count != 0)
                 {
-                    sb.AppendLine("- " + t.Name + ": " + c.ToString());
-                    total += c;
+                    sb.AppendLine("- " + t.Name + ": " + count.ToString());
+                    total += count;
                 }
             }
             sb.AppendLine("- Total Count: " + total.ToString());
