@@ -94,9 +94,7 @@ namespace Solnolia.Motion.Data
         {
             var dataItemInfo = itemInfo as CANopenDataItemInfo;
             // A missing or non-CANopen info yields -1, which is never a valid CANopen type code.
-            var dataType = (dataItemInfo == null) ? -1 : dataItemInfo.CanOpenDataType;
-
-            return dataType;
+            return (dataItemInfo == null) ? -1 : dataItemInfo.CanOpenDataType;
         }
 
         private CANopenDataItemInfos()
@@ -165,8 +163,7 @@ namespace Solnolia.Motion.Data
             if (availableMap.ContainsKey(jetID))
             {
                 var isAvailable = availableMap[jetID];
-                var result = isAvailable(driveType, osVersion);
-                return result;
+                return isAvailable(driveType, osVersion);
             }
             // IDs without a rule in availableMap are available on every drive and OS version.
             return true;
