@@ -700,8 +700,7 @@ namespace Solnolia.Motion.Data
         private static T GetValue<T>(string jetID)
         {
             // Always returns default(T): 0 for double and null for string.
-            var result = default(T);
-            return result;
+            return default(T);
         }
 
         #endregion Values
