@@ -129,8 +129,7 @@ namespace Solnolia.Motion.Data
         {
             // Single throws on zero or several matches, so a bad ID fails loudly rather than
             // returning null.
-            IEncoder encoder = Items.Single(e => e.ID == id);
-            return encoder;
+            return Items.Single(e => e.ID == id);
         }
 
         private class Encoder : IEncoder
