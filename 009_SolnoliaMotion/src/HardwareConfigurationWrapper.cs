@@ -195,14 +195,12 @@ namespace Solnolia.Motion
 
         public uint GetBaseRegisterNoDrive(IAxis axis)
         {
-            var baseRegister = _controllerInfo.Motion.JX2.GetRegister(axis);
-            return baseRegister;
+            return _controllerInfo.Motion.JX2.GetRegister(axis);
         }
 
         public uint GetBaseRegisterNoMC()
         {
-            var baseRegister = _controllerInfo.Motion.MC.Register.Base;
-            return baseRegister;
+            return _controllerInfo.Motion.MC.Register.Base;
         }
 
         public uint GetBaseRegisterNoMC(int objNo)
@@ -210,8 +208,7 @@ namespace Solnolia.Motion
             // Each object number is 10000 registers apart. Example: base 1000000 with objNo 3
             // gives 1030000. objNo * 10000 is computed as int before the cast, so it overflows
             // above about 214748.
-            var baseRegister = GetBaseRegisterNoMC() + (uint)(objNo * 10000);
-            return baseRegister;
+            return GetBaseRegisterNoMC() + (uint)(objNo * 10000);
         }
 
         /// <summary>
