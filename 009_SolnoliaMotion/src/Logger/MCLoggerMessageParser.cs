@@ -67,8 +67,7 @@ namespace Solnolia.Motion.Logger
         {
             try
             {
-                var msg = CreateMcxLogMessage(jsonString, GetName, timeBase);
-                return msg;
+                return CreateMcxLogMessage(jsonString, GetName, timeBase);
             }
 
             catch (Exception ex)
