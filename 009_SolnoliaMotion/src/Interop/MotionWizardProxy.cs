@@ -201,14 +201,14 @@ namespace Solnolia.Motion.Interop
     /// </summary>
     internal static class OsciVariableXml
     {
-        internal static string ToXml(OsciVariable v)
+        internal static string ToXml(OsciVariable variable)
         {
             return new XElement("OsciVariable",
-                new XAttribute("ObjName", v.ObjName), new XAttribute("ObjType", v.ObjType),
-                new XAttribute("GroupID", v.GroupID), new XAttribute("ItemID", v.ItemID),
-                new XAttribute("VisibleString", v.VisibleString ?? ""), new XAttribute("RegisterNo", v.RegisterNo ?? ""),
-                new XAttribute("RegisterType", v.RegisterType ?? ""), new XAttribute("ToolTip", v.ToolTip ?? ""),
-                (v.AccessParameter ?? Enumerable.Empty<System.Collections.Generic.KeyValuePair<string, string>>())
+                new XAttribute("ObjName", variable.ObjName), new XAttribute("ObjType", variable.ObjType),
+                new XAttribute("GroupID", variable.GroupID), new XAttribute("ItemID", variable.ItemID),
+                new XAttribute("VisibleString", variable.VisibleString ?? ""), new XAttribute("RegisterNo", variable.RegisterNo ?? ""),
+                new XAttribute("RegisterType", variable.RegisterType ?? ""), new XAttribute("ToolTip", variable.ToolTip ?? ""),
+                (variable.AccessParameter ?? Enumerable.Empty<System.Collections.Generic.KeyValuePair<string, string>>())
                     .Select(p => new XElement("Access", new XAttribute("Name", p.Key), new XAttribute("Value", p.Value ?? ""))))
                 .ToString(SaveOptions.DisableFormatting);
         }
@@ -222,11 +222,11 @@ namespace Solnolia.Motion.Interop
             {
                 return null;
             }
-            var e = XElement.Parse(xml);
-            Func<string, string> a = n => (string)e.Attribute(n) ?? string.Empty;
-            return new OsciVariable(a("ObjName"), a("ObjType"), a("GroupID"), a("ItemID"), a("VisibleString"), a("RegisterNo"),
-                a("RegisterType"), a("ToolTip"),
-                e.Elements("Access").Select(x => new System.Collections.Generic.KeyValuePair<string, string>((string)x.Attribute("Name"), (string)x.Attribute("Value"))).ToList());
+            var element = XElement.Parse(xml);
+            Func<string, string> attribute = name => (string)element.Attribute(name) ?? string.Empty;
+            return new OsciVariable(attribute("ObjName"), attribute("ObjType"), attribute("GroupID"), attribute("ItemID"), attribute("VisibleString"), attribute("RegisterNo"),
+                attribute("RegisterType"), attribute("ToolTip"),
+                element.Elements("Access").Select(x => new System.Collections.Generic.KeyValuePair<string, string>((string)x.Attribute("Name"), (string)x.Attribute("Value"))).ToList());
         }
     }
 }
