@@ -232,8 +232,8 @@ namespace Solnolia.Motion.DeviceValueWizard
                                           var symbolicName = XmlUtilities.GetValue<string>(item, "@symbolicName", id);
 
                                             {
-                                               var ti = DataItemInfo.Create(id, accessType, symbolicName);
-                                               items.Add(ti);
+                                               var itemInfo = DataItemInfo.Create(id, accessType, symbolicName);
+                                               items.Add(itemInfo);
                                             }
                                       }
 
