@@ -40,8 +40,8 @@ namespace Solnolia.Motion.Data
         /// </summary>
         private static string ToResourceKey(string driveFamiliy, int errorCode)
         {
-            int hi = (int)(errorCode >> 16);
-            int lo = (int)(errorCode & 0xFFFF);
+            int hi = errorCode >> 16;
+            int lo = errorCode & 0xFFFF;
             return string.Format("Error{0}_{1:X4}_{2:X4}", driveFamiliy, hi, lo);
         }
 
@@ -60,12 +60,12 @@ namespace Solnolia.Motion.Data
         {
             int fixedErrorCode = errorCode;
 
-            int hi = (int)(errorCode >> 16);
-            int lo = (int)(errorCode & 0xFFFF);
+            int hi = errorCode >> 16;
+            int lo = errorCode & 0xFFFF;
             if (hi == 0 && lo > 0xff)
             {
-                int fixHi = (int)(errorCode >> 8);
-                int fixLo = (int)(errorCode & 0xFF);
+                int fixHi = errorCode >> 8;
+                int fixLo = errorCode & 0xFF;
 
                 fixedErrorCode = (fixHi << 16) | fixLo;
             }
@@ -92,8 +92,8 @@ namespace Solnolia.Motion.Data
 
             // These are recomputed from the possibly remapped code, so the ANG prefix shows the
             // split bytes.
-            int hi = (int)(errorCode >> 16);
-            int lo = (int)(errorCode & 0xFFFF);
+            int hi = errorCode >> 16;
+            int lo = errorCode & 0xFFFF;
 
 
             string errorTextExt = string.Empty;
