@@ -592,7 +592,7 @@ namespace Solnolia.Motion.Setup
                     break;
                 default:
                     {
-                        Motor motor = Motor.Get((int)motorType);
+                        Motor motor = Motor.Get(motorType);
                         bool is400vDevice = MotionUtilities.Is400VDevice(
                             DriveType.Get(setupContext.GetValue<string>("VIRT.Config.Axis.DriveType")));
                         // Alternative ratings are used when the motor's DC link voltage does not
@@ -638,7 +638,7 @@ namespace Solnolia.Motion.Setup
                     break;
                 default:
                     {
-                        Motor motor = Motor.Get((int)motorType);
+                        Motor motor = Motor.Get(motorType);
                         bool is400vDevice = MotionUtilities.Is400VDevice(DriveType.Get(setupContext.GetValue<string>("VIRT.Config.Axis.DriveType")));
                         bool isAltMotor = (motor.HasAlternativeSettings && ((is400vDevice && (motor.DCLinkVoltage == 320)) || ((!is400vDevice && (motor.DCLinkVoltage == 560)))));
 
