@@ -207,7 +207,7 @@ namespace Solnolia.Motion.Logger
 			if (new McxLoggerMessageID[] { McxLoggerMessageID.ExecutingCommand, McxLoggerMessageID.ExecutingCommandFailed }.Contains(jsonMsg.MainMessageID))
 			{
 				(string key, string value, UpdateState _) p0 = jsonMsg.MessageParams.FirstOrDefault();
-				string p0Key = p0.key as string;
+				string p0Key = p0.key;
 				if (object.Equals("AxisID", p0Key))
 				{
 					objUID = new McxObjectUID(MCObjectClass.Axis, System.Convert.ToInt32(p0.value));
