@@ -543,7 +543,7 @@ namespace Solnolia.Motion.Setup.ViewModel {
         // limit in that direction.
         if (HardwareConfigurationUtilities.IsModuloAxis(mcCmdContext.JetModule)) {
           // make it endless by using MoveVelocity with Direction.Positive resp. .Negative
-          var dir = (Direction)(_direction > 0 ? Direction.Positive : Direction.Negative);
+          var dir = _direction > 0 ? Direction.Positive : Direction.Negative;
           mcCmdContext.MoveVelocity(dir, double.MaxValue, double.MaxValue, double.MaxValue);
         }
         else {
