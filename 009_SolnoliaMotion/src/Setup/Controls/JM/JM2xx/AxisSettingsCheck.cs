@@ -92,8 +92,8 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
 
             // The two required-value item names depend on the axis category: JM axes read the
             // JMAxis variables and every other category reads the MCAxis ones.
-            string requiredMotorSpeedItem = ((AxisCategory)AxisUtilities.GetAxisCategory(setupContext.DataSource)) == AxisCategory.JM2xx ? "VIRT.JMAxis.RequiredMotorSpeed" : "VIRT.MCAxis.RequiredMotorSpeed";
-            string requiredNoOfMotorRevolutionsItem = ((AxisCategory)AxisUtilities.GetAxisCategory(setupContext.DataSource)) == AxisCategory.JM2xx ? "VIRT.JMAxis.RequiredNoOfMotorRevolutions" : "VIRT.MCAxis.RequiredNoOfMotorRevolutions";
+            string requiredMotorSpeedItem = AxisUtilities.GetAxisCategory(setupContext.DataSource) == AxisCategory.JM2xx ? "VIRT.JMAxis.RequiredMotorSpeed" : "VIRT.MCAxis.RequiredMotorSpeed";
+            string requiredNoOfMotorRevolutionsItem = AxisUtilities.GetAxisCategory(setupContext.DataSource) == AxisCategory.JM2xx ? "VIRT.JMAxis.RequiredNoOfMotorRevolutions" : "VIRT.MCAxis.RequiredNoOfMotorRevolutions";
 
             // Each group of items is created before its menu entry is added, so the menu order is
             // travel range, PWM, speed. Each call adds its entry again, so a second call lists the
@@ -225,7 +225,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
 
             if (null != _driveType && null != _pwmFrequency)
             {
-                var axisCategory = (AxisCategory)AxisUtilities.GetAxisCategory(_setupContext.DataSource);
+                var axisCategory = AxisUtilities.GetAxisCategory(_setupContext.DataSource);
 
                 AxisCheckPwmFrequency.ShowDialog(this, _setupContext, axisCategory);
 
@@ -244,7 +244,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
                 // The dialog gets a warning text only while the limit is exceeded. Otherwise it
                 // gets an empty string.
                 var warningMsg = _maxMotorSpeed.Value < _requiredMotorSpeed.Value ? Strings.GetString(StringLNG.LNG_71102) : string.Empty;
-                var axisCategory = (AxisCategory)AxisUtilities.GetAxisCategory(_setupContext.DataSource);
+                var axisCategory = AxisUtilities.GetAxisCategory(_setupContext.DataSource);
 
                 AxisMechanismMotorCheckSpeed.ShowDialog(this, _setupContext.DataSource, axisCategory, warningMsg);
 
@@ -261,7 +261,7 @@ namespace Solnolia.Motion.Setup.Controls.JM.JM2xx
             if (null != _maxNoOfMotorRevolutions && null != _requiredNoOfMotorRevolutions)
             {
                 var warningMsg = _maxNoOfMotorRevolutions.Value < _requiredNoOfMotorRevolutions.Value ? Strings.GetString(StringLNG.LNG_100007) : string.Empty;
-                var axisCategory = (AxisCategory)AxisUtilities.GetAxisCategory(_setupContext.DataSource);
+                var axisCategory = AxisUtilities.GetAxisCategory(_setupContext.DataSource);
 
                 AxisMechanismMotorCheckTravelRange.ShowDialog(this, _setupContext.DataSource, axisCategory, warningMsg);
 
