@@ -21,7 +21,7 @@ namespace Solnolia.Motion.Setup.View.Xpf.Controls
     public string LabelText
     {
       get => (string) this.GetValue(MotionLabeldNumricEdit.LabelTextProperty);
-      set => this.SetValue(MotionLabeldNumricEdit.LabelTextProperty, (object) value);
+      set => this.SetValue(MotionLabeldNumricEdit.LabelTextProperty, value);
     }
 
         [System.ComponentModel.Description("Gets or sets the width of the label text. This is a dependency property.")]
@@ -29,25 +29,25 @@ namespace Solnolia.Motion.Setup.View.Xpf.Controls
     public double LabelTextWidth
     {
       get => (double) this.GetValue(MotionLabeldNumricEdit.LabelTextWidthProperty);
-      set => this.SetValue(MotionLabeldNumricEdit.LabelTextWidthProperty, (object) value);
+      set => this.SetValue(MotionLabeldNumricEdit.LabelTextWidthProperty, value);
     }
 
         /// <summary>
         /// The label text defaults to empty, and the change callback copies each new value into
         /// LabelTextBlock.
         /// </summary>
-        public static readonly System.Windows.DependencyProperty LabelTextProperty = DependencyPropertyManager.Register(nameof(LabelText), typeof(string), typeof(MotionLabeldNumricEdit), (PropertyMetadata) new FrameworkPropertyMetadata((object) string.Empty, new PropertyChangedCallback(MotionLabeldNumricEdit.OnLabelTextChanged)));
+        public static readonly System.Windows.DependencyProperty LabelTextProperty = DependencyPropertyManager.Register(nameof(LabelText), typeof(string), typeof(MotionLabeldNumricEdit), (PropertyMetadata) new FrameworkPropertyMetadata(string.Empty, new PropertyChangedCallback(MotionLabeldNumricEdit.OnLabelTextChanged)));
     /// <summary>
     /// The width defaults to NaN, which in WPF means the TextBlock sizes to its content until a
     /// width is set.
     /// </summary>
-    public static readonly DependencyProperty LabelTextWidthProperty = DependencyPropertyManager.Register(nameof(LabelTextWidth), typeof(double), typeof(MotionLabeldNumricEdit), (PropertyMetadata) new FrameworkPropertyMetadata((object) double.NaN, new PropertyChangedCallback(MotionLabeldNumricEdit.OnLabelTextWidthChanged)));
+    public static readonly DependencyProperty LabelTextWidthProperty = DependencyPropertyManager.Register(nameof(LabelTextWidth), typeof(double), typeof(MotionLabeldNumricEdit), (PropertyMetadata) new FrameworkPropertyMetadata(double.NaN, new PropertyChangedCallback(MotionLabeldNumricEdit.OnLabelTextWidthChanged)));
 
     private static void OnLabelTextChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e) => ((MotionLabeldNumricEdit) obj).OnLabelTextChanged((string) e.NewValue);
 
     private void OnLabelTextChanged(string newLabelText)
     {
-      ((TextBlock) this.LabelTextBlock).Text = newLabelText;
+      this.LabelTextBlock.Text = newLabelText;
     }
 
     /// <summary>
@@ -58,7 +58,7 @@ namespace Solnolia.Motion.Setup.View.Xpf.Controls
 
     private void OnLabelTextWidthChanged(double newWidth)
     {
-      ((FrameworkElement) this.LabelTextBlock).Width = newWidth;
+      this.LabelTextBlock.Width = newWidth;
     }
   }
 }
