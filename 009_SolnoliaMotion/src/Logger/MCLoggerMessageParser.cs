@@ -477,7 +477,7 @@ namespace Solnolia.Motion.Logger
             // Taking the number modulo 300 removes the techno or geo offset, so 605 becomes Geo ID
             // 5. The global object 100 stays 100.
             McxObjectUID mcObjUid = new McxObjectUID(iClassNumber == 0 ? GetObjectClassForMessage(iMessageID) : (MCObjectClass)iClassNumber,
-                                                     (int)iObjectNumber % nOffsetTec);
+                                                     iObjectNumber % nOffsetTec);
 
             var msg = new McxLoggerMessage(loggerLogLevel, "MCX", mcObjUid, $"{name}: {mcMessageParsed}".Trim(), string.Empty, ts);
 
