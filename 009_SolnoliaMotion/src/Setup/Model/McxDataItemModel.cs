@@ -1935,7 +1935,7 @@ namespace Solnolia.Motion.Setup.Model
             if (mcxParamUID == null)
                 return false;
 
-            var cls = (int)mcxParamUID.ObjClass;
+            var cls = mcxParamUID.ObjClass;
             var fct = mcxParamUID.FctNo;
             var par = mcxParamUID.ParamNo;
 
