@@ -926,7 +926,7 @@ namespace Solnolia.Motion.Setup.ViewModel
             {
                 try
                 {
-                    var model = ((_cmdContext.AxisSetupDataModel as AxisSetupDataModel) as AxisSetupDataModel);
+                    var model = _cmdContext.AxisSetupDataModel as AxisSetupDataModel;
                     model.ResetToDefaultValues();
                 }
                 catch (Exception exc)
