@@ -289,9 +289,9 @@ namespace Solnolia.Motion.Setup.View.WinForms
 
         private void OnDragDrop(object sender, DragEventArgs e)
         {
-            string text = (string)e.Data.GetData(DataFormats.Text);
+            string apiCode = (string)e.Data.GetData(DataFormats.Text);
             List<IJetDataItemInfo> list = new List<IJetDataItemInfo>();
-            IJetDataItemInfo itemInfo = FindByApiCode(text);
+            IJetDataItemInfo itemInfo = FindByApiCode(apiCode);
             if (itemInfo != null)
             {
                 list.Add(itemInfo);
