@@ -230,19 +230,19 @@ namespace Solnolia.Motion.Setup.View.WinForms.ItemControls
 
         private void UpdateText()
         {
-            string text = null;
+            string labelText = null;
             if (_labelNo >= 0)
             {
                 try
                 {
-                    text = MotionResources.Strings.GetString(_labelNo);
+                    labelText = MotionResources.Strings.GetString(_labelNo);
                 }
                 catch (Exception)
                 {
-                    text = null;
+                    labelText = null;
                 }
             }
-            Text = string.IsNullOrEmpty(text) || text.StartsWith("***") ? _defaultText : text;
+            Text = string.IsNullOrEmpty(labelText) || labelText.StartsWith("***") ? _defaultText : labelText;
         }
     }
 }
