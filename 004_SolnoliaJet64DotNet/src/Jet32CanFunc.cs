@@ -53,7 +53,7 @@ namespace Solnolia.Jet64DotNet
         /// <summary>
         /// Harware error
         /// </summary>
-        public const uint dwJetCanStatusHwError = 1 << 2;
+        public const uint dwJetCanStatusHwError = 1 << 3;
 
         #endregion
 
