@@ -26,12 +26,47 @@ namespace Solnolia.StxVM
 
         public override XmlObjectSerializer CreateSerializer(Type type, string name, string ns, IList<Type> knownTypes)
         {
-            return new NetDataContractSerializer(name, ns);
+            return new NetDataContractSerializer(name, ns) { Binder = new OperationTypesBinder(type, knownTypes) };
         }
 
         public override XmlObjectSerializer CreateSerializer(Type type, XmlDictionaryString name, XmlDictionaryString ns, IList<Type> knownTypes)
         {
-            return new NetDataContractSerializer(name, ns);
+            return new NetDataContractSerializer(name, ns) { Binder = new OperationTypesBinder(type, knownTypes) };
+        }
+    }
+
+    /// <summary>
+    ///     Binds only the operation's own types, so that a message cannot make the serializer build any other type
+    /// </summary>
+    internal class OperationTypesBinder : SerializationBinder
+    {
+        private readonly Type operationType;
+        private readonly IList<Type> knownTypes;
+
+        public OperationTypesBinder(Type operationType, IList<Type> knownTypes)
+        {
+            this.operationType = operationType;
+            this.knownTypes = knownTypes;
+        }
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            var type = Type.GetType(typeName + ", " + assemblyName);
+            if (type == null || !IsOperationType(type))
+            {
+                throw new SerializationException("Type not allowed here: " + typeName);
+            }
+            return type;
+        }
+
+        private bool IsOperationType(Type type)
+        {
+            if (type.IsArray)
+            {
+                return IsOperationType(type.GetElementType());
+            }
+            return type == operationType || knownTypes.Contains(type) || type.IsPrimitive || type.IsEnum || type == typeof(string)
+                || (type.Assembly == operationType.Assembly && type.Assembly != typeof(object).Assembly);
         }
     }
 

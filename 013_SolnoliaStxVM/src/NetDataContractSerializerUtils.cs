@@ -30,7 +30,7 @@ namespace Solnolia.StxVM
             IList<System.Type> knownTypes
         )
         {
-            return new System.Runtime.Serialization.NetDataContractSerializer(name, ns);
+            return new System.Runtime.Serialization.NetDataContractSerializer(name, ns) { Binder = new OperationTypesBinder(type, knownTypes) };
         }
 
         public override System.Runtime.Serialization.XmlObjectSerializer CreateSerializer(
@@ -40,7 +40,38 @@ namespace Solnolia.StxVM
             IList<System.Type> knownTypes
         )
         {
-            return new System.Runtime.Serialization.NetDataContractSerializer(name, ns);
+            return new System.Runtime.Serialization.NetDataContractSerializer(name, ns) { Binder = new OperationTypesBinder(type, knownTypes) };
+        }
+    }
+
+    /// <summary>
+    /// Binds only the operation's own types, so that a message cannot make the serializer build any other type
+    /// </summary>
+    class OperationTypesBinder : System.Runtime.Serialization.SerializationBinder
+    {
+        readonly System.Type operationType;
+        readonly IList<System.Type> knownTypes;
+
+        public OperationTypesBinder(System.Type operationType, IList<System.Type> knownTypes)
+        {
+            this.operationType = operationType;
+            this.knownTypes = knownTypes;
+        }
+
+        public override System.Type BindToType(string assemblyName, string typeName)
+        {
+            var type = System.Type.GetType(typeName + ", " + assemblyName);
+            if (type == null || !IsOperationType(type))
+                throw new System.Runtime.Serialization.SerializationException("Type not allowed here: " + typeName);
+            return type;
+        }
+
+        bool IsOperationType(System.Type type)
+        {
+            if (type.IsArray)
+                return IsOperationType(type.GetElementType());
+            return type == operationType || knownTypes.Contains(type) || type.IsPrimitive || type.IsEnum || type == typeof(string)
+                || (type.Assembly == operationType.Assembly && type.Assembly != typeof(object).Assembly);
         }
     }
 
