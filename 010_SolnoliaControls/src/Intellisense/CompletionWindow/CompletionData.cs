@@ -158,10 +158,10 @@ namespace Solnolia.Controls.Intellisense.CompletionWindow
                 ISegment indentationSegment = TextUtilities.GetLeadingWhitespace(textArea.Document, line);
                 string indentation = textArea.Document.GetText(indentationSegment);
                 // Continuation lines get the current line's leading whitespace. The Snippet
-                // property itself is overwritten, so a second call on the same item indents again.
-                Snippet = Snippet.Replace("\n", "\n" + indentation);
+                // property itself is kept, so a second call on the same item indents alike.
+                string strSnippet = Snippet.Replace("\n", "\n" + indentation);
 
-                string formattedSnippet = FormatCaseSensitive(Snippet);
+                string formattedSnippet = FormatCaseSensitive(strSnippet);
 
                 textArea.Document.Replace(completionSegment, formattedSnippet);
 
