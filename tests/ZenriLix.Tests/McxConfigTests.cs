@@ -1,10 +1,13 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using Moq;
 using Solnolia.Common.Hardware;
+using Solnolia.Common.Jet32;
 using Solnolia.Motion;
 using Solnolia.Motion.Interfaces;
+using Solnolia.Motion.McxProxy;
 using Xunit;
 using AxisMechanism = Solnolia.Motion.Interfaces.AxisMechanism;
 
@@ -79,6 +82,24 @@ namespace ZenriLix.Tests
 
             Assert.Equal(new[] { AxisModuloType.UniDirectionalNeg, AxisModuloType.BiDirectional, AxisModuloType.None }, axes.Select(a => a.ModuloType).ToArray());
             Assert.Equal(new[] { AxisMechanism.Rotatory, AxisMechanism.Linear, AxisMechanism.Linear }, axes.Select(a => a.Mechanism).ToArray());
+        }
+
+        /// <summary>The techno user API on a controller reached over registers (no MC RPC).</summary>
+        static McxTechnoUserApi TechnoApi(Mock<IJet32Register> register)
+        {
+            Solnolia.Common.Services.ServiceInitializer.CreateServices();
+            var connection = new Mock<IJet32Connection>();
+            connection.Setup(c => c.Register).Returns(register.Object);
+            connection.Setup(c => c.ConnectionParameter).Returns(new JetConnectionParam.Ethernet(27, IPAddress.Loopback, 52000, 2000, true, false, false));
+            return new McxTechnoUserApi(new McxCommunication(new McxConnection(connection.Object)));
+        }
+
+        [Fact]
+        public void IndexedParameterWriteSendsTheValue()
+        {
+            var register = new Mock<IJet32Register>();
+            TechnoApi(register).WriteIndexedParameter(1, TechnoParameter.DefineTechnoAxis, 2, 5);
+            register.Verify(r => r.WriteValue(It.IsAny<uint>(), 5));
         }
     }
 }

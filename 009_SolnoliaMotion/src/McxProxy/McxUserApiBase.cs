@@ -67,14 +67,17 @@ namespace Solnolia.Motion.McxProxy
 
 
     /// <summary>
-    /// Despite its name this performs a read and the value argument is not sent.
+    /// Writes the value to the indexed element and returns the value read back from it.
     /// </summary>
     public T WriteIndexedParameter<T>(Int32 mcObjId, P parameter, Int32 idx, T value) where T : struct
     {
       Int32 fctId = getFunctionId(parameter);
       Int32 parId = getParameterId(parameter);
       if (McxUtilities.IsIndexedFunction(mcObjCls, fctId))
+      {
+        mcxCommunication.WriteValue<T>(mcObjCls, mcObjId, fctId, parId, idx, value);
         return mcxCommunication.ReadValue<T>(mcObjCls, mcObjId, fctId, parId, idx);
+      }
       return default(T);
     }
 
