@@ -101,5 +101,16 @@ namespace ZenriLix.Tests
             TechnoApi(register).WriteIndexedParameter(1, TechnoParameter.DefineTechnoAxis, 2, 5);
             register.Verify(r => r.WriteValue(It.IsAny<uint>(), 5));
         }
+
+        [Fact]
+        public void CamEvaluationReturnsTheControllersReply()
+        {
+            var register = new Mock<IJet32Register>();
+            register.Setup(r => r.ReadValue<int>(It.IsAny<uint>())).Returns(7);
+            register.Setup(r => r.ReadValue<double>(It.IsAny<uint>())).Returns(12.5);
+            var cam = TechnoApi(register).EvaluateCam(1, 2, 3, 100.0);
+            Assert.Equal(12.5, cam.followerPosition);
+            Assert.Equal(7, cam.segmentNo);
+        }
     }
 }

@@ -116,13 +116,13 @@ public class McxCommunication
             _registerAccess.Invoke(mcObjCls, mcObjId, mcFctId, value);
     }
 
-    public void InvokeAndEvaluate<T>(MCObjectClass mcObjCls, int mcObjId, int mcFctId, T value) where T : struct
+    public T InvokeAndEvaluate<T>(MCObjectClass mcObjCls, int mcObjId, int mcFctId, T value) where T : struct
     {
         if (_isMcRpcSupported)
-            _rpcAccess.InvokeAndEvaluate(mcObjCls, mcObjId, mcFctId, value);
+            return _rpcAccess.InvokeAndEvaluate(mcObjCls, mcObjId, mcFctId, value);
 
         else
-            _registerAccess.InvokeAndEvaluate(mcObjCls, mcObjId, mcFctId, value);
+            return _registerAccess.InvokeAndEvaluate(mcObjCls, mcObjId, mcFctId, value);
     }
 
     public Version ReadVersion()
@@ -261,13 +261,14 @@ public class McxCommunication
             return pInOut.Value;
         }
 
-        public void InvokeAndEvaluate<T>(MCObjectClass mcObjCls, int mcObjId, int mcFctId, T value) where T : struct
+        public T InvokeAndEvaluate<T>(MCObjectClass mcObjCls, int mcObjId, int mcFctId, T value) where T : struct
         {
             McxCommunication.RpcAccess.McRpcHeader hdr = new McxCommunication.RpcAccess.McRpcHeader((int)mcObjCls, mcObjId, mcFctId, WILDCARD_INT, WILDCARD_INT);
             RpcItemData<McxCommunication.RpcAccess.McRpcHeader, T> pIn = new (hdr, value);
             RpcItemData<McxCommunication.RpcAccess.McRpcHeader, T> pOut = new (hdr, value);
 
             RemoteCall(RpcMode.InvokeAndEvaluate, pIn, pOut);
+            return pOut.Value;
         }
 
         public void InvokeFunction(MCObjectClass mcObjCls, int mcObjId, int mcFctId, int mcSubId = WILDCARD_INT)
@@ -556,11 +557,12 @@ public class McxCommunication
             InvokeFunction(mcObjCls, mcObjId, mcFctId);
         }
 
-        public void InvokeAndEvaluate<T>(MCObjectClass mcObjCls, int mcObjId, int mcFctId, T value) where T : struct
+        public T InvokeAndEvaluate<T>(MCObjectClass mcObjCls, int mcObjId, int mcFctId, T value) where T : struct
         {
-            // After the invoke, each parameter register is read back into the struct. The struct
-            // is passed by value, so these updates are not returned to the caller.
+            // After the invoke, each parameter register is read back into a boxed copy of the
+            // struct, which is returned to the caller.
             this.Invoke(mcObjCls, mcObjId, mcFctId, value);
+            object result = value;
             var fInfos = typeof(T).GetFields(BindingFlags.Instance | BindingFlags.Public);
             int n = 1;
             foreach (var fInfo in fInfos)
@@ -571,16 +573,17 @@ public class McxCommunication
                     // field is parameter 1.
                     var iValue = this.ReadValue<int>(mcObjCls, mcObjId, mcFctId, n);
                     if (WILDCARD_INT != iValue)
-                        fInfo.SetValue(value, iValue);
+                        fInfo.SetValue(result, iValue);
                 }
                 else if (fInfo.FieldType == typeof(double))
                 {
                     var dValue = this.ReadValue<double>(mcObjCls, mcObjId, mcFctId, n);
                     if (WILDCARD_DOUBLE != dValue)
-                        fInfo.SetValue(value, dValue);
+                        fInfo.SetValue(result, dValue);
                 }
                 n++;
             }
+            return (T)result;
         }
 
         private int GetObjectIdOffset(MCObjectClass mcObjCls)

@@ -190,12 +190,11 @@ namespace Solnolia.Motion.McxProxy
                 masterCamRange   = WILDCARD_DOUBLE
             };
 
-            // InvokeAndEvaluate does not write the reply back into param, so the fields read below
-            // are the values set above.
-            InvokeAndEvaluate(mcTechnoId, TechnoFunction.CouplingCamRead, param);
+            // The controller's reply replaces param, so the fields read below are the evaluated ones.
+            param = InvokeAndEvaluate(mcTechnoId, TechnoFunction.CouplingCamRead, param);
 
 
-            // The result holds only these three fields, taken from the local structure.
+            // The result holds only these three fields, taken from the reply.
             return new CamEvaluateData
             {
                 followerPosition = param.followerPosition,

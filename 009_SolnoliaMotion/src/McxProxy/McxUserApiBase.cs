@@ -97,9 +97,9 @@ namespace Solnolia.Motion.McxProxy
     }
 
 
-    protected void InvokeAndEvaluate<T>(Int32 mcObjId, F mcFctId, T value) where T : struct
+    protected T InvokeAndEvaluate<T>(Int32 mcObjId, F mcFctId, T value) where T : struct
     {
-      mcxCommunication.InvokeAndEvaluate(mcObjCls, mcObjId, Convert.ToInt32(mcFctId), value);
+      return mcxCommunication.InvokeAndEvaluate(mcObjCls, mcObjId, Convert.ToInt32(mcFctId), value);
     }
 
 
