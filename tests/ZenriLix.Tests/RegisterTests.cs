@@ -50,5 +50,14 @@ namespace ZenriLix.Tests
             var report = Solnolia.Motion.Data.ConsistencyCheck.Check("P", config).ToXmlDocument(System.Globalization.CultureInfo.InvariantCulture);
             Assert.Null(report.SelectSingleNode("//Message[@ID='90016']"));
         }
+
+        [Fact]
+        public void MotorOptionIsFoundByItsSymbolicId()
+        {
+            Solnolia.Common.Services.ServiceInitializer.CreateServices();
+            Assert.Equal(Motor.ID_EXTERNAL_MOTOR, ZenriLixEnums.Get().GetEnumItem(ZenriLixEnums.ID_ENUM_MOTOR).GetOption("extern").Value);
+            // The catalogue's own enumeration lists no built-in entries, so the name finds nothing.
+            Assert.Null(Motors.Get().GetOption("extern"));
+        }
     }
 }

@@ -490,9 +490,8 @@ namespace Solnolia.Motion.Data
 
         public IJetEnumOption GetOption(string id)
         {
-            // The string is read as the numeric motor value, not as the motor's name ID. A
-            // non-numeric string throws.
-            return this.Get(int.Parse(id));
+            // The string is the motor's symbolic name ID.
+            return this.Get(id);
         }
 
         public IJetEnumOption GetOption(int value)

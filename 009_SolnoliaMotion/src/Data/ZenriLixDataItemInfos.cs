@@ -129,11 +129,11 @@ namespace Solnolia.Motion.Data
             }
 
             /// <summary>
-            /// Parses the id as an integer, so non-numeric text throws instead of returning null.
+            /// Finds the motor by its symbolic ID; returns null when no motor has it.
             /// </summary>
             public IJetEnumOption GetOption(string id)
             {
-                return GetOption(Int32.Parse(id));
+                return Items.FirstOrDefault(e => (e.ID == id));
             }
 
             public IJetEnumOption GetOption(int value)
