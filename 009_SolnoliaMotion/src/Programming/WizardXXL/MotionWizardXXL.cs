@@ -20,8 +20,7 @@ namespace Solnolia.Motion.Programming.WizardXXL
     {
         #region Variables
         /// <summary>
-        /// Never assigned in this class, so ConnectToMotionWizardView returns zero even when its
-        /// wait succeeds.
+        /// Set when the form is shown, so ConnectToMotionWizardView returns it once its wait succeeds.
         /// </summary>
         private IntPtr m_HWnd;                      // handle to the mw-form that has been created
         private bool m_bShowOnInit;
