@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Net;
+using System.Reflection;
 using System.Threading;
 using Moq;
 using Solnolia.Common.Hardware;
@@ -47,6 +48,29 @@ namespace ZenriLix.Tests
                 model.SetOnline(false);
                 standIn.Disconnect();
             }
+        }
+
+        class FailingSwitch
+        {
+            public int Calls;
+            public void GoOnline() { Calls++; throw new InvalidOperationException("no controller"); }
+        }
+
+        [Fact]
+        public void AFailedSwitchDoesNotBlockTheNextRequestForTheSameMode()
+        {
+            var type = typeof(Solnolia.Motion.Setup.Controls.SetupBase).GetNestedType("OnlineOfflineManager", BindingFlags.NonPublic);
+            var manager = Activator.CreateInstance(type, true);
+            var thread = type.GetField("_executionThread", BindingFlags.Instance | BindingFlags.NonPublic);
+            var target = new FailingSwitch();
+            var watch = Stopwatch.StartNew();
+            for (int request = 1; request <= 2; request++)
+            {
+                type.GetMethod("SetAction").Invoke(manager, new object[] { new Action(target.GoOnline) });
+                while ((target.Calls < request || thread.GetValue(manager) != null) && watch.ElapsedMilliseconds < 5000)
+                    Thread.Sleep(20);
+            }
+            Assert.Equal(2, target.Calls);
         }
     }
 }

@@ -600,15 +600,14 @@ namespace Solnolia.Motion.Setup.Controls
             }
 
             /// <summary>
-            /// Exceptions from the action are swallowed. The finally block still frees the thread
-            /// slot.
+            /// Exceptions from the action are swallowed. The finally block still clears the running
+            /// action and frees the thread slot.
             /// </summary>
             void PerformAction()
             {
                 try
                 {
                     _currentAction();
-                    _currentAction = null;
                 }
                 catch
                 {
@@ -617,6 +616,7 @@ namespace Solnolia.Motion.Setup.Controls
                 {
                     lock( _syncLock )
                     {
+                        _currentAction = null;
                         _executionThread = null;
                     }
 
