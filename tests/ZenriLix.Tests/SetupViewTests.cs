@@ -63,6 +63,16 @@ namespace ZenriLix.Tests
         }
 
         [Fact]
+        public void TestPageWithoutAnAxisOffersNoButtonThatRunsTheDiagnostics()
+        {
+            using (var page = new XTestPage())
+            {
+                // Both buttons start the diagnostics, which need the axis data model the bindings hand in.
+                Assert.All(page.Controls.OfType<Button>(), b => Assert.False(b.Enabled, b.Text));
+            }
+        }
+
+        [Fact]
         public void GeoSettingsKeepTheWholeOrientation()
         {
             var dir = new DirectoryInfo(Path.Combine(Path.GetTempPath(), "ZenriLixTests", "GeoSettings"));

@@ -26,9 +26,10 @@ namespace Solnolia.Motion.Setup.Controls
         {
             InitializeComponent();
             Name = "PCOM-Test";
-            // Stays disabled until UpdateBindings supplies an axis data model, because
-            // RunDiagnostics needs one.
+            // Both buttons stay disabled until UpdateBindings supplies an axis data model,
+            // because RunDiagnostics needs one.
             btnPcomTest.Enabled = false;
+            btnDumpItemInfo.Enabled = false;
         }
 
         public override void UpdateBindings(ISetupControlContext dataModel)
@@ -38,6 +39,7 @@ namespace Solnolia.Motion.Setup.Controls
             DataModel = dataModel as IAxisSetupDataModel;
             var enabled = DataModel != null;
             btnPcomTest.Enabled = enabled;
+            btnDumpItemInfo.Enabled = enabled;
         }
 
         private IAxisSetupDataModel DataModel { get; set; }
