@@ -225,7 +225,6 @@ namespace Solnolia.Motion.Setup
 				{
 					handler = null;
 					MotionParameterFile.Load(file, AxisDataModel, handler, online);
-					dataTransferSuccessful = true;
 
 					// For MC axes online, the patched file is also pushed to the controller and
 					// loaded there through a temporary remote file named after the axis object
@@ -237,6 +236,7 @@ namespace Solnolia.Motion.Setup
 						RemoteLoadParameters(CmdContext.DataSource, patchedFile, remoteFile);
 						patchedFile.Delete();
 					}
+					dataTransferSuccessful = true;
 				}
 				catch (Exception e)
 				{

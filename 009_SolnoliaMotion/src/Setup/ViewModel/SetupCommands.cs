@@ -177,7 +177,6 @@ namespace Solnolia.Motion.Setup.ViewModel
                     // informational messages of its own.
                     messageBox = null;
                     MotionParameterFile.Load(fileInfo, AxisDataModel, messageBox, online);
-                    loadPerformed = true;
                     if (online && AxisDataModel.Axis.Info.IsMC)
                     {
                         // For MC axes the loaded data is written to a new file, sent under a
@@ -188,6 +187,7 @@ namespace Solnolia.Motion.Setup.ViewModel
                         RemoteLoadParameters(CmdContext.DataSource, updatedFile, remoteFile);
                         updatedFile.Delete();
                     }
+                    loadPerformed = true;
                 }
                 catch (Exception e)
                 {
