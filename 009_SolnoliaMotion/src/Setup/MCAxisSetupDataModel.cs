@@ -206,8 +206,8 @@ namespace Solnolia.Motion.Setup
 
 			protected override void UpdateState()
 			{
-				var axisObjNo = 0;
-				var geoObjNo = 0;
+				var axisObjNo = GetItem<int>("MC019217").Value;
+				var geoObjNo = GetItem<int>("MC019228").Value;
 
 				var name = MotionResources.Strings.GetString(82215);
 

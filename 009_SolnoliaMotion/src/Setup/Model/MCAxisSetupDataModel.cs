@@ -191,13 +191,13 @@ namespace Solnolia.Motion.Setup.Model
 
             protected override void UpdateState()
             {
-                int ctrlGrpObjId = 0;
-                int geoGrpObjId = 0;
+                int ctrlGrpObjId = GetItem<int>("MC019217").Value;
+                int geoGrpObjId = GetItem<int>("MC019228").Value;
 
                 string info = Strings.GetString(82215);
 
-                // Both object IDs are set to 0 above, so inside this branch the final else always
-                // applies and the default text is shown.
+                // The active techno object is named first, then the active geo object; with
+                // neither, the default text is shown.
                 if (IsOperatingStateInactive)
                 {
                     if (ctrlGrpObjId > 0)
