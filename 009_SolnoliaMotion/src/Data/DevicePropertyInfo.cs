@@ -773,12 +773,11 @@ namespace Solnolia.Motion.Data
             }
 
             /// <summary>
-            /// The id string is parsed as the numeric property value, not matched against the
-            /// option's ID text. A non-numeric id throws.
+            /// Finds the option by its ID text; returns null when no option has it.
             /// </summary>
             public IJetEnumOption GetOption(string id)
             {
-                return GetOption(int.Parse(id));
+                return Options.FirstOrDefault(e => e.ID == id);
             }
 
             /// <summary>

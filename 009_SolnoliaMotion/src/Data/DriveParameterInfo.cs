@@ -140,8 +140,7 @@ namespace Solnolia.Motion.Data
 
 			public IJetEnumOption GetOption(string id)
 			{
-				// Throws FormatException if the id is not a plain integer.
-				return GetOption(int.Parse(id));
+				return Options.FirstOrDefault(e => e.ID == id);
 			}
 
 			public IJetEnumOption GetOption(int value)
