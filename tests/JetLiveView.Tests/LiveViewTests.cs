@@ -93,6 +93,24 @@ namespace JetLiveView.Tests
         }
 
         [Fact]
+        public void CloseWhileOnlineDisconnectsFromTheController()
+        {
+            Solnolia.Common.Services.ServiceInitializer.CreateServices();
+            var model = new Solnolia.JetLiveView.Model.JetLiveView(null, true);
+            model.SetInterfaceParam(new Solnolia.Jet64DotNet.Jet32.INTERFACEPARAMWDotNet
+            {
+                nControllerType = 24,
+                ulIPAddress = BitConverter.ToUInt32(IPAddress.Loopback.GetAddressBytes(), 0),
+                wPortAddress = 50000
+            });
+            model.Online = true;
+            var connection = model.Connection;
+            Assert.Equal(Solnolia.Common.Jet32.JetConnectionState.Open, connection.ConnectionState);
+            model.Close();
+            Assert.Equal(Solnolia.Common.Jet32.JetConnectionState.Closed, connection.ConnectionState);
+        }
+
+        [Fact]
         public void StringValueBeginningWithHexPrefixKeepsItsText()
         {
             var variable = new Variable(SymbolType.otSTRING, AccessMode.acABSOLUTE, 0x40);

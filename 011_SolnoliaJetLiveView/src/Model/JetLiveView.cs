@@ -389,11 +389,11 @@ namespace Solnolia.JetLiveView.Model
         }
         public void Close()
         {
+            GoOnline(false);
             _jet32Adapter = null;
             _liveViewCallback = null;
             ProjectConfig = null;
             OnModelChanged("Close");
-            GoOnline(false);
             _viewSource?.Dispose();
         }
         public void Cut()
