@@ -388,11 +388,18 @@ namespace EcWrapperDotNet
                 oMasterInternal.pfLogMsgCallBack = pfLogMsgCallBack;
 
                 dwRes = (ECError)CEcWrapper.ecwInitMaster2(m_dwMasterInstanceId, ref oMasterInternal);
-                // When master init fails, only the timing task is stopped here; the error code is
-                // returned unchanged.
-                if ((ECError.EC_NOERROR != dwRes) && bStartTimingTask)
+                // When master init fails, the timing task is stopped, the master created by ecwInit
+                // is released and translation is switched off again; the error code is returned
+                // unchanged.
+                if (ECError.EC_NOERROR != dwRes)
                 {
-                    CEcWrapper.ecwStopTimingTask(m_dwMasterInstanceId);
+                    if (bStartTimingTask)
+                    {
+                        CEcWrapper.ecwStopTimingTask(m_dwMasterInstanceId);
+                        m_TimingTaskRunning = false;
+                    }
+                    CEcWrapper.ecwDone(m_dwMasterInstanceId);
+                    EnableTranslation(false);
                 }
                 return dwRes;
             }
