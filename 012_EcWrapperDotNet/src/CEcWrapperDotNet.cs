@@ -435,6 +435,7 @@ namespace EcWrapperDotNet
                     ECError dwRes = (ECError)CEcWrapper.ecwRasClntInit(ref oParm, false);
                     if (dwRes != ECError.EC_NOERROR)
                     {
+                        m_dwRasConnectionCounter--;
                         ReportLastWrapperError(DN_EC_LOG_TYPE.RASCLIENT);
                         return dwRes;
                     }
