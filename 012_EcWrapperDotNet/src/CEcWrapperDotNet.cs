@@ -484,6 +484,7 @@ namespace EcWrapperDotNet
                     ECError dwRes = (ECError)CEcWrapper.ecwMbxGatewayClntInit(ref oMbxGatewayClnt);
                     if (dwRes != ECError.EC_NOERROR)
                     {
+                        m_dwMbxGatewayConnectionCounter--;
                         ReportLastWrapperError(DN_EC_LOG_TYPE.MBXGATEWAY);
                         return dwRes;
                     }
