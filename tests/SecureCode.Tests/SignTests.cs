@@ -77,6 +77,30 @@ namespace SecureCode.Tests
             Assert.Equal(before, File.ReadAllBytes(_file));
         }
 
+        // Mono keeps the program's arguments that Environment.GetCommandLineArgs returns; this sets them as a start would.
+        [System.Runtime.InteropServices.DllImport("__Internal")] static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        [Fact]
+        public void FileGivenAsFirstArgumentIsOpenedLikeFromTheMenu()
+        {
+            WriteEprom("V2.3");
+            Call("OpenFile", _file);
+            Enter("12345678901234", "secret");
+            Call("SignCodeFileButtonClick", null, EventArgs.Empty);
+            string signature = Ctl<TextBox>("SecureCodeTextBox").Text;
+            Call("FileCloseMenuClick", null, EventArgs.Empty);
+
+            var args = Environment.GetCommandLineArgs();
+            mono_runtime_set_main_args(2, new[] { args[0], _file });
+            try { Call("OnFormLoading", null, EventArgs.Empty); }
+            finally { mono_runtime_set_main_args(args.Length, args); }
+
+            var status = (ToolStripStatusLabel)typeof(MainForm).GetField("ActionStatusLabel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_form);
+            Assert.Equal(new CodeFile(_file).FileName, status.Text);
+            Assert.True(Ctl<CheckBox>("ProjectCheckBox").Enabled);
+            Assert.Equal(signature, Ctl<TextBox>("SecureCodeTextBox").Text);
+        }
+
         [Fact]
         public void DecryptReturnsTheWholeContent()
         {

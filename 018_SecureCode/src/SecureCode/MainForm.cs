@@ -42,18 +42,24 @@ namespace SecureCode
     /// </summary>
     private void OnFormLoading(object sender, EventArgs e)
     {
+      UpdateStatus();
+
       // Read data from command line (= first parameter)
       //
       string[] Params = Environment.GetCommandLineArgs();
       if (Params.Length > 1)
       {
-        if (File.Exists(Params[1]))
+        if (File.Exists(Params[1]) && OpenFile(Params[1]))
         {
-          OpenFile(Params[1]);
+          if (CodeFile.Signature != string.Empty)
+          {
+            TraceOutput.AppendLn("EPROM file already has a signature!");
+            SecureCodeTextBox.Text = CodeFile.Signature;
+          }
+
+          ProjectCheckBox.Enabled = true;
         }
       }
-
-      UpdateStatus();
     }
 
     private void OnToolPanelResize(object sender, EventArgs e)
