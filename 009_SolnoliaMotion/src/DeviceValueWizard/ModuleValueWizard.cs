@@ -397,12 +397,20 @@ namespace Solnolia.Motion.DeviceValueWizard
                     param.Add(new KeyValuePair<string, string>("registerNo", registerIndex));
                     desc = String.Format("{{{0} Reg:{1} (Reg.)}}", moduleItem.Name, registerIndex);
                     break;
+                case AccessType.Property:
+                    // Stored as a user-defined property: set 4, property ID index times 100 plus sub index.
+                    param.Add(new KeyValuePair<string, string>("type", display_regIdx));
+                    param.Add(new KeyValuePair<string, string>("deviceID", Convert.ToString(moduleItem.DeviceId)));
+                    param.Add(new KeyValuePair<string, string>("paramID", String.Format("{0:00}{1:0000}", 4, regIdx * 100 + subIdx)));
+                    desc = String.Format("{{{0} Drive property id:{1}}}", moduleItem.Name, regIdx * 100 + subIdx);
+                    break;
                 case AccessType.OsciSignal:
                     // At this point display_regIdx holds the text set by the last group visited in
                     // the loop. It stays empty if the device has no groups.
                     param.Add(new KeyValuePair<string, string>("type", display_regIdx));
                     param.Add(new KeyValuePair<string, string>("deviceID", Convert.ToString(moduleItem.DeviceId)));
-                    param.Add(new KeyValuePair<string, string>("paramID", String.Format("{0:00}{1:0000}", registerIndex, subIndex)));
+                    param.Add(new KeyValuePair<string, string>("SignalIndex", Convert.ToString(regIdx)));
+                    param.Add(new KeyValuePair<string, string>("SignalSubIndex", Convert.ToString(subIdx)));
                     desc = String.Format("{{{0} 0x{1:X4}/0x{2:X2} (Osci Signal)}}", moduleItem.Name, registerIndex, subIndex);
                     break;
                 case AccessType.CANopen:
