@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -5,6 +6,7 @@ using System.Net;
 using Moq;
 using Solnolia.Common.CodeGen;
 using Solnolia.Common.Hardware;
+using Solnolia.Common.Hardware.EtherCAT.General.DataType;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.LibraryManager;
 using Solnolia.Common.Services;
@@ -117,6 +119,15 @@ namespace JetCommon.Tests
             var report = HardwareConfigCheck.Check("Project1", hw.Object);
 
             Assert.Contains(report.Issues, issue => issue.Contains("Axis9"));
+        }
+
+        [Fact]
+        public void EtherCatDataTypeHelper_GivesATypeThatHoldsUnsignedAnd64BitValues()
+        {
+            // the SDO/PDO update reads an object as this type, so the bus value must convert to it
+            foreach (var (dataType, value) in new (EtherCatDataType, object)[]
+                         { (EtherCatDataType.UDINT, uint.MaxValue), (EtherCatDataType.LINT, long.MinValue), (EtherCatDataType.ULINT, ulong.MaxValue) })
+                Assert.Equal(value, Convert.ChangeType(value, EtherCatDataTypeHelper.GetDNetType(dataType)));
         }
     }
 }

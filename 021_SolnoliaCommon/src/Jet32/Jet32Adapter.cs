@@ -3129,7 +3129,7 @@ namespace Solnolia.Common.Jet32
                         try
                         {
                             // The .NET type is taken from the EtherCAT data type. Any type besides
-                            // bool, int, double and string throws and is only traced.
+                            // bool, int, uint, long, ulong, double and string throws and is only traced.
                             var type =
                                 EtherCatDataTypeHelper.GetDNetType(remoteAccess.BaseRequestItem.DataTypeInfo.DataType);
                             if (type == typeof(bool))
@@ -3140,6 +3140,21 @@ namespace Solnolia.Common.Jet32
                             else if (type == typeof(int))
                             {
                                 var value = remoteAccess.ReadValue<int>(_adapter);
+                                item.UpdateOnlineValue(value);
+                            }
+                            else if (type == typeof(uint))
+                            {
+                                var value = remoteAccess.ReadValue<uint>(_adapter);
+                                item.UpdateOnlineValue(value);
+                            }
+                            else if (type == typeof(long))
+                            {
+                                var value = remoteAccess.ReadValue<long>(_adapter);
+                                item.UpdateOnlineValue(value);
+                            }
+                            else if (type == typeof(ulong))
+                            {
+                                var value = remoteAccess.ReadValue<ulong>(_adapter);
                                 item.UpdateOnlineValue(value);
                             }
                             else if (type == typeof(double))

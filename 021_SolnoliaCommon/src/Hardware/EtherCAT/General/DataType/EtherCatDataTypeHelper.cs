@@ -13,7 +13,6 @@ public static class EtherCatDataTypeHelper
                 return typeof(bool);
             case EtherCatDataType.BYTE:
             case EtherCatDataType.WORD:
-            case EtherCatDataType.DWORD:
             case EtherCatDataType.BIT1:
             case EtherCatDataType.BIT2:
             case EtherCatDataType.BIT3:
@@ -33,6 +32,17 @@ public static class EtherCatDataTypeHelper
             case EtherCatDataType.INT24:
             case EtherCatDataType.INTEGER32:
             case EtherCatDataType.DINT:
+            case EtherCatDataType.UNSIGNED8:
+            case EtherCatDataType.USINT:
+            case EtherCatDataType.UNSIGNED16:
+            case EtherCatDataType.UINT:
+            case EtherCatDataType.UNSIGNED24:
+            case EtherCatDataType.UINT24:
+                return typeof(int);
+            case EtherCatDataType.DWORD:
+            case EtherCatDataType.UNSIGNED32:
+            case EtherCatDataType.UDINT:
+                return typeof(uint);
             case EtherCatDataType.INTEGER40:
             case EtherCatDataType.INT40:
             case EtherCatDataType.INTEGER48:
@@ -41,14 +51,7 @@ public static class EtherCatDataTypeHelper
             case EtherCatDataType.INT56:
             case EtherCatDataType.INTEGER64:
             case EtherCatDataType.LINT:
-            case EtherCatDataType.UNSIGNED8:
-            case EtherCatDataType.USINT:
-            case EtherCatDataType.UNSIGNED16:
-            case EtherCatDataType.UINT:
-            case EtherCatDataType.UNSIGNED24:
-            case EtherCatDataType.UINT24:
-            case EtherCatDataType.UNSIGNED32:
-            case EtherCatDataType.UDINT:
+                return typeof(long);
             case EtherCatDataType.UNSIGNED40:
             case EtherCatDataType.UINT40:
             case EtherCatDataType.UNSIGNED48:
@@ -57,7 +60,7 @@ public static class EtherCatDataTypeHelper
             case EtherCatDataType.UINT56:
             case EtherCatDataType.UNSIGNED64:
             case EtherCatDataType.ULINT:
-                return typeof(int);
+                return typeof(ulong);
             case EtherCatDataType.REAL32:
             case EtherCatDataType.REAL:
             case EtherCatDataType.REAL64:
