@@ -1477,7 +1477,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     }
                     else
                     {
-                        result = Jet32.Jet32ReadMemory(context.HInterface, STXCMDOPTDotNet.eSTXtypLONG, (uint) nAddr, ref intValue, Marshal.SizeOf(longValue), 0, 0);
+                        result = Jet32.Jet32ReadMemory(context.HInterface, STXCMDOPTDotNet.eSTXtypLONG, (uint) nAddr, ref intValue, Marshal.SizeOf(intValue), 0, 0);
                         longValue = intValue;
                     }
                     if (result != 0)
