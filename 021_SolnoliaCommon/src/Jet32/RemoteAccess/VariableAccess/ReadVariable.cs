@@ -1084,7 +1084,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     break;
 
                 case SymbolType.otCHAR:
-                    valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(charValue));
+                    valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
                     switch (enAccess)
                     {
                         case AccessMode.acDMDP:
@@ -1112,7 +1112,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     break;
 
                 case SymbolType.otBYTE:
-                    valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(charValue));
+                    valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
                     switch (enAccess)
                     {
                         case AccessMode.acDMDP:
@@ -1139,7 +1139,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     break;
 
                 case SymbolType.otINT8:
-                    valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(charValue));
+                    valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
                     switch (enAccess)
                     {
                         case AccessMode.acDMDP:
@@ -1173,7 +1173,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
 
                 case SymbolType.otWORD:
                 case SymbolType.otINT16:
-                    valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(shortValue));
+                    valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
                     switch (enAccess)
                     {
                         case AccessMode.acDMDP:
@@ -1335,7 +1335,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     }
                     else
                     {
-                        valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(fValue));
+                        valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(dValue));
                         if (enAccess == AccessMode.acDMDP)
                         {
                             result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref valueBuffer, 8);
