@@ -7,6 +7,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Solnolia.Common;
+using Solnolia.Common.Connectivity;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Hardware.BusNodeScanner;
 using Solnolia.Common.LoggerClient;
@@ -147,6 +148,34 @@ namespace JetCommon.Tests
                 Assert.Contains(messages, e => e.Channel == 6 && e.Message.Message == "two");
                 Assert.Single(messages, e => e.Channel == 7 && e.Message.Message == "three");
             }
+        }
+
+        /// <summary>A loopback connection that counts the native connects started for it; two of them meet there.</summary>
+        private class MeetingConnection : Solnolia.Common.Jet32.ConnectionJet32, IConnection
+        {
+            public readonly Barrier Meet = new Barrier(2);
+            public int NativeConnects;
+
+            public MeetingConnection() : base(new Solnolia.Jet64DotNet.Jet32.INTERFACEPARAMWDotNet { ulIPAddress = BitConverter.ToUInt32(IPAddress.Loopback.GetAddressBytes(), 0) }) { }
+
+            Solnolia.Jet64DotNet.Jet32.INTERFACEPARAMWDotNet IConnection.Jet32InterfaceParameters
+            {
+                get { Interlocked.Increment(ref NativeConnects); Meet.SignalAndWait(1000); return Jet32InterfaceParameters; }
+            }
+        }
+
+        [Fact]
+        public void ConnectionService_TwoConnectsOfOneConnectionAtOnceOpenOneNativeLink()
+        {
+            var service = new ConnectionService();
+            var connection = new MeetingConnection();
+            var threads = new[] { new Thread(() => service.Connect(connection)), new Thread(() => service.Connect(connection)) };
+            foreach (var t in threads) t.Start();
+            foreach (var t in threads) t.Join();
+
+            Assert.Equal(1, connection.NativeConnects);
+            Assert.Equal(1, service.Disconnect(connection));
+            Assert.NotEqual(0, service.Disconnect(connection));
         }
     }
 }

@@ -30,60 +30,63 @@ namespace Solnolia.Common.Services
       #region Public Methods
       public int Connect(IConnection connection)
       {
-         lock (_syncObject)
+         // Connects of the same connection run one at a time, so the native link is opened once.
+         lock (connection)
          {
-            int refcount;
-            // Already counted: only the count rises, no native connect is made, and 1 is returned.
-            if (LookupConnection(connection, out refcount))
+            lock (_syncObject)
             {
-               _dictConnections[connection] = refcount + 1;
-               return 1;
+               int refcount;
+               // Already counted: only the count rises, no native connect is made, and 1 is returned.
+               if (LookupConnection(connection, out refcount))
+               {
+                  _dictConnections[connection] = refcount + 1;
+                  return 1;
+               }
             }
+
+            // Only ConnectionJet32 can be opened; any other type returns 0 and is not counted.
+            ConnectionJet32 connectionJet32 = connection as ConnectionJet32;
+            if (connectionJet32 == null)
+               return 0;
+
+            INTERFACEPARAMWDotNet hardwareParams = connection.Jet32InterfaceParameters;
+
+            int handle = 0;
+            CONNECTINFODotNet connInfo = new CONNECTINFODotNet();
+            // dwSize must hold the marshalled struct size before the native call.
+            connInfo.dwSize = (uint)Marshal.SizeOf(connInfo);
+
+            int err = Jet32ConnectExW(ref hardwareParams, ref handle, ref connInfo);
+            // A result of 0 means the connect failed, and nothing is counted.
+            if (err == 0)
+               return 0;
+
+            connectionJet32.SetJet32Handle(handle);
+
+            connectionJet32.SetConnectionInfo(new ConnectionInfo(connInfo.idController,
+                                                                 connInfo.wControllerVersion,
+                                                                 connInfo.wBranchVersion,
+                                                                 connInfo.wControllerOption,
+                                                                 connInfo.nJetVMVersion,
+                                                                 (int)connInfo.dwBaudrate,
+                                                                 connInfo.wTimeout,
+                                                                 connInfo.bOldProtocolForced != 0,
+                                                                 connInfo.nCanHardware,
+                                                                 connInfo.byCanNodeID,
+                                                                 connInfo.nProtocolType,
+                                                                 connInfo.nProtocolVersion,
+                                                                 connInfo.byFeatureByte));
+
+            // The native connect ran outside _syncObject, so Connects of other connections were not
+            // held up; the outer lock kept other Connects of this one out meanwhile.
+            lock (_syncObject)
+            {
+               int refCount;
+               _dictConnections[connection] = _dictConnections.TryGetValue(connection, out refCount) ? refCount + 1 : 1;
+            }
+
+            return err;
          }
-
-         // Only ConnectionJet32 can be opened; any other type returns 0 and is not counted.
-         ConnectionJet32 connectionJet32 = connection as ConnectionJet32;
-         if (connectionJet32 == null)
-            return 0;
-
-         INTERFACEPARAMWDotNet hardwareParams = connection.Jet32InterfaceParameters;
-
-         int handle = 0;
-         CONNECTINFODotNet connInfo = new CONNECTINFODotNet();
-         // dwSize must hold the marshalled struct size before the native call.
-         connInfo.dwSize = (uint)Marshal.SizeOf(connInfo);
-
-         int err = Jet32ConnectExW(ref hardwareParams, ref handle, ref connInfo);
-         // A result of 0 means the connect failed, and nothing is counted.
-         if (err == 0)
-            return 0;
-
-         connectionJet32.SetJet32Handle(handle);
-
-         connectionJet32.SetConnectionInfo(new ConnectionInfo(connInfo.idController,
-                                                              connInfo.wControllerVersion,
-                                                              connInfo.wBranchVersion,
-                                                              connInfo.wControllerOption,
-                                                              connInfo.nJetVMVersion,
-                                                              (int)connInfo.dwBaudrate,
-                                                              connInfo.wTimeout,
-                                                              connInfo.bOldProtocolForced != 0,
-                                                              connInfo.nCanHardware,
-                                                              connInfo.byCanNodeID,
-                                                              connInfo.nProtocolType,
-                                                              connInfo.nProtocolVersion,
-                                                              connInfo.byFeatureByte));
-
-         // The lock is released during the native connect, so another thread may have added this
-         // connection meanwhile; TryGetValue increments the existing count instead of overwriting
-         // it.
-         lock (_syncObject)
-         {
-            int refCount;
-            _dictConnections[connection] = _dictConnections.TryGetValue(connection, out refCount) ? refCount + 1 : 1;
-         }
-
-         return err;
       }
 
       public int Disconnect(IConnection connection)
