@@ -122,6 +122,16 @@ namespace JetCommon.Tests
         }
 
         [Fact]
+        public void OffsetToAxisHw_HandsTheDecodedNumbersToTheCaller()
+        {
+            // the JC-340's formulas decode every number of an offset to 0
+            var axisHw = new ControllerType.MotionInfo.FormulaInfo.TagAxisHW { _nOffset = 200013000, _nObject = 9, _nBoard = 9, _nModule = 9, _nSlave = 9 };
+
+            Assert.True(ControllerType.Get(24).Motion.Formula.OffsetToAxisHw(ref axisHw));
+            Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { axisHw._nObject, axisHw._nBoard, axisHw._nModule, axisHw._nSlave });
+        }
+
+        [Fact]
         public void EtherCatDataTypeHelper_GivesATypeThatHoldsUnsignedAnd64BitValues()
         {
             // the SDO/PDO update reads an object as this type, so the bus value must convert to it

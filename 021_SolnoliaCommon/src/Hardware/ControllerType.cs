@@ -1043,10 +1043,10 @@ namespace Solnolia.Common.Hardware
                 }
 
                 /// <summary>
-                /// The tag is a struct passed by value, so the four results are written into a
-                /// local copy and are not visible to the caller. The method always returns true.
+                /// The tag is passed by reference, so the four results reach the caller. The method
+                /// always returns true.
                 /// </summary>
-                public bool OffsetToAxisHw(TagAxisHW axisHw)
+                public bool OffsetToAxisHw(ref TagAxisHW axisHw)
                 {
                     ParseFormula(axisHw, Object, out axisHw._nObject);
                     ParseFormula(axisHw, Boards, out axisHw._nBoard);
