@@ -156,11 +156,11 @@ namespace Solnolia.Common.Jet32
                 ftp.Method = WebRequestMethods.Ftp.DownloadFile;
                 using (var response = (FtpWebResponse)ftp.GetResponse())
                 {
-                    using (var reader = new StreamReader(response.GetResponseStream()))
+                    using (var writer = File.Create(localFile.FullName))
                     {
-                        // The response is decoded as text and written with File.WriteAllText's
-                        // default encoding, overwriting any existing local file.
-                        File.WriteAllText(localFile.FullName, reader.ReadToEnd());
+                        // The response bytes are written as they came, overwriting any existing
+                        // local file.
+                        response.GetResponseStream().CopyTo(writer);
                     }
                     Trace.WriteLineIf(_tracingEnabled, $"*** FTP get '{requestUri}'  - Status: {response.StatusDescription}");
                 }
