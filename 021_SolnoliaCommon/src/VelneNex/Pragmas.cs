@@ -1080,13 +1080,15 @@ namespace Solnolia.Common.VelneNex
 				while(nPos != 0)
 				{
 					string strSub = strPragma.Substring(0, nPos - 1);
+					// the directory of PATH (its second parameter) is kept as written
+					bool bDirectory = pragmaParams.Count == 1 && string.Compare(strName, szPATH, StringComparison.OrdinalIgnoreCase) == 0;
 
 					// limit to maximum identifier length
-					if(strSub.Length > 34)
+					if(strSub.Length > 34 && !bDirectory)
 						strSub = strSub.Remove(34);
-					// Parameters are upper-cased and cut to 34 characters, so the keyword compares
-					// in the cases above are case-insensitive.
-					pragmaParams.Add(strSub.ToUpper());
+					// Other parameters are upper-cased and cut to 34 characters, so the keyword
+					// compares in the cases above are case-insensitive.
+					pragmaParams.Add(bDirectory ? strSub : strSub.ToUpper());
 					strPragma = strPragma.Remove(0, nPos);
 					nPos = (strPragma.IndexOfAny(new char[] { ',', ')', ':' }) + 1);
 				}
