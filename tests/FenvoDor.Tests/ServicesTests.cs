@@ -176,6 +176,30 @@ namespace FenvoDor.Tests
         }
 
         [Fact]
+        public void SetupPaneRefreshListsAConfigurationThatHasNoHardwareDataYet()
+        {
+            string dir = NewProject("FenvoDorSetupRefresh");
+            var client = Open(dir, false);
+            IHardwareManagerSetupClient setup = new HardwareManagerSetupClient();
+            setup.ConnectToHardwareManagerSetupView(Marshal.GetIUnknownForObject(new Mock<IHardwareManagerSetupCallback>().Object), true);
+            try
+            {
+                setup.SetHardwareManagerClient(client);
+                setup.LoadProject("Prj019", new[] { "Config1" }, "Config1", new string[0], new string[0]);
+                // The IDE has just created Config2; the hardware window has no data for it yet.
+                setup.RefreshPrjConfig("Prj019", new[] { "Config1", "Config2" });
+                var view = System.Windows.Forms.Application.OpenForms.OfType<HardwareManagerSetupView>().Last();
+                Assert.Contains("Config2", view.FindProjectNode("Prj019").Nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Text));
+            }
+            finally
+            {
+                setup.EndHardwareManagerSetupViewConnection();
+                client.EndHardwareManagerViewConnection();
+                System.Windows.Forms.Application.DoEvents();
+            }
+        }
+
+        [Fact]
         public void RenamedBusNodeRenamesItsPublisherSubscriberLinks()
         {
             string dir = NewProject("FenvoDorRename");

@@ -1565,8 +1565,12 @@ namespace FenvoDor.ViewClasses
 
 					TreeNode hardwareNode = AddHardwareNode(newConfigNode);
 
-					// Unlike LoadSetupData, the result is not checked for null here.
+					// A configuration with no hardware data returned yet keeps an empty Hardware node.
 					HardwareConfiguration hwConfig = _hwmSetupClient.GetHardwareConfiguration(strPrjName, strConfig);
+					if (hwConfig == null)
+					{
+						continue;
+					}
 
 					// axis configuration
 					foreach (IAxis axis in hwConfig.GetAxisList())
