@@ -157,8 +157,7 @@ namespace FenvoDor.ViewClasses
                         newAxisData.Name = hardwareConfigDest.GenerateDefaultAxisName(axisData.Name, true);
                       }
                       // The axis hardware nodes line up with the names by index. The counter moves
-                      // on only for names that have axis data, so the two lists stay paired only
-                      // while every name is found.
+                      // on for every name, also one without axis data, so the two lists stay paired.
                       HardwareNode hwAxisNode = arrNewAxesNodes[nCntAxes];
                       hwAxisNode.Key = newAxisData.Name;
                       hwAxisNode.DeviceID = Solnolia.Common.Services.ServiceProvider.Get<Solnolia.Common.Services.Interfaces.IHardwareService>().HardwareData.RequiresDeviceId(hwAxisNode.ID)
@@ -173,9 +172,8 @@ namespace FenvoDor.ViewClasses
 
                       _hwmClient.NotifyAxisAdded(strDestPrjName, strDestConfigName);
                       _hwmClient.FireAddAxisConfigurationCallback(strDestPrjName, strDestConfigName, newAxisData, null);
-
-                      nCntAxes++;
                     }
+                    nCntAxes++;
                   }
                 }
               }
