@@ -102,6 +102,24 @@ namespace FenvoDor.Tests
             Assert.Single(source.ActivePdoEntries);
         }
 
+        [Fact]
+        public void CheckingOnePdoMappingKeepsTheOtherActiveMappingsOfBothDirections()
+        {
+            var config = Load("").FindConfiguration("Config1");
+            ProjectService.AddProjectContext(new Solnolia.Common.Workspace.ProjectContext(Solnolia.Common.Workspace.ProjectType.SmartX, "PdoPrj", new DirectoryInfo(Path.GetTempPath()), config));
+            var hwNode = new HardwareNode { UserName = "Slave1" };
+            var in1 = new PDO { PDOType = EtherCATPDOTypeEnum.TxPdo, Index = 0x1a00, Active = true };
+            var in2 = new PDO { PDOType = EtherCATPDOTypeEnum.TxPdo, Index = 0x1a01, Active = true };
+            var out1 = new PDO { PDOType = EtherCATPDOTypeEnum.RxPdo, Index = 0x1600, Active = true };
+            hwNode.EtherCATConfig.TxPdo.AddRange(new[] { in1, in2 });
+            hwNode.EtherCATConfig.RxPdo.Add(out1);
+            var viewModel = new FenvoDor.ViewClasses.WPF.GenericEtherCAT.ViewModel.PDOMappingViewModel("PdoPrj", "Config1", true, null, hwNode, new Solnolia.Controls.WPF.ActionCommand(_ => { }), null);
+            in2.Active = false;   // the user unchecks the second input mapping
+            viewModel.CheckCommand.Execute(in2);
+            Assert.Equal(new uint[] { 0x1a00 }, hwNode.EtherCATConfig.ActiveTxPDOs);
+            Assert.Equal(new uint[] { 0x1600 }, hwNode.EtherCATConfig.ActiveRxPDOs);
+        }
+
         private static int[] Block(string text)
         {
             var block = new int[64];

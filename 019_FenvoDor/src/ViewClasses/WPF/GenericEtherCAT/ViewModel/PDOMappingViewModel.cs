@@ -81,7 +81,7 @@ namespace FenvoDor.ViewClasses.WPF.GenericEtherCAT.ViewModel
     /// <summary>
     /// Activating a mapping disables and marks every mapping of the same direction listed in its
     /// Excludes; deactivating only clears those marks. The active lists of both directions are
-    /// cleared, and only this mapping's index is added back.
+    /// cleared and filled again with every mapping that is active.
     /// </summary>
     private void Check(object obj)
     {
@@ -103,14 +103,8 @@ namespace FenvoDor.ViewClasses.WPF.GenericEtherCAT.ViewModel
             pdoItem.ExcludedBy = null;
           }
         }
-        if (pdo.PDOType == EtherCATPDOTypeEnum.TxPdo)
-        {
-          _hwNode.EtherCATConfig.ActiveTxPDOs.Add(pdo.Index);
-        }
-        else
-        {
-          _hwNode.EtherCATConfig.ActiveRxPDOs.Add(pdo.Index);
-        }
+        _hwNode.EtherCATConfig.ActiveTxPDOs.AddRange(TxPDOs.Where(p => p.Active).Select(p => p.Index));
+        _hwNode.EtherCATConfig.ActiveRxPDOs.AddRange(RxPDOs.Where(p => p.Active).Select(p => p.Index));
         _setProjectModifiedCommand.Execute(null);
       }
     }
