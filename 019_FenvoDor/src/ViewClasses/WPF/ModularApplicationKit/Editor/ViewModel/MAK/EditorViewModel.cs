@@ -278,8 +278,8 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.ViewModel.MAK
             try
             {
                 // An empty machine file is filled with an empty machine list before loading,
-                // because an empty file is not valid XML. A missing file shows an error and leaves
-                // xDoc null.
+                // because an empty file is not valid XML. A missing file shows an error and the
+                // editor starts with an empty machine list.
                 if (System.IO.File.ReadAllText(machineFilePath).Length == 0)
                 {
                     const string productVersion = "6.1.1.11993";
@@ -290,6 +290,7 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.ViewModel.MAK
             catch (System.IO.FileNotFoundException e)
             {
                 new ErrorDialogBox("Error", e.GetType().Name + "\n" + e.Message + "\n" + machineFilePath).ShowDialog();
+                xDoc = new XDocument(new XElement("JetSym-MachineFile", new XElement("Machines"), new XElement("Assignments")));
             }
             _mdiClient.HWMClient.GetLibraryDescriptorsFromProject(_hwConfig.ProjectName, out var libs);
             // An empty library list is handled the same as none at all.
