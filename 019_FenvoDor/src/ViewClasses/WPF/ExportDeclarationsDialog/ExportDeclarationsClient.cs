@@ -208,10 +208,11 @@ namespace FenvoDor.ViewClasses.WPF.ExportDeclarationsDialog
     /// </summary>
     public void OnExport()
     {
-      // This expects the "Project - Config" text from the view model. A name that contains another
-      // '-' splits into more than two parts, the parameters are left unchanged, and the export
-      // event is still raised.
-      string[] splittedString = (_exportDeclarationsDialogViewModel.ActiveConfig ?? string.Empty).Split('-');
+      // This expects the "Project - Config" text from the view model and splits it at the " - "
+      // between the names, so a '-' inside a name stays in it. A name that contains " - " itself
+      // splits into more than two parts, the parameters are left unchanged, and the export event is
+      // still raised.
+      string[] splittedString = (_exportDeclarationsDialogViewModel.ActiveConfig ?? string.Empty).Split(new[] { " - " }, StringSplitOptions.None);
 
       if (splittedString.Length == 2)
       {
