@@ -120,6 +120,29 @@ namespace FenvoDor.Tests
             Assert.Equal(new uint[] { 0x1600 }, hwNode.EtherCATConfig.ActiveRxPDOs);
         }
 
+        private static FenvoDor.ViewClasses.WPF.PublisherSubscriber.SubscriberVariable SaveAndReload(FenvoDor.ViewClasses.WPF.PublisherSubscriber.SubscriberVariable variable)
+        {
+            var text = new StringWriter();
+            using (var writer = new XmlTextWriter(text))
+            {
+                writer.WriteStartElement("PSVariable");
+                variable.SaveToXml(writer, new UnknownNodesHandler());
+                writer.WriteEndElement();
+            }
+            var doc = new XmlDocument();
+            doc.LoadXml(text.ToString());
+            var reloaded = new FenvoDor.ViewClasses.WPF.PublisherSubscriber.SubscriberVariable();
+            reloaded.LoadFromXml(doc.DocumentElement, new UnknownNodesHandler());
+            return reloaded;
+        }
+
+        [Fact]
+        public void SubscriberValueOnErrorMaskOfZeroSurvivesSaveAndReload()
+        {
+            var variable = new FenvoDor.ViewClasses.WPF.PublisherSubscriber.SubscriberVariable { Name = "nIn", DataType = "regINT", ValueOnErrorMask = 0 };
+            Assert.Equal(0u, SaveAndReload(variable).ValueOnErrorMask);
+        }
+
         private static int[] Block(string text)
         {
             var block = new int[64];

@@ -251,8 +251,8 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
         }
 
         /// <summary>
-        /// Empty strings, a ValueOnError of 0, a mask of 0 and a false SetValueOnError are omitted.
-        /// On reload the constructor defaults apply instead.
+        /// Empty strings, a ValueOnError of 0 and a false SetValueOnError are omitted. On reload the
+        /// constructor defaults apply instead.
         /// </summary>
         public void SaveToXml(XmlTextWriter xmlTextWriter, UnknownNodesHandler unknownNodesHandler)
         {
@@ -297,15 +297,12 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
                 xmlTextWriter.WriteEndElement();
             }
 
-            // A mask of 0 is not written, so it reloads as the default 0xffffffff, not 0.
-            if (ValueOnErrorMask != 0)
-            {
-                xmlTextWriter.WriteStartElement("ValueOnErrorMask");
-                // Written as long so values above int.MaxValue come out as plain unsigned digits,
-                // e.g. 4294967295.
-                xmlTextWriter.WriteValue((long)ValueOnErrorMask);
-                xmlTextWriter.WriteEndElement();
-            }
+            // The mask is always written, as a mask of 0 would reload as the default 0xffffffff.
+            xmlTextWriter.WriteStartElement("ValueOnErrorMask");
+            // Written as long so values above int.MaxValue come out as plain unsigned digits,
+            // e.g. 4294967295.
+            xmlTextWriter.WriteValue((long)ValueOnErrorMask);
+            xmlTextWriter.WriteEndElement();
 
             // A false flag is not written, so it reloads as the constructor default true.
             if (SetValueOnError == true)
