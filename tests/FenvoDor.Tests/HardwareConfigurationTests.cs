@@ -143,6 +143,13 @@ namespace FenvoDor.Tests
             Assert.Equal(0u, SaveAndReload(variable).ValueOnErrorMask);
         }
 
+        [Fact]
+        public void SubscriberSetValueOnErrorTurnedOffSurvivesSaveAndReload()
+        {
+            var variable = new FenvoDor.ViewClasses.WPF.PublisherSubscriber.SubscriberVariable { Name = "nIn", DataType = "regINT", SetValueOnError = false };
+            Assert.False(SaveAndReload(variable).SetValueOnError);
+        }
+
         private static int[] Block(string text)
         {
             var block = new int[64];

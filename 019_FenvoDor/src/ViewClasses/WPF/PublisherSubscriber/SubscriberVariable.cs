@@ -251,8 +251,8 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
         }
 
         /// <summary>
-        /// Empty strings, a ValueOnError of 0 and a false SetValueOnError are omitted. On reload the
-        /// constructor defaults apply instead.
+        /// Empty strings and a ValueOnError of 0 are omitted. On reload the constructor defaults
+        /// apply instead.
         /// </summary>
         public void SaveToXml(XmlTextWriter xmlTextWriter, UnknownNodesHandler unknownNodesHandler)
         {
@@ -304,13 +304,10 @@ namespace FenvoDor.ViewClasses.WPF.PublisherSubscriber
             xmlTextWriter.WriteValue((long)ValueOnErrorMask);
             xmlTextWriter.WriteEndElement();
 
-            // A false flag is not written, so it reloads as the constructor default true.
-            if (SetValueOnError == true)
-            {
-                xmlTextWriter.WriteStartElement("SetValueOnError");
-                xmlTextWriter.WriteValue(SetValueOnError);
-                xmlTextWriter.WriteEndElement();
-            }
+            // The flag is always written, as a false flag would reload as the default true.
+            xmlTextWriter.WriteStartElement("SetValueOnError");
+            xmlTextWriter.WriteValue(SetValueOnError);
+            xmlTextWriter.WriteEndElement();
 
             // Unknown nodes are written last, after all known elements.
             unknownNodesHandler.AddUnknownNodesToXmlNode(this, xmlTextWriter);
