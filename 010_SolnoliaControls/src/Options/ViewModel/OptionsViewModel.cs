@@ -1039,13 +1039,13 @@ namespace Solnolia.Controls.Options.ViewModel
             set { Set(ref _version, value); }
         }
         /// <summary>
-        /// Tests a connection to a fixed Ethernet address and port rather than the configured
-        /// interface settings. A controller id of 0 falls back to 254.
+        /// Tests a connection to the configured Ethernet address, port and timeout. A controller
+        /// id of 0 falls back to 254.
         /// </summary>
         private void ActionControllerTest(object oDummy)
         {
             Int32.TryParse(PcomId, out int pcomId);
-            var ethernetParams = new JetConnectionParam.Ethernet(pcomId != 0 ? pcomId : 254, System.Net.IPAddress.Parse("192.168.10.104"), 52000, 2000, true, false);
+            var ethernetParams = new JetConnectionParam.Ethernet(pcomId != 0 ? pcomId : 254, System.Net.IPAddress.Parse(EthernetIpAddress), EthernetPort, EthernetTimeout, true, false);
             ethernetParams.SelectedInterface = InterfaceFlagType.Ethernet;
             IJet32Adapter adapter = Jet32Adapter.Get(ethernetParams);
             string version = "--.--.--.--";
