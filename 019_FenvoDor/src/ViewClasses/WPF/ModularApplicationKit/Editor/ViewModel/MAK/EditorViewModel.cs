@@ -841,7 +841,11 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.ViewModel.MAK
         {
             foreach (var savedModule in savedModules)
             {
-                moduleModels.Add(loadModule(savedModule));
+                var module = loadModule(savedModule);
+                if (module != null)
+                {
+                    moduleModels.Add(module);
+                }
             }
 
             return moduleModels;
@@ -849,8 +853,8 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.ViewModel.MAK
 
         /// <summary>
         /// The module is copied from the library entry whose type and variant match. If nothing
-        /// matches, an error is shown and null is returned, and the callers add that null to the
-        /// module collection.
+        /// matches, an error is shown and null is returned, and the callers skip that module so the
+        /// rest of the file still loads.
         /// </summary>
         private ModuleModel loadModule(XElement moduleElement)
         {
@@ -970,7 +974,11 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.ViewModel.MAK
 
             foreach (var savedSubModule in moduleElement.Elements("SubModule"))
             {
-                module.SubModules.Add(loadModule(savedSubModule));
+                var subModule = loadModule(savedSubModule);
+                if (subModule != null)
+                {
+                    module.SubModules.Add(subModule);
+                }
             }
 
             return module;
