@@ -763,13 +763,13 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.ViewModel.MAK
                     Convert.ToDouble(machineElement.Attribute("Position")?.Value.Split(';')[0]),
                     Convert.ToDouble(machineElement.Attribute("Position")?.Value.Split(';')[1]));
 
-                // An empty saved parameter falls back to its default. A ModuleId parameter is also
-                // parsed as an integer into ModuleID.
+                // An empty or missing saved parameter falls back to its default. A ModuleId parameter
+                // is also parsed as an integer into ModuleID.
                 for (int i = 0; i < machineModel.Parameters.Count; i++)
                 {
                     if (machineElement.Attribute("Parameter") != null)
                     {
-                        if (machineElement.Attribute("Parameter").Value.Split(',')[i].Trim().Equals(""))
+                        if (machineElement.Attribute("Parameter").Value.Split(',').Length <= i || machineElement.Attribute("Parameter").Value.Split(',')[i].Trim().Equals(""))
                         {
                             machineModel.Parameters[i].Value = machineModel.Parameters[i].DefaultValue;
                         }
@@ -956,7 +956,7 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.ViewModel.MAK
                 var paramAttrib = moduleElement.Attribute("Parameter");
                 if (paramAttrib != null)
                 {
-                    if (paramAttrib.Value.Split(',')[j].Trim().Equals(""))
+                    if (paramAttrib.Value.Split(',').Length <= j || paramAttrib.Value.Split(',')[j].Trim().Equals(""))
                     {
                         module.Parameters[j].Value = module.Parameters[j].DefaultValue;
                     }
