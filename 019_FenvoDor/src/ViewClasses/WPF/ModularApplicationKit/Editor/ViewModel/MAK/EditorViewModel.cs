@@ -164,6 +164,7 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.ViewModel.MAK
             _isSetUpMode = false;
             _m_SetupModeChanges.Clear();
 
+            _jet32Adapter?.Disconnect();
             _jet32Adapter = null;
         }
 
@@ -190,7 +191,8 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.ViewModel.MAK
         }
 
         /// <summary>
-        /// Leaving setup mode drops the adapter and blanks every live value shown in the I/O view.
+        /// Leaving setup mode disconnects and drops the adapter and blanks every live value shown in
+        /// the I/O view.
         /// </summary>
         public void SetSetupModeHelper(bool setupMode)
         {
