@@ -518,6 +518,7 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.ViewModel.MAK
                 _makupdateGroup.RemoveFromUpdateGroups();
             }
 
+            _loopTimer?.Stop();
             _jet32Adapter?.Disconnect();
         }
 
