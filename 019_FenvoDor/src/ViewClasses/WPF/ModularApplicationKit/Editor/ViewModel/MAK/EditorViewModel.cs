@@ -505,6 +505,7 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.ViewModel.MAK
             _hwConfig.HardwareConfigChangedExternal -= updateHardwareExternal;
 
             PropertyModel.PropertyChanged -= PropertyModel_PropertyChanged;
+            BaseModel.ModifiedEvent -= SetModified;
             Classes.Clear();
             foreach (var ioPort in IOPorts)
             {
