@@ -1108,9 +1108,9 @@ namespace FenvoDor.ViewClasses.WPF.ModularApplicationKit.Editor.ViewModel.MAK
                 {
                     oldMachineModel.removeIncludeToMainWorkspaceSTXP(Path.ChangeExtension(workspacePath, "stxp"));
                     _mdiClient.RemoveSTXPFromWorkspace(oldMachineModel.CodePath);
-                    // ClassName is "Machine.Module", so this Contains test clears ports of the
-                    // machine, and also ports of any machine whose name contains the removed name.
-                    var ioPorts = IOPorts.Where(io => io.ClassName.Contains(oldMachineModel.Name));
+                    // ClassName is "Machine.Module", so only ports whose class starts with the
+                    // removed machine's name and a dot are cleared.
+                    var ioPorts = IOPorts.Where(io => io.ClassName.StartsWith(oldMachineModel.Name + "."));
                     foreach (var ioPort in ioPorts)
                     {
                         ioPort.ClassName = String.Empty;
