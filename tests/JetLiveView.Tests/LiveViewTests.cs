@@ -111,6 +111,13 @@ namespace JetLiveView.Tests
         }
 
         [Fact]
+        public void ConnectionStateWithoutInterfaceReadsClosed()
+        {
+            var model = new Solnolia.JetLiveView.Model.JetLiveView(null, true);
+            Assert.Equal(Solnolia.Common.Jet32.JetConnectionState.Closed, model.ConnectionState);
+        }
+
+        [Fact]
         public void StringValueBeginningWithHexPrefixKeepsItsText()
         {
             var variable = new Variable(SymbolType.otSTRING, AccessMode.acABSOLUTE, 0x40);

@@ -355,7 +355,7 @@ namespace Solnolia.JetLiveView.Model
         /// <summary>The HwndSource that holds the view in the parent window (typed loosely: no WPF field type in the model).</summary>
         private IDisposable _viewSource;
 
-        public JetConnectionState ConnectionState => _jet32Adapter.ConnectionState;
+        public JetConnectionState ConnectionState => _jet32Adapter?.ConnectionState ?? JetConnectionState.Closed;
         public IJet32CyclicUpdate CyclicUpdater => _jet32Adapter?.CyclicUpdate;
         public IJet32Connection Connection => _jet32Adapter;
         bool _online;
