@@ -58,6 +58,15 @@ namespace JetLiveView.Tests
         }
 
         [Fact]
+        public void ReplaceAllWithTheViewOpenHandsItsOwnOptionsToTheView()
+        {
+            var model = new Solnolia.JetLiveView.Model.JetLiveView(null, false);
+            model.FindAll("Axis", true, true, false);
+            model.ReplaceAll("axis", "drive", false, false, false);
+            Assert.False(model.MatchCase || model.WholeWords);
+        }
+
+        [Fact]
         public void OldToolRowsOfFourCellsArePastedWithoutForcedColumn()
         {
             var data = new Solnolia.JetLiveView.View.ConvertJS60ClipboardData(

@@ -659,6 +659,9 @@ namespace Solnolia.JetLiveView.Model
             {
                 _findExpression = what;
                 _replaceBy = by;
+                _matchCase = matchCase;
+                _wholeWords = wholeWords;
+                _useRegEx = useRegEx;
                 _findReplaceResults.Clear();
                 OnModelChanged("ReplaceAll");
                 Thread.Sleep(0);
