@@ -91,6 +91,7 @@ namespace Solnolia.JetLiveView.View.Commands
         /// from the first row.
         /// </summary>
         private readonly List<string> _rememberedNames = new List<string>();
+        private readonly List<string> _rememberedComments = new List<string>();
 
         public ClearContentCommand(LiveViewView liveViewView)
         {
@@ -99,6 +100,7 @@ namespace Solnolia.JetLiveView.View.Commands
             foreach (var oldWatch in _selectedObservableWatches)
             {
                 _rememberedNames.Add(oldWatch.Name);
+                _rememberedComments.Add(oldWatch.Comment);
             }
 
             _firstSelectedRowIdx = -1;
@@ -128,9 +130,10 @@ namespace Solnolia.JetLiveView.View.Commands
             foreach (var watch in _selectedObservableWatches)
             {
                 var lvViewModel = (LiveViewViewModel)_liveViewView.DataContext;
-                // Undo writes through the captured objects, taking each name by its offset from
-                // the first row.
+                // Undo writes through the captured objects, taking each name and comment by its
+                // offset from the first row.
                 watch.Name = _rememberedNames[rowIdx - _firstSelectedRowIdx];
+                watch.Comment = _rememberedComments[rowIdx - _firstSelectedRowIdx];
                 rowIdx++;
             }
             _liveViewView.RefreshData();
