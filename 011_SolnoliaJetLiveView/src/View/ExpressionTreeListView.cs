@@ -160,10 +160,11 @@ namespace Solnolia.JetLiveView.View
                                 if (ActiveEditor is TextEdit textEditor && textEditor.Text != null)
                                 {
                                     var newText = textEditor.Text.Substring(0, textEditor.SelectionStart) + converted.SingleValue + textEditor.Text.Substring(textEditor.SelectionStart + textEditor.SelectionLength);
-                                    textEditor.Text = newText;
-                                    // The caller gets a caret position: SelectionStart read after
+                                    // The caller gets a caret position: SelectionStart read before
                                     // the text is set, plus the pasted length.
-                                    return textEditor.SelectionStart + converted.SingleValue.Length; 
+                                    var caretPos = textEditor.SelectionStart + converted.SingleValue.Length;
+                                    textEditor.Text = newText;
+                                    return caretPos;
                                 }
                             }
                             else

@@ -111,8 +111,8 @@ namespace Solnolia.JetLiveView.View
                                     // "aXd", and the caret ends at 2.
                                     var newText = baseEdit.Text.Substring(0, baseEdit.SelectionStart) + convertedData.SingleValue +
                                               baseEdit.Text.Substring(baseEdit.SelectionStart + baseEdit.SelectionLength);
-                                    baseEdit.Text = newText;
                                     caretPos = baseEdit.SelectionStart + convertedData.SingleValue.Length;
+                                    baseEdit.Text = newText;
                                     return caretPos;
                                 }
                             }
