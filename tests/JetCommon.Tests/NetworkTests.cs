@@ -10,8 +10,12 @@ using Solnolia.Common;
 using Solnolia.Common.Connectivity;
 using Solnolia.Common.Hardware;
 using Solnolia.Common.Hardware.BusNodeScanner;
+using Solnolia.Common.Jet32;
+using Solnolia.Common.Jet32.RemoteAccess.VariableAccess;
 using Solnolia.Common.LoggerClient;
 using Solnolia.Common.Services;
+using Solnolia.Common.VelneNex;
+using Value = Solnolia.Common.VelneNex.Value;
 using Xunit;
 
 namespace JetCommon.Tests
@@ -148,6 +152,31 @@ namespace JetCommon.Tests
                 Assert.Contains(messages, e => e.Channel == 6 && e.Message.Message == "two");
                 Assert.Single(messages, e => e.Channel == 7 && e.Message.Message == "three");
             }
+        }
+
+        /// <summary>A connected adapter on the controller stand-in of this machine.</summary>
+        private static IJet32Adapter Controller()
+        {
+            ServiceInitializer.CreateServices();
+            var adapter = Jet32Adapter.Get(new JetConnectionParam.Ethernet(254, IPAddress.Loopback, 50000, 1000));
+            adapter.Connect();
+            return adapter;
+        }
+
+        [Fact]
+        public void ReadSingleVariable_ReadsABitOrBoolWithoutAByteWidth()
+        {
+            var context = Controller().Context;
+            Assert.True(WriteVariable.WriteSingleVariable(new Solnolia.Common.Jet32.API.Jet32(), context,
+                new Variable(SymbolType.otINT32, AccessMode.acRESIDENT, 0x80), new Value { IntValue = 8 }));
+            var value = new Value();
+            string desc = "";
+
+            Assert.True(ReadVariable.ReadSingleVariable(new Variable(SymbolType.otBIT, AccessMode.acRESIDENT, 0x80, bit: 3), context, ref value, ref desc, out _));
+            Assert.Equal("true", value.StringValue);
+            value = new Value();
+            Assert.True(ReadVariable.ReadSingleVariable(new Variable(SymbolType.otBOOL, AccessMode.acRESIDENT, 0x80), context, ref value, ref desc, out _));
+            Assert.Equal(1, value.IntValue);
         }
 
         /// <summary>A loopback connection that counts the native connects started for it; two of them meet there.</summary>

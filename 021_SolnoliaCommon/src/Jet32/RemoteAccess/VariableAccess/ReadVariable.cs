@@ -1005,7 +1005,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                                         result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypLONG, (uint) nAddr, valueBuffer, Marshal.SizeOf(longValue), 0, 0, 0);
                                     }
 
-                                    var bytes = new byte[variable._nByte];
+                                    var bytes = new byte[4];
                                     Marshal.Copy(valueBuffer, bytes, 0, 4);
                                     if (enAccess == AccessMode.acDMDP && BitConverter.IsLittleEndian)
                                     {
@@ -1057,7 +1057,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                         {
                             valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
                             result = ReadLocatedIo(context, (uint) nAddr, isIndirect, ref valueBuffer, 8);
-                            var bytes = new byte[variable._nByte];
+                            var bytes = new byte[4];
                             Marshal.Copy(valueBuffer, bytes, 0, 4);
                             // A DM or memory bool is true when its first byte is non-zero. The
                             // other bytes are ignored.
@@ -1069,7 +1069,7 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                         {
                             valueBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(longValue));
                             result = Jet32.Jet32ReadMemoryEx2(context.HInterface, STXCMDOPTDotNet.eSTXtypBOOL, (uint) nAddr, valueBuffer, Marshal.SizeOf(longValue), 0, 0, 0);
-                            var bytes = new byte[variable._nByte];
+                            var bytes = new byte[4];
                             Marshal.Copy(valueBuffer, bytes, 0, 4);
                             bValue = (bytes[0] != 0);
                             Marshal.FreeHGlobal(valueBuffer);
