@@ -179,6 +179,18 @@ namespace JetCommon.Tests
             Assert.Equal(1, value.IntValue);
         }
 
+        [Fact]
+        public void PrepareReadItem_GivesATimerTheSameAddressEachTime()
+        {
+            var adapter = Controller();
+            var timer = new Jet32RemoteAccessVariable(adapter, new Variable(SymbolType.otSTRUCT, AccessMode.acRESIDENT, 0x90), "timer", null,
+                SymbolType.otSTRUCT, false, true);
+
+            var first = ReadVariable.PrepareReadItem(timer, null, adapter.Context).CtrlDest.dwNumber;
+
+            Assert.Equal(first, ReadVariable.PrepareReadItem(timer, null, adapter.Context).CtrlDest.dwNumber);
+        }
+
         /// <summary>A loopback connection that counts the native connects started for it; two of them meet there.</summary>
         private class MeetingConnection : Solnolia.Common.Jet32.ConnectionJet32, IConnection
         {

@@ -198,17 +198,17 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                         if (accessVariable.Variable.IsTimer || accessVariable.IsTimer)
                         {
                             isMemoryMappingValid = true;
-                            // This passes Variable._nAddr itself by ref, so the stored symbol
-                            // address is changed to the base-shifted value that dwNumber takes
-                            // below.
-                            var success = CalculateAddress(ref accessVariable.Variable._nAddr, accessVariable.UsedAccess, ref isMemoryMappingValid, context);
+                            // The base-shifted address goes to a copy, so the stored symbol address
+                            // stays as it is when the item is prepared again.
+                            var timerAddress = accessVariable.Variable._nAddr;
+                            var success = CalculateAddress(ref timerAddress, accessVariable.UsedAccess, ref isMemoryMappingValid, context);
                             if (success && isMemoryMappingValid)
                             {
                                 var typeMem = (int) CtrlMemTypeDotNet.eJet32StxMemTimer;
                                 ctrlDest.typeMem = (CtrlMemTypeDotNet) typeMem;
                                 var type = (CtrlMemTypeDotNet) typeMem;
                                 ctrlDest.typeMem = type;
-                                ctrlDest.dwNumber = (uint) accessVariable.Variable._nAddr;
+                                ctrlDest.dwNumber = (uint) timerAddress;
                             }
                             else
                             {
