@@ -180,6 +180,19 @@ namespace JetCommon.Tests
         }
 
         [Fact]
+        public void ReadSingleVariable_SignExtendsAValueReadWithForcedTypeInt16()
+        {
+            var context = Controller().Context;
+            var variable = new Variable(SymbolType.otINT32, AccessMode.acRESIDENT, 0xA0);
+            Assert.True(WriteVariable.WriteSingleVariable(new Solnolia.Common.Jet32.API.Jet32(), context, variable, new Value { IntValue = 0xFFFE }));
+            var value = new Value();
+            string desc = "";
+
+            Assert.True(ReadVariable.ReadSingleVariable(variable, context, ref value, ref desc, out _, SymbolType.otINT16));
+            Assert.Equal(-2, value.IntValue);
+        }
+
+        [Fact]
         public void PrepareReadItem_GivesATimerTheSameAddressEachTime()
         {
             var adapter = Controller();

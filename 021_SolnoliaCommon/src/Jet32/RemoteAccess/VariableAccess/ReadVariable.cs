@@ -1204,9 +1204,9 @@ namespace Solnolia.Common.Jet32.RemoteAccess.VariableAccess
                     if (result != 0)
                     {
                         longValue = shortValue;
-                        // Sign extension applies only when the symbol's declared type is INT16, so
-                        // a WORD keeps 0xFFFE as 65534 while an INT16 shows -2.
-                        if (variable._pType.SymbolType == SymbolType.otINT16 && (shortValue & (1 << 15)) != 0)
+                        // Sign extension applies only when the type read is INT16 (forced, located
+                        // or declared), so a WORD keeps 0xFFFE as 65534 while an INT16 shows -2.
+                        if (symbolType == SymbolType.otINT16 && (shortValue & (1 << 15)) != 0)
                         {
                             longValue |= 0xFFFF0000;
                         }
