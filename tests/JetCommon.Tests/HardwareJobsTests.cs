@@ -10,7 +10,10 @@ using Solnolia.Common.Hardware.EtherCAT.General.DataType;
 using Solnolia.Common.Jet32;
 using Solnolia.Common.LibraryManager;
 using Solnolia.Common.Services;
+using Solnolia.Common.Setup;
 using Xunit;
+using IJetBitItemInfo = Solnolia.Common.DataTypes.IJetBitItemInfo;
+using IJetDataItemInfo = Solnolia.Common.DataTypes.IJetDataItemInfo;
 
 namespace JetCommon.Tests
 {
@@ -129,6 +132,44 @@ namespace JetCommon.Tests
 
             Assert.True(ControllerType.Get(24).Motion.Formula.OffsetToAxisHw(ref axisHw));
             Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { axisHw._nObject, axisHw._nBoard, axisHw._nModule, axisHw._nSlave });
+        }
+
+        /// <summary>Data items of the given infos on a setup context that stays offline.</summary>
+        private class DataItems : JetDataItemManager
+        {
+            private readonly IJetDataItemInfo[] _infos;
+            private readonly Mock<ISetupContext> _context = new Mock<ISetupContext> { DefaultValue = DefaultValue.Empty };
+
+            public DataItems(params IJetDataItemInfo[] infos)
+            {
+                _infos = infos;
+                _context.Setup(c => c.GetTargetInfo(It.IsAny<IJetDataItemInfo>())).Returns(string.Empty);
+                _context.Setup(c => c.GetDataItem(It.IsAny<string>())).Returns((string id) => this[id]);
+            }
+
+            public override IEnumerable<IJetDataItemInfo> GetDataItemInfos() => _infos;
+            protected override ISetupContext SetupContext => _context.Object;
+            public T Get<T>(IJetDataItemInfo info) => GetValue<T>(info, false);
+            public void Set<T>(IJetDataItemInfo info, T value) => SetValue(info, value, false);
+        }
+
+        [Fact]
+        public void JetDataItemManager_ReadsAndWritesABitItemThroughItsWord()
+        {
+            var word = new Mock<IJetDataItemInfo> { DefaultValue = DefaultValue.Empty };
+            word.Setup(i => i.ID).Returns("DR100");
+            word.Setup(i => i.Type).Returns("int");
+            var bit = new Mock<IJetBitItemInfo> { DefaultValue = DefaultValue.Empty };
+            bit.Setup(i => i.ID).Returns("DR100.3");
+            bit.Setup(i => i.Type).Returns("bool");
+            bit.Setup(i => i.Bit).Returns(3);
+            bit.Setup(i => i.BaseItem).Returns(word.Object);
+            var items = new DataItems(word.Object, bit.Object);
+
+            items.Set(word.Object, 9);
+            Assert.True(items.Get<bool>(bit.Object));
+            items.Set(bit.Object, false);
+            Assert.Equal(1, items.Get<int>(word.Object));
         }
 
         [Fact]

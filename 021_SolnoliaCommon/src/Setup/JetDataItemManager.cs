@@ -716,6 +716,19 @@ namespace Solnolia.Common.Setup
         }
       }
 
+      // The cached copies are the bit of the base item's copies, as for Value.
+      protected internal override bool OnlineValue
+      {
+        get { return (_baseItem.OnlineValue & _bitmask) != 0; }
+        set { _baseItem.OnlineValue = value ? _baseItem.OnlineValue | _bitmask : _baseItem.OnlineValue & ~_bitmask; }
+      }
+
+      protected internal override bool OfflineValue
+      {
+        get { return (_baseItem.OfflineValue & _bitmask) != 0; }
+        set { _baseItem.OfflineValue = value ? _baseItem.OfflineValue | _bitmask : _baseItem.OfflineValue & ~_bitmask; }
+      }
+
       protected internal override void RefreshOnlineValue(int retryCount)
       {
         _baseItem.RefreshOnlineValue(retryCount);
@@ -777,6 +790,17 @@ namespace Solnolia.Common.Setup
           // Status items are read-only; any assignment throws.
           throw new ApplicationException("Cannot set the value for status item " + ItemInfo.ID);
         }
+      }
+
+      // The cached copies are read from the base item's copies, as for Value.
+      protected internal override bool OnlineValue
+      {
+        get { return _baseItem.OnlineValue == _statusValue; }
+      }
+
+      protected internal override bool OfflineValue
+      {
+        get { return _baseItem.OfflineValue == _statusValue; }
       }
 
       protected internal override void RefreshOnlineValue(int retryCount)
