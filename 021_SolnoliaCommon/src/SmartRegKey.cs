@@ -60,9 +60,8 @@ namespace Solnolia.Common
 
         public string GetString(string name, string strDefault)
         {
-            // An empty or null default always yields an empty string, even when the key holds a
-            // value.
-            return string.IsNullOrEmpty((strDefault)) ? string.Empty : _registryKey.GetValue(name, strDefault).ToString();
+            // A null default yields an empty string when the key holds no value.
+            return _registryKey.GetValue(name, strDefault ?? string.Empty).ToString();
         }
 
         public void SetString(string name, string strREG_SZ)

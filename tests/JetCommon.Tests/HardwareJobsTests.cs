@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using Microsoft.Win32;
 using Moq;
 using Solnolia.Common.CodeGen;
 using Solnolia.Common.Hardware;
@@ -170,6 +171,17 @@ namespace JetCommon.Tests
             Assert.True(items.Get<bool>(bit.Object));
             items.Set(bit.Object, false);
             Assert.Equal(1, items.Get<int>(word.Object));
+        }
+
+        [Fact]
+        public void SmartRegKey_GetStringGivesTheStoredValueOverAnEmptyDefault()
+        {
+            using (var key = Registry.CurrentUser.CreateSubKey(@"Software\JetCommon.Tests\SmartRegKey"))
+            {
+                key.SetValue("Name", "stored");
+
+                Assert.Equal("stored", new Solnolia.Common.SmartRegKey(key).GetString("Name", ""));
+            }
         }
 
         [Fact]
