@@ -395,12 +395,12 @@ namespace Solnolia.Common.Jet32
                 case EtherCatDataType.LREAL:
                     return BitConverter.ToDouble(bytesDw, 0);
 
-                // Both string types are decoded as ASCII, one byte per character, and padding NULs
-                // at the end are removed.
+                // A visible string is decoded as ASCII, one byte per character, a Unicode string
+                // as UTF-16, two bytes per character, and padding NULs at the end are removed.
                 case EtherCatDataType.VISIBLE_STRING:
                 case EtherCatDataType.UNICODE_STRING:
                 {
-                    string stringFromBytes = System.Text.Encoding.ASCII.GetString(bytesDw);
+                    string stringFromBytes = (dataType == EtherCatDataType.UNICODE_STRING ? System.Text.Encoding.Unicode : System.Text.Encoding.ASCII).GetString(bytesDw);
                     // remove trailing null's
                     return stringFromBytes.TrimEnd('\0');
                 }
@@ -497,9 +497,9 @@ namespace Solnolia.Common.Jet32
 
                 case EtherCatDataType.VISIBLE_STRING:
                 case EtherCatDataType.UNICODE_STRING:
-                    // Null is written as an empty string, giving zero bytes; characters outside
-                    // ASCII become '?'.
-                    return System.Text.Encoding.ASCII.GetBytes(value?.ToString() ?? "");
+                    // Null is written as an empty string, giving zero bytes; a Unicode string is
+                    // written as UTF-16, and in a visible string characters outside ASCII become '?'.
+                    return (dataType == EtherCatDataType.UNICODE_STRING ? System.Text.Encoding.Unicode : System.Text.Encoding.ASCII).GetBytes(value?.ToString() ?? "");
 
                 case EtherCatDataType.UNKNOWN:
                 case EtherCatDataType.ARRAY_OF_UDINT:
