@@ -156,11 +156,11 @@ namespace FenvoDor.Tests
                 setup.SetHardwareManagerClient(client);
                 Assert.Equal(1, setup.LoadProject("Prj019", new[] { "Config1" }, "Config1", new[] { dir + "\\Setup\\Watch1.jsw|Setup" }, new[] { dir + "\\Osci\\Trace1.jos|Osci" }));
                 setup.AddNewSetupFile(dir + "\\Setup\\Watch2.jsw", "Setup", "Prj019", false);
-                setup.AddNewSetupFile(dir + "\\Watch3.jsw", string.Empty, "Prj019", false);   // no folder: nothing is listed
+                setup.AddNewSetupFile(dir + "\\Watch3.jsw", string.Empty, "Prj019", false);   // no folder: listed under the Watchlist root
                 setup.RenameFile(dir + "\\Setup\\Watch2.jsw", dir + "\\Setup\\Axis.jsw", "Setup", "Prj019", false);
                 var view = System.Windows.Forms.Application.OpenForms.OfType<HardwareManagerSetupView>().Last();
                 var watchlist = view.FindProjectNode("Prj019").Nodes.Find("Setup", false).Single();
-                Assert.Equal(new[] { "Axis.jsw", "Watch1.jsw" }, watchlist.Nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Text).OrderBy(t => t));
+                Assert.Equal(new[] { "Axis.jsw", "Watch1.jsw", "Watch3.jsw" }, watchlist.Nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Text).OrderBy(t => t));
                 setup.AddNewOsciFile(dir + "\\Osci\\Trace2.jos", "Osci", "Prj019", false, false);
                 var osciFiles = view.FindProjectNode("Prj019").Nodes.Find("Osci", true).SelectMany(n => n.Nodes.Cast<System.Windows.Forms.TreeNode>()).Select(n => n.Text).Where(t => t.EndsWith(".jos"));
                 Assert.Equal(new[] { "Trace1.jos", "Trace2.jos" }, osciFiles.Distinct().OrderBy(t => t));

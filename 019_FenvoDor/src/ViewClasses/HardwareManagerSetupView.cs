@@ -613,7 +613,7 @@ namespace FenvoDor.ViewClasses
 		{
 			int backslashIndex = strSetupFile.LastIndexOf("\\", StringComparison.Ordinal);
 
-			if (string.IsNullOrEmpty(strFolder))
+			if (string.IsNullOrEmpty(strFolder) && backslashIndex == -1)
 			{
 				return;
 			}
@@ -629,8 +629,9 @@ namespace FenvoDor.ViewClasses
 			{
 				_nodeCurrentSetupRoot = setupRoot;
 				// The folder is a dotted path. "Setup" segments are skipped because the root node
-				// already stands for them, so "Setup.A.B" walks to A and then B.
-				foreach (string strPartFolder in strFolder.Split(new[] { "." }, StringSplitOptions.None))
+				// already stands for them, so "Setup.A.B" walks to A and then B. A file without a
+				// folder walks none and goes directly under the root.
+				foreach (string strPartFolder in string.IsNullOrEmpty(strFolder) ? new string[0] : strFolder.Split(new[] { "." }, StringSplitOptions.None))
 				{
 				    if (strPartFolder == "Setup")
 				    {
