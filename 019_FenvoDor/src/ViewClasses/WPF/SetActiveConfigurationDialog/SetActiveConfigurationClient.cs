@@ -138,10 +138,10 @@ namespace FenvoDor.ViewClasses.WPF.SetActiveConfigurationDialog
 
         public void OnOk()
         {
-            // Entries are built as "project - config", so exactly one dash yields the two parts. A
-            // name that itself contains a dash gives more parts, and then no new parameters are
-            // stored.
-            var split = (_setActiveConfigurationDialogViewModel.ActiveConfig ?? string.Empty).Split('-');
+            // Entries are built as "project - config" and split at the " - " between the names, so a
+            // '-' inside a name stays in it. A name that itself contains " - " gives more parts, and
+            // then no new parameters are stored.
+            var split = (_setActiveConfigurationDialogViewModel.ActiveConfig ?? string.Empty).Split(new[] { " - " }, StringSplitOptions.None);
             if (split.Length == 2)
             {
                 AddStringParameter("NewActivePrj", split[0].Trim(' '));
