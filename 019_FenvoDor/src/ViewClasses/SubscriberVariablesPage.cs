@@ -599,6 +599,9 @@ namespace FenvoDor.ViewClasses
 						dataGridViewRow.Cells["Register"].Value = psVar.Address.ToString(CultureInfo.InvariantCulture);
 						break;
 					case "DataType":
+						dataGridViewRow.Cells["DataType"].Value = psVar.DataType;
+						break;
+					case "GenerateVariable":
 						// Without the GenerateVariable column, there is no cell to update.
 						if (_generateVariableOffset != 1)
 							dataGridViewRow.Cells["GenerateVariable"].Value = psVar.GenerateVariable;
