@@ -13,6 +13,7 @@ using FenvoDor.Interfaces;
 using System.Collections.Immutable;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Runtime.Remoting.Lifetime;
 using System.ServiceModel;
 using System.IO;
@@ -118,10 +119,9 @@ namespace FenvoDor
                 //This is more critical than the entry in JetDefaultMachine.xb.
                 //There might bei no entry in the machine file so we must update the file first to display an appropriate user message when renaming the file fails
                 var text = File.ReadAllText(newMachineSTXP);
-                // Every occurrence of the old name in the file text is replaced, not only the
-                // machine name itself. For example, renaming "Axis" to "Axis2" also turns
-                // "AxisGroup" into "Axis2Group".
-                text = text.Replace(oldName, newName);
+                // The old name is replaced only where it stands as a whole identifier. For example,
+                // renaming "Axis" to "Axis2" keeps "AxisGroup" as it is.
+                text = Regex.Replace(text, @"(?<!\w)" + Regex.Escape(oldName) + @"(?!\w)", match => newName);
                 // A failed write is ignored, so the machine file update below still runs.
                 try
                 {

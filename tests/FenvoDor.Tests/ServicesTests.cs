@@ -227,5 +227,16 @@ namespace FenvoDor.Tests
                 System.Windows.Forms.Application.DoEvents();
             }
         }
+
+        [Fact]
+        public void RenamedMachineKeepsLongerNamesThatStartWithTheOldName()
+        {
+            ServiceInitializer.CreateServices();
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "FenvoDorMachine-" + Guid.NewGuid().ToString("N"))).FullName;
+            string oldStxp = Path.Combine(dir, "Axis.stxp"), newStxp = Path.Combine(dir, "Axis2.stxp");
+            File.WriteAllText(newStxp, "Axis : class; AxisGroup : class;");   // the IDE has renamed the file already
+            new HardwareManagerClient().renameMachineInModularAppKit("Prj019", Path.Combine(dir, "JetDefaultMachines.xb"), oldStxp, newStxp);
+            Assert.Equal("Axis2 : class; AxisGroup : class;", File.ReadAllText(newStxp));
+        }
     }
 }
