@@ -158,12 +158,14 @@ namespace FenvoDor.Tests
                 setup.AddNewSetupFile(dir + "\\Setup\\Watch2.jsw", "Setup", "Prj019", false);
                 setup.AddNewSetupFile(dir + "\\Watch3.jsw", string.Empty, "Prj019", false);   // no folder: listed under the Watchlist root
                 setup.RenameFile(dir + "\\Setup\\Watch2.jsw", dir + "\\Setup\\Axis.jsw", "Setup", "Prj019", false);
+                setup.RenameFile(dir + "\\Watch3.jsw", dir + "\\Watch4.jsw", string.Empty, "Prj019", false);
                 var view = System.Windows.Forms.Application.OpenForms.OfType<HardwareManagerSetupView>().Last();
                 var watchlist = view.FindProjectNode("Prj019").Nodes.Find("Setup", false).Single();
-                Assert.Equal(new[] { "Axis.jsw", "Watch1.jsw", "Watch3.jsw" }, watchlist.Nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Text).OrderBy(t => t));
+                Assert.Equal(new[] { "Axis.jsw", "Watch1.jsw", "Watch4.jsw" }, watchlist.Nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Text).OrderBy(t => t));
                 setup.AddNewOsciFile(dir + "\\Osci\\Trace2.jos", "Osci", "Prj019", false, false);
+                setup.AddNewOsciFile(dir + "\\Trace3.jos", string.Empty, "Prj019", false, false);   // no folder: listed under the Oscilloscope root
                 var osciFiles = view.FindProjectNode("Prj019").Nodes.Find("Osci", true).SelectMany(n => n.Nodes.Cast<System.Windows.Forms.TreeNode>()).Select(n => n.Text).Where(t => t.EndsWith(".jos"));
-                Assert.Equal(new[] { "Trace1.jos", "Trace2.jos" }, osciFiles.Distinct().OrderBy(t => t));
+                Assert.Equal(new[] { "Trace1.jos", "Trace2.jos", "Trace3.jos" }, osciFiles.Distinct().OrderBy(t => t));
                 setup.DeleteProjectEntry("Prj019");   // the IDE closes the project
                 Assert.Null(view.FindProjectNode("Prj019"));
             }

@@ -732,7 +732,8 @@ namespace FenvoDor.ViewClasses
 		//**********************************************************************************
 		public TreeNode FindSetupNode(TreeNode rootNode, string strFolder, string strSetupFile, bool bIsFolder)
 		{
-			if (!string.IsNullOrEmpty(strFolder))
+			// A file without a folder is searched directly under the root.
+			if (!string.IsNullOrEmpty(strFolder) || !bIsFolder)
 			{
 				TreeNode[] setupNodes = rootNode.Nodes.Find("Setup", false);
 				if (setupNodes.Length != 0)
@@ -740,7 +741,7 @@ namespace FenvoDor.ViewClasses
 					TreeNode folderTreeNode = setupNodes[0];
 					// Folder segments are matched by Text, ignoring case. A segment with no match
 					// leaves the walk at the last folder that matched.
-					foreach (string strPartFolder in strFolder.Split(new[] { "." }, StringSplitOptions.None).Where(strPartFolder => strPartFolder != "Setup"))
+					foreach (string strPartFolder in (strFolder ?? string.Empty).Split(new[] { "." }, StringSplitOptions.None).Where(strPartFolder => strPartFolder != "Setup"))
 					{
 						string folder = strPartFolder;
 						foreach (TreeNode tnFolder in folderTreeNode.Nodes.Cast<TreeNode>().Where(node => string.Compare(node.Text, folder, StringComparison.OrdinalIgnoreCase) == 0))
@@ -841,7 +842,7 @@ namespace FenvoDor.ViewClasses
 		{
 			int backslashIndex = strOsciFile.LastIndexOf("\\", StringComparison.Ordinal);
 
-			if (string.IsNullOrEmpty(strFolder))
+			if (string.IsNullOrEmpty(strFolder) && backslashIndex == -1)
 			{
 				return;
 			}
@@ -857,7 +858,8 @@ namespace FenvoDor.ViewClasses
 		        return;
 		    }
 
-		    foreach (string strPartFolder in strFolder.Split(new[] { "." }, StringSplitOptions.None))
+		    // A file without a folder walks none and goes directly under the root.
+		    foreach (string strPartFolder in string.IsNullOrEmpty(strFolder) ? new string[0] : strFolder.Split(new[] { "." }, StringSplitOptions.None))
 		    {
 		        // "Oscilloscope" segments are skipped because the root node already stands for
 		        // them.
@@ -919,7 +921,8 @@ namespace FenvoDor.ViewClasses
 		//**********************************************************************************
 		public TreeNode FindOsciNode(TreeNode rootNode, string strFolder, string strOsciFile, bool bIsFolder)
 		{
-		    if (string.IsNullOrEmpty(strFolder))
+		    // A file without a folder is searched directly under the root.
+		    if (string.IsNullOrEmpty(strFolder) && bIsFolder)
 		    {
 		        return null;
 		    }
@@ -932,7 +935,7 @@ namespace FenvoDor.ViewClasses
 
 		    TreeNode tn = osciNodes[0];
 		    TreeNode folderTreeNode = tn;
-		    foreach (string strPartFolder in strFolder.Split(new[] { "." }, StringSplitOptions.None).Where(strPartFolder => strPartFolder != "Oscilloscope"))
+		    foreach (string strPartFolder in (strFolder ?? string.Empty).Split(new[] { "." }, StringSplitOptions.None).Where(strPartFolder => strPartFolder != "Oscilloscope"))
 		    {
 		        string folder = strPartFolder;
 		        foreach (TreeNode tnFolder in folderTreeNode.Nodes.Cast<TreeNode>().Where(node => string.Compare(node.Text, folder, StringComparison.OrdinalIgnoreCase) == 0))
